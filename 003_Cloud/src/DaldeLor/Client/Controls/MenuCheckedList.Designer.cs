@@ -1,0 +1,10 @@
+namespace Cloud.DaldeLor.Client.Controls {
+
+    public partial class MenuCheckedList {
+
+        private void InitializeComponent() {
+            this.SuspendLayout();
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Cloud.DaldeLor.Client.Net
+{
+    /// <summary>
+    /// 通信状態
+    /// </summary>
+    public enum CommunicationStatus
+    {
+        /// <summary>通信終了</summary>
+        Close = 0,
+        /// <summary>サーバー接続</summary>
+        Connect = 1,
+        /// <summary>データ送信</summary>
+        Send = 2,
+        /// <summary>データ受信</summary>
+        Receive = 3,
+    }
+}
