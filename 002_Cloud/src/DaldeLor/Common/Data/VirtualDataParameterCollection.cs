@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Cloud.DaldeLor.Common.Data {
+namespace Cloud.SalonFactory.Common.Data {
 	/// <summary>
 	/// 仮想パラメータ(VirtualDataParameter)のコレクションクラス
 	/// </summary>

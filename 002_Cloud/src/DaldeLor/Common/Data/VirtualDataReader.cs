@@ -8,9 +8,9 @@ using System.Reflection;
 using System.Security;
 using log4net;
 using System.Xml;
-using Cloud.DaldeLor.Common.Util;
+using Cloud.SalonFactory.Common.Util;
 
-namespace Cloud.DaldeLor.Common.Data
+namespace Cloud.SalonFactory.Common.Data
 {
     /// <summary>
     /// IDataReader からデータを取得しキャッシュし再利用可能にする疑似DataReader

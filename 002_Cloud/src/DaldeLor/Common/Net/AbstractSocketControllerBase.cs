@@ -1,6 +1,6 @@
-namespace Cloud.DaldeLor.Common.Net {
+namespace Cloud.SalonFactory.Common.Net {
     using log4net;
-    using Cloud.DaldeLor.Common.Net.Protocol;
+    using Cloud.SalonFactory.Common.Net.Protocol;
     using System;
     using System.Net;
     using System.Net.Sockets;

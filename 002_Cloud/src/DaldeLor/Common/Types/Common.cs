@@ -1,8 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.Text;
-using Cloud.DaldeLor.Common.Data;
-namespace Cloud.DaldeLor.Common.Types {
+using Cloud.SalonFactory.Common.Data;
+namespace Cloud.SalonFactory.Common.Types {
     public class Time {
         int hour;
         int minute;
@@ -452,7 +452,7 @@ namespace Cloud.DaldeLor.Common.Types {
         }
     }
 }
-namespace Cloud.DaldeLor.Common.Net.Data {
+namespace Cloud.SalonFactory.Common.Net.Data {
     public sealed class Request {
         /// <summary>
         /// One-letter codes that are sent as IRequest.Type. Each matches the RequestType member of
@@ -474,7 +474,7 @@ namespace Cloud.DaldeLor.Common.Net.Data {
         }
     }
 }
-namespace Cloud.DaldeLor.Common.Net.Data {
+namespace Cloud.SalonFactory.Common.Net.Data {
     public interface IRequest {
         void AddSql(int capacity);
         void AddSql();
@@ -516,7 +516,7 @@ namespace Cloud.DaldeLor.Common.Net.Data {
         }
     }
 }
-namespace Cloud.DaldeLor.Common.Net.Data {
+namespace Cloud.SalonFactory.Common.Net.Data {
     public interface IResponse {
         int Count {
             get;
@@ -537,7 +537,7 @@ namespace Cloud.DaldeLor.Common.Net.Data {
         byte[] ToArray();
     }
 }
-namespace Cloud.DaldeLor.Common.Net.Data {
+namespace Cloud.SalonFactory.Common.Net.Data {
     public interface IXmlData {
         /// <summary>
         /// Excluded from XML serialization so that the serialized form does not contain itself.
@@ -552,7 +552,7 @@ namespace Cloud.DaldeLor.Common.Net.Data {
         }
     }
 }
-namespace Cloud.DaldeLor.Common.Net.Protocol {
+namespace Cloud.SalonFactory.Common.Net.Protocol {
     public interface IProtocol : IDisposable {
         byte[] Buffer {
             get;

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
 
 /// <summary>
 /// 100 '0'/'1' characters of promotion permissions; only indexes 0..5 are named below.

@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
     /// <summary>
     /// 機能区分クラス
     /// </summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using log4net;
 
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
 	/// <summary>
 	/// 顧客インポート処理状況区分を表す列挙可能な型安全な列挙型クラス
 	/// 不変オブジェクト

@@ -1,7 +1,7 @@
 using System;
 using log4net;
 
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
 	/// <summary>
 	/// 会員コード採番区分を表す列挙可能な型安全な列挙型クラス
 	/// 不変オブジェクト

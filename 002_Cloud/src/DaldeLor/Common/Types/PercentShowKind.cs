@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
 
     /// <summary>
     /// An empty string means hidden, so any code other than "S", including unknown ones, displays

@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
 
     using System.Collections.Generic;
 

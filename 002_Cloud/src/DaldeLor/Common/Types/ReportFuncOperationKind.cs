@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
     
     /// <summary>
     /// Pairs a report function with an operation. Both parts must be non-null for Clone, IsSame and

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Cloud.DaldeLor.Common.Types
+namespace Cloud.SalonFactory.Common.Types
 {
     /// <summary>
     /// 時間範囲

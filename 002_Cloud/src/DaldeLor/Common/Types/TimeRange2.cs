@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
     
     /// <summary>
     /// Range between two times. RangeKind decides whether Time2 is used at all: only "D" reads it.

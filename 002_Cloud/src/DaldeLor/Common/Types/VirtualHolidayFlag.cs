@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
 	/// <summary>
 	/// 仮想定休日フラグクラス
 	/// </summary>

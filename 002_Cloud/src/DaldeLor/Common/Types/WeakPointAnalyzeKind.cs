@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
 	/// <summary>
 	/// 弱点分析区分クラス
 	/// </summary>

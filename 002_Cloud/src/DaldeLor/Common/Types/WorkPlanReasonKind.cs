@@ -1,6 +1,6 @@
 using log4net;
 
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
 /// <summary>
 /// The empty default constructor gives None. NONE is not declared here and comes from the base
 /// class.

@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Common.Types {
+namespace Cloud.SalonFactory.Common.Types {
 	/// <summary>
 	/// 年月週日区分クラス
 	/// </summary>

@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Common.Util {
+namespace Cloud.SalonFactory.Common.Util {
     using System.Drawing;
     using System.Drawing.Imaging;
     using System.Windows.Forms;

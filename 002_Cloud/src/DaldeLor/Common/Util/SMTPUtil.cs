@@ -5,7 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using log4net;
 
-namespace Cloud.DaldeLor.Common.Util
+namespace Cloud.SalonFactory.Common.Util
 {
 	/// <summary>
 	/// SMTPに関するユーティリティクラス

@@ -1,6 +1,6 @@
 using System;
 
-namespace Cloud.DaldeLor.Client.ComponentModel
+namespace Cloud.SalonFactory.Client.ComponentModel
 {
 	/// <summary>
 	/// Provides data for the Click event.

@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Client.ComponentModel
+namespace Cloud.SalonFactory.Client.ComponentModel
 {
 	/// <summary>
 	///  パネル状態の変更を処理するデータを提供します。

@@ -1,5 +1,5 @@
 using System; using System.ComponentModel;
-namespace Cloud.DaldeLor.Client.ComponentModel {
+namespace Cloud.SalonFactory.Client.ComponentModel {
 #region NumericValueChangeEventArgs
 /// <summary>
 /// NumericValueChangeイベントのデータを表します。

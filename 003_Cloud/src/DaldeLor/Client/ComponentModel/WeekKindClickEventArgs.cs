@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace Cloud.DaldeLor.Client.ComponentModel
+namespace Cloud.SalonFactory.Client.ComponentModel
 {
 	/// <summary>
 	/// IWeekKindClickHandler のためのイベント データを提供します。

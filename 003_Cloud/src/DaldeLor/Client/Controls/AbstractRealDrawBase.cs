@@ -1,9 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using Cloud.DaldeLor.Client.Drawing;
+using Cloud.SalonFactory.Client.Drawing;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// カスタム描画の抽象クラスです。

@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Client.Drawing;
-using Cloud.DaldeLor.Client.ComponentModel;
-using Cloud.DaldeLor.Client.Controls.Design;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Client.Drawing;
+using Cloud.SalonFactory.Client.ComponentModel;
+using Cloud.SalonFactory.Client.Controls.Design;
 
-namespace Cloud.DaldeLor.Client.Controls {
+namespace Cloud.SalonFactory.Client.Controls {
 
 	/// <summary>
 	/// Base for tab controls whose child controls are all TabPanels; subclasses supply the tab

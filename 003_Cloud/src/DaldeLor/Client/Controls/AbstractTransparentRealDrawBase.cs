@@ -1,8 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Client.ComponentModel;
+using Cloud.SalonFactory.Client.ComponentModel;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     /// <summary>
     /// 透明描画基本コンポーネント。

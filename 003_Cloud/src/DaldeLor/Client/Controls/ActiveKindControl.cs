@@ -1,8 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Controls {
+namespace Cloud.SalonFactory.Client.Controls {
 	/// <summary>
 	/// Checkbox whose checked state maps to an ActiveKind; caption and size are fixed here, not set
 	/// by callers.

@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Client.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Client.Sys;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// Drop-down list of address kinds that cannot be typed into. Items come only from AddressKind

@@ -1,6 +1,6 @@
-using Cloud.DaldeLor.Common.Sys;
+using Cloud.SalonFactory.Common.Sys;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     /// <summary>
     /// Image button whose Image follows its state: defaultImage when idle, focusImage on focus or

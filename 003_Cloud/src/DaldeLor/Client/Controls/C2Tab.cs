@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Client.Drawing;
-using Cloud.DaldeLor.Common.Sys;
+using Cloud.SalonFactory.Client.Drawing;
+using Cloud.SalonFactory.Common.Sys;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     /// <summary>
     /// 두개의 탭을 가진 TabControl. 

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Cloud.DaldeLor.Client.Properties;
-using Cloud.DaldeLor.Client.Controls.Design;
+using Cloud.SalonFactory.Client.Properties;
+using Cloud.SalonFactory.Client.Controls.Design;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// 縦 68px 横 542px のタブコントロールです。

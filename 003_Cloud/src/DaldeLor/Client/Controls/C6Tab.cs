@@ -4,11 +4,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using Cloud.DaldeLor.Client.Drawing;
-using Cloud.DaldeLor.Client.Properties;
-using Cloud.DaldeLor.Client.Controls.Design;
+using Cloud.SalonFactory.Client.Drawing;
+using Cloud.SalonFactory.Client.Properties;
+using Cloud.SalonFactory.Client.Controls.Design;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// Tab control with exactly six pages drawn from fixed bitmaps. Only the page at activeIndex is

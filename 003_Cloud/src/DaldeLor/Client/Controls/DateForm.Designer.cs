@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Client.ComponentModel;
-using Cloud.DaldeLor.Client.Properties;
+using Cloud.SalonFactory.Client.ComponentModel;
+using Cloud.SalonFactory.Client.Properties;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     partial class DateForm
     {

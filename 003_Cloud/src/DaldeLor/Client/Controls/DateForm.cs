@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Client.ComponentModel;
-using Cloud.DaldeLor.Client.Forms;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Client.Properties;
+using Cloud.SalonFactory.Client.ComponentModel;
+using Cloud.SalonFactory.Client.Forms;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Client.Properties;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     /// <summary>
     /// カレンダー付き日付入力フォームを表します。

@@ -1,11 +1,11 @@
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	using System;
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	using System.Drawing;
-	using Cloud.DaldeLor.Commons.ExceptionAbstracts;
-	using Cloud.DaldeLor.Commons;
+	using Cloud.SalonFactory.Commons.ExceptionAbstracts;
+	using Cloud.SalonFactory.Commons;
 
 	/// <summary>
 	/// 年月のコントロールです

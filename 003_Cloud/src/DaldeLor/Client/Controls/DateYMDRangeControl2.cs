@@ -6,9 +6,9 @@ using System.Text;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// 年月日付を範囲で入力するコメント
@@ -383,9 +383,9 @@ namespace Cloud.DaldeLor.Client.Controls
 		{
 
             this.rangeKindComboBox = new System.Windows.Forms.ComboBox();
-            this.clearButtonS = new Cloud.DaldeLor.Client.ButtonS();
-            this.date2 = new Cloud.DaldeLor.Client.Controls.DateYMD();
-            this.date1 = new Cloud.DaldeLor.Client.Controls.DateYMD();
+            this.clearButtonS = new Cloud.SalonFactory.Client.ButtonS();
+            this.date2 = new Cloud.SalonFactory.Client.Controls.DateYMD();
+            this.date1 = new Cloud.SalonFactory.Client.Controls.DateYMD();
             ((System.ComponentModel.ISupportInitialize)(this.clearButtonS)).BeginInit();
             this.SuspendLayout();
             // 
@@ -414,7 +414,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // 
             this.date2.ButtonVisible = true;
             this.date2.Location = new System.Drawing.Point(294, 0);
-            this.date2.Mode = Cloud.DaldeLor.Client.Controls.DateYMD.DateMode.YearMonthDay;
+            this.date2.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.YearMonthDay;
             this.date2.Name = "date2";
             this.date2.Size = new System.Drawing.Size(217, 19);
             this.date2.TabIndex = 1;
@@ -423,7 +423,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // 
             this.date1.ButtonVisible = true;
             this.date1.Location = new System.Drawing.Point(0, 0);
-            this.date1.Mode = Cloud.DaldeLor.Client.Controls.DateYMD.DateMode.YearMonthDay;
+            this.date1.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.YearMonthDay;
             this.date1.Name = "date1";
             this.date1.Size = new System.Drawing.Size(217, 19);
             this.date1.TabIndex = 0;

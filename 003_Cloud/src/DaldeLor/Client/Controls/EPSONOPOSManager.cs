@@ -7,14 +7,14 @@ using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 
-using Cloud.DaldeLor.Client;
-using Cloud.DaldeLor.Client.ComponentModel;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Util;
+using Cloud.SalonFactory.Client;
+using Cloud.SalonFactory.Client.ComponentModel;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     /// <summary>
     /// OPOSコントロール

@@ -1,7 +1,7 @@
 using System.ComponentModel; using System.Drawing; using System.Windows.Forms;
-using Cloud.DaldeLor.Client.Properties; using System;
-using Cloud.DaldeLor.Client.Drawing;
-namespace Cloud.DaldeLor.Client.Controls {
+using Cloud.SalonFactory.Client.Properties; using System;
+using Cloud.SalonFactory.Client.Drawing;
+namespace Cloud.SalonFactory.Client.Controls {
 #region Frame
 /// <summary>
 /// 日々のアプリケーションのベースとなるパネルを表します。

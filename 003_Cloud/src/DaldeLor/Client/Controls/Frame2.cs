@@ -1,15 +1,15 @@
 using System.Windows.Forms;
-using Cloud.DaldeLor.Client.Data.DAO;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Client.Exceptions;
+using Cloud.SalonFactory.Client.Data.DAO;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Client.Exceptions;
 using log4net;
-using Cloud.DaldeLor.Client.ComponentModel;
-using Cloud.DaldeLor.Client.StateManager;
-using Cloud.DaldeLor.Client.Enum;
-using Cloud.DaldeLor.Client.Properties;
+using Cloud.SalonFactory.Client.ComponentModel;
+using Cloud.SalonFactory.Client.StateManager;
+using Cloud.SalonFactory.Client.Enum;
+using Cloud.SalonFactory.Client.Properties;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     public class Frame2 : Frame
 	{

@@ -2,9 +2,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Cloud.DaldeLor.Client.Properties;
+using Cloud.SalonFactory.Client.Properties;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	public class HelpButton : ButtonBase
 	{

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Diagnostics;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// お問い合わせ用のURLラベルです

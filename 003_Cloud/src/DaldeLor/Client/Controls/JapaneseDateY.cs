@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// 和暦年入力コントロールです。

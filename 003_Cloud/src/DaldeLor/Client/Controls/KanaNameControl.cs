@@ -1,6 +1,6 @@
 using System;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	using System;
 	using System.Drawing;
@@ -47,7 +47,7 @@ namespace Cloud.DaldeLor.Client.Controls
 			// Surnameカナボタのプロパティを初期化
 			surnameKanaButton = new PictureBox();
 			surnameKanaButton.Location = new System.Drawing.Point(125, 0);
-			surnameKanaButton.Image = Cloud.DaldeLor.Client.Properties.Resources.Kana;
+			surnameKanaButton.Image = Cloud.SalonFactory.Client.Properties.Resources.Kana;
 			surnameKanaButton.Size = new System.Drawing.Size(surnameKanaButton.Image.Width, surnameKanaButton.Image.Height);
 			surnameKanaButton.TabIndex = 1;
 			surnameKanaButton.Visible = true;
@@ -56,7 +56,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // Firstnameカナボタのプロパティを初期化
             firstnameKanaButton = new PictureBox();
             firstnameKanaButton.Location = new System.Drawing.Point(255, 0);
-            firstnameKanaButton.Image = Cloud.DaldeLor.Client.Properties.Resources.Kana;
+            firstnameKanaButton.Image = Cloud.SalonFactory.Client.Properties.Resources.Kana;
             firstnameKanaButton.Size = new System.Drawing.Size(firstnameKanaButton.Image.Width, firstnameKanaButton.Image.Height);
             firstnameKanaButton.TabIndex = 3;
 			firstnameKanaButton.Visible = true;

@@ -1,9 +1,9 @@
 using System.Drawing;
 
-using Cloud.DaldeLor.Client.Drawing;
-using Cloud.DaldeLor.Client.Properties;
+using Cloud.SalonFactory.Client.Drawing;
+using Cloud.SalonFactory.Client.Properties;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// LCRボタンコントロールのクラスです。

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Client.Sys;
+using Cloud.SalonFactory.Client.Sys;
 using System.Drawing;
 using System.Drawing.Design;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	public class LayoutLabel : Control
 	{

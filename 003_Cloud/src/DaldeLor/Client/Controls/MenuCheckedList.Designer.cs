@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Client.Controls {
+namespace Cloud.SalonFactory.Client.Controls {
 
     public partial class MenuCheckedList {
 

@@ -6,10 +6,10 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Data.DAO;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Data.DAO;
 
-namespace Cloud.DaldeLor.Client.Controls {
+namespace Cloud.SalonFactory.Client.Controls {
     /// <summary>
     /// チェックボックスを表示したメニューです  
     /// </summary>

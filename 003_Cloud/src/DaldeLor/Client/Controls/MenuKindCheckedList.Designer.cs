@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     public class MenuKindCheckedList : CheckedListControl
     {

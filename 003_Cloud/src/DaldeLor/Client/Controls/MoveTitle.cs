@@ -1,6 +1,6 @@
 using System.Drawing;
-using Cloud.DaldeLor.Client.Properties;
-namespace Cloud.DaldeLor.Client.Controls
+using Cloud.SalonFactory.Client.Properties;
+namespace Cloud.SalonFactory.Client.Controls
 {
     public sealed class MoveTitle : Title
     {

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// 年月日選択コントロール(多様日付用)

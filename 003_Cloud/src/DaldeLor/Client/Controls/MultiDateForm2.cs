@@ -1,14 +1,14 @@
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	using System;
 	using System.Windows.Forms;
 	using System.Drawing;
 
-	using Cloud.DaldeLor.Client.ComponentModel;
-	using Cloud.DaldeLor.Client.Forms;
-	using Cloud.DaldeLor.Common;
-	using Cloud.DaldeLor.Common.Sys;
-	using Cloud.DaldeLor.Common.Types;
+	using Cloud.SalonFactory.Client.ComponentModel;
+	using Cloud.SalonFactory.Client.Forms;
+	using Cloud.SalonFactory.Common;
+	using Cloud.SalonFactory.Common.Sys;
+	using Cloud.SalonFactory.Common.Types;
 
 	/// <summary>
 	/// 日付入力フォームです。
@@ -63,24 +63,24 @@ namespace Cloud.DaldeLor.Client.Controls
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MultiDateForm2));
-			Cloud.DaldeLor.Common.Types.Time time1 = new Cloud.DaldeLor.Common.Types.Time();
+			Cloud.SalonFactory.Common.Types.Time time1 = new Cloud.SalonFactory.Common.Types.Time();
 			frame = new Frame();
-			daySelecter = new Cloud.DaldeLor.Client.Controls.Selecter();
-			downButton = new Cloud.DaldeLor.Client.Controls.ButtonBase();
-			down2Button = new Cloud.DaldeLor.Client.Controls.ButtonBase();
-			upButton = new Cloud.DaldeLor.Client.Controls.ButtonBase();
-			up2Button = new Cloud.DaldeLor.Client.Controls.ButtonBase();
-			yearSelecter = new Cloud.DaldeLor.Client.Controls.Selecter();
-			monthSelecter = new Cloud.DaldeLor.Client.Controls.Selecter();
+			daySelecter = new Cloud.SalonFactory.Client.Controls.Selecter();
+			downButton = new Cloud.SalonFactory.Client.Controls.ButtonBase();
+			down2Button = new Cloud.SalonFactory.Client.Controls.ButtonBase();
+			upButton = new Cloud.SalonFactory.Client.Controls.ButtonBase();
+			up2Button = new Cloud.SalonFactory.Client.Controls.ButtonBase();
+			yearSelecter = new Cloud.SalonFactory.Client.Controls.Selecter();
+			monthSelecter = new Cloud.SalonFactory.Client.Controls.Selecter();
 			label3 = new System.Windows.Forms.Label();
-			dateYMD = new Cloud.DaldeLor.Client.Controls.DateYMD();
+			dateYMD = new Cloud.SalonFactory.Client.Controls.DateYMD();
 			label2 = new System.Windows.Forms.Label();
 			label1 = new System.Windows.Forms.Label();
-			timeHMBase = new Cloud.DaldeLor.Client.Controls.TimeHMBase();
-			cancelButton = new Cloud.DaldeLor.Client.Controls.Button();
-			okButton = new Cloud.DaldeLor.Client.Controls.Button();
-			totimeButton = new Cloud.DaldeLor.Client.Controls.Button();
-			title = new Cloud.DaldeLor.Client.Controls.Title();
+			timeHMBase = new Cloud.SalonFactory.Client.Controls.TimeHMBase();
+			cancelButton = new Cloud.SalonFactory.Client.Controls.Button();
+			okButton = new Cloud.SalonFactory.Client.Controls.Button();
+			totimeButton = new Cloud.SalonFactory.Client.Controls.Button();
+			title = new Cloud.SalonFactory.Client.Controls.Title();
 			((System.ComponentModel.ISupportInitialize)(frame)).BeginInit();
 			frame.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(cancelButton)).BeginInit();
@@ -137,9 +137,9 @@ namespace Cloud.DaldeLor.Client.Controls
 			//
 			// downButton
 			//
-			downButton.DefaultImage = global::Cloud.DaldeLor.Client.Properties.Resources.DSlideButtonD;
-			downButton.DisableImage = global::Cloud.DaldeLor.Client.Properties.Resources.DSlideButtonD;
-			downButton.FocusImage = global::Cloud.DaldeLor.Client.Properties.Resources.DSlideButtonF;
+			downButton.DefaultImage = global::Cloud.SalonFactory.Client.Properties.Resources.DSlideButtonD;
+			downButton.DisableImage = global::Cloud.SalonFactory.Client.Properties.Resources.DSlideButtonD;
+			downButton.FocusImage = global::Cloud.SalonFactory.Client.Properties.Resources.DSlideButtonF;
 			downButton.Location = new System.Drawing.Point(64, 350);
 			downButton.Name = "downButton";
 			downButton.Size = new System.Drawing.Size(26, 18);
@@ -148,9 +148,9 @@ namespace Cloud.DaldeLor.Client.Controls
 			//
 			// down2Button
 			//
-			down2Button.DefaultImage = global::Cloud.DaldeLor.Client.Properties.Resources.DWSlideButtonD;
-			down2Button.DisableImage = global::Cloud.DaldeLor.Client.Properties.Resources.DWSlideButtonD;
-			down2Button.FocusImage = global::Cloud.DaldeLor.Client.Properties.Resources.DWSlideButtonF;
+			down2Button.DefaultImage = global::Cloud.SalonFactory.Client.Properties.Resources.DWSlideButtonD;
+			down2Button.DisableImage = global::Cloud.SalonFactory.Client.Properties.Resources.DWSlideButtonD;
+			down2Button.FocusImage = global::Cloud.SalonFactory.Client.Properties.Resources.DWSlideButtonF;
 			down2Button.Location = new System.Drawing.Point(35, 350);
 			down2Button.Name = "down2Button";
 			down2Button.Size = new System.Drawing.Size(26, 18);
@@ -159,9 +159,9 @@ namespace Cloud.DaldeLor.Client.Controls
 			//
 			// upButton
 			//
-			upButton.DefaultImage = global::Cloud.DaldeLor.Client.Properties.Resources.USlideButtonD;
-			upButton.DisableImage = global::Cloud.DaldeLor.Client.Properties.Resources.USlideButtonD;
-			upButton.FocusImage = global::Cloud.DaldeLor.Client.Properties.Resources.USlideButtonF;
+			upButton.DefaultImage = global::Cloud.SalonFactory.Client.Properties.Resources.USlideButtonD;
+			upButton.DisableImage = global::Cloud.SalonFactory.Client.Properties.Resources.USlideButtonD;
+			upButton.FocusImage = global::Cloud.SalonFactory.Client.Properties.Resources.USlideButtonF;
 			upButton.Location = new System.Drawing.Point(64, 128);
 			upButton.Name = "upButton";
 			upButton.Size = new System.Drawing.Size(26, 18);
@@ -170,9 +170,9 @@ namespace Cloud.DaldeLor.Client.Controls
 			//
 			// up2Button
 			//
-			up2Button.DefaultImage = global::Cloud.DaldeLor.Client.Properties.Resources.UWSlideButtonD;
-			up2Button.DisableImage = global::Cloud.DaldeLor.Client.Properties.Resources.UWSlideButtonD;
-			up2Button.FocusImage = global::Cloud.DaldeLor.Client.Properties.Resources.UWSlideButtonF;
+			up2Button.DefaultImage = global::Cloud.SalonFactory.Client.Properties.Resources.UWSlideButtonD;
+			up2Button.DisableImage = global::Cloud.SalonFactory.Client.Properties.Resources.UWSlideButtonD;
+			up2Button.FocusImage = global::Cloud.SalonFactory.Client.Properties.Resources.UWSlideButtonF;
 			up2Button.Location = new System.Drawing.Point(36, 128);
 			up2Button.Name = "up2Button";
 			up2Button.Size = new System.Drawing.Size(26, 18);
@@ -205,7 +205,7 @@ namespace Cloud.DaldeLor.Client.Controls
 			//
 			// label3
 			//
-			label3.Image = global::Cloud.DaldeLor.Client.Properties.Resources.Header;
+			label3.Image = global::Cloud.SalonFactory.Client.Properties.Resources.Header;
 			label3.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
 			label3.Location = new System.Drawing.Point(103, 100);
 			label3.Name = "label3";
@@ -218,7 +218,7 @@ namespace Cloud.DaldeLor.Client.Controls
 			//
 			dateYMD.ButtonVisible = false;
 			dateYMD.Location = new System.Drawing.Point(30, 60);
-			dateYMD.Mode = Cloud.DaldeLor.Client.Controls.DateYMD.DateMode.YearMonthDay;
+			dateYMD.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.YearMonthDay;
 			dateYMD.Name = "dateYMD";
 			dateYMD.Size = new System.Drawing.Size(196, 19);
 			dateYMD.TabIndex = 12;
@@ -226,7 +226,7 @@ namespace Cloud.DaldeLor.Client.Controls
 			// label2
 			//
 			label2.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			label2.Image = global::Cloud.DaldeLor.Client.Properties.Resources.Header;
+			label2.Image = global::Cloud.SalonFactory.Client.Properties.Resources.Header;
 			label2.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
 			label2.Location = new System.Drawing.Point(175, 100);
 			label2.Name = "label2";
@@ -237,7 +237,7 @@ namespace Cloud.DaldeLor.Client.Controls
 			//
 			// label1
 			//
-			label1.Image = global::Cloud.DaldeLor.Client.Properties.Resources.Header;
+			label1.Image = global::Cloud.SalonFactory.Client.Properties.Resources.Header;
 			label1.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
 			label1.Location = new System.Drawing.Point(30, 100);
 			label1.Name = "label1";

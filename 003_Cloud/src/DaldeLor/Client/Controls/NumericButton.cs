@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Client.Properties;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Client.Properties;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     /// <summary>
     /// A 48×30 keypad button whose normal, focus and disabled images are drawn once in EndInit.

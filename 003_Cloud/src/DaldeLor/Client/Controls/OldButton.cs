@@ -1,6 +1,6 @@
 using System.Windows.Forms; using System.ComponentModel; using System.Drawing; using System;
-using Cloud.DaldeLor.Client.Drawing;
-namespace Cloud.DaldeLor.Client.Controls {
+using Cloud.SalonFactory.Client.Drawing;
+namespace Cloud.SalonFactory.Client.Controls {
 #region OldButton
 /// <summary>
 /// Windows2000などでよく見られた、Windowsのデフォルトのボタンコントロールを表します。

@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     partial class OptionLockControl
     {
@@ -29,17 +29,17 @@ namespace Cloud.DaldeLor.Client.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionLockControl));
-            this.frame1 = new Cloud.DaldeLor.Client.Frame();
+            this.frame1 = new Cloud.SalonFactory.Client.Frame();
             this.userRegLinkPanel = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
             this.userRegLinkLabel = new System.Windows.Forms.Label();
             this.optionPanel = new System.Windows.Forms.Panel();
-            this.useButton = new Cloud.DaldeLor.Client.ButtonBase2();
-            this.applicantOptionButton = new Cloud.DaldeLor.Client.ButtonBase2();
-            this.colorLabel2 = new Cloud.DaldeLor.Client.ColorLabel();
-            this.colorLabel1 = new Cloud.DaldeLor.Client.ColorLabel();
+            this.useButton = new Cloud.SalonFactory.Client.ButtonBase2();
+            this.applicantOptionButton = new Cloud.SalonFactory.Client.ButtonBase2();
+            this.colorLabel2 = new Cloud.SalonFactory.Client.ColorLabel();
+            this.colorLabel1 = new Cloud.SalonFactory.Client.ColorLabel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.closeButton = new Cloud.DaldeLor.Client.Button();
+            this.closeButton = new Cloud.SalonFactory.Client.Button();
             ((System.ComponentModel.ISupportInitialize)(this.frame1)).BeginInit();
             this.frame1.SuspendLayout();
             this.userRegLinkPanel.SuspendLayout();
@@ -105,7 +105,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // 
             // optionPanel
             // 
-            this.optionPanel.BackgroundImage = global::Cloud.DaldeLor.Client.Properties.Resources.OptionLock;
+            this.optionPanel.BackgroundImage = global::Cloud.SalonFactory.Client.Properties.Resources.OptionLock;
             this.optionPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.optionPanel.Controls.Add(this.useButton);
             this.optionPanel.Controls.Add(this.applicantOptionButton);
@@ -118,39 +118,39 @@ namespace Cloud.DaldeLor.Client.Controls
             // useButton
             // 
             this.useButton.BackColor = System.Drawing.Color.Transparent;
-            this.useButton.DefaultImage = global::Cloud.DaldeLor.Client.Properties.Resources.OptionUseButtonD;
-            this.useButton.DisableImage = global::Cloud.DaldeLor.Client.Properties.Resources.OptionUseButtonG;
-            this.useButton.FocusImage = global::Cloud.DaldeLor.Client.Properties.Resources.OptionUseButtonF;
+            this.useButton.DefaultImage = global::Cloud.SalonFactory.Client.Properties.Resources.OptionUseButtonD;
+            this.useButton.DisableImage = global::Cloud.SalonFactory.Client.Properties.Resources.OptionUseButtonG;
+            this.useButton.FocusImage = global::Cloud.SalonFactory.Client.Properties.Resources.OptionUseButtonF;
             this.useButton.Location = new System.Drawing.Point(341, 83);
             this.useButton.Name = "useButton";
             this.useButton.Size = new System.Drawing.Size(152, 48);
             this.useButton.TabIndex = 11;
             this.useButton.Text = "buttonBase22";
-            this.useButton.UnenableImage = global::Cloud.DaldeLor.Client.Properties.Resources.OptionUseButtonG;
+            this.useButton.UnenableImage = global::Cloud.SalonFactory.Client.Properties.Resources.OptionUseButtonG;
             this.useButton.Click += new System.EventHandler(this.useButton_Click);
             // 
             // applicantOptionButton
             // 
             this.applicantOptionButton.BackColor = System.Drawing.Color.Transparent;
-            this.applicantOptionButton.DefaultImage = global::Cloud.DaldeLor.Client.Properties.Resources.OptionApplicantButtonD;
-            this.applicantOptionButton.DisableImage = global::Cloud.DaldeLor.Client.Properties.Resources.OptionApplicantButtonG;
-            this.applicantOptionButton.FocusImage = global::Cloud.DaldeLor.Client.Properties.Resources.OptionApplicantButtonF;
+            this.applicantOptionButton.DefaultImage = global::Cloud.SalonFactory.Client.Properties.Resources.OptionApplicantButtonD;
+            this.applicantOptionButton.DisableImage = global::Cloud.SalonFactory.Client.Properties.Resources.OptionApplicantButtonG;
+            this.applicantOptionButton.FocusImage = global::Cloud.SalonFactory.Client.Properties.Resources.OptionApplicantButtonF;
             this.applicantOptionButton.Location = new System.Drawing.Point(341, 12);
             this.applicantOptionButton.Name = "applicantOptionButton";
             this.applicantOptionButton.Size = new System.Drawing.Size(152, 48);
             this.applicantOptionButton.TabIndex = 10;
             this.applicantOptionButton.Text = "buttonBase21";
-            this.applicantOptionButton.UnenableImage = global::Cloud.DaldeLor.Client.Properties.Resources.OptionApplicantButtonG;
+            this.applicantOptionButton.UnenableImage = global::Cloud.SalonFactory.Client.Properties.Resources.OptionApplicantButtonG;
             this.applicantOptionButton.Click += new System.EventHandler(this.applicantOptionButton_Click);
             // 
             // colorLabel2
             // 
             this.colorLabel2.AutoSize = true;
             this.colorLabel2.BackColorProperty = System.Drawing.SystemColors.Window;
-            this.colorLabel2.BackColorType = Cloud.DaldeLor.Client.ColorLabel.BackColorTypes.Default;
+            this.colorLabel2.BackColorType = Cloud.SalonFactory.Client.ColorLabel.BackColorTypes.Default;
             this.colorLabel2.Font = new System.Drawing.Font("MS UI Gothic", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.colorLabel2.ForeColorProperty = System.Drawing.SystemColors.ControlText;
-            this.colorLabel2.ForeColorType = Cloud.DaldeLor.Client.ColorLabel.ForeColorTypes.Red;
+            this.colorLabel2.ForeColorType = Cloud.SalonFactory.Client.ColorLabel.ForeColorTypes.Red;
             this.colorLabel2.Location = new System.Drawing.Point(70, 41);
             this.colorLabel2.Name = "colorLabel2";
             this.colorLabel2.Size = new System.Drawing.Size(207, 14);
@@ -161,10 +161,10 @@ namespace Cloud.DaldeLor.Client.Controls
             // 
             this.colorLabel1.AutoSize = true;
             this.colorLabel1.BackColorProperty = System.Drawing.SystemColors.Window;
-            this.colorLabel1.BackColorType = Cloud.DaldeLor.Client.ColorLabel.BackColorTypes.Default;
+            this.colorLabel1.BackColorType = Cloud.SalonFactory.Client.ColorLabel.BackColorTypes.Default;
             this.colorLabel1.Font = new System.Drawing.Font("MS UI Gothic", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.colorLabel1.ForeColorProperty = System.Drawing.SystemColors.ControlText;
-            this.colorLabel1.ForeColorType = Cloud.DaldeLor.Client.ColorLabel.ForeColorTypes.Red;
+            this.colorLabel1.ForeColorType = Cloud.SalonFactory.Client.ColorLabel.ForeColorTypes.Red;
             this.colorLabel1.Location = new System.Drawing.Point(70, 24);
             this.colorLabel1.Name = "colorLabel1";
             this.colorLabel1.Size = new System.Drawing.Size(183, 14);
@@ -173,7 +173,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::Cloud.DaldeLor.Client.Properties.Resources.OptionIcon;
+            this.pictureBox1.Image = global::Cloud.SalonFactory.Client.Properties.Resources.OptionIcon;
             this.pictureBox1.Location = new System.Drawing.Point(28, 22);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(36, 34);
@@ -214,11 +214,11 @@ namespace Cloud.DaldeLor.Client.Controls
 
         #endregion
 
-        private Cloud.DaldeLor.Client.Frame frame1;
-        private Cloud.DaldeLor.Client.ColorLabel colorLabel2;
-        private Cloud.DaldeLor.Client.ColorLabel colorLabel1;
+        private Cloud.SalonFactory.Client.Frame frame1;
+        private Cloud.SalonFactory.Client.ColorLabel colorLabel2;
+        private Cloud.SalonFactory.Client.ColorLabel colorLabel1;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private Cloud.DaldeLor.Client.Button closeButton;
+        private Cloud.SalonFactory.Client.Button closeButton;
         private System.Windows.Forms.Panel userRegLinkPanel;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label userRegLinkLabel;

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using Cloud.DaldeLor.Common;
+using Cloud.SalonFactory.Common;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     public partial class OptionLockControl : UserControl
     {
@@ -60,7 +60,7 @@ namespace Cloud.DaldeLor.Client.Controls
             if(isTrial == true)
             {
                 // Shown only to unregistered users who hold the UserReg authority.
-                userRegLinkPanel.Visible = (!Cloud.DaldeLor.Client.Sys.ResourceManager.RegisterdUser && Sys.ResourceManager.CurrentUser.AuthorizeFlag.IsAble(OperationAuthority.UserReg));
+                userRegLinkPanel.Visible = (!Cloud.SalonFactory.Client.Sys.ResourceManager.RegisterdUser && Sys.ResourceManager.CurrentUser.AuthorizeFlag.IsAble(OperationAuthority.UserReg));
  
                 // A disabled panel disables both buttons inside it, whatever
                 // ApplicantButtonEnabled or UseButtonEnabled is set to.

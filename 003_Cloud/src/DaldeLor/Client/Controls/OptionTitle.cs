@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Cloud.DaldeLor.Client.Properties;
+using Cloud.SalonFactory.Client.Properties;
 
 using static System.Drawing.ContentAlignment;
 using static System.Drawing.Color;
@@ -11,7 +11,7 @@ using static System.Drawing.Image;
 using static System.Drawing.Size;
 using static System.Enum;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     /// <summary>
     /// オプションタイトルのコントロールのメソッドを持つ。

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     /// <summary>
     /// クラウドページングコントロール
@@ -73,7 +73,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // Array order is screen order from left to right. Index 0 and the last index are the
             // labels the paging buttons test against 1 and MaxPage.
             this.pageLabels = new System.Windows.Forms.Label[] { label1, label2, label3, label4, label5, label6, label7, label8, label9 };
-            this.downDownButton = new Cloud.DaldeLor.Client.Controls.ButtonS();
+            this.downDownButton = new Cloud.SalonFactory.Client.Controls.ButtonS();
             ((System.ComponentModel.ISupportInitialize)(this.downDownButton)).BeginInit();
             // 
             // downDownButton
@@ -86,7 +86,7 @@ namespace Cloud.DaldeLor.Client.Controls
             this.downDownButton.Text = "≪";
             this.downDownButton.Click += new System.EventHandler(this.downDownButton_Click);
             //
-            this.downButton = new Cloud.DaldeLor.Client.Controls.ButtonS();
+            this.downButton = new Cloud.SalonFactory.Client.Controls.ButtonS();
             ((System.ComponentModel.ISupportInitialize)(this.downButton)).BeginInit();
             // 
             // downButton
@@ -99,7 +99,7 @@ namespace Cloud.DaldeLor.Client.Controls
             this.downButton.Text = "＜";
             this.downButton.Click += new System.EventHandler(this.downButton_Click);
             //
-            this.upButton = new Cloud.DaldeLor.Client.Controls.ButtonS();
+            this.upButton = new Cloud.SalonFactory.Client.Controls.ButtonS();
             ((System.ComponentModel.ISupportInitialize)(this.upButton)).BeginInit();
             // 
             // upButton
@@ -112,7 +112,7 @@ namespace Cloud.DaldeLor.Client.Controls
             this.upButton.Text = "＞";
             this.upButton.Click += new System.EventHandler(this.upButton_Click);
             //
-            this.upUpButton = new Cloud.DaldeLor.Client.Controls.ButtonS();
+            this.upUpButton = new Cloud.SalonFactory.Client.Controls.ButtonS();
             ((System.ComponentModel.ISupportInitialize)(this.upUpButton)).BeginInit();
             // 
             // upUpButton

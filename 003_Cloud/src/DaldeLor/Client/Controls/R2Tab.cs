@@ -1,7 +1,7 @@
 using System.ComponentModel; using System.Drawing; using System.Windows.Forms;
-using Cloud.DaldeLor.Client.Controls.Design; using Cloud.DaldeLor.Client.Drawing;
-using Cloud.DaldeLor.Client.Properties;
-namespace Cloud.DaldeLor.Client.Controls {
+using Cloud.SalonFactory.Client.Controls.Design; using Cloud.SalonFactory.Client.Drawing;
+using Cloud.SalonFactory.Client.Properties;
+namespace Cloud.SalonFactory.Client.Controls {
 #region R2Tab
 [Designer(typeof(TabDesigner))]
 public class R2Tab : AbstractTabBase {

@@ -1,9 +1,9 @@
 using System.Drawing;
 using System.ComponentModel;
-using Cloud.DaldeLor.Client.Drawing;
-using Cloud.DaldeLor.Client.Controls.Design;
+using Cloud.SalonFactory.Client.Drawing;
+using Cloud.SalonFactory.Client.Controls.Design;
 
-namespace Cloud.DaldeLor.Client.Controls {
+namespace Cloud.SalonFactory.Client.Controls {
 	/// <summary>
 	/// Two-tab control whose frame is stretched from an image; it draws nothing unless exactly two
 	/// panels are present.

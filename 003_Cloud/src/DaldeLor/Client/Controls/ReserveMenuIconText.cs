@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
-using Cloud.DaldeLor.Client.Drawing;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Drawing;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Client.Data.DTO;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	public class ReserveMenuIconText : IIconText
 	{

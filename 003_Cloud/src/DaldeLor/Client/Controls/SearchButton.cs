@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
-using Cloud.DaldeLor.Client.Properties;
+using Cloud.SalonFactory.Client.Properties;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// 検索ボタン

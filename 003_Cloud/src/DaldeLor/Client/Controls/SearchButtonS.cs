@@ -1,8 +1,8 @@
 using System.Drawing;
 
-using Cloud.DaldeLor.Client.Properties;
+using Cloud.SalonFactory.Client.Properties;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	public class SearchButtonS : ButtonS
 	{

@@ -1,7 +1,7 @@
 #region Using
 using System.ComponentModel; using System.Drawing; using System.Data; using System.Windows.Forms;
 #endregion
-namespace Cloud.DaldeLor.Client.Controls {
+namespace Cloud.SalonFactory.Client.Controls {
 #region SelectableLabel
 /// <summary>
 /// Read-only borderless multiline TextBox so the text can be selected and copied like a label, with

@@ -2,11 +2,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Cloud.DaldeLor.Client.Drawing;
-using Cloud.DaldeLor.Common.Sys;
+using Cloud.SalonFactory.Client.Drawing;
+using Cloud.SalonFactory.Common.Sys;
 using System.ComponentModel;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// Selecterコントロール

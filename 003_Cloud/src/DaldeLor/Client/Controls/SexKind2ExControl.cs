@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// 性別用のコントロール[指定なし]付き

@@ -2,12 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Common;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Util;
-namespace Cloud.DaldeLor.Client.Controls
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
+namespace Cloud.SalonFactory.Client.Controls
 {
     public class StarOPOSManager : AbstractOPOSManagerBase
     {
@@ -18,7 +18,7 @@ namespace Cloud.DaldeLor.Client.Controls
         /// <summary>
         /// OPOSデバイスのステータスが更新された時に発生する
         /// </summary>
-        public override event Cloud.DaldeLor.Client.ComponentModel.OPOSStatusUpdateEventHandler StatusUpdated;
+        public override event Cloud.SalonFactory.Client.ComponentModel.OPOSStatusUpdateEventHandler StatusUpdated;
 
         int normalWindowNo = -1;
         int marqueeWindowNo = -1;
@@ -1568,7 +1568,7 @@ namespace Cloud.DaldeLor.Client.Controls
             {
                 return;
             }
-            var e = new Cloud.DaldeLor.Client.ComponentModel.OPOSStatusUpdateEventArgs();
+            var e = new Cloud.SalonFactory.Client.ComponentModel.OPOSStatusUpdateEventArgs();
             e.Message = message;
             e.DeviceType = type;
             switch (type)

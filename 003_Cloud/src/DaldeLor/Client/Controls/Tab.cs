@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Cloud.DaldeLor.Client.Drawing;
+using Cloud.SalonFactory.Client.Drawing;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
-using Cloud.DaldeLor.Client.Controls.Design;
+using Cloud.SalonFactory.Client.Controls.Design;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	[Designer(typeof(TabDesigner))]
 	public class Tab : AbstractTabBase

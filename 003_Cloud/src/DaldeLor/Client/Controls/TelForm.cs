@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using Cloud.DaldeLor.Client.Forms;
+using Cloud.SalonFactory.Client.Forms;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     /// <summary>
     /// 電話番号入力フォーム
@@ -80,27 +80,27 @@ namespace Cloud.DaldeLor.Client.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TelForm));
-            this.frame = new Cloud.DaldeLor.Client.Controls.Frame();
-            this.tel3TextBox = new Cloud.DaldeLor.Client.Controls.LimitTextBox();
-            this.tel2TextBox = new Cloud.DaldeLor.Client.Controls.LimitTextBox();
-            this.tel1TextBox = new Cloud.DaldeLor.Client.Controls.LimitTextBox();
-            this.n8Button = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.n9Button = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.n5Button = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.n7Button = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.n6Button = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.n2Button = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.n4Button = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.rightButton = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.n1Button = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.title = new Cloud.DaldeLor.Client.Controls.Title();
-            this.n3Button = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.n0Button = new Cloud.DaldeLor.Client.Controls.NumericButton();
-            this.backButton = new Cloud.DaldeLor.Client.Controls.Button();
-            this.cancelButton = new Cloud.DaldeLor.Client.Controls.Button();
-            this.clearButton = new Cloud.DaldeLor.Client.Controls.Button();
-            this.okeyButton = new Cloud.DaldeLor.Client.Controls.ButtonB();
-            this.leftButton = new Cloud.DaldeLor.Client.Controls.NumericButton();
+            this.frame = new Cloud.SalonFactory.Client.Controls.Frame();
+            this.tel3TextBox = new Cloud.SalonFactory.Client.Controls.LimitTextBox();
+            this.tel2TextBox = new Cloud.SalonFactory.Client.Controls.LimitTextBox();
+            this.tel1TextBox = new Cloud.SalonFactory.Client.Controls.LimitTextBox();
+            this.n8Button = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.n9Button = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.n5Button = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.n7Button = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.n6Button = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.n2Button = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.n4Button = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.rightButton = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.n1Button = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.title = new Cloud.SalonFactory.Client.Controls.Title();
+            this.n3Button = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.n0Button = new Cloud.SalonFactory.Client.Controls.NumericButton();
+            this.backButton = new Cloud.SalonFactory.Client.Controls.Button();
+            this.cancelButton = new Cloud.SalonFactory.Client.Controls.Button();
+            this.clearButton = new Cloud.SalonFactory.Client.Controls.Button();
+            this.okeyButton = new Cloud.SalonFactory.Client.Controls.ButtonB();
+            this.leftButton = new Cloud.SalonFactory.Client.Controls.NumericButton();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.frame)).BeginInit();
@@ -160,7 +160,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // 
             this.tel3TextBox.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F);
             this.tel3TextBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.tel3TextBox.LimitType = Cloud.DaldeLor.Client.Controls.LimitType.NumberOnly;
+            this.tel3TextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NumberOnly;
             this.tel3TextBox.Location = new System.Drawing.Point(152, 48);
             this.tel3TextBox.Margin = new System.Windows.Forms.Padding(5, 5, 5, 10);
             this.tel3TextBox.MaxLength = 5;
@@ -172,7 +172,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // 
             this.tel2TextBox.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F);
             this.tel2TextBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.tel2TextBox.LimitType = Cloud.DaldeLor.Client.Controls.LimitType.NumberOnly;
+            this.tel2TextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NumberOnly;
             this.tel2TextBox.Location = new System.Drawing.Point(86, 48);
             this.tel2TextBox.Margin = new System.Windows.Forms.Padding(5, 5, 5, 10);
             this.tel2TextBox.MaxLength = 5;
@@ -184,7 +184,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // 
             this.tel1TextBox.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F);
             this.tel1TextBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.tel1TextBox.LimitType = Cloud.DaldeLor.Client.Controls.LimitType.NumberOnly;
+            this.tel1TextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NumberOnly;
             this.tel1TextBox.Location = new System.Drawing.Point(20, 48);
             this.tel1TextBox.Margin = new System.Windows.Forms.Padding(5, 5, 5, 10);
             this.tel1TextBox.MaxLength = 5;
@@ -299,7 +299,7 @@ namespace Cloud.DaldeLor.Client.Controls
             this.title.TabIndex = 0;
             this.title.TabStop = false;
             this.title.Text = "番号入力";
-            this.title.TitleImage = global::Cloud.DaldeLor.Client.Properties.Resources.Tel;
+            this.title.TitleImage = global::Cloud.SalonFactory.Client.Properties.Resources.Tel;
             // 
             // n3Button
             // 

@@ -2,7 +2,7 @@
 using System.Drawing; using System.ComponentModel; using System; using System.Text.RegularExpressions;
 using System.Windows.Forms; using Microsoft.VisualBasic;
 #endregion
-namespace Cloud.DaldeLor.Client.Controls {
+namespace Cloud.SalonFactory.Client.Controls {
 /// <summary>
 /// TextBox that sets the IME mode from LimitType, filters key presses and converts the text on
 /// validation.

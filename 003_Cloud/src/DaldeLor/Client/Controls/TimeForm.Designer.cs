@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     partial class TimeForm
     {
@@ -16,7 +16,7 @@ namespace Cloud.DaldeLor.Client.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TimeForm));
-            Cloud.DaldeLor.Common.Types.Time time1 = new Cloud.DaldeLor.Common.Types.Time();
+            Cloud.SalonFactory.Common.Types.Time time1 = new Cloud.SalonFactory.Common.Types.Time();
             this.frame = new Frame();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -52,7 +52,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // 
             // label2
             // 
-            this.label2.Image = global::Cloud.DaldeLor.Client.Properties.Resources.Header;
+            this.label2.Image = global::Cloud.SalonFactory.Client.Properties.Resources.Header;
             this.label2.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
             this.label2.Location = new System.Drawing.Point(120, 100);
             this.label2.Name = "label2";
@@ -63,7 +63,7 @@ namespace Cloud.DaldeLor.Client.Controls
             // 
             // label1
             // 
-            this.label1.Image = global::Cloud.DaldeLor.Client.Properties.Resources.Header;
+            this.label1.Image = global::Cloud.SalonFactory.Client.Properties.Resources.Header;
             this.label1.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
             this.label1.Location = new System.Drawing.Point(30, 100);
             this.label1.Name = "label1";

@@ -1,13 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Client.Forms;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Client.Drawing;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Client.Forms;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Client.Drawing;
+using Cloud.SalonFactory.Common.Types;
 
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     public partial class TimeForm : ClientFormBase
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	/// <summary>
 	/// コントロール[*:*]
@@ -19,7 +19,7 @@ namespace Cloud.DaldeLor.Client.Controls
 
 			// 画像ボタン
 			this.button = new System.Windows.Forms.PictureBox();
-			this.button.Image = global::Cloud.DaldeLor.Client.Properties.Resources.TimeIcon;
+			this.button.Image = global::Cloud.SalonFactory.Client.Properties.Resources.TimeIcon;
 			// The picture box is sized exactly to the icon, so the icon must be loaded before this
 			// line.
 			this.button.Size = new System.Drawing.Size(button.Image.Width, button.Image.Height);

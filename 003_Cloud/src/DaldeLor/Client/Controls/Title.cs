@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Client.Properties;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Client.Properties;
 using System;
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
     /// <summary>
     /// Header strip that renders a leading icon plus caption into its own Image and sizes its

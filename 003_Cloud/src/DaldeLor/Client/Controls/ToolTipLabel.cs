@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	public class ToolTipLabel : WordWrapLabel
 	{

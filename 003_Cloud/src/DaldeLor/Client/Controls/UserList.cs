@@ -2,12 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Client.Data.DAO;
+using Cloud.SalonFactory.Client.Data.DAO;
 using System.ComponentModel;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Sys;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	public class UserList : ListBox
 	{

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace Cloud.DaldeLor.Client.Controls
+namespace Cloud.SalonFactory.Client.Controls
 {
 	public class YearWeekControl : YearWeekBase
 	{
@@ -62,7 +62,7 @@ namespace Cloud.DaldeLor.Client.Controls
 		{
 			// Called from the constructor after the base has built year and weekNumber, so those
 			// controls must exist before this runs.
-			Cloud.DaldeLor.Common.Types.YearWeek yw =
+			Cloud.SalonFactory.Common.Types.YearWeek yw =
 				analyzeSetting.GetYearWeek(year.Value, weekNumber.Value);
 			label.Text = yw.ToDateString();
 		}

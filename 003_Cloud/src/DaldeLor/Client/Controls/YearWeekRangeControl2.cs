@@ -5,10 +5,10 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Cloud.DaldeLor.Common;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Controls {
+namespace Cloud.SalonFactory.Client.Controls {
 	/// <summary>
 	/// 年週入力と期間指定が一緒になったコントロールです。
 	/// </summary>
@@ -316,10 +316,10 @@ namespace Cloud.DaldeLor.Client.Controls {
 		private void InitializeComponent()
 		{
 			this.rangeKindComboBox = new System.Windows.Forms.ComboBox();
-			this.label = new Cloud.DaldeLor.Client.Controls.LabelEx();
-			this.yearWeekControl2 = new Cloud.DaldeLor.Client.Controls.YearWeekBase();
-			this.yearWeekControl1 = new Cloud.DaldeLor.Client.Controls.YearWeekBase();
-			this.clearButtonS = new Cloud.DaldeLor.Client.Controls.ButtonS();
+			this.label = new Cloud.SalonFactory.Client.Controls.LabelEx();
+			this.yearWeekControl2 = new Cloud.SalonFactory.Client.Controls.YearWeekBase();
+			this.yearWeekControl1 = new Cloud.SalonFactory.Client.Controls.YearWeekBase();
+			this.clearButtonS = new Cloud.SalonFactory.Client.Controls.ButtonS();
 			((System.ComponentModel.ISupportInitialize)(this.clearButtonS)).BeginInit();
 			this.SuspendLayout();
 			// 

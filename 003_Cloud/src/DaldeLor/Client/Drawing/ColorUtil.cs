@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace Cloud.DaldeLor.Client.Drawing
+namespace Cloud.SalonFactory.Client.Drawing
 {
     /// <summary>
     /// カラー関連のユーティリティクラス

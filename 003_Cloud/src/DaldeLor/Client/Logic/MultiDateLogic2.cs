@@ -1,9 +1,9 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Logic {
+namespace Cloud.SalonFactory.Client.Logic {
     /// <summary>
     /// Builds SQL filters for dates stored as separate Year, Month, Day and Kind columns under one
     /// column prefix.

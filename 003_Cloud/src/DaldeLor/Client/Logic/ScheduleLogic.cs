@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Generic;
 
-using Cloud.DaldeLor.Client.Data.DAO;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Client.Types;
-using Cloud.DaldeLor.Common.Types.Exception;
+using Cloud.SalonFactory.Client.Data.DAO;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Client.Types;
+using Cloud.SalonFactory.Common.Types.Exception;
 
-namespace Cloud.DaldeLor.Client.Logic
+namespace Cloud.SalonFactory.Client.Logic
 {
     #region --- public class ScheduleLogic ---
 

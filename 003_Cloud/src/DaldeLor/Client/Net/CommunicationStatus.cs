@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Client.Net
+namespace Cloud.SalonFactory.Client.Net
 {
     /// <summary>
     /// 通信状態

@@ -7,8 +7,8 @@ using Cloud.Commons.Xml;
 using System.Windows.Forms;
 using Cloud.Commons;
 using log4net;
-using Cloud.DaldeLor.Common.Types;
-namespace Cloud.DaldeLor.Client.Sys
+using Cloud.SalonFactory.Common.Types;
+namespace Cloud.SalonFactory.Client.Sys
 {
     /// <summary>
     /// ユーザーの設定.
@@ -193,7 +193,7 @@ namespace Cloud.DaldeLor.Client.Sys
                 posUserPassword = false;
                 checkPosPass = false;
                 // Starts as None, so no default POS user is picked until one is configured.
-                defaultPosUserKind = Cloud.DaldeLor.Common.Types.DefaultPosUserKind.None;
+                defaultPosUserKind = Cloud.SalonFactory.Common.Types.DefaultPosUserKind.None;
                 defaultPosEmploee = "";
             }
         }
@@ -312,7 +312,7 @@ namespace Cloud.DaldeLor.Client.Sys
             {
                 // Export defaults to comma-separated output with the active flag column and
                 // without codes.
-                punctuationKind = Cloud.DaldeLor.Common.Types.PunctuationKind.Comma;
+                punctuationKind = Cloud.SalonFactory.Common.Types.PunctuationKind.Comma;
                 withCode = false;
                 withActiveKind = true;
             }

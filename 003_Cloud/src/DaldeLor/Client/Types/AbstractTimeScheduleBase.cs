@@ -1,6 +1,6 @@
 using System; using System.Collections; using System.Collections.Generic; using System.Drawing;
-using Cloud.DaldeLor.Common; using Cloud.DaldeLor.Common.Types;
-namespace Cloud.DaldeLor.Client.Types {
+using Cloud.SalonFactory.Common; using Cloud.SalonFactory.Common.Types;
+namespace Cloud.SalonFactory.Client.Types {
 // すべての予定クラスの親クラスです。
 public abstract class AbstractTimeScheduleBase : ITimeSchedule {
 #region Fields

@@ -5,13 +5,13 @@ using System.Text.RegularExpressions;
 
 using Microsoft.VisualBasic;
 
-using Cloud.DaldeLor.Common;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Client.Data.DTO;
+using Cloud.SalonFactory.Common;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Client.Data.DTO;
 
-namespace Cloud.DaldeLor.Client.Types
+namespace Cloud.SalonFactory.Client.Types
 {
   /// <summary>
   /// Holds one row of an imported customer file, converts its fields into a TempCustomer and

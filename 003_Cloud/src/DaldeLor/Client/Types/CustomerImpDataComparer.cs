@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Types
+namespace Cloud.SalonFactory.Client.Types
 {
   public class CustomerImpDataComparer : System.Collections.IComparer
   {

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Types
+namespace Cloud.SalonFactory.Client.Types
 {
     /// <summary>
     /// 販売管理スケジュール情報

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 using System.Drawing;
 
-namespace Cloud.DaldeLor.Client.Types
+namespace Cloud.SalonFactory.Client.Types
 {
     /// <summary>
     /// 販売管理スケジュール情報

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Client.Data.DTO;
 
-namespace Cloud.DaldeLor.Client.Types
+namespace Cloud.SalonFactory.Client.Types
 {
     /// <summary>
     /// 1日のスケジュールを保持します。

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Common.Sys;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Sys;
 
-namespace Cloud.DaldeLor.Client.Types
+namespace Cloud.SalonFactory.Client.Types
 {
     /// <summary>
     /// 予約スケジュール表示で選択する日付を保持します。

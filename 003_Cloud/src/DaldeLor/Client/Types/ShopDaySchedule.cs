@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Cloud.DaldeLor.Client.Types
+namespace Cloud.SalonFactory.Client.Types
 {
     /// <summary>
     /// 指定日の店割のスケジュールを保持します。

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Types {
+namespace Cloud.SalonFactory.Client.Types {
 	public sealed class ShopSchedule2 : AbstractTimeScheduleBase {
 		private bool existBusinessPlan;
 		private IList<TimeRange> businessTimeRanges;

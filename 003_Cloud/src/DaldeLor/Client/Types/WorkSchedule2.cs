@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
 using System.Collections.Generic;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Client.Data.DTO;
 
-namespace Cloud.DaldeLor.Client.Types {
+namespace Cloud.SalonFactory.Client.Types {
     /// <summary>
     /// Holds one employee's shift and booking availability for a single business date. The status
     /// codes decide which text, colour and ranges are shown.

@@ -1,4 +1,4 @@
-namespace Cloud.DaldeLor.Common.Net.Data {
+namespace Cloud.SalonFactory.Common.Net.Data {
 
     using log4net;
     using System;
@@ -6,7 +6,7 @@ namespace Cloud.DaldeLor.Common.Net.Data {
     using System.Reflection;
     using System.Xml.Serialization;
     
-    using Cloud.DaldeLor.Common.Sys;
+    using Cloud.SalonFactory.Common.Sys;
 
     public abstract class AbstractXmlDataBase : IXmlData {
         protected static readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);

@@ -1,7 +1,7 @@
 using System;
 using log4net;
 
-namespace Cloud.DaldeLor.Common.Net.Data
+namespace Cloud.SalonFactory.Common.Net.Data
 {
 	/// <summary>
 	/// マシン間でのデータのやり取りで使用する返却クラス

@@ -1,8 +1,8 @@
-using Cloud.DaldeLor.Common.Data;
+using Cloud.SalonFactory.Common.Data;
 using System;
 using System.Xml.Serialization;
 
-namespace Cloud.DaldeLor.Common.Net.Data {
+namespace Cloud.SalonFactory.Common.Net.Data {
     /// <summary>
     /// XML依頼クラス
     /// </summary>

@@ -1,6 +1,6 @@
-namespace Cloud.DaldeLor.Common.Net.Data {
+namespace Cloud.SalonFactory.Common.Net.Data {
     using System.Xml.Serialization;
-    using Cloud.DaldeLor.Common.Sys;
+    using Cloud.SalonFactory.Common.Sys;
 
     public sealed class XmlResponse : AbstractXmlDataBase, IResponse {
         /// <summary>

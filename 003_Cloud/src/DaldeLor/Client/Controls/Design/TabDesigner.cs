@@ -4,7 +4,7 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
-namespace Cloud.DaldeLor.Client.Controls.Design
+namespace Cloud.SalonFactory.Client.Controls.Design
 {
 	/// <summary>
 	/// Tabコントロールのデザイン用クラスです。

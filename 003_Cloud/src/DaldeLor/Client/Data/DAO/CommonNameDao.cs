@@ -2,15 +2,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Controls;
-using Cloud.DaldeLor.Common;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Util;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Controls;
+using Cloud.SalonFactory.Common;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
 
 using static System.Environment;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     /// <summary>
     /// 顧客情報などのマスタ管理情報（区分、コード、名称、略称などから構成される）を扱う。

@@ -5,15 +5,15 @@ using System.Net;
 using System.Text;
 using System.IO;
 
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Sys.ResourceManager;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Util;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
 using log4net;
 using System.Reflection;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     /// <summary>
     /// 顧客分析テーブルのDaoです。

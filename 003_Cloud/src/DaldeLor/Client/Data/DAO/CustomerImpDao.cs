@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Net;
 using System.Text;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Sys.ResourceManager;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
 	/// <summary>
 	/// Data access for customer file import: reading pre-registration rows, uploading the file,

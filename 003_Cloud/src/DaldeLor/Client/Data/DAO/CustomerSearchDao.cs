@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Data;
 using log4net;
 using System.Reflection;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Types;
 using Common.Pool;
 using Common.Util;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     /// <summary>
     /// 顧客検索DAOクラス

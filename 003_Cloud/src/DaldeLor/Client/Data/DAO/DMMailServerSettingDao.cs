@@ -1,8 +1,8 @@
 using System.Data.OleDb;
 using System.Data;
-using Cloud.DaldeLor.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Data.DTO;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     /// <summary>
     /// DMメールサーバ設定DAO

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Data;
-using Cloud.DaldeLor.Common.ValueObject;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.ValueObject;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     // *************************************************************
     /// <summary>

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
-using Cloud.DaldeLor.Common.Sys.ObjManager;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Sys.ObjManager;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
 	/// <summary>
 	/// 内部住所リストデータ取得Daoクラス

@@ -1,11 +1,11 @@
 using System.Data;
 
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Types;
 using log4net;
 using System.Reflection;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     /// <summary>
     /// 最新コード・番号テーブルのDaoです。

@@ -1,13 +1,13 @@
 using System.Data;
-using Cloud.DaldeLor.Common.Cache;
-using Cloud.DaldeLor.Common.Logging;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Data;
-using Cloud.DaldeLor.Client.Sys.ResourceManager;
-using Cloud.DaldeLor.Common.Util;
+using Cloud.SalonFactory.Common.Cache;
+using Cloud.SalonFactory.Common.Logging;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Data;
+using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using Cloud.SalonFactory.Common.Util;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
 	/// <summary>
 	/// 内部オプションデータ取得Daoクラス

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Cloud.DaldeLor.Common.ValueObject;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Util;
-using Cloud.DaldeLor.Client.Sys.ResourceManager;
+using Cloud.SalonFactory.Common.ValueObject;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
+using Cloud.SalonFactory.Client.Sys.ResourceManager;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     // *************************************************************
     /// <summary>

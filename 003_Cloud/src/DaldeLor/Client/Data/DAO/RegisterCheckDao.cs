@@ -4,15 +4,15 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Text;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Client.Sys.Util;
-using Cloud.DaldeLor.Common.Tag;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Util;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Client.Sys.Util;
+using Cloud.SalonFactory.Common.Tag;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
 using log4net;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     public sealed class RegisterCheckDao : AbstractDaoBase
     {

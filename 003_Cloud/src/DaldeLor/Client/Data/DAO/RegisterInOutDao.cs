@@ -6,13 +6,13 @@ using System.Data;
 using System.Net;
 using System.IO;
 using log4net;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Common.Util;
-using Cloud.DaldeLor.Client.Data.DAO.SqlFactory;
-using Cloud.DaldeLor.Client.Sys.ResourceManager;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Util;
+using Cloud.SalonFactory.Client.Data.DAO.SqlFactory;
+using Cloud.SalonFactory.Client.Sys.ResourceManager;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     // *************************************************************
     public class RegisterInOutDao : AbstractDaoBase

@@ -6,14 +6,14 @@ using System.Text;
 using log4net;
 using System.Reflection;
 
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Client.Data.DTO;
 using System.Net;
-using Cloud.DaldeLor.Client.Sys.ResourceManager;
+using Cloud.SalonFactory.Client.Sys.ResourceManager;
 using System.IO;
-using Cloud.DaldeLor.Common.Util;
+using Cloud.SalonFactory.Common.Util;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     /// <summary>
     /// 予約情報DAOクラスです。

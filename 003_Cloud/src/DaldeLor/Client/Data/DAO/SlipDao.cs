@@ -7,15 +7,15 @@ using System.IO.Compression;
 using System.Net;
 using System.Reflection;
 using System.Text;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Common;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Util;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
 using log4net;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     /// <summary>売上DAO</summary>
     /// <remarks>
@@ -466,7 +466,7 @@ namespace Cloud.DaldeLor.Client.Data.DAO
             AddParameter("?PayCash", slip.PayCash.ToString());
 
             //-----POS機接続時使用-----
-            bool isPos = Cloud.DaldeLor.Client.Sys.ResourceManager.Option.IsPosAvailable() && Cloud.DaldeLor.Client.Sys.ResourceManager.ReceiptConfig.Receipt.SlipPrint;
+            bool isPos = Cloud.SalonFactory.Client.Sys.ResourceManager.Option.IsPosAvailable() && Cloud.SalonFactory.Client.Sys.ResourceManager.ReceiptConfig.Receipt.SlipPrint;
             if (isPos)
             {
                 AddParameter("?ReceiptPrintDatetime", slip.ReceiptPrintDateTime, "yyyy/MM/dd HH:mm:ss");
@@ -1848,7 +1848,7 @@ namespace Cloud.DaldeLor.Client.Data.DAO
             AddParameter("?Conditions", GetConditionSQL(conditionsList) + GetOrderSQL(orderList));
 
             // 句読点対応
-            AddParameter("?PunctuationKind",Cloud.DaldeLor.Client.Sys.ResourceManager.UserConfig.Export.PunctuationKind);
+            AddParameter("?PunctuationKind",Cloud.SalonFactory.Client.Sys.ResourceManager.UserConfig.Export.PunctuationKind);
 
             IDataReader reader = GetReader(SQL_ID_E_PTN_26);
             if (reader == null)
@@ -1873,7 +1873,7 @@ namespace Cloud.DaldeLor.Client.Data.DAO
             {
                 WebClient webClient = new WebClient();
                 webClient.Credentials = new NetworkCredential(exportInfo.FtpUser, exportInfo.FtpPass);
-                webClient.DownloadFile("ftp://" + Cloud.DaldeLor.Client.Sys.ResourceManager.ClientConfigs.NewworkSettings.MainServers[0].Host + @"/" + exportInfo.FileTag + Cloud.DaldeLor.Client.Sys.ResourceManager.Shop.Code + "_"
+                webClient.DownloadFile("ftp://" + Cloud.SalonFactory.Client.Sys.ResourceManager.ClientConfigs.NewworkSettings.MainServers[0].Host + @"/" + exportInfo.FileTag + Cloud.SalonFactory.Client.Sys.ResourceManager.Shop.Code + "_"
                     + exportInfo.FileKey + exportInfo.FileExtension, fileName);
                 webClient.Dispose();
 
@@ -2131,7 +2131,7 @@ namespace Cloud.DaldeLor.Client.Data.DAO
             AddParameter("?StartTime", sTime.ToString());
             AddParameter("?EndDate", eDate, "yyyy/MM/dd");
             AddParameter("?EndTime", eTime.ToString());
-            AddParameter("?RegisterCode", Cloud.DaldeLor.Client.Sys.ResourceManager.ReceiptConfig.Receipt.UseRegisterCode);
+            AddParameter("?RegisterCode", Cloud.SalonFactory.Client.Sys.ResourceManager.ReceiptConfig.Receipt.UseRegisterCode);
 
             IDataReader reader = GetReader("SLPS049001");
             if (reader == null)
@@ -2218,7 +2218,7 @@ namespace Cloud.DaldeLor.Client.Data.DAO
         public IDictionary<string, Slip> GetSlipList(DateTime sDate, Time sTime, DateTime eDate, Time eTime)
         {
             InitializeParameter();
-            AddParameter("?RegisterCode", Cloud.DaldeLor.Client.Sys.ResourceManager.ReceiptConfig.Receipt.UseRegisterCode);
+            AddParameter("?RegisterCode", Cloud.SalonFactory.Client.Sys.ResourceManager.ReceiptConfig.Receipt.UseRegisterCode);
 
             AddParameter("?StartDate", sDate, "yyyy/MM/dd");
             AddParameter("?StartTime", sTime.ToString());

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Data;
-using Cloud.DaldeLor.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Data.DTO;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
 	/// <summary>
 	/// ユーザデータアクセスオブジェクトです。
@@ -44,11 +44,11 @@ namespace Cloud.DaldeLor.Client.Data.DAO
 			user.UserName = GetString(reader, "UserName");
 			user.UserPassword = GetString(reader, "UserPassword");
 			user.EmployeeCode = GetString(reader, "EmployeeCode");
-			user.AuthorizeFlag = new Cloud.DaldeLor.Common.Types.AuthorizeFlag(GetString(reader, "AuthorizeFlag"));
-			user.MainPanelAuthorizeFlag = new Cloud.DaldeLor.Common.Types.MainPanelAuthorizeFlag(GetString(reader, "MainPanelAuthorizeFlag"));
-			user.OptionOfferAuthorizeFlag = new Cloud.DaldeLor.Common.Types.OptionOfferAuthorizeFlag(GetString(reader, "OptionOfferAuthorizeFlag"));
-			user.ExportAuthorizeFlag = new Cloud.DaldeLor.Common.Types.ExportAuthorizeFlag(GetString(reader, "ExportAuthorizeFlag"));
-			user.DMAuthorizeFlag = new Cloud.DaldeLor.Common.Types.DMAuthorizeFlag(GetString(reader, "DMAuthorizeFlag"));
+			user.AuthorizeFlag = new Cloud.SalonFactory.Common.Types.AuthorizeFlag(GetString(reader, "AuthorizeFlag"));
+			user.MainPanelAuthorizeFlag = new Cloud.SalonFactory.Common.Types.MainPanelAuthorizeFlag(GetString(reader, "MainPanelAuthorizeFlag"));
+			user.OptionOfferAuthorizeFlag = new Cloud.SalonFactory.Common.Types.OptionOfferAuthorizeFlag(GetString(reader, "OptionOfferAuthorizeFlag"));
+			user.ExportAuthorizeFlag = new Cloud.SalonFactory.Common.Types.ExportAuthorizeFlag(GetString(reader, "ExportAuthorizeFlag"));
+			user.DMAuthorizeFlag = new Cloud.SalonFactory.Common.Types.DMAuthorizeFlag(GetString(reader, "DMAuthorizeFlag"));
 			user.RowID = GetString(reader, "RowID");
 
 			return user;
@@ -64,7 +64,7 @@ namespace Cloud.DaldeLor.Client.Data.DAO
 			if (this.cacheList == null) this.Initialize();
 
 			IList<IDto> userList = new List<IDto>(cacheList);
-			userList.Insert(0, Cloud.DaldeLor.Client.Sys.ResourceManager.Shop.Root);
+			userList.Insert(0, Cloud.SalonFactory.Client.Sys.ResourceManager.Shop.Root);
 
 			return userList;
 		}
@@ -77,9 +77,9 @@ namespace Cloud.DaldeLor.Client.Data.DAO
 		/// <returns>ユーザ情報を返します。</returns>
 		public User GetUser(string key)
 		{
-			if (key == Cloud.DaldeLor.Client.Sys.ResourceManager.Shop.Root.UserCode)
+			if (key == Cloud.SalonFactory.Client.Sys.ResourceManager.Shop.Root.UserCode)
 			{
-				return Cloud.DaldeLor.Client.Sys.ResourceManager.Shop.Root;
+				return Cloud.SalonFactory.Client.Sys.ResourceManager.Shop.Root;
 			}
 			return this.GetDto(key) as User;
 		}
@@ -259,7 +259,7 @@ namespace Cloud.DaldeLor.Client.Data.DAO
 			{
 				string userName = reader["UserName"].ToString();
 
-				Cloud.DaldeLor.Common.Types.Name name = new Cloud.DaldeLor.Common.Types.Name();
+				Cloud.SalonFactory.Common.Types.Name name = new Cloud.SalonFactory.Common.Types.Name();
 				name.Surname = reader["NameS"].ToString();
 				name.Firstname = reader["NameF"].ToString();
 

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.Data;
-using Cloud.DaldeLor.Client.Controls;
-using Cloud.DaldeLor.Client.ComponentModel;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Util;
+using Cloud.SalonFactory.Client.Controls;
+using Cloud.SalonFactory.Client.ComponentModel;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     /// <summary>
     /// 警告リスト取得オブジェクト

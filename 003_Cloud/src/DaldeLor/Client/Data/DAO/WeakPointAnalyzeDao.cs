@@ -4,12 +4,12 @@ using System.Data;
 using System.Reflection;
 using System.Text;
 
-using Cloud.DaldeLor.Client.Data;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Common.Data;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Client.Data;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Data;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
     /// <summary>
     /// 弱点分析用DAOクラスです。

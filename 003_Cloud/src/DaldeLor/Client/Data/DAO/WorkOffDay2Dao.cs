@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Cloud.DaldeLor.Common.Cache;
-using Cloud.DaldeLor.Common.Logging;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Cache;
+using Cloud.SalonFactory.Common.Logging;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
 	/// <summary>
 	/// 公休日/回数券公休Daoクラス

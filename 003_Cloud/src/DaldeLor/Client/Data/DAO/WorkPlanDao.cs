@@ -2,14 +2,14 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Types;
-using Cloud.DaldeLor.Common.Db;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Util;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Types;
+using Cloud.SalonFactory.Common.Db;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
 
-namespace Cloud.DaldeLor.Client.Data.DAO
+namespace Cloud.SalonFactory.Client.Data.DAO
 {
 
     /// <summary>

@@ -1,9 +1,9 @@
 using System;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Client.Sys.ResourceManager;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Client.Sys.ResourceManager;
 
-namespace Cloud.DaldeLor.Client.Data.DTO
+namespace Cloud.SalonFactory.Client.Data.DTO
 {
     /// <summary>
     /// Carries one customer's analysis figures on top of the shared person fields.

@@ -1,7 +1,7 @@
 using System;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DTO
+namespace Cloud.SalonFactory.Client.Data.DTO
 {
 	/// <summary>
 	///分析設定データ転送オブジェクトクラス

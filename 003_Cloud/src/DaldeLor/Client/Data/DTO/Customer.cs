@@ -1,8 +1,8 @@
 using System;
-using Cloud.DaldeLor.Client.Sys.ResourceManager;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DTO
+namespace Cloud.SalonFactory.Client.Data.DTO
 {
 	/// <summary>
 	/// 顧客情報データ転送オブジェクトクラス

@@ -1,7 +1,7 @@
 using System;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DTO
+namespace Cloud.SalonFactory.Client.Data.DTO
 {
 	/// <summary>
 	/// 顧客履歴：伝票のサマリ情報

@@ -1,6 +1,6 @@
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DTO
+namespace Cloud.SalonFactory.Client.Data.DTO
 {
     /// <summary>
     /// One discount line on a sale: either a percentage of TargetPrice or a unit amount times

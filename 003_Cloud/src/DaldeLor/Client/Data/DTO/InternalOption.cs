@@ -1,9 +1,9 @@
 using System;
 
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DTO
+namespace Cloud.SalonFactory.Client.Data.DTO
 {
 	/// <summary>
 	/// アプリケーション内オプション情報DTO。

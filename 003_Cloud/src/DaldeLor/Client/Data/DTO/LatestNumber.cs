@@ -1,5 +1,5 @@
-namespace Cloud.DaldeLor.Client.Data.DTO {
-    using Cloud.DaldeLor.Common.Types;
+namespace Cloud.SalonFactory.Client.Data.DTO {
+    using Cloud.SalonFactory.Common.Types;
     
     /// <summary>
     /// 新規採番最終番号

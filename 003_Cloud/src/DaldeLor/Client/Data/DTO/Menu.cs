@@ -1,8 +1,8 @@
 using System;
 
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DTO
+namespace Cloud.SalonFactory.Client.Data.DTO
 {
 	/// <summary>
 	/// メニュー情報DTO。

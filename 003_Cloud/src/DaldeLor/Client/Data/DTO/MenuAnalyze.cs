@@ -1,6 +1,6 @@
 using System;
 
-namespace Cloud.DaldeLor.Client.Data.DTO
+namespace Cloud.SalonFactory.Client.Data.DTO
 {
 	/// <summary>
 	/// メニュー分析データリストDTO。

@@ -1,7 +1,7 @@
-namespace Cloud.DaldeLor.Client.Data.DTO {
-    using Cloud.DaldeLor.Client.Sys;
-    using Cloud.DaldeLor.Common.Types;
-    using Cloud.DaldeLor.Common.Util;
+namespace Cloud.SalonFactory.Client.Data.DTO {
+    using Cloud.SalonFactory.Client.Sys;
+    using Cloud.SalonFactory.Common.Types;
+    using Cloud.SalonFactory.Common.Util;
     using System;
     using System.Collections.Generic;
     

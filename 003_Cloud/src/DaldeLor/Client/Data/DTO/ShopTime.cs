@@ -1,6 +1,6 @@
-using Cloud.DaldeLor.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
-namespace Cloud.DaldeLor.Client.Data.DTO
+namespace Cloud.SalonFactory.Client.Data.DTO
 {
     /// <summary>
     /// Opening hours for one weekday kind and one business or reservation use, starting at

@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 
-using Cloud.DaldeLor.Client.Controls;
+using Cloud.SalonFactory.Client.Controls;
 
-namespace Cloud.DaldeLor.Client.Drawing.Chart
+namespace Cloud.SalonFactory.Client.Drawing.Chart
 {
 	/// <summary>
 	/// チャート描画

@@ -2,9 +2,9 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 
-using Cloud.DaldeLor.Client.Controls;
+using Cloud.SalonFactory.Client.Controls;
 
-namespace Cloud.DaldeLor.Client.Drawing.Chart
+namespace Cloud.SalonFactory.Client.Drawing.Chart
 {
 	/// <summary>
 	/// A demonstration pie chart with fixed values and colours. It does not use chartDatas.

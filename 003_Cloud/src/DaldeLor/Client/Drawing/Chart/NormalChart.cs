@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-namespace Cloud.DaldeLor.Client.Drawing.Chart
+namespace Cloud.SalonFactory.Client.Drawing.Chart
 {
     public class NormalChart : AbstractChartDrawBase
     {

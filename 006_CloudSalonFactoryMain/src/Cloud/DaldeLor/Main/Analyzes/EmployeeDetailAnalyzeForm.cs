@@ -4,20 +4,20 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using log4net;
-using Cloud.DaldeLor.Client;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Data.DAO;
-using Cloud.DaldeLor.Client.Controls;
-using Cloud.DaldeLor.Client.ComponentModel;
-using Cloud.DaldeLor.Client.Services;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Common.Util;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Common.Exception;
-using Cloud.DaldeLor.Main.Common;
+using Cloud.SalonFactory.Client;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Data.DAO;
+using Cloud.SalonFactory.Client.Controls;
+using Cloud.SalonFactory.Client.ComponentModel;
+using Cloud.SalonFactory.Client.Services;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Common.Exception;
+using Cloud.SalonFactory.Main.Common;
 
-namespace Cloud.DaldeLor.Main.Analyzes
+namespace Cloud.SalonFactory.Main.Analyzes
 {
     /// <summary>
     /// スタッフ個別分析フォーム
@@ -27,27 +27,27 @@ namespace Cloud.DaldeLor.Main.Analyzes
         #region Windows フォーム デザイナで生成されたコード
 
         private System.ComponentModel.IContainer components = null;
-        private Cloud.DaldeLor.Client.Controls.DefaultMenu defaultMenu;
-        private Cloud.DaldeLor.Client.Controls.Frame frame1;
-        private Cloud.DaldeLor.Client.Controls.OptionTitle title1;
-        private Cloud.DaldeLor.Client.Controls.Frame2 frame22;
-        private Cloud.DaldeLor.Client.Controls.ToolTipLabel nameLabel;
-        private Cloud.DaldeLor.Client.Controls.ToolTipLabel enterDateLabel;
+        private Cloud.SalonFactory.Client.Controls.DefaultMenu defaultMenu;
+        private Cloud.SalonFactory.Client.Controls.Frame frame1;
+        private Cloud.SalonFactory.Client.Controls.OptionTitle title1;
+        private Cloud.SalonFactory.Client.Controls.Frame2 frame22;
+        private Cloud.SalonFactory.Client.Controls.ToolTipLabel nameLabel;
+        private Cloud.SalonFactory.Client.Controls.ToolTipLabel enterDateLabel;
         private System.Windows.Forms.Label termLabel;
         private System.Windows.Forms.Label termUnitLabel;
         private System.Windows.Forms.Label label2;
-        private Cloud.DaldeLor.Main.Common.FpSpread2 slipMenuSpread;
+        private Cloud.SalonFactory.Main.Common.FpSpread2 slipMenuSpread;
         private FarPoint.Win.Spread.SheetView slipMenuSpread_Sheet;
         private System.Windows.Forms.Label label1;
-        private Cloud.DaldeLor.Main.Common.FpSpread2 menuSlipChargeSpread;
+        private Cloud.SalonFactory.Main.Common.FpSpread2 menuSlipChargeSpread;
         private FarPoint.Win.Spread.SheetView menuSlipChargeSpread_Sheet1;
         private System.Windows.Forms.Label label4;
-        private Cloud.DaldeLor.Main.Common.FpSpread2 customerSpread;
+        private Cloud.SalonFactory.Main.Common.FpSpread2 customerSpread;
         private FarPoint.Win.Spread.SheetView customerSpread_Sheet1;
         private System.Windows.Forms.Label label3;
-        private Cloud.DaldeLor.Client.Controls.ButtonS fieldButtonS;
-        private Cloud.DaldeLor.Client.Controls.Button dmButton;
-        private Cloud.DaldeLor.Client.Controls.Button orderButton;
+        private Cloud.SalonFactory.Client.Controls.ButtonS fieldButtonS;
+        private Cloud.SalonFactory.Client.Controls.Button dmButton;
+        private Cloud.SalonFactory.Client.Controls.Button orderButton;
         private System.Windows.Forms.Label slipDateRangeLabel;
         private System.Windows.Forms.Label totalCustomerCountLabel;
         private System.Windows.Forms.Label netCustomerCountLabel;
@@ -72,31 +72,31 @@ namespace Cloud.DaldeLor.Main.Analyzes
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EmployeeDetailAnalyzeForm));
-            this.frame1 = new Cloud.DaldeLor.Client.Controls.Frame();
+            this.frame1 = new Cloud.SalonFactory.Client.Controls.Frame();
             this.totalCustomerCountLabel = new System.Windows.Forms.Label();
             this.netCustomerCountLabel = new System.Windows.Forms.Label();
             this.slipTotalPriceLabel = new System.Windows.Forms.Label();
             this.slipDateRangeLabel = new System.Windows.Forms.Label();
-            this.orderButton = new Cloud.DaldeLor.Client.Controls.Button();
-            this.dmButton = new Cloud.DaldeLor.Client.Controls.Button();
-            this.fieldButtonS = new Cloud.DaldeLor.Client.Controls.ButtonS();
-            this.customerSpread = new Cloud.DaldeLor.Main.Common.FpSpread2();
+            this.orderButton = new Cloud.SalonFactory.Client.Controls.Button();
+            this.dmButton = new Cloud.SalonFactory.Client.Controls.Button();
+            this.fieldButtonS = new Cloud.SalonFactory.Client.Controls.ButtonS();
+            this.customerSpread = new Cloud.SalonFactory.Main.Common.FpSpread2();
             this.customerSpread_Sheet1 = new FarPoint.Win.Spread.SheetView();
             this.label3 = new System.Windows.Forms.Label();
-            this.menuSlipChargeSpread = new Cloud.DaldeLor.Main.Common.FpSpread2();
+            this.menuSlipChargeSpread = new Cloud.SalonFactory.Main.Common.FpSpread2();
             this.menuSlipChargeSpread_Sheet1 = new FarPoint.Win.Spread.SheetView();
             this.label4 = new System.Windows.Forms.Label();
-            this.slipMenuSpread = new Cloud.DaldeLor.Main.Common.FpSpread2();
+            this.slipMenuSpread = new Cloud.SalonFactory.Main.Common.FpSpread2();
             this.slipMenuSpread_Sheet = new FarPoint.Win.Spread.SheetView();
             this.label1 = new System.Windows.Forms.Label();
             this.termLabel = new System.Windows.Forms.Label();
             this.termUnitLabel = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.frame22 = new Cloud.DaldeLor.Client.Controls.Frame2();
-            this.nameLabel = new Cloud.DaldeLor.Client.Controls.ToolTipLabel();
-            this.enterDateLabel = new Cloud.DaldeLor.Client.Controls.ToolTipLabel();
-            this.title1 = new Cloud.DaldeLor.Client.Controls.OptionTitle();
-            this.defaultMenu = new Cloud.DaldeLor.Client.Controls.DefaultMenu();
+            this.frame22 = new Cloud.SalonFactory.Client.Controls.Frame2();
+            this.nameLabel = new Cloud.SalonFactory.Client.Controls.ToolTipLabel();
+            this.enterDateLabel = new Cloud.SalonFactory.Client.Controls.ToolTipLabel();
+            this.title1 = new Cloud.SalonFactory.Client.Controls.OptionTitle();
+            this.defaultMenu = new Cloud.SalonFactory.Client.Controls.DefaultMenu();
             ((System.ComponentModel.ISupportInitialize)(this.frame1)).BeginInit();
             this.frame1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.orderButton)).BeginInit();
@@ -349,10 +349,10 @@ namespace Cloud.DaldeLor.Main.Analyzes
             this.nameLabel.AutoSize = true;
             this.nameLabel.BackColor = System.Drawing.Color.White;
             this.nameLabel.BackColorProperty = System.Drawing.SystemColors.Window;
-            this.nameLabel.BackColorType = Cloud.DaldeLor.Client.Controls.ColorLabel.BackColorTypes.Default;
+            this.nameLabel.BackColorType = Cloud.SalonFactory.Client.Controls.ColorLabel.BackColorTypes.Default;
             this.nameLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(88)))), ((int)(((byte)(37)))), ((int)(((byte)(3)))));
             this.nameLabel.ForeColorProperty = System.Drawing.SystemColors.ControlText;
-            this.nameLabel.ForeColorType = Cloud.DaldeLor.Client.Controls.ColorLabel.ForeColorTypes.Default;
+            this.nameLabel.ForeColorType = Cloud.SalonFactory.Client.Controls.ColorLabel.ForeColorTypes.Default;
             this.nameLabel.Location = new System.Drawing.Point(25, 11);
             this.nameLabel.MaximumSize = new System.Drawing.Size(150, 14);
             this.nameLabel.Name = "nameLabel";
@@ -367,10 +367,10 @@ namespace Cloud.DaldeLor.Main.Analyzes
             this.enterDateLabel.AutoSize = true;
             this.enterDateLabel.BackColor = System.Drawing.Color.White;
             this.enterDateLabel.BackColorProperty = System.Drawing.SystemColors.Window;
-            this.enterDateLabel.BackColorType = Cloud.DaldeLor.Client.Controls.ColorLabel.BackColorTypes.Default;
+            this.enterDateLabel.BackColorType = Cloud.SalonFactory.Client.Controls.ColorLabel.BackColorTypes.Default;
             this.enterDateLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(88)))), ((int)(((byte)(37)))), ((int)(((byte)(3)))));
             this.enterDateLabel.ForeColorProperty = System.Drawing.SystemColors.ControlText;
-            this.enterDateLabel.ForeColorType = Cloud.DaldeLor.Client.Controls.ColorLabel.ForeColorTypes.Default;
+            this.enterDateLabel.ForeColorType = Cloud.SalonFactory.Client.Controls.ColorLabel.ForeColorTypes.Default;
             this.enterDateLabel.Location = new System.Drawing.Point(195, 11);
             this.enterDateLabel.MaximumSize = new System.Drawing.Size(240, 14);
             this.enterDateLabel.Name = "enterDateLabel";
@@ -388,7 +388,7 @@ namespace Cloud.DaldeLor.Main.Analyzes
             this.title1.TabIndex = 233;
             this.title1.TabStop = false;
             this.title1.Text = "スタッフ個別分析";
-            this.title1.TitleImage = Cloud.DaldeLor.Main.Properties.Resources.SlipIcon;
+            this.title1.TitleImage = Cloud.SalonFactory.Main.Properties.Resources.SlipIcon;
             // 
             // defaultMenu
             // 
@@ -398,7 +398,7 @@ namespace Cloud.DaldeLor.Main.Analyzes
             this.defaultMenu.Name = "defaultMenu";
             this.defaultMenu.Size = new System.Drawing.Size(1014, 80);
             this.defaultMenu.TabIndex = 2;
-            this.defaultMenu.MenuClick += new Cloud.DaldeLor.Client.Controls.MenuClickEventHandler(this.defaultMenu_MenuClick);
+            this.defaultMenu.MenuClick += new Cloud.SalonFactory.Client.Controls.MenuClickEventHandler(this.defaultMenu_MenuClick);
             // 
             // EmployeeDetailAnalyzeForm
             // 
@@ -1855,7 +1855,7 @@ namespace Cloud.DaldeLor.Main.Analyzes
                 string key = menuSlipCharge.Key;
                 // Menus no longer in the master show a deleted label with their code instead of a
                 // name.
-                Cloud.DaldeLor.Client.Data.DTO.Menu menu = this.menuDao.GetMenu(key);
+                Cloud.SalonFactory.Client.Data.DTO.Menu menu = this.menuDao.GetMenu(key);
                 if (menu != null)
                 {
                     CommonName groupCommonName = this.commonNameDao.GetCommonName(CommonName.CreateKey(menu.MenuKind.CreateCommonNameKind(), menu.GroupCode));

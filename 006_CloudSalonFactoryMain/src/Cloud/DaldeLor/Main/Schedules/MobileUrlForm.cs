@@ -3,15 +3,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Cloud.DaldeLor.Client.Controls;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Main.Common;
-using Cloud.DaldeLor.Main.Controls;
-using Cloud.DaldeLor.Main.Properties;
+using Cloud.SalonFactory.Client.Controls;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Main.Common;
+using Cloud.SalonFactory.Main.Controls;
+using Cloud.SalonFactory.Main.Properties;
 
-namespace Cloud.DaldeLor.Main.Schedules {
+namespace Cloud.SalonFactory.Main.Schedules {
     /// <summary>
     /// 携帯アクセスURL表示フォーム
     /// </summary>
@@ -24,7 +24,7 @@ namespace Cloud.DaldeLor.Main.Schedules {
 
         private Frame frame1;
         private OptionTitle title1;
-        private Cloud.DaldeLor.Client.Controls.Button closeButton;
+        private Cloud.SalonFactory.Client.Controls.Button closeButton;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.TextBox backupFolderPathTextBox;
 
@@ -49,7 +49,7 @@ namespace Cloud.DaldeLor.Main.Schedules {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MobileUrlForm));			this.frame1 = new Frame();
             this.backupFolderPathTextBox = new System.Windows.Forms.TextBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.closeButton = new Cloud.DaldeLor.Client.Controls.Button();
+            this.closeButton = new Cloud.SalonFactory.Client.Controls.Button();
             this.title1 = new OptionTitle();
             this.frame1.BeginInit();
             this.frame1.SuspendLayout();

@@ -5,21 +5,21 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using Cloud.DaldeLor.Client.Controls;
-using Cloud.DaldeLor.Client.Data.DAO;
-using Cloud.DaldeLor.Client.Data.DTO;
-using Cloud.DaldeLor.Client.Sys;
-using Cloud.DaldeLor.Common.Sys;
-using Cloud.DaldeLor.Common.Util;
-using Cloud.DaldeLor.Common.Types;
-using Cloud.DaldeLor.Main.Common;
-using Cloud.DaldeLor.Main.Exports.ExportForm;
-using Cloud.DaldeLor.Main.Exports.ExportForm.CSV;
-using Cloud.DaldeLor.Main.Exports.ExportForms.XLS;
-using Cloud.DaldeLor.Main.Properties;
-using Cloud.DaldeLor.Main.Utility;
+using Cloud.SalonFactory.Client.Controls;
+using Cloud.SalonFactory.Client.Data.DAO;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Common.Util;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Main.Common;
+using Cloud.SalonFactory.Main.Exports.ExportForm;
+using Cloud.SalonFactory.Main.Exports.ExportForm.CSV;
+using Cloud.SalonFactory.Main.Exports.ExportForms.XLS;
+using Cloud.SalonFactory.Main.Properties;
+using Cloud.SalonFactory.Main.Utility;
 
-namespace Cloud.DaldeLor.Main.Shops {
+namespace Cloud.SalonFactory.Main.Shops {
     /// <summary>
     /// 名称マスタCSV出力フォームクラス
     /// </summary>
