@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace Cloud.SalonFactory.Main
+{
+	/// <summary>
+	/// プログラムの開始。
+	/// </summary>
+	internal static class Program
+	{
+		/// <summary>
+		/// アプリケーションのメイン エントリ ポイントです。
+		/// </summary>
+		[STAThread]
+		private static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new ApplicationForm());
+		}
+	}
+}
