@@ -80,6 +80,48 @@ namespace Cloud.SalonFactory.Client.Properties {
             }
         }
 
+        internal static System.Drawing.Bitmap ButtonBD {
+            get {
+                object obj = ResourceManager.GetObject("ButtonBD", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap ButtonBF {
+            get {
+                object obj = ResourceManager.GetObject("ButtonBF", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap ButtonBG {
+            get {
+                object obj = ResourceManager.GetObject("ButtonBG", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap ButtonD {
+            get {
+                object obj = ResourceManager.GetObject("ButtonD", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap ButtonF {
+            get {
+                object obj = ResourceManager.GetObject("ButtonF", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap ButtonG {
+            get {
+                object obj = ResourceManager.GetObject("ButtonG", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static System.Drawing.Bitmap ButtonSD {
             get {
                 object obj = ResourceManager.GetObject("ButtonSD", resourceCulture);
@@ -97,6 +139,27 @@ namespace Cloud.SalonFactory.Client.Properties {
         internal static System.Drawing.Bitmap ButtonSG {
             get {
                 object obj = ResourceManager.GetObject("ButtonSG", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap ButtonSSD {
+            get {
+                object obj = ResourceManager.GetObject("ButtonSSD", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap ButtonSSF {
+            get {
+                object obj = ResourceManager.GetObject("ButtonSSF", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap ButtonSSG {
+            get {
+                object obj = ResourceManager.GetObject("ButtonSSG", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

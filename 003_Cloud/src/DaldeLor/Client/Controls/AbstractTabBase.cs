@@ -16,8 +16,8 @@ namespace Cloud.SalonFactory.Client.Controls {
 	[Designer(typeof(TabDesigner))]
 	public abstract class AbstractTabBase : AbstractImageDrawBase {
 
-		protected static readonly Brush ACTIVE_BRUSH = new SolidBrush(DaldeLorCommon.FORE_COLOR);
-		protected static readonly Brush DEACTIVE_BRUSH = new SolidBrush(DaldeLorCommon.FORE_COLOR_GRAY);
+		protected static readonly Brush ACTIVE_BRUSH = new SolidBrush(SalonFactoryCommon.FORE_COLOR);
+		protected static readonly Brush DEACTIVE_BRUSH = new SolidBrush(SalonFactoryCommon.FORE_COLOR_GRAY);
 
 		protected Font BaseFont, BoldFont;
 		protected int activeIndex;

@@ -64,11 +64,11 @@ namespace Cloud.SalonFactory.Client.Controls
             if (enable)
             {
                 // A new brush is created on every draw and is never disposed here.
-                foreBrush = new System.Drawing.SolidBrush(DaldeLorCommon.FORE_COLOR);
+                foreBrush = new System.Drawing.SolidBrush(SalonFactoryCommon.FORE_COLOR);
             }
             else
             {
-                foreBrush = new System.Drawing.SolidBrush(DaldeLorCommon.FORE_COLOR_GRAY);
+                foreBrush = new System.Drawing.SolidBrush(SalonFactoryCommon.FORE_COLOR_GRAY);
             }
 
             g.DrawString(this.Text, this.Font, foreBrush, rect, Drawing.GraphicsUtil.CenterStringFormat);

@@ -23,15 +23,15 @@ namespace Cloud.SalonFactory.Client.Controls
         {
             InitializeComponent();
 
-            ForeColor = DaldeLorCommon.FORE_COLOR;
+            ForeColor = SalonFactoryCommon.FORE_COLOR;
             FormUtil.PointCursor(this);
             calendar.BeginInit();
-            calendar.TitleBackColor = DaldeLorCommon.BACK_COLOR_RED;
-            calendar.SelectBackColor = DaldeLorCommon.BACK_COLOR_RED;
+            calendar.TitleBackColor = SalonFactoryCommon.BACK_COLOR_RED;
+            calendar.SelectBackColor = SalonFactoryCommon.BACK_COLOR_RED;
             calendar.EndInit();
 
             DateTime d;
-            if (defaultdate == DaldeLorCommon.NULL_DATE)
+            if (defaultdate == SalonFactoryCommon.NULL_DATE)
             {
                 d = DateTime.Today;
             }

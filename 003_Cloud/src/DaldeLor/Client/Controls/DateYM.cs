@@ -4,8 +4,6 @@ namespace Cloud.SalonFactory.Client.Controls
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	using System.Drawing;
-	using Cloud.SalonFactory.Commons.ExceptionAbstracts;
-	using Cloud.SalonFactory.Commons;
 
 	/// <summary>
 	/// 年月のコントロールです

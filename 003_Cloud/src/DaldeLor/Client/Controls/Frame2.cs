@@ -2,11 +2,8 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Client.Exceptions;
 using log4net;
 using Cloud.SalonFactory.Client.ComponentModel;
-using Cloud.SalonFactory.Client.StateManager;
-using Cloud.SalonFactory.Client.Enum;
 using Cloud.SalonFactory.Client.Properties;
 
 namespace Cloud.SalonFactory.Client.Controls

@@ -352,7 +352,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			InitializeComponent();
 
 			// 画面の色
-			ForeColor = DaldeLorCommon.FORE_COLOR;
+			ForeColor = SalonFactoryCommon.FORE_COLOR;
 
 			FormUtil.PointCursor(this);
 

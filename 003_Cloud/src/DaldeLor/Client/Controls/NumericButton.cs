@@ -18,7 +18,7 @@ namespace Cloud.SalonFactory.Client.Controls
         public NumericButton()
         {
             this.Size = new Size(WIDTH, HEIGHT);
-            this.Font = DaldeLorCommon.EN_FONT;
+            this.Font = SalonFactoryCommon.EN_FONT;
         }
 
         protected override void OnResize(EventArgs e)

@@ -29,17 +29,17 @@ namespace Cloud.SalonFactory.Client.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionLockControl));
-            this.frame1 = new Cloud.SalonFactory.Client.Frame();
+            this.frame1 = new Cloud.SalonFactory.Client.Controls.Frame();
             this.userRegLinkPanel = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
             this.userRegLinkLabel = new System.Windows.Forms.Label();
             this.optionPanel = new System.Windows.Forms.Panel();
             this.useButton = new Cloud.SalonFactory.Client.ButtonBase2();
             this.applicantOptionButton = new Cloud.SalonFactory.Client.ButtonBase2();
-            this.colorLabel2 = new Cloud.SalonFactory.Client.ColorLabel();
-            this.colorLabel1 = new Cloud.SalonFactory.Client.ColorLabel();
+            this.colorLabel2 = new Cloud.SalonFactory.Client.Controls.ColorLabel();
+            this.colorLabel1 = new Cloud.SalonFactory.Client.Controls.ColorLabel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.closeButton = new Cloud.SalonFactory.Client.Button();
+            this.closeButton = new Cloud.SalonFactory.Client.Controls.Button();
             ((System.ComponentModel.ISupportInitialize)(this.frame1)).BeginInit();
             this.frame1.SuspendLayout();
             this.userRegLinkPanel.SuspendLayout();
@@ -147,10 +147,10 @@ namespace Cloud.SalonFactory.Client.Controls
             // 
             this.colorLabel2.AutoSize = true;
             this.colorLabel2.BackColorProperty = System.Drawing.SystemColors.Window;
-            this.colorLabel2.BackColorType = Cloud.SalonFactory.Client.ColorLabel.BackColorTypes.Default;
+            this.colorLabel2.BackColorType = Cloud.SalonFactory.Client.Controls.ColorLabel.BackColorTypes.Default;
             this.colorLabel2.Font = new System.Drawing.Font("MS UI Gothic", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.colorLabel2.ForeColorProperty = System.Drawing.SystemColors.ControlText;
-            this.colorLabel2.ForeColorType = Cloud.SalonFactory.Client.ColorLabel.ForeColorTypes.Red;
+            this.colorLabel2.ForeColorType = Cloud.SalonFactory.Client.Controls.ColorLabel.ForeColorTypes.Red;
             this.colorLabel2.Location = new System.Drawing.Point(70, 41);
             this.colorLabel2.Name = "colorLabel2";
             this.colorLabel2.Size = new System.Drawing.Size(207, 14);
@@ -161,10 +161,10 @@ namespace Cloud.SalonFactory.Client.Controls
             // 
             this.colorLabel1.AutoSize = true;
             this.colorLabel1.BackColorProperty = System.Drawing.SystemColors.Window;
-            this.colorLabel1.BackColorType = Cloud.SalonFactory.Client.ColorLabel.BackColorTypes.Default;
+            this.colorLabel1.BackColorType = Cloud.SalonFactory.Client.Controls.ColorLabel.BackColorTypes.Default;
             this.colorLabel1.Font = new System.Drawing.Font("MS UI Gothic", 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.colorLabel1.ForeColorProperty = System.Drawing.SystemColors.ControlText;
-            this.colorLabel1.ForeColorType = Cloud.SalonFactory.Client.ColorLabel.ForeColorTypes.Red;
+            this.colorLabel1.ForeColorType = Cloud.SalonFactory.Client.Controls.ColorLabel.ForeColorTypes.Red;
             this.colorLabel1.Location = new System.Drawing.Point(70, 24);
             this.colorLabel1.Name = "colorLabel1";
             this.colorLabel1.Size = new System.Drawing.Size(183, 14);
@@ -214,11 +214,11 @@ namespace Cloud.SalonFactory.Client.Controls
 
         #endregion
 
-        private Cloud.SalonFactory.Client.Frame frame1;
-        private Cloud.SalonFactory.Client.ColorLabel colorLabel2;
-        private Cloud.SalonFactory.Client.ColorLabel colorLabel1;
+        private Cloud.SalonFactory.Client.Controls.Frame frame1;
+        private Cloud.SalonFactory.Client.Controls.ColorLabel colorLabel2;
+        private Cloud.SalonFactory.Client.Controls.ColorLabel colorLabel1;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private Cloud.SalonFactory.Client.Button closeButton;
+        private Cloud.SalonFactory.Client.Controls.Button closeButton;
         private System.Windows.Forms.Panel userRegLinkPanel;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label userRegLinkLabel;

@@ -180,7 +180,7 @@ namespace Cloud.SalonFactory.Client.Controls
 				StringFormat sf = new StringFormat();
 				sf.Alignment = StringAlignment.Near;
 				sf.LineAlignment = StringAlignment.Center;
-				g.DrawString(Text, font, new SolidBrush(DaldeLorCommon.FORE_COLOR),
+				g.DrawString(Text, font, new SolidBrush(SalonFactoryCommon.FORE_COLOR),
 					new Rectangle(tX, tY, displayImage.Width - icw, th), sf);
 			}
 		}

@@ -115,9 +115,9 @@ namespace Cloud.SalonFactory.Client.Controls
 				Rectangle r = new Rectangle(0, i * itemHeight, base.Width - 1, itemHeight);
 				if (i == selectIndex)
 				{
-					GraphicsUtil.DrawVerticalGradientRectangle(g, r, DaldeLorCommon.BACK_COLOR_RED, Color.White);
+					GraphicsUtil.DrawVerticalGradientRectangle(g, r, SalonFactoryCommon.BACK_COLOR_RED, Color.White);
 				}
-				g.DrawString(items[i], Font, new SolidBrush(DaldeLorCommon.FORE_COLOR), r, GraphicsUtil.CenterStringFormat);
+				g.DrawString(items[i], Font, new SolidBrush(SalonFactoryCommon.FORE_COLOR), r, GraphicsUtil.CenterStringFormat);
 				g.DrawRectangle(Pens.Gray, r);
 			}
 		}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Cloud.SalonFactory.Client.Forms;
+using Cloud.SalonFactory.Common.Sys;
 
 namespace Cloud.SalonFactory.Client.Controls
 {
@@ -448,7 +449,7 @@ namespace Cloud.SalonFactory.Client.Controls
             // The focus value is kept here so Focusd returns it unchanged when the dialog is
             // cancelled.
             this.focus = focus;
-            this.ForeColor = Common.Sys.DaldeLorCommon.FORE_COLOR;
+            this.ForeColor = Common.Sys.SalonFactoryCommon.FORE_COLOR;
             this.InitializeComponent();
             // カーソルをポインターに変更する
             FormUtil.PointCursor(this);

@@ -188,7 +188,7 @@ namespace Cloud.SalonFactory.Client.Controls
                 {
                     if (enable)
                     {
-                        g.DrawString(Text, Font, new SolidBrush(DaldeLorCommon.FORE_COLOR_RED), ClientRectangle, GraphicsUtil.CenterStringFormat);
+                        g.DrawString(Text, Font, new SolidBrush(SalonFactoryCommon.FORE_COLOR_RED), ClientRectangle, GraphicsUtil.CenterStringFormat);
                         return;
                     }
                 }

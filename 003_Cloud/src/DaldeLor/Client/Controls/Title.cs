@@ -21,7 +21,7 @@ namespace Cloud.SalonFactory.Client.Controls
         public Title()
         {
             titleImage = null;
-            titleColor = DaldeLorCommon.FORE_COLOR;
+            titleColor = SalonFactoryCommon.FORE_COLOR;
         }
         [Browsable(true)]
         public override string Text

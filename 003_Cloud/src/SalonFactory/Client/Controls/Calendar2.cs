@@ -13,7 +13,7 @@ namespace Cloud.SalonFactory.Client.Controls
 	/// <summary>
 	/// カレンダーの独自クラスです。
 	/// </summary>
-	public class Calendar2 : AbstractImageDrawBase
+	public class Calendar : AbstractImageDrawBase
 	{
 		/// <summary>
 		/// 最大の週を返します。
@@ -522,9 +522,9 @@ namespace Cloud.SalonFactory.Client.Controls
 		private System.EventHandler ew = null;
 
 		/// <summary>
-		/// Calendar2 クラスのインスタンスを初期化します。
+		/// Calendar クラスのインスタンスを初期化します。
 		/// </summary>
-		public Calendar2()
+		public Calendar()
 		{
 			this.year = this.selectDate.Year;
 			this.month = this.selectDate.Month;
@@ -592,7 +592,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			base.OnMouseClick(e);
 			this.Focus();
 			System.Drawing.Point p = e.Location;
-			int col = p.X / Calendar2.DAY_WIDTH;
+			int col = p.X / Calendar.DAY_WIDTH;
 			// The title band holds the year/month line and the weekday names. A click there
 			// toggles the whole weekday column, but only in multi-select mode.
 			if (p.Y < this.titleHeight)
@@ -613,7 +613,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			{
 				// Row below the title band; clicks use the full cell size, not the overlapped step
 				// used when drawing.
-				int row = (p.Y - this.titleHeight) / Calendar2.DAY_HEIGHT;
+				int row = (p.Y - this.titleHeight) / Calendar.DAY_HEIGHT;
 				SetDate(col,row);
 			}
 			Draw();
@@ -628,7 +628,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			if (readOnly) return;
 			base.OnMouseMove(e);
 			// Hovered cell as [column, row]; a pointer over the title band gives a negative row.
-			this.focus = new int[2] { e.X / Calendar2.DAY_WIDTH, (e.Y - this.titleHeight) / Calendar2.DAY_HEIGHT };
+			this.focus = new int[2] { e.X / Calendar.DAY_WIDTH, (e.Y - this.titleHeight) / Calendar.DAY_HEIGHT };
 			Draw();
 		}
 
@@ -758,7 +758,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			x -= 3;
 
 			Rectangle r = new Rectangle(1, 1, x, this.fontHeight);
-			GraphicsUtil.DrawVerticalGradientRectangle(g, new Rectangle(1, 0, 7 * Calendar2.DAY_WIDTH, this.fontHeight), (this.month == DateTime.Today.Month && this.year == DateTime.Today.Year) ? Color.Pink : Color.LightGray, Color.White);
+			GraphicsUtil.DrawVerticalGradientRectangle(g, new Rectangle(1, 0, 7 * Calendar.DAY_WIDTH, this.fontHeight), (this.month == DateTime.Today.Month && this.year == DateTime.Today.Year) ? Color.Pink : Color.LightGray, Color.White);
 			r.Y += 1;
 			g.DrawString(this.year + "年 " + this.month + "月", new System.Drawing.Font(this.Font, FontStyle.Regular), new SolidBrush(SalonFactoryCommon.FORE_COLOR), r, sf);
 
@@ -766,7 +766,7 @@ namespace Cloud.SalonFactory.Client.Controls
 
 			for (int i = 0; i < 7; i++)
 			{
-				g.DrawString("日月火水木金土".Substring(i, 1), this.Font, b, new Rectangle((Calendar2.DAY_WIDTH - 1) * i, this.fontHeight, Calendar2.DAY_WIDTH, this.fontHeight), sf);
+				g.DrawString("日月火水木金土".Substring(i, 1), this.Font, b, new Rectangle((Calendar.DAY_WIDTH - 1) * i, this.fontHeight, Calendar.DAY_WIDTH, this.fontHeight), sf);
 			}
 		
 			sf.Alignment = this.dayVAlign;
@@ -796,9 +796,9 @@ namespace Cloud.SalonFactory.Client.Controls
 					
 					// Cells are stepped by one pixel less than their size, so the borders of
 					// neighbouring cells overlap.
-					int x1 = (Calendar2.DAY_WIDTH - 1) * col;
-					int y1 = titleHeight + (Calendar2.DAY_HEIGHT - 1) * row;
-					r = new Rectangle(x1, y1, Calendar2.DAY_WIDTH, Calendar2.DAY_HEIGHT);
+					int x1 = (Calendar.DAY_WIDTH - 1) * col;
+					int y1 = titleHeight + (Calendar.DAY_HEIGHT - 1) * row;
+					r = new Rectangle(x1, y1, Calendar.DAY_WIDTH, Calendar.DAY_HEIGHT);
 					if (draw)
 					{
 						// In multi-select the per-cell flags decide the highlight; otherwise only

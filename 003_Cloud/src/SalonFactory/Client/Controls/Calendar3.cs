@@ -4,7 +4,6 @@ namespace Cloud.SalonFactory.Client.Controls
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Cloud.SalonFactory.Client.CodeDom;
     using Cloud.SalonFactory.Client.ComponentModel;
     using Cloud.SalonFactory.Client.Drawing;
     using Cloud.SalonFactory.Client.Properties;
