@@ -3,6 +3,7 @@ namespace Cloud.SalonFactory.Common.Types {
     using System.Collections.Generic;
     using log4net;
 
+    using Cloud.Commons;
     using Cloud.SalonFactory.Common.Util;
 
     /// <summary>

@@ -42,7 +42,7 @@ namespace Cloud.SalonFactory.Common.Net.Data {
         /// </summary>
         public virtual string Xml {
             get {
-                return DaldeLorCommon.DefaultEncoding.GetString(this.ToArray());
+                return SalonFactoryCommon.DefaultEncoding.GetString(this.ToArray());
             }
         }
 

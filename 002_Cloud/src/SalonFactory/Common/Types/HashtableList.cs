@@ -1,0 +1,44 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+
+namespace Cloud.SalonFactory.Common.Types {
+	/// <summary>
+	/// 追加した順を保つハッシュテーブル（キーでも位置でも値を引ける）
+	/// </summary>
+	public class HashtableList : OrderedDictionary {
+		/// <summary>
+		/// キーがあるか
+		/// </summary>
+		public bool ContainsKey(object key) {
+			return Contains(key);
+		}
+
+		/// <summary>
+		/// キーの値を取得する（無いときはnull）
+		/// </summary>
+		public object GetItem(object key) {
+			return this[key];
+		}
+
+		/// <summary>
+		/// キーの項目を削除する
+		/// </summary>
+		public void RemoveByKey(object key) {
+			Remove(key);
+		}
+
+		/// <summary>
+		/// 追加順の項目一覧（Key と Value を持つ）
+		/// </summary>
+		public IList<DictionaryEntry> Items {
+			get {
+				IList<DictionaryEntry> items = new List<DictionaryEntry>(Count);
+				foreach (DictionaryEntry entry in this) {
+					items.Add(entry);
+				}
+				return items;
+			}
+		}
+	}
+}
