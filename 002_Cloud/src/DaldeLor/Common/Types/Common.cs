@@ -465,12 +465,13 @@ namespace Cloud.SalonFactory.Common.Net.Data {
         public const string REQUESTTYPE_PROCEDURE = "P";
         public const string REQUESTTYPE_TRANSACTION = "T";
         public enum RequestType {
-            Select,
-            Insert,
-            Update,
-            Delete,
-            Procedure,
-            Transaction
+            SELECT,
+            INSERT,
+            UPDATE,
+            DELETE,
+            STOREDPROCEDURE,
+            TRANSACTION,
+            DbProcedure
         }
     }
 }

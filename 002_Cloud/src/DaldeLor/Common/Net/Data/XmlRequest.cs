@@ -34,22 +34,23 @@ namespace Cloud.SalonFactory.Common.Net.Data {
             // The type letters here are the same as in BinaryRequest, so both forms carry the same
             // request type code.
             switch (requestType) {
-                case Request.RequestType.Select:
+                case Request.RequestType.SELECT:
                     type = "S";
                     break;
-                case Request.RequestType.Insert:
+                case Request.RequestType.INSERT:
                     type = "I";
                     break;
-                case Request.RequestType.Update:
+                case Request.RequestType.UPDATE:
                     type = "U";
                     break;
-                case Request.RequestType.Delete:
+                case Request.RequestType.DELETE:
                     type = "D";
                     break;
-                case Request.RequestType.Procedure:
+                case Request.RequestType.STOREDPROCEDURE:
+                case Request.RequestType.DbProcedure:
                     type = "P";
                     break;
-                case Request.RequestType.Transaction:
+                case Request.RequestType.TRANSACTION:
                     type = "T";
                     break;
                 default:
@@ -70,13 +71,13 @@ namespace Cloud.SalonFactory.Common.Net.Data {
         /// </summary>
         /// <param name="capacity">初期メモリ容量</param>
         public XmlRequest(int capacity)
-            : this(Request.RequestType.Select, capacity) {
+            : this(Request.RequestType.SELECT, capacity) {
         }
         /// <summary>
         /// 新SQL依頼のコンストラクタ
         /// </summary>
         public XmlRequest()
-            : this(Request.RequestType.Select, 0) {
+            : this(Request.RequestType.SELECT, 0) {
         }
         /// <summary>
         /// 依頼区分を設定または取得する
