@@ -41,20 +41,24 @@ namespace Cloud.SalonFactory.Common.Util
             }
 
             DateTime startDate = new DateTime(year, startMonth, 1);
-            // Offset from the first of the start month to the chosen weekday; it ranges from -6 to
-            // 6.
+            // Offset from the first of the start month back to the chosen weekday on or before it;
+            // it ranges from -6 to 0, so the week holding the first has 7 + s days in the month.
             int s = weekStartDayKind.WeekIndex - (int)startDate.DayOfWeek;
+            if (s > 0)
+            {
+                s -= 7;
+            }
             int sp = (weekNumber - 1) * 7;
-            // When the offset lands too far before the month start, six days are added so week 1
-            // begins later; e.g. with s = -3 and a start value of 5, 7 + s is 4, so week 1 starts
-            // on day 3 of the month.
+            // When that week has fewer days in the month than the start value, week 1 is the next
+            // week; e.g. with s = -3 and a start value of 5, 7 + s is 4, so week 1 starts on day 5
+            // of the month.
             if (7 + s >= weekStartDayInt)
             {
                 return startDate.AddDays(s + sp);
             }
             else
             {
-                return startDate.AddDays(6 + s + sp);
+                return startDate.AddDays(7 + s + sp);
             }
         }
 
