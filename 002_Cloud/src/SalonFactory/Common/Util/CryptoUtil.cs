@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using Cloud.SalonFactory.Common.Sys;
@@ -10,6 +12,9 @@ namespace Cloud.SalonFactory.Common.Util
     /// </summary>
     public static class CryptoUtil
     {
+        /// <summary>ロガー</summary>
+        private static readonly log4net.ILog logger = log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
         /// <summary>
         /// 暗号ブロックの長さ（先頭１バイトがブロック内のデータ長）
         /// </summary>
@@ -98,6 +103,37 @@ namespace Cloud.SalonFactory.Common.Util
                     sb.Append(b.ToString("x2"));
                 }
                 return sb.ToString();
+            }
+        }
+    
+        /// <summary>
+        /// サーバが暗号化したファイル（先頭64バイトがキー、続きが Encode したデータ）を復号し、
+        /// 拡張子（.enc）を除いた名前のファイルへ書き出す
+        /// </summary>
+        /// <param name="fileName">暗号化ファイル（例 exp_cst.csv.enc）</param>
+        /// <param name="mode">書き出すファイルの開き方（Append なら後ろに足す）</param>
+        /// <returns>成功したときtrue</returns>
+        public static bool DecryptFile(string fileName, FileMode mode)
+        {
+            try
+            {
+                byte[] encoded = File.ReadAllBytes(fileName);
+                byte[] key = new byte[BLOCK_LENGTH];
+                Array.Copy(encoded, key, BLOCK_LENGTH);
+                byte[] data = new byte[encoded.Length - BLOCK_LENGTH];
+                Array.Copy(encoded, BLOCK_LENGTH, data, 0, data.Length);
+                byte[] plain = Decode(data, key);
+                string outFileName = fileName.Substring(0, fileName.Length - Path.GetExtension(fileName).Length);
+                using (FileStream stream = new FileStream(outFileName, mode, FileAccess.Write))
+                {
+                    stream.Write(plain, 0, plain.Length);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                logger.Error("DecryptFile", ex);
+                return false;
             }
         }
     }
