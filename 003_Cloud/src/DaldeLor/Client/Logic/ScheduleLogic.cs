@@ -7,7 +7,6 @@ using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Types;
-using Cloud.SalonFactory.Common.Types.Exception;
 
 namespace Cloud.SalonFactory.Client.Logic
 {

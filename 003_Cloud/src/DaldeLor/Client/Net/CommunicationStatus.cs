@@ -13,5 +13,13 @@ namespace Cloud.SalonFactory.Client.Net
         Send = 2,
         /// <summary>データ受信</summary>
         Receive = 3,
+        /// <summary>Close の別名（画面側の呼び名）</summary>
+        None = Close,
+        /// <summary>Connect の別名</summary>
+        Connected = Connect,
+        /// <summary>Send の別名</summary>
+        Sending = Send,
+        /// <summary>Receive の別名</summary>
+        Receiveing = Receive,
     }
 }

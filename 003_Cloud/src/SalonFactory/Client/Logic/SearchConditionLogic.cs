@@ -1,11 +1,8 @@
-extern alias Commons;
 
-using Cloud.SalonFactory.Client.Condition;
 using Cloud.SalonFactory.Client.Data.DTO;
 
-using Msg = Commons::Cloud.SalonFactory.Client.Const.Message;
-using Commons::Cloud.SalonFactory.Client.Logic;
-using Commons::Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Client.Logic;
+using Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Client.Logic 
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections;
-using Cloud.SalonFactory.Client.Const;
 using System.Xml;
 using System.Xml.Serialization;
 using Cloud.SalonFactory.Client;
@@ -55,7 +54,12 @@ namespace Cloud.SalonFactory.Client.Sys
 		/// <param name="file">ファイル</param>
 		/// <returns>設定</returns>
         static public ToolConfig Load( string file ) {
-            return null;
+            try {
+                return Cloud.Commons.Xml.XmlUtil.Load( file, typeof( ToolConfig ) ) as ToolConfig;
+            } catch ( System.Exception ex ) {
+                logger.Error( "Load", ex );
+                return null;
+            }
 		}
 
 
@@ -65,7 +69,13 @@ namespace Cloud.SalonFactory.Client.Sys
 		/// <param name="file"></param>
 		/// <returns></returns>
         static public bool Save( string file, ToolConfig config ) {
-            return false;
+            try {
+                Cloud.Commons.Xml.XmlUtil.Save( file, typeof( ToolConfig ), config );
+                return true;
+            } catch ( System.Exception ex ) {
+                logger.Error( "Save", ex );
+                return false;
+            }
 		}
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Cloud.SalonFactory.Common.Resource;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Data.DTO;
 

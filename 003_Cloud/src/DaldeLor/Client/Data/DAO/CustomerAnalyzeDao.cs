@@ -6,7 +6,7 @@ using System.Text;
 using System.IO;
 
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;

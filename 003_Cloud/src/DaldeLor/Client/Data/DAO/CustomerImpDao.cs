@@ -5,7 +5,7 @@ using System.Data;
 using System.Net;
 using System.Text;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 using Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Client.Data.DAO

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using Cloud.SalonFactory.Common.ValueObject;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Types;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using Cloud.SalonFactory.Common.Sys.ObjManager;
 using Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Client.Data.DAO

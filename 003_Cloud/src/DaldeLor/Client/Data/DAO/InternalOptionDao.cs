@@ -1,10 +1,8 @@
 using System.Data;
-using Cloud.SalonFactory.Common.Cache;
-using Cloud.SalonFactory.Common.Logging;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Data;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 using Cloud.SalonFactory.Common.Util;
 
 namespace Cloud.SalonFactory.Client.Data.DAO

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Cloud.SalonFactory.Common.ValueObject;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 
 namespace Cloud.SalonFactory.Client.Data.DAO
 {

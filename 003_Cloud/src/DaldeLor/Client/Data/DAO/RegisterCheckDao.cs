@@ -6,8 +6,6 @@ using System.Net;
 using System.Text;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Client.Sys.Util;
-using Cloud.SalonFactory.Common.Tag;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
 using log4net;

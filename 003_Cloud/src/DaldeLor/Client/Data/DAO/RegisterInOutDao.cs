@@ -9,8 +9,7 @@ using log4net;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Util;
-using Cloud.SalonFactory.Client.Data.DAO.SqlFactory;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 
 namespace Cloud.SalonFactory.Client.Data.DAO
 {

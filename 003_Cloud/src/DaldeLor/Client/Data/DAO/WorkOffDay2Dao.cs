@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Cloud.SalonFactory.Common.Cache;
-using Cloud.SalonFactory.Common.Logging;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Types;
 

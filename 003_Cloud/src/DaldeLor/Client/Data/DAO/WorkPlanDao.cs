@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Types;
-using Cloud.SalonFactory.Common.Db;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;

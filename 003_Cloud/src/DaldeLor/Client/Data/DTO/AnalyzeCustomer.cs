@@ -1,7 +1,7 @@
 using System;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Sys;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 
 namespace Cloud.SalonFactory.Client.Data.DTO
 {

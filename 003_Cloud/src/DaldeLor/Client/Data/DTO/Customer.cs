@@ -1,5 +1,5 @@
 using System;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 using Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Client.Data.DTO

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 
-using Cloud.SalonFactory.Common.Messages;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Common.Bc;
 using log4net;
 using System.Reflection;
 using System;

@@ -7,7 +7,7 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;

@@ -5,7 +5,6 @@ using System.Text;
 
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Common.Interface;
 using Cloud.SalonFactory.Common.Types;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Common.Exception;
 
 namespace Cloud.SalonFactory.Client.Data.DAO
 {

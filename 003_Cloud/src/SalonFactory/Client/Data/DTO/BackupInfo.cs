@@ -1,5 +1,4 @@
 using System;
-using Cloud.SalonFactory.Client.Common.Sys;
 using Cloud.SalonFactory.Common.Sys;
 
 namespace Cloud.SalonFactory.Client.Data.DTO {

@@ -1,7 +1,6 @@
-extern alias Commons;
 
 using Cloud.SalonFactory.Client;
-using Commons::Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Client.Data.DTO
 {

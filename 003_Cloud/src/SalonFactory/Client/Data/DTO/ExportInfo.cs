@@ -1,7 +1,6 @@
-extern alias Commons;
 
 
-using Commons::Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client;
 
 namespace Cloud.SalonFactory.Client.Data.DTO

@@ -2,7 +2,6 @@ using System;
 using Cloud.SalonFactory.Common;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Sys;
-using Cloud.SalonFactory.Client.Data.Dao;
 
 
 namespace Cloud.SalonFactory.Client.Data.DTO

@@ -1,8 +1,7 @@
 using System;
 using Cloud.SalonFactory.Common;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Client.Data.Dao;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 
 
 namespace Cloud.SalonFactory.Client.Data.DTO

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Cloud.SalonFactory.Common;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Sys;
-using Cloud.SalonFactory.Client.Data.Dao;
 
 
 namespace Cloud.SalonFactory.Client.Data.DTO

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common;
 using Cloud.SalonFactory.Common.Sys;
-using Cloud.SalonFactory.Common.Messages;
 
 namespace Cloud.SalonFactory.Client.Data.DTO
 {

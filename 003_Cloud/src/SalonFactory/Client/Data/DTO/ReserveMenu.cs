@@ -1,7 +1,6 @@
 using System.Drawing;
 
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Common.Utility;
 
 using Cloud.SalonFactory.Client.Properties;
 

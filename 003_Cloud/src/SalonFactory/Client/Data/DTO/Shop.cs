@@ -1,7 +1,6 @@
 using System;
 
 
-using Cloud.SalonFactory.Common.Message;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Cloud.SalonFactory.Common.Message;
 using Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Client.Data.DTO

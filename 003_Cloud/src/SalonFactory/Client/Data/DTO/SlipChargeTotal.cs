@@ -1,6 +1,5 @@
 using System;
 
-using Cloud.SalonFactory.Common.Message;
 using Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Client.Data.DTO

@@ -2,7 +2,6 @@ using System;
 
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Client.Data.DTO.Constants;
 
 namespace Cloud.SalonFactory.Client.Data.DTO
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Cloud.SalonFactory.Common;
-using Cloud.SalonFactory.Common.Messages;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;

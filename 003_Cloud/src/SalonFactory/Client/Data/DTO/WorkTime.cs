@@ -1,6 +1,5 @@
 using Cloud.SalonFactory.Common;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Client.Data.Dao;
 
 
 namespace Cloud.SalonFactory.Client.Data.DTO
