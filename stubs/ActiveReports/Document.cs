@@ -1,0 +1,153 @@
+// Stand-in for the ActiveReports document: the pages a report run produces, drawn on screen or sent to a printer.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+namespace DataDynamics.ActiveReports.Document
+{
+	public enum PageOrientation { Default, Portrait, Landscape }
+
+	/// <summary>
+	/// Page margins in inches.
+	/// </summary>
+	public class Margins
+	{
+		public float Left { get; set; }
+		public float Top { get; set; }
+		public float Right { get; set; }
+		public float Bottom { get; set; }
+
+		public Margins(float left, float top, float right, float bottom)
+		{
+			Left = left;
+			Top = top;
+			Right = right;
+			Bottom = bottom;
+		}
+	}
+
+	public class Printer
+	{
+		/// <summary>Empty for the default printer.</summary>
+		public string PrinterName { get; set; } = "";
+	}
+
+	/// <summary>
+	/// One page: what the report placed on it and the text drawn on it afterwards, in inches.
+	/// Font and the alignments apply to the DrawText calls that follow.
+	/// </summary>
+	public class Page
+	{
+		private readonly List<Action<Graphics>> items = new List<Action<Graphics>>();
+
+		public float Width { get; private set; }
+
+		public float Height { get; private set; }
+
+		public Font Font { get; set; } = new Font(FontFamily.GenericSansSerif, 9F);
+
+		public TextAlignment TextAlignment { get; set; }
+
+		public VerticalTextAlignment VerticalTextAlignment { get; set; }
+
+		public bool VerticalText { get; set; }
+
+		public Page(float width, float height)
+		{
+			Width = width;
+			Height = height;
+		}
+
+		public void DrawText(string text, RectangleF bounds)
+		{
+			Add(text, Font, TextAlignment, VerticalTextAlignment, VerticalText, bounds);
+		}
+
+		internal void Add(string text, Font font, TextAlignment alignment, VerticalTextAlignment vertical, bool verticalText, RectangleF bounds)
+		{
+			var format = new StringFormat();
+			format.Alignment = alignment == TextAlignment.Center ? StringAlignment.Center : alignment == TextAlignment.Right ? StringAlignment.Far : StringAlignment.Near;
+			format.LineAlignment = vertical == VerticalTextAlignment.Middle ? StringAlignment.Center : vertical == VerticalTextAlignment.Bottom ? StringAlignment.Far : StringAlignment.Near;
+			if (verticalText)
+			{
+				format.FormatFlags |= StringFormatFlags.DirectionVertical | StringFormatFlags.DirectionRightToLeft;
+			}
+			Add(g => g.DrawString(text, font, Brushes.Black, bounds, format));
+		}
+
+		internal void Add(Action<Graphics> item)
+		{
+			items.Add(item);
+		}
+
+		/// <summary>Draws the page; the graphics' unit must be inches.</summary>
+		public void Draw(Graphics g)
+		{
+			foreach (var item in items)
+			{
+				item(g);
+			}
+		}
+	}
+
+	public class PagesCollection : List<Page>
+	{
+	}
+
+	/// <summary>
+	/// The pages of a report run.
+	/// </summary>
+	public class Document
+	{
+		internal event EventHandler Changed;
+
+		public PagesCollection Pages { get; } = new PagesCollection();
+
+		public Printer Printer { get; } = new Printer();
+
+		internal void OnChanged()
+		{
+			Changed?.Invoke(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Sends the pages to the printer, after the print dialog when asked; false when there is
+		/// nothing to print or the dialog is cancelled.
+		/// </summary>
+		public bool Print(bool showPrintDialog, bool showStatusDialog, bool usePrintingThread)
+		{
+			if (Pages.Count == 0)
+			{
+				return false;
+			}
+			using (var printDocument = new PrintDocument())
+			{
+				if (Printer.PrinterName != "")
+				{
+					printDocument.PrinterSettings.PrinterName = Printer.PrinterName;
+				}
+				if (showPrintDialog)
+				{
+					using (var dialog = new PrintDialog { Document = printDocument, UseEXDialog = true })
+					{
+						if (dialog.ShowDialog() != DialogResult.OK)
+						{
+							return false;
+						}
+					}
+				}
+				int index = 0;
+				printDocument.PrintPage += (sender, e) =>
+				{
+					e.Graphics.PageUnit = GraphicsUnit.Inch;
+					Pages[index++].Draw(e.Graphics);
+					e.HasMorePages = index < Pages.Count;
+				};
+				printDocument.Print();
+			}
+			return true;
+		}
+	}
+}
