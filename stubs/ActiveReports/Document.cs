@@ -40,7 +40,7 @@ namespace DataDynamics.ActiveReports.Document
 	/// </summary>
 	public class Page
 	{
-		private readonly List<Action<Graphics>> items = new List<Action<Graphics>>();
+		private readonly List<Action<PageCanvas>> items = new List<Action<PageCanvas>>();
 
 		public float Width { get; private set; }
 
@@ -67,28 +67,65 @@ namespace DataDynamics.ActiveReports.Document
 
 		internal void Add(string text, Font font, TextAlignment alignment, VerticalTextAlignment vertical, bool verticalText, RectangleF bounds)
 		{
-			var format = new StringFormat();
+			var format = new StringFormat(StringFormatFlags.NoClip);
 			format.Alignment = alignment == TextAlignment.Center ? StringAlignment.Center : alignment == TextAlignment.Right ? StringAlignment.Far : StringAlignment.Near;
 			format.LineAlignment = vertical == VerticalTextAlignment.Middle ? StringAlignment.Center : vertical == VerticalTextAlignment.Bottom ? StringAlignment.Far : StringAlignment.Near;
 			if (verticalText)
 			{
 				format.FormatFlags |= StringFormatFlags.DirectionVertical | StringFormatFlags.DirectionRightToLeft;
 			}
-			Add(g => g.DrawString(text, font, Brushes.Black, bounds, format));
+			Add(c =>
+			{
+				using (var scaled = c.Scale(font))
+				{
+					c.Graphics.DrawString(text, scaled, Brushes.Black, c.Rect(bounds), format);
+				}
+			});
 		}
 
-		internal void Add(Action<Graphics> item)
+		internal void Add(Action<PageCanvas> item)
 		{
 			items.Add(item);
 		}
 
-		/// <summary>Draws the page; the graphics' unit must be inches.</summary>
-		public void Draw(Graphics g)
+		/// <summary>
+		/// Draws the page in device pixels, its top left at origin, pixelsPerInch to the inch.
+		/// </summary>
+		public void Draw(Graphics g, PointF origin, float pixelsPerInch)
 		{
+			g.PageUnit = GraphicsUnit.Pixel;
+			var canvas = new PageCanvas { Graphics = g, Origin = origin, PixelsPerInch = pixelsPerInch };
+			g.FillRectangle(Brushes.White, canvas.Rect(new RectangleF(0, 0, Width, Height)));
 			foreach (var item in items)
 			{
-				item(g);
+				item(canvas);
 			}
+		}
+	}
+
+	/// <summary>
+	/// Turns page inches and points into the pixels of the graphics drawn on.
+	/// </summary>
+	internal class PageCanvas
+	{
+		public Graphics Graphics;
+		public PointF Origin;
+		public float PixelsPerInch;
+
+		public RectangleF Rect(RectangleF inches)
+		{
+			return new RectangleF(Origin.X + inches.X * PixelsPerInch, Origin.Y + inches.Y * PixelsPerInch, inches.Width * PixelsPerInch, inches.Height * PixelsPerInch);
+		}
+
+		public float Points(float points)
+		{
+			return points * PixelsPerInch / 72F;
+		}
+
+		/// <summary>The font at its size on this page.</summary>
+		public Font Scale(Font font)
+		{
+			return new Font(font.FontFamily, font.SizeInPoints * PixelsPerInch / Graphics.DpiY, font.Style, GraphicsUnit.Point);
 		}
 	}
 
@@ -141,8 +178,8 @@ namespace DataDynamics.ActiveReports.Document
 				int index = 0;
 				printDocument.PrintPage += (sender, e) =>
 				{
-					e.Graphics.PageUnit = GraphicsUnit.Inch;
-					Pages[index++].Draw(e.Graphics);
+					e.Graphics.PageUnit = GraphicsUnit.Pixel;
+					Pages[index++].Draw(e.Graphics, PointF.Empty, e.Graphics.DpiX);
 					e.HasMorePages = index < Pages.Count;
 				};
 				printDocument.Print();

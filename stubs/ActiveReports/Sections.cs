@@ -135,6 +135,7 @@ namespace DataDynamics.ActiveReports
 			throw new ArgumentException("Unknown report control type: " + type);
 		}
 
+		/// <summary>The control's bounds on the page, in inches.</summary>
 		protected RectangleF Bounds(PointF origin)
 		{
 			return new RectangleF(origin.X + Location.X, origin.Y + Location.Y, Width, Height);
@@ -182,13 +183,14 @@ namespace DataDynamics.ActiveReports
 		{
 			var b = Bounds(origin);
 			var color = LineColor;
-			var width = LineWeight / 72F;
+			var width = LineWeight;
 			var dash = LineStyle == LineStyle.Dash ? DashStyle.Dash : LineStyle == LineStyle.Dot ? DashStyle.Dot : DashStyle.Solid;
-			page.Add(g =>
+			page.Add(c =>
 			{
-				using (var pen = new Pen(color, width) { DashStyle = dash })
+				var r = c.Rect(b);
+				using (var pen = new Pen(color, c.Points(width)) { DashStyle = dash })
 				{
-					g.DrawLine(pen, b.Left, b.Top, b.Right, b.Bottom);
+					c.Graphics.DrawLine(pen, r.Left, r.Top, r.Right, r.Bottom);
 				}
 			});
 		}
@@ -202,11 +204,12 @@ namespace DataDynamics.ActiveReports
 		{
 			var b = Bounds(origin);
 			var color = LineColor;
-			page.Add(g =>
+			page.Add(c =>
 			{
-				using (var pen = new Pen(color, 1F / 72F))
+				var r = c.Rect(b);
+				using (var pen = new Pen(color, c.Points(1F)))
 				{
-					g.DrawRectangle(pen, b.X, b.Y, b.Width, b.Height);
+					c.Graphics.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
 				}
 			});
 		}
@@ -225,7 +228,7 @@ namespace DataDynamics.ActiveReports
 			var image = Image;
 			if (image != null)
 			{
-				page.Add(g => g.DrawImage(image, b));
+				page.Add(c => c.Graphics.DrawImage(image, c.Rect(b)));
 			}
 		}
 	}

@@ -127,15 +127,11 @@ namespace DataDynamics.ActiveReports.Viewer
 			{
 				return;
 			}
-			var g = e.Graphics;
-			g.TranslateTransform(10, top + 10);
-			g.ScaleTransform(scale, scale);
-			g.FillRectangle(Brushes.White, 0, 0, page.Width, page.Height);
-			using (var pen = new Pen(Color.Gray, 1F / scale))
+			page.Draw(e.Graphics, new PointF(10, top + 10), scale);
+			using (var pen = new Pen(Color.Gray))
 			{
-				g.DrawRectangle(pen, 0, 0, page.Width, page.Height);
+				e.Graphics.DrawRectangle(pen, 10, top + 10, page.Width * scale, page.Height * scale);
 			}
-			page.Draw(g);
 		}
 	}
 }
