@@ -326,7 +326,7 @@ namespace FarPoint.Win.Spread
             RowHeaderArea = new SheetArea(this, rows, headerCols, defRow, new SheetLine { Size = 40 }, true, false);
             RowHeaderArea.DefaultStyle = new NamedStyle(() => Enumerable.Empty<StyleData>(), Changed);
             Cells = new Cells(Data); Rows = new Rows(Data); Columns = new Columns(Data);
-            ColumnHeader = new Header(ColHeaderArea); RowHeader = new Header(RowHeaderArea);
+            ColumnHeader = new Header(ColHeaderArea) { AutoText = HeaderAutoText.Letters }; RowHeader = new Header(RowHeaderArea) { AutoText = HeaderAutoText.Numbers };
             Reset();
         }
 
