@@ -35,6 +35,8 @@ namespace FarPoint.Win.Spread
         internal string Label;
         internal object Tag;
         internal StyleData StyleData = new StyleData(), HeaderStyle = new StyleData();
+        /// <summary>As a row: its cells, by column (data columns and row header columns are different lines).</summary>
+        internal readonly Dictionary<SheetLine, Cell> Cells = new Dictionary<SheetLine, Cell>();
     }
 
     /// <summary>The style properties shared by cells, rows, columns and default styles; reading one gives the value in force.</summary>
@@ -85,7 +87,6 @@ namespace FarPoint.Win.Spread
         internal readonly List<SheetLine> Rows, Cols;
         internal readonly SheetLine DefaultRow, DefaultCol;
         internal readonly bool RowsUseHeaderStyle, ColsUseHeaderStyle;
-        internal readonly Dictionary<(SheetLine, SheetLine), Cell> Cells = new Dictionary<(SheetLine, SheetLine), Cell>();
         internal NamedStyle DefaultStyle;
 
         internal SheetArea(SheetView sheet, List<SheetLine> rows, List<SheetLine> cols, SheetLine defaultRow, SheetLine defaultCol, bool rowsHeader, bool colsHeader)
@@ -106,10 +107,10 @@ namespace FarPoint.Win.Spread
                 return new Cell(this, new SheetLine(), new SheetLine());
             }
             Cell cell;
-            if (!Cells.TryGetValue((Rows[r], Cols[c]), out cell))
+            if (!Rows[r].Cells.TryGetValue(Cols[c], out cell))
             {
                 cell = new Cell(this, Rows[r], Cols[c]);
-                Cells[(Rows[r], Cols[c])] = cell;
+                Rows[r].Cells[Cols[c]] = cell;
             }
             return cell;
         }
@@ -117,17 +118,7 @@ namespace FarPoint.Win.Spread
         internal Cell FindCell(int r, int c)
         {
             Cell cell;
-            return r >= 0 && c >= 0 && r < Rows.Count && c < Cols.Count && Cells.TryGetValue((Rows[r], Cols[c]), out cell) ? cell : null;
-        }
-
-        /// <summary>Drops the cells of rows or columns no longer in the area.</summary>
-        internal void Purge()
-        {
-            HashSet<SheetLine> rows = new HashSet<SheetLine>(Rows), cols = new HashSet<SheetLine>(Cols);
-            foreach (var key in Cells.Keys.Where(k => !rows.Contains(k.Item1) || !cols.Contains(k.Item2)).ToList())
-            {
-                Cells.Remove(key);
-            }
+            return r >= 0 && c >= 0 && r < Rows.Count && c < Cols.Count && Rows[r].Cells.TryGetValue(Cols[c], out cell) ? cell : null;
         }
 
         internal static void Resize(List<SheetLine> lines, int count)
@@ -254,7 +245,7 @@ namespace FarPoint.Win.Spread
         public Cell this[int row, int column] { get { return area.GetCell(row, column); } }
 
         /// <summary>The first cell whose Tag equals the given tag, or null.</summary>
-        public Cell this[string tag] { get { return area.Cells.Values.FirstOrDefault(c => tag != null && tag.Equals(c.Tag) && c.Row.Index >= 0 && c.Column.Index >= 0); } }
+        public Cell this[string tag] { get { return area.Rows.SelectMany(r => area.Cols.Select(c => r.Cells.TryGetValue(c, out Cell cell) ? cell : null)).FirstOrDefault(c => c != null && tag != null && tag.Equals(c.Tag)); } }
 
         public Cell Get(int row, int column) { return area.GetCell(row, column); }
     }
@@ -365,7 +356,6 @@ namespace FarPoint.Win.Spread
         {
             rows.Clear(); cols.Clear(); headerRows.Clear(); headerCols.Clear();
             headerRows.Add(new SheetLine()); headerCols.Add(new SheetLine());
-            Data.Cells.Clear(); ColHeaderArea.Cells.Clear(); RowHeaderArea.Cells.Clear();
             HorizontalGridLine = new GridLine(GridLineType.Flat);
             VerticalGridLine = new GridLine(GridLineType.Flat);
             ActiveRowIndex = 0; ActiveColumnIndex = 0;
@@ -380,7 +370,7 @@ namespace FarPoint.Win.Spread
         internal void SetCount(List<SheetLine> lines, int count)
         {
             SheetArea.Resize(lines, Math.Max(0, count));
-            PurgeAll();
+            ClampActive();
         }
 
         internal void AddLines(List<SheetLine> lines, int index, int count)
@@ -394,12 +384,11 @@ namespace FarPoint.Win.Spread
         {
             if (index < 0 || index >= lines.Count) return;
             lines.RemoveRange(index, Math.Min(count, lines.Count - index));
-            PurgeAll();
+            ClampActive();
         }
 
-        private void PurgeAll()
+        private void ClampActive()
         {
-            Data.Purge(); ColHeaderArea.Purge(); RowHeaderArea.Purge();
             if (ActiveRowIndex >= rows.Count) ActiveRowIndex = Math.Max(0, rows.Count - 1);
             if (ActiveColumnIndex >= cols.Count) ActiveColumnIndex = Math.Max(0, cols.Count - 1);
             Changed();
@@ -438,7 +427,7 @@ namespace FarPoint.Win.Spread
                 for (int c = Math.Max(0, column); c < Math.Min(ColumnCount, column + columnCount); c++)
                 {
                     if (dataOnly) { Cell cell = Data.FindCell(r, c); if (cell != null) cell.Value = null; }
-                    else Data.Cells.Remove((rows[r], cols[c]));
+                    else rows[r].Cells.Remove(cols[c]);
                 }
             }
             Changed();
@@ -509,7 +498,7 @@ namespace FarPoint.Win.Spread
         private object Value(SheetLine row, int column)
         {
             Cell c;
-            return column >= 0 && column < cols.Count && Data.Cells.TryGetValue((row, cols[column]), out c) ? c.Value : null;
+            return column >= 0 && column < cols.Count && row.Cells.TryGetValue(cols[column], out c) ? c.Value : null;
         }
 
         internal static int CompareValues(object a, object b)
