@@ -1,6 +1,6 @@
 namespace Cloud.SalonFactory.Client.Controls {
 
-    public partial class MenuCheckedList {
+    public partial class EmployeeCheckedList {
 
         private void InitializeComponent() {
             this.SuspendLayout();

@@ -13,12 +13,12 @@ namespace Cloud.SalonFactory.Client.Controls {
     /// <summary>
     /// チェックボックスを表示したメニューです  
     /// </summary>
-    public partial class MenuCheckedList : CheckedListControl {
+    public partial class EmployeeCheckedList : CheckedListControl {
 
         /// <summary>
         /// コンストラクタです
         /// </summary>
-        public MenuCheckedList() {
+        public EmployeeCheckedList() {
             this.SuspendLayout();
             this.FormattingEnabled = true;
             this.Size = new System.Drawing.Size(120, 46);

@@ -18,7 +18,7 @@ namespace Cloud.SalonFactory.Client.Controls
         /// <summary>
         /// OPOSデバイスのステータスが更新された時に発生する
         /// </summary>
-        public override event Cloud.SalonFactory.Client.ComponentModel.OPOSStatusUpdateEventHandler StatusUpdated;
+        public override event OPOSStatusUpdateEventHandler StatusUpdated;
 
         int normalWindowNo = -1;
         int marqueeWindowNo = -1;

@@ -143,6 +143,7 @@ namespace Cloud.SalonFactory.Client.Controls
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
+			if (e.Handled) return;
 			if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
 			{
 				int v;

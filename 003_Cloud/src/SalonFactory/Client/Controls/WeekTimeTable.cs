@@ -32,8 +32,8 @@ namespace Cloud.SalonFactory.Client.Controls
     /// </summary>
     public WeekTimeTable()
     {
-      this.TimeChanging += new Cloud.SalonFactory.Client.ComponentModel.TimeEventHandler(this.timeTable_TimeChanging);
-      this.TimeChanged += new Cloud.SalonFactory.Client.ComponentModel.TimeEventHandler(this.timeTable_TimeChanged);
+      this.TimeChanging += new TimeEventHandler(this.timeTable_TimeChanging);
+      this.TimeChanged += new TimeEventHandler(this.timeTable_TimeChanged);
       this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.timeTable_MouseUp);
     }
     #endregion
