@@ -261,12 +261,12 @@ namespace Cloud.SalonFactory.Client.Logic
         {
             if (dao.IsTimeout())
             {
-                DaldeLorCommon.MessageError("タイムアウトが発生しました。ネットワークに接続されていることを確認してください。");
+                SalonFactoryCommon.MessageError("タイムアウトが発生しました。ネットワークに接続されていることを確認してください。");
                 return true;
             }
             if (!dao.IsSession())
             {
-                DaldeLorCommon.MessageError("ライセンスエラー！\r\n他のＰＣから強制ログインされました。\r\nライセンス数が不足しているため当アプリケーションは強制終了します。\r\n複数のＰＣから同時に利用する場合は、\r\nオプションの申込みよりライセンスの追加を行ってください。");
+                SalonFactoryCommon.MessageError("ライセンスエラー！\r\n他のＰＣから強制ログインされました。\r\nライセンス数が不足しているため当アプリケーションは強制終了します。\r\n複数のＰＣから同時に利用する場合は、\r\nオプションの申込みよりライセンスの追加を行ってください。");
                 return true;
             }
             return false;
@@ -283,11 +283,11 @@ namespace Cloud.SalonFactory.Client.Logic
             {
                 if (!CommonError(dao))
                 {
-                    DaldeLorCommon.MessageError("予期せぬエラーが発生しました。");
+                    SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
                 }
                 if (this.isFirstInitialize)
                 {
-                    DaldeLorCommon.MessageError("アプリケーションを初期化できませんでした。\r\n再度、ログインし直してください。");
+                    SalonFactoryCommon.MessageError("アプリケーションを初期化できませんでした。\r\n再度、ログインし直してください。");
                 }
                 this.isInitializeError = true;
                 return true;

@@ -135,7 +135,7 @@ namespace Cloud.SalonFactory.Client.Logic
             // タイムアウトエラー
             if (dao.IsTimeout())
             {
-                DaldeLorCommon.MessageError(
+                SalonFactoryCommon.MessageError(
                     "タイムアウトが発生しました。ネットワークに接続されていることを確認してください。");
                 return true;
             }
@@ -143,7 +143,7 @@ namespace Cloud.SalonFactory.Client.Logic
             // セッションエラー
             if (!dao.IsSession())
             {
-                DaldeLorCommon.MessageError(
+                SalonFactoryCommon.MessageError(
                     "ライセンスエラー！\r\n他のＰＣから強制ログインされました。\r\nライセンス数が不足しているため当アプリケーションは強制終了します。"
                     + "\r\n複数のＰＣから同時に利用する場合は、\r\nオプションの申込みよりライセンスの追加を行ってください。");
                 return true;
@@ -164,10 +164,10 @@ namespace Cloud.SalonFactory.Client.Logic
                 // 共通エラー
                 if (!CommonError(dao))
                 {
-                    DaldeLorCommon.MessageError("予期せぬエラーが発生しました。");
+                    SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
                 }
 
-                DaldeLorCommon.MessageError(
+                SalonFactoryCommon.MessageError(
                     "アプリケーションを初期化できませんでした。\r\n再度、ログインし直してください。");
                 isInitializeError = true;
                 return true;

@@ -284,11 +284,11 @@ namespace Cloud.SalonFactory.Client.Types
         text = year + "/" + month + "/" + day;
       }
       {
-        DateTime result = DaldeLorCommon.NULL_DATE;
+        DateTime result = SalonFactoryCommon.NULL_DATE;
         // The parse result is ignored; failure is detected by the output being the default value,
         // so a real date equal to NULL_DATE would also count as invalid.
         DateTime.TryParseExact(text, dateFormat, null, System.Globalization.DateTimeStyles.None, out result);
-        if (result != DaldeLorCommon.NULL_DATE) {
+        if (result != SalonFactoryCommon.NULL_DATE) {
           return new MultiDate(MultiDateKind.YearMonthDay, result.Year, result.Month, result.Day);
         }
         else {

@@ -33,7 +33,7 @@ namespace Cloud.SalonFactory.Client.Types
             }
         }
 
-        public ScheduleSelectDate() : this(DaldeLorCommon.NULL_DATE) { }
+        public ScheduleSelectDate() : this(SalonFactoryCommon.NULL_DATE) { }
 
 
         /// <summary>

@@ -368,7 +368,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                     wc.Dispose();
 
                     // ハッシュ値の確認
-                    StreamReader sr = new StreamReader(fileName, DaldeLorCommon.DefaultEncoding);
+                    StreamReader sr = new StreamReader(fileName, SalonFactoryCommon.DefaultEncoding);
                     string csvData = "";
                     if (sr.Peek() > -1)
                     {

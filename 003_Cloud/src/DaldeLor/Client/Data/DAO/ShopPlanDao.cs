@@ -317,7 +317,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 // open-ended, so the plan runs to endDate. For example, a plan from the 10th with
                 // no end, queried for the 1st to the 15th, is checked on the 10th through the
                 // 15th.
-                DateTime endTmpDate = ((wkShopPlan.TargetEndDate == DaldeLorCommon.NULL_DATE) || (wkShopPlan.TargetEndDate) > endDate) ? endDate : wkShopPlan.TargetEndDate;
+                DateTime endTmpDate = ((wkShopPlan.TargetEndDate == SalonFactoryCommon.NULL_DATE) || (wkShopPlan.TargetEndDate) > endDate) ? endDate : wkShopPlan.TargetEndDate;
                 for (DateTime tmpDate = startTmpDate; tmpDate <= endTmpDate; tmpDate = tmpDate.AddDays(1))
                 {
                     // 過去に取得した日付は処理を行わない

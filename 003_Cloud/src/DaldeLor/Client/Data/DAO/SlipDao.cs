@@ -411,7 +411,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
         /// <returns>売上処理件数</returns>
         private int SlipTranzactionAdd(Slip slip)
         {
-            return SlipTranzactionAdd(slip, DaldeLorCommon.NULL_DATE);
+            return SlipTranzactionAdd(slip, SalonFactoryCommon.NULL_DATE);
         }
 
         /// <summary>
@@ -477,7 +477,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             }
 
             string sqlId = "";
-            if (originInDate == DaldeLorCommon.NULL_DATE)
+            if (originInDate == SalonFactoryCommon.NULL_DATE)
             {
                 if (slip.ReserveNumber == "")
                 {
@@ -1490,7 +1490,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             }
 
             SlipTotal total = new SlipTotal();
-            total.Date = DaldeLorCommon.NULL_DATE;
+            total.Date = SalonFactoryCommon.NULL_DATE;
             total.DateText = "合計";
             total.Reserve = totalReserve;
             total.Cancel = totalCancel;
@@ -1719,7 +1719,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             }
 
             SlipChargeTotal total = new SlipChargeTotal();
-            total.Date = DaldeLorCommon.NULL_DATE;
+            total.Date = SalonFactoryCommon.NULL_DATE;
             total.DateText = "合計";
             total.EmployeeCode = "";
             total.EmployeeName = new Name();

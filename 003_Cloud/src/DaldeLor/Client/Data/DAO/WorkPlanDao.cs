@@ -278,7 +278,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 DateTime wkStartDate = (workPlan.TargetStartDate < startDate) ? startDate : workPlan.TargetStartDate;
                 // An end date equal to NULL_DATE means the plan has no end, so it runs to the end
                 // of the requested range.
-                DateTime wkEndDate = (workPlan.TargetEndDate == DaldeLorCommon.NULL_DATE ||
+                DateTime wkEndDate = (workPlan.TargetEndDate == SalonFactoryCommon.NULL_DATE ||
                     workPlan.TargetEndDate > endDate) ? endDate : workPlan.TargetEndDate;
                 for (DateTime wkDate = wkStartDate; wkDate <= wkEndDate; wkDate = wkDate.AddDays(1.0))
                 {

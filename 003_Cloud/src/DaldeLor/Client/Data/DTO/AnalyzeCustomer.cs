@@ -50,8 +50,8 @@ namespace Cloud.SalonFactory.Client.Data.DTO
             memberCode = "";
             // Both dates start at NULL_DATE rather than default(DateTime) so that unset dates
             // compare equal to the common null value.
-            lastComingDate = DaldeLorCommon.NULL_DATE;
-            againDate = DaldeLorCommon.NULL_DATE;
+            lastComingDate = SalonFactoryCommon.NULL_DATE;
+            againDate = SalonFactoryCommon.NULL_DATE;
             isAgain = false;
             totalPrice = 0;
             averagePrice = 0;

@@ -204,7 +204,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 		public DateTime GetCompareDate(DateTime date, int differentYear)
 		{
 			// nullなら処理しない。
-			if (date == Common.Sys.DaldeLorCommon.NULL_DATE)
+			if (date == Common.Sys.SalonFactoryCommon.NULL_DATE)
 				return date;
 
 			// 日次比較なら単純に年を変えて返す。

@@ -15,15 +15,15 @@ namespace Cloud.SalonFactory.Client.Data.DTO
         /// <summary>履歴番号</summary>
 		private long historyNumber;
 		/// <summary>開始日時</summary>
-		private DateTime startDateTime = DaldeLorCommon.NULL_DATE;
+		private DateTime startDateTime = SalonFactoryCommon.NULL_DATE;
 		/// <summary>アップロード開始日時</summary>
-		private DateTime uploadStartDateTime = DaldeLorCommon.NULL_DATE;
+		private DateTime uploadStartDateTime = SalonFactoryCommon.NULL_DATE;
 		/// <summary>登録開始日時</summary>
-		private DateTime tempRegStartDateTime = DaldeLorCommon.NULL_DATE;
+		private DateTime tempRegStartDateTime = SalonFactoryCommon.NULL_DATE;
 		/// <summary>本登録開始日時</summary>
-		private DateTime customerRegStartDateTime = DaldeLorCommon.NULL_DATE;
+		private DateTime customerRegStartDateTime = SalonFactoryCommon.NULL_DATE;
 		/// <summary>終了日時</summary>
-		private DateTime endDateTime = DaldeLorCommon.NULL_DATE;
+		private DateTime endDateTime = SalonFactoryCommon.NULL_DATE;
 		/// <summary>状態区分</summary>
 		private ImportStatusKind importStatusKind = ImportStatusKind.Start;
 		/// <summary>ハッシュ値(MD5)</summary>

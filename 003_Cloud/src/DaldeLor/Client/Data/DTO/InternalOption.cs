@@ -15,7 +15,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
         /// <summary>アプリケーション内オプションIDパラメータ</summary>
         private string optionID = "";
 		/// <summary>有効開始日</summary>
-		private DateTime startDate = DaldeLorCommon.NULL_DATE;
+		private DateTime startDate = SalonFactoryCommon.NULL_DATE;
 		/// <summary>オプション名称</summary>
 		private string optionName = "";
 		/// <summary>オプション種別</summary>
@@ -29,13 +29,13 @@ namespace Cloud.SalonFactory.Client.Data.DTO
         /// <summary>機能説明ファイルＵＲＬ</summary>
         private string funcNoteURL = "";
 		/// <summary>リリース日</summary>
-		private DateTime releaseDate = DaldeLorCommon.NULL_DATE;
+		private DateTime releaseDate = SalonFactoryCommon.NULL_DATE;
 		/// <summary>画像種別</summary>
 		private ImageKind imageKind = ImageKind.None;
 		/// <summary>活性種別</summary>
 		private ActiveKind activeKind = ActiveKind.Active;
 		/// <summary>有効終了日</summary>
-		private DateTime endDate = DaldeLorCommon.NULL_DATE;
+		private DateTime endDate = SalonFactoryCommon.NULL_DATE;
         #endregion
         #region 外部向けプロパティ
         /// <summary>アプリケーション内オプションIDパラメータ</summary>

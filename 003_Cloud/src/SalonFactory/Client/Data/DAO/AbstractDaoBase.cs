@@ -7,6 +7,7 @@ using log4net;
 
 using Cloud.SalonFactory.Common.Data;
 using Cloud.SalonFactory.Common.Net.Data;
+using static Cloud.SalonFactory.Common.Net.Data.Request;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;

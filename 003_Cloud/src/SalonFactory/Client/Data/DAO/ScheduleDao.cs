@@ -5,6 +5,7 @@ using log4net;
 
 using Cloud.SalonFactory.Common.Data;
 using Cloud.SalonFactory.Common.Net.Data;
+using static Cloud.SalonFactory.Common.Net.Data.Request;
 using Cloud.SalonFactory.Client.Data.DTO;
 
 namespace Cloud.SalonFactory.Client.Data.DAO {

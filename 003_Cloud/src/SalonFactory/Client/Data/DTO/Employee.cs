@@ -22,6 +22,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 		/// These start null, unlike remark, so callers must handle null strings.
 		/// </summary>
 		private string employKind	= null;						// 雇用区分
+		private DateTime birthday;								// 生年月日
 		private DateTime enterDate;								// 入社年月日
 		private DateTime retireDate;							// 退社年月日
 		private string retireDetail	= null;						// 退社理由
@@ -67,6 +68,15 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 		{
 			get { return code; }
 			set { code = value; }
+		}
+
+		/// <summary>
+		/// 生年月日
+		/// </summary>
+		public DateTime Birthday
+		{
+			get { return birthday; }
+			set { birthday = value; }
 		}
 
 		/// <summary>

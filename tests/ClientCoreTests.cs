@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Client.Types;
+using Cloud.SalonFactory.Common.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Xunit;
+
+namespace SalonFactory.Tests
+{
+	/// <summary>
+	/// 003's client core: the configuration files ResourceManager loads and saves, and the
+	/// schedule rules (plan days, a shop day's schedule list).
+	/// </summary>
+	public class ClientCoreTests
+	{
+		private static string ConfigFile(string name)
+		{
+			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+		}
+
+		[Fact]
+		public void ShippedClientConfigsSendTheClientToTheLocalServer()
+		{
+			ResourceManager.LoadClientConfig();
+			ResourceManager.LoadClientConfigs();
+
+			ClientConfigs._Server[] servers = ResourceManager.GetCurServers();
+			Assert.Single(servers);
+			Assert.Equal("127.0.0.1", servers[0].Host);
+			Assert.Equal(18080, servers[0].Port);
+			Assert.Equal(300, ResourceManager.ClientConfig.NewworkSettings.ShortTimeout);
+		}
+
+		[Fact]
+		public void UserSettingsAndLoginSurviveSaveAndReload()
+		{
+			ResourceManager.LoadUserConfig();
+			ResourceManager.LoadUserConfigs();
+			ResourceManager.UserConfig.Init.DefaultUser = "0000123";
+			ResourceManager.UserConfigs.Login.SessionId = "S-42";
+			Assert.True(ResourceManager.SaveUserConfig());
+			Assert.True(ResourceManager.SaveUserConfigs());
+
+			ResourceManager.LoadUserConfig();
+			ResourceManager.LoadUserConfigs();
+			Assert.Equal("0000123", ResourceManager.UserConfig.Init.DefaultUser);
+			Assert.Equal("S-42", ResourceManager.UserConfigs.Login.SessionId);
+		}
+
+		[Fact]
+		public void UnreadableUserSettingsAreReplacedByDefaults()
+		{
+			File.WriteAllText(ConfigFile(UserConfig.FILE_NAME), "not xml");
+
+			ResourceManager.LoadUserConfig();
+
+			Assert.Equal("0000000", ResourceManager.UserConfig.Init.DefaultUser);
+			Assert.NotNull(UserConfig.Load(ConfigFile(UserConfig.FILE_NAME)));
+		}
+
+		[Fact]
+		public void ToolSettingsAreWrittenAndReadBack()
+		{
+			string file = ConfigFile("ToolTest.config");
+			Assert.True(ToolConfig.Save(file, new ToolConfig()));
+			Assert.NotNull(ToolConfig.Load(file));
+		}
+
+		[Fact]
+		public void WeeklyPlanFollowsItsWeekInterval()
+		{
+			// Every other week on Mondays, from Monday 2024/01/01 to 2024/03/31.
+			ShopPlan plan = new ShopPlan(new DateTime(2024, 1, 1), new DateTime(2024, 3, 31));
+			plan.PlanTermKind = PlanTermKind.EveryWeek;
+			plan.DayOfWeekFlag = new DayOfWeekFlag("0100000");
+			plan.WeekInterval = 2;
+
+			Assert.True(plan.IncludeTargetDay(new DateTime(2024, 1, 1)));
+			Assert.False(plan.IncludeTargetDay(new DateTime(2024, 1, 8)));
+			Assert.True(plan.IncludeTargetDay(new DateTime(2024, 1, 15)));
+			Assert.False(plan.IncludeTargetDay(new DateTime(2024, 1, 16)));
+			Assert.False(plan.IncludeTargetDay(new DateTime(2024, 4, 8)));
+		}
+
+		[Fact]
+		public void YearlySpanPlanRunsAcrossNewYear()
+		{
+			// 12/25 to 1/5 every year, with no end date.
+			ShopPlan plan = new ShopPlan(new DateTime(2024, 1, 1), SalonFactoryCommon.NULL_DATE);
+			plan.PlanTermKind = PlanTermKind.EveryYearSpan;
+			plan.TermStartMonth = 12;
+			plan.TermStartDay = 25;
+			plan.TermEndMonth = 1;
+			plan.TermEndDay = 5;
+
+			Assert.True(plan.IncludeTargetDay(new DateTime(2030, 12, 31)));
+			Assert.True(plan.IncludeTargetDay(new DateTime(2031, 1, 5)));
+			Assert.False(plan.IncludeTargetDay(new DateTime(2031, 1, 6)));
+			Assert.False(plan.IncludeTargetDay(new DateTime(2023, 12, 28)));
+		}
+
+		[Fact]
+		public void MonthWeekPlanTakesTheNthWeekdayOfTheMonth()
+		{
+			// The second Tuesday of each month.
+			ShopPlan plan = new ShopPlan(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
+			plan.PlanTermKind = PlanTermKind.EveryMonthWeek;
+			plan.DayOfWeekFlag = new DayOfWeekFlag("0010000");
+			plan.WeekNumber = 2;
+
+			Assert.True(plan.IncludeTargetDay(new DateTime(2024, 10, 8)));
+			Assert.False(plan.IncludeTargetDay(new DateTime(2024, 10, 1)));
+			Assert.False(plan.IncludeTargetDay(new DateTime(2024, 10, 15)));
+		}
+
+		[Fact]
+		public void ClosedShopDayShowsTheVirtualHoliday()
+		{
+			HolidayFlag holidayFlag = new HolidayFlag();
+			holidayFlag.SetHoliday(5);
+			VirtualHolidayFlag flag = new VirtualHolidayFlag(holidayFlag, null);
+
+			ShopDaySchedule closed = new ShopDaySchedule(new DateTime(2024, 3, 5));
+			closed.SetVirtualHolidayChars(flag, 5);
+
+			Assert.True(closed.IsVirtualHolidayGroup());
+			IList<Schedule> list = closed.GetScheduleList();
+			Assert.Single(list);
+			Assert.Equal(Schedule.VIRTUAL_HOLIDAY_SEQUENCE, list[0].Sequence);
+		}
+
+		[Fact]
+		public void OpenShopDayListsBusinessThenReserveThenFreePlans()
+		{
+			VirtualHolidayFlag flag = new VirtualHolidayFlag();
+			ShopDaySchedule day = new ShopDaySchedule(new DateTime(2024, 3, 6));
+			day.SetVirtualHolidayChars(flag, 6);
+			day.BusinessSchedule.ExistPlan = true;
+			day.ReserveSchedule.ExistPlan = true;
+			Schedule free = new Schedule(Schedule.ScheduleTypes.FreePlan);
+			day.FreeScheduleList = new List<Schedule> { free };
+
+			IList<Schedule> list = day.GetScheduleList();
+
+			Assert.False(day.IsVirtualHolidayGroup());
+			Assert.Equal(3, list.Count);
+			Assert.True(list[0].IsBusiness());
+			Assert.True(list[1].IsReserve());
+			Assert.True(list[2].IsFreePlan());
+		}
+	}
+}
