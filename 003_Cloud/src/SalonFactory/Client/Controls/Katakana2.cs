@@ -92,6 +92,14 @@ namespace Cloud.SalonFactory.Client.Controls {
 
     }
 
+    /// <summary>
+    /// 清音のカタカナ（ア～ン）を選ぶキーです。10列×5行で、空きの升は全角空白です。
+    /// </summary>
+    class Katakana1 : AbstractKatakanaBase {
+        public Katakana1() : base("アイウエオカキクケコサシスセソタチツテトナニヌネノハヒフヘホマミムメモヤ　ユ　ヨラリルレロワ　ヲ　ン", 10) {
+        }
+    }
+
     class Katakana2 : AbstractKatakanaBase {
         public Katakana2() : base("ガギグゲゴザジズゼゾダヂヅデドバビブベボパピプペポァィゥェォャュョッー", 7) {
         }

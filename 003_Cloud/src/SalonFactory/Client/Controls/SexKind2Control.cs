@@ -169,7 +169,7 @@ namespace Cloud.SalonFactory.Client.Controls
             // checked.
             return SexKind.None;
         }
-        public void SetKind(SexKind sexKind)
+        public virtual void SetKind(SexKind sexKind)
         {
             this.femaleRadio.Checked = sexKind.IsFemale();
             this.maleRadio.Checked = sexKind.IsMale();
