@@ -85,7 +85,7 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		public bool IsEveryYearWeek() { return this.kind == CodeEveryYearWeek; }
 
-		public bool IsCodeEveryYearSpan() { return this.kind == CodeEveryYearSpan; }
+		public bool IsEveryYearSpan() { return this.kind == CodeEveryYearSpan; }
 
 		public PlanTermKind Clone() {
 			return new PlanTermKind(this.kind);
