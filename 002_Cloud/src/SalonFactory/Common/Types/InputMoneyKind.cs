@@ -1,0 +1,39 @@
+namespace Cloud.SalonFactory.Common.Types {
+	/// <summary>金額入力区分</summary>
+	public sealed class InputMoneyKind : AbstractKindBase {
+
+		/// <summary>金額のみ</summary>
+		private const string MONEY_ONLY = "M";
+
+		/// <summary>未選択</summary>
+		public static InputMoneyKind None {
+			get { return new InputMoneyKind(); }
+		}
+
+		/// <summary>金額のみ</summary>
+		public static InputMoneyKind MoneyOnly {
+			get { return new InputMoneyKind(MONEY_ONLY); }
+		}
+
+		private InputMoneyKind() { }
+
+		private InputMoneyKind(string kind) : base(kind) { }
+
+		/// <summary>区分名称</summary>
+		public string Name {
+			get {
+				switch (this.kind) {
+					case NONE: return "金種別";
+					case MONEY_ONLY: return "金額のみ";
+					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+				}
+			}
+		}
+
+		public bool IsMoneyOnly() { return this.kind == MONEY_ONLY; }
+
+		public InputMoneyKind Clone() {
+			return new InputMoneyKind(this.kind);
+		}
+	}
+}

@@ -1,0 +1,39 @@
+namespace Cloud.SalonFactory.Common.Types {
+	/// <summary>ポイント計算区分</summary>
+	public sealed class PointModeKind : AbstractKindBase {
+
+		/// <summary>メニュー毎</summary>
+		private const string MENU = "M";
+
+		/// <summary>未選択</summary>
+		public static PointModeKind None {
+			get { return new PointModeKind(); }
+		}
+
+		/// <summary>メニュー毎</summary>
+		public static PointModeKind Menu {
+			get { return new PointModeKind(MENU); }
+		}
+
+		private PointModeKind() { }
+
+		private PointModeKind(string kind) : base(kind) { }
+
+		/// <summary>区分名称</summary>
+		public string Name {
+			get {
+				switch (this.kind) {
+					case NONE: return "金額";
+					case MENU: return "メニュー毎";
+					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+				}
+			}
+		}
+
+		public bool IsMenu() { return this.kind == MENU; }
+
+		public PointModeKind Clone() {
+			return new PointModeKind(this.kind);
+		}
+	}
+}
