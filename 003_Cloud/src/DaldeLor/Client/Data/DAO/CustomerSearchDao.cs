@@ -5,8 +5,6 @@ using log4net;
 using System.Reflection;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Types;
-using Common.Pool;
-using Common.Util;
 
 namespace Cloud.SalonFactory.Client.Data.DAO
 {

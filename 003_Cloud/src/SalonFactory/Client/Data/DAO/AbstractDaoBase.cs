@@ -29,6 +29,12 @@ namespace Cloud.SalonFactory.Client.Data.DAO {
 
 #region 変数定義
 
+    /// <summary>結果セットを複数返すプロシージャの番号</summary>
+    public enum ProcedureID {
+      /// <summary>弱点分析</summary>
+      WeakPointAnalyzeGetWeakPointAnalyzeList = 41
+    }
+
     /// <summary>ロガー</summary>
     private static readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
