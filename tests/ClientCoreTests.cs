@@ -90,7 +90,7 @@ namespace SalonFactory.Tests
 		{
 			// 12/25 to 1/5 every year, with no end date.
 			ShopPlan plan = new ShopPlan(new DateTime(2024, 1, 1), SalonFactoryCommon.NULL_DATE);
-			plan.PlanTermKind = PlanTermKind.EveryYearSpan;
+			plan.PlanTermKind.Kind = PlanTermKind.CodeEveryYearSpan;
 			plan.TermStartMonth = 12;
 			plan.TermStartDay = 25;
 			plan.TermEndMonth = 1;

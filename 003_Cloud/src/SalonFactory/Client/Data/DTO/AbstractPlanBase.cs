@@ -86,11 +86,11 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 			{
 				return false;
 			}
-			if (planTermKind == null || planTermKind.IsNone() || planTermKind.IsSameKind(PlanTermKind.EveryDay))
+			if (planTermKind == null || planTermKind.IsNone() || planTermKind.Kind == PlanTermKind.CodeEveryDay)
 			{
 				return true;
 			}
-			if (planTermKind.IsSameKind(PlanTermKind.EveryWeek))
+			if (planTermKind.Kind == PlanTermKind.CodeEveryWeek)
 			{
 				if (!IsSelectDayOfWeek(date))
 				{
@@ -105,19 +105,19 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 				DateTime week = date.AddDays(-(int)date.DayOfWeek);
 				return ((week - baseWeek).Days / 7) % weekInterval == 0;
 			}
-			if (planTermKind.IsEveryMonth())
+			if (planTermKind.Kind == PlanTermKind.CodeEveryMonth)
 			{
 				return date.Day == termStartDay;
 			}
-			if (planTermKind.IsSameKind(PlanTermKind.EveryMonthWeek))
+			if (planTermKind.Kind == PlanTermKind.CodeEveryMonthWeek)
 			{
 				return IsSelectDayOfWeek(date) && GetWeekNumberOfMonth(date) == weekNumber;
 			}
-			if (planTermKind.IsEveryYear())
+			if (planTermKind.Kind == PlanTermKind.CodeEveryYear)
 			{
 				return date.Month == termStartMonth && date.Day == termStartDay;
 			}
-			if (planTermKind.IsEveryYearSpan())
+			if (planTermKind.Kind == PlanTermKind.CodeEveryYearSpan)
 			{
 				int target = date.Month * 100 + date.Day;
 				int start = termStartMonth * 100 + termStartDay;
@@ -129,7 +129,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 				}
 				return target >= start && target <= end;
 			}
-			if (planTermKind.IsEveryYearWeek())
+			if (planTermKind.Kind == PlanTermKind.CodeEveryYearWeek)
 			{
 				return date.Month == termStartMonth && IsSelectDayOfWeek(date) && GetWeekNumberOfMonth(date) == weekNumber;
 			}
