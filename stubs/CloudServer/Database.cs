@@ -1,0 +1,238 @@
+// The stand-in data server: the SQLite database and the running of each request's SQL ids.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Xml;
+using Mono.Data.Sqlite;
+using Cloud.SalonFactory.Common.Data;
+using Cloud.SalonFactory.Common.Net.Data;
+
+namespace Cloud.SalonFactory.Stubs.CloudServer {
+	/// <summary>SQLiteデータベースとSQL定義（sql.xml）</summary>
+	public sealed class Database : IDisposable {
+		/// <summary>正常</summary>
+		public const int RETURN_OK = 0;
+		/// <summary>エラー</summary>
+		public const int RETURN_ERROR = -1;
+		/// <summary>重複</summary>
+		public const int RETURN_DUPLICATE = -2;
+		/// <summary>結果なし（期待した件数と違う）</summary>
+		public const int RETURN_NOT_RESULT = -3;
+
+		private static readonly Regex PARAMETER = new Regex(@"@(\w+)");
+
+		private readonly ServerSettings settings;
+		private readonly Dictionary<string, string> sqls = new Dictionary<string, string>();
+		private SqliteConnection connection;
+		private readonly object sync = new object();
+
+		public Database(ServerSettings settings) {
+			this.settings = settings;
+		}
+
+		/// <summary>開く。ファイルが無ければ schema.sql で作る。</summary>
+		public void Open() {
+			LoadSql(Path.Combine(settings.DataDirectory, "sql.xml"));
+			bool isNew = !File.Exists(settings.DatabasePath);
+			connection = new SqliteConnection("Data Source=" + settings.DatabasePath);
+			connection.Open();
+			if (isNew) {
+				Dictionary<string, string> values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+				values["ShopCode"] = settings.ShopCode;
+				values["ShopPassword"] = settings.ShopPassword;
+				values["Now"] = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+				values["RowID"] = DateTime.Now.Ticks.ToString();
+				using (SqliteTransaction transaction = connection.BeginTransaction()) {
+					foreach (string statement in File.ReadAllText(Path.Combine(settings.DataDirectory, "schema.sql")).Split(new string[] { ";\n", ";\r\n" }, StringSplitOptions.None)) {
+						if (statement.Trim().Length > 0) {
+							using (SqliteCommand command = CreateCommand(statement, values, transaction)) {
+								command.ExecuteNonQuery();
+							}
+						}
+					}
+					transaction.Commit();
+				}
+			}
+		}
+
+		/// <summary>sql.xml を読む：&lt;Sql Id="..."&gt; と &lt;Procedure No="..."&gt;</summary>
+		private void LoadSql(string path) {
+			XmlDocument doc = new XmlDocument();
+			doc.Load(path);
+			foreach (XmlElement element in doc.DocumentElement.SelectNodes("Sql")) {
+				sqls[element.GetAttribute("Id")] = element.InnerText;
+			}
+			foreach (XmlElement element in doc.DocumentElement.SelectNodes("Procedure")) {
+				sqls["P" + element.GetAttribute("No")] = element.InnerText;
+			}
+		}
+
+		/// <summary>店コードとパスワードを確かめる</summary>
+		public bool CheckShop(string shopCode, string password) {
+			lock (sync) {
+				using (SqliteCommand command = connection.CreateCommand()) {
+					command.CommandText = "SELECT COUNT(*) FROM Shop WHERE ShopCode = @ShopCode AND ShopPassword = @ShopPassword";
+					command.Parameters.AddWithValue("@ShopCode", shopCode);
+					command.Parameters.AddWithValue("@ShopPassword", password);
+					return Convert.ToInt32(command.ExecuteScalar()) > 0;
+				}
+			}
+		}
+
+		/// <summary>依頼を実行して返却を作る</summary>
+		public BinaryResponse Execute(BinaryRequest request, string shopCode) {
+			BinaryResponse response = new BinaryResponse();
+			if (request == null || request.Sqls == null || request.Sqls.Length == 0) {
+				response.Return = RETURN_ERROR;
+				return response;
+			}
+			lock (sync) {
+				using (SqliteTransaction transaction = connection.BeginTransaction()) {
+					try {
+						if (request.Type == Request.REQUESTTYPE_SELECT) {
+							Select(request, shopCode, transaction, response);
+						} else if (request.Type == Request.REQUESTTYPE_PROCEDURE) {
+							Procedure(request, shopCode, transaction, response);
+						} else {
+							// Insert, update, delete, and a transaction: the newest Sql stands at index 0,
+							// so they run from the last to the first.
+							int total = 0;
+							for (int i = request.Sqls.Length - 1; i >= 0; i--) {
+								Sql sql = request.Sqls[i];
+								int count;
+								using (SqliteCommand command = CreateCommand(GetSql(sql.SqlID), GetValues(sql, shopCode), transaction)) {
+									count = command.ExecuteNonQuery();
+								}
+								if (sql.Result > 0 && count != sql.Result) {
+									response.Return = RETURN_NOT_RESULT;
+									return response;
+								}
+								total += count;
+							}
+							response.Count = total;
+						}
+						transaction.Commit();
+					} catch (SqliteException ex) {
+						Console.Error.WriteLine(ex.Message);
+						response.Return = ex.ErrorCode == SQLiteErrorCode.Constraint ? RETURN_DUPLICATE : RETURN_ERROR;
+					} catch (Exception ex) {
+						Console.Error.WriteLine(ex.Message);
+						response.Return = RETURN_ERROR;
+					}
+				}
+			}
+			return response;
+		}
+
+		/// <summary>SELECT：Offset（0から）とCount（0は全件）で切り出し、MaxCountに全件数</summary>
+		private void Select(BinaryRequest request, string shopCode, SqliteTransaction transaction, BinaryResponse response) {
+			Sql sql = request.Sqls[0];
+			List<VirtualDataReader> readers = new List<VirtualDataReader>();
+			using (SqliteCommand command = CreateCommand(GetSql(sql.SqlID), GetValues(sql, shopCode), transaction))
+			using (SqliteDataReader reader = command.ExecuteReader()) {
+				List<string[]> rows = ReadRows(reader);
+				int max = rows.Count - 1;
+				int offset = Math.Min(request.Offset, max);
+				int count = request.Count > 0 ? Math.Min(request.Count, max - offset) : max - offset;
+				List<string[]> page = new List<string[]>();
+				page.Add(rows[0]);
+				page.AddRange(rows.GetRange(1 + offset, count));
+				readers.Add(new VirtualDataReader(page));
+				response.MaxCount = max;
+				response.Count = count;
+			}
+			response.Data = ResultFormat.ToData(readers);
+		}
+
+		/// <summary>プロシージャ：番号のSQLを流し、結果セットを全部返す</summary>
+		private void Procedure(BinaryRequest request, string shopCode, SqliteTransaction transaction, BinaryResponse response) {
+			Sql sql = request.Sqls[0];
+			List<VirtualDataReader> readers = new List<VirtualDataReader>();
+			int affected;
+			using (SqliteCommand command = CreateCommand(GetSql("P" + request.No), GetValues(sql, shopCode), transaction))
+			using (SqliteDataReader reader = command.ExecuteReader()) {
+				do {
+					if (reader.FieldCount > 0) {
+						readers.Add(new VirtualDataReader(ReadRows(reader)));
+					}
+				} while (reader.NextResult());
+				affected = reader.RecordsAffected;
+			}
+			if (sql.Result > 0 && affected != sql.Result) {
+				throw new InvalidOperationException("P" + request.No + ": " + affected + " rows, " + sql.Result + " expected");
+			}
+			response.Count = readers.Count > 0 ? readers[0].Count : Math.Max(affected, 0);
+			response.MaxCount = response.Count;
+			response.Data = ResultFormat.ToData(readers);
+		}
+
+		/// <summary>見出し行＋データ行（値はすべて文字列、NULLは空文字）</summary>
+		private static List<string[]> ReadRows(IDataReader reader) {
+			List<string[]> rows = new List<string[]>();
+			string[] header = new string[reader.FieldCount];
+			for (int i = 0; i < header.Length; i++) {
+				header[i] = reader.GetName(i);
+			}
+			rows.Add(header);
+			while (reader.Read()) {
+				string[] row = new string[header.Length];
+				for (int i = 0; i < row.Length; i++) {
+					object value = reader.GetValue(i);
+					row[i] = value == DBNull.Value ? "" : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+				}
+				rows.Add(row);
+			}
+			return rows;
+		}
+
+		private string GetSql(string id) {
+			string text;
+			if (id == null || !sqls.TryGetValue(id, out text)) {
+				throw new InvalidOperationException("no SQL for id " + id);
+			}
+			return text;
+		}
+
+		/// <summary>依頼のパラメータ（?Name）を名前→値にする。店コードはセッションの店に置き換える。</summary>
+		private static Dictionary<string, string> GetValues(Sql sql, string shopCode) {
+			Dictionary<string, string> values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+			if (sql.ParameterCollection != null) {
+				foreach (VirtualDataParameter parameter in sql.ParameterCollection.ParamsList) {
+					values[parameter.Name.TrimStart('?', '@')] = parameter.Value;
+				}
+			}
+			values["ShopCode"] = shopCode;
+			return values;
+		}
+
+		/// <summary>SQL中の @Name ごとに値をパラメータとして渡す（値がなければNULL）</summary>
+		private SqliteCommand CreateCommand(string text, IDictionary<string, string> values, SqliteTransaction transaction) {
+			SqliteCommand command = connection.CreateCommand();
+			command.CommandText = text;
+			command.Transaction = transaction;
+			HashSet<string> added = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+			foreach (Match match in PARAMETER.Matches(text)) {
+				string name = match.Groups[1].Value;
+				if (added.Add(name)) {
+					string value;
+					command.Parameters.AddWithValue("@" + name, values.TryGetValue(name, out value) && value != null ? (object)value : DBNull.Value);
+				}
+			}
+			return command;
+		}
+
+		/// <summary>テストが自分のデータベースを直接触るための接続</summary>
+		public SqliteConnection Connection {
+			get { return connection; }
+		}
+
+		public void Dispose() {
+			if (connection != null) {
+				connection.Close();
+				connection = null;
+			}
+		}
+	}
+}

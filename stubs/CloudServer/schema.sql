@@ -1,0 +1,56 @@
+-- The stand-in data server: tables made at first start. Every table is keyed by ShopCode; RowID
+-- is the row version the client numbers (RowID.New) and checks on update and delete.
+CREATE TABLE Shop (ShopCode TEXT PRIMARY KEY, ShopPassword TEXT, RootPassword TEXT DEFAULT '', Name TEXT DEFAULT '', ShopID TEXT DEFAULT '', KanaName TEXT DEFAULT '',
+ AddressNumberH TEXT DEFAULT '', AddressNumberL TEXT DEFAULT '', AddressKind TEXT DEFAULT '', AddressName1 TEXT DEFAULT '', AddressName2 TEXT DEFAULT '', AddressName3 TEXT DEFAULT '', AddressName4 TEXT DEFAULT '',
+ Fax1 TEXT DEFAULT '', Fax2 TEXT DEFAULT '', Fax3 TEXT DEFAULT '', Tel1 TEXT DEFAULT '', Tel2 TEXT DEFAULT '', Tel3 TEXT DEFAULT '', EmailUser TEXT DEFAULT '', EmailServer TEXT DEFAULT '',
+ AddressFlag TEXT DEFAULT '', Tariff INTEGER DEFAULT 0, RoundKind TEXT DEFAULT '', PointModeKind TEXT DEFAULT '', DiscountPoint INTEGER DEFAULT 0, PointDiscount INTEGER DEFAULT 0,
+ MultiUseKind TEXT DEFAULT '', UseStartDate TEXT, ShopStartBaseTime TEXT DEFAULT '0:00', AccountCode TEXT DEFAULT '', GoodsDiscountKind TEXT DEFAULT '', OutsideTaxCalcKind TEXT DEFAULT '',
+ YearStartMonth INTEGER DEFAULT 1, ReceiptWSize INTEGER DEFAULT 0, RowID TEXT);
+INSERT INTO Shop (ShopCode, ShopPassword, UseStartDate, RowID) VALUES (@ShopCode, @ShopPassword, @Now, @RowID);
+CREATE TABLE ShopTime (ShopCode TEXT, WeekKind TEXT, BRKind TEXT, StartTime TEXT, EndTime TEXT, RowID TEXT);
+CREATE TABLE Employee (ShopCode TEXT, EmployeeCode TEXT, EmployeeKind TEXT, NameS TEXT, NameF TEXT, KanaNameS TEXT, KanaNameF TEXT, SexKind TEXT, Birthday TEXT,
+ AddressNumberH TEXT, AddressNumberL TEXT, AddressKind TEXT, AddressName1 TEXT, AddressName2 TEXT, AddressName3 TEXT, AddressName4 TEXT, Tel1 TEXT, Tel2 TEXT, Tel3 TEXT,
+ Cellular1 TEXT, Cellular2 TEXT, Cellular3 TEXT, EmailUser TEXT, EmailServer TEXT, Remark TEXT, EmployKind TEXT, EnterDate TEXT, RetireDate TEXT, RetireDetail TEXT,
+ WorkTimeKind TEXT, WorkTime TEXT, LeaveTime TEXT, RankCode TEXT, PaidHoliday INTEGER, PayKind TEXT, Pay INTEGER, DesignateKind TEXT, ReservePossibleNumber INTEGER,
+ CashRegisterPassword TEXT, ActiveKind TEXT, RowID TEXT, PRIMARY KEY (ShopCode, EmployeeCode));
+CREATE TABLE Users (ShopCode TEXT, UserCode TEXT, UserName TEXT, UserPassword TEXT, EmployeeCode TEXT, AuthorizeFlag TEXT, MainPanelAuthorizeFlag TEXT,
+ OptionOfferAuthorizeFlag TEXT, ExportAuthorizeFlag TEXT, DMAuthorizeFlag TEXT, RowID TEXT, PRIMARY KEY (ShopCode, UserCode));
+CREATE TABLE Menu (ShopCode TEXT, MenuKind TEXT, MenuCode TEXT, LongName TEXT, ShortName TEXT, GroupCode TEXT, SkillCode TEXT, UnitPrice INTEGER, TaxKind TEXT,
+ Point INTEGER, Remark TEXT, ActiveKind TEXT, RowID TEXT, PRIMARY KEY (ShopCode, MenuKind, MenuCode));
+CREATE TABLE ReserveMenu (ShopCode TEXT, ReserveMenuCode TEXT, Name TEXT, Symbol TEXT, Remark TEXT, EnforceMinute INTEGER, ActiveKind TEXT,
+ PanelColorNumber INTEGER DEFAULT 0, PanelOrderNumber INTEGER DEFAULT 0, RowID TEXT, PRIMARY KEY (ShopCode, ReserveMenuCode));
+CREATE TABLE WorkTime (ShopCode TEXT, EmployeeCode TEXT, WeekKind TEXT, WRKind TEXT, StartTime TEXT, EndTime TEXT, RowID TEXT);
+CREATE TABLE ShopSchedule (ShopCode TEXT, TargetDate TEXT, BRKind TEXT, StartTime TEXT, EndTime TEXT, RowID TEXT, UpdateDateTime TEXT);
+CREATE TABLE WorkSchedule (ShopCode TEXT, TargetDate TEXT, EmployeeCode TEXT, WRKind TEXT, StartTime TEXT, EndTime TEXT, RowID TEXT, UpdateDateTime TEXT);
+CREATE TABLE ShopPlan (ShopCode TEXT, Sequence INTEGER, ShopPlanKind TEXT, PlanTermKind TEXT, DayWeekFlag TEXT, WeekInterval INTEGER, WeekNumber INTEGER,
+ TermStartMonth INTEGER, TermStartDay INTEGER, TermEndMonth INTEGER, TermEndDay INTEGER, HolidayPriorityKind TEXT, AllDayKind TEXT, TargetStartDate TEXT, TargetEndDate TEXT,
+ StartTime TEXT, EndTime TEXT, ShopPlanReasonKind TEXT, PlanName TEXT, Remark TEXT, ShopPlanMgrNumber TEXT, RowID TEXT, InsertDateTime TEXT, UpdateDateTime TEXT);
+CREATE TABLE WorkPlan (ShopCode TEXT, Sequence INTEGER, WorkPlanKind TEXT, PlanTermKind TEXT, DayWeekFlag TEXT, WeekInterval INTEGER, WeekNumber INTEGER,
+ TermStartMonth INTEGER, TermStartDay INTEGER, TermEndMonth INTEGER, TermEndDay INTEGER, HolidayPriorityKind TEXT, AllDayKind TEXT, TargetStartDate TEXT, TargetEndDate TEXT,
+ StartTime TEXT, EndTime TEXT, WorkPlanReasonKind TEXT, PlanName TEXT, Remark TEXT, WorkPlanMgrNumber TEXT, RowID TEXT, InsertDateTime TEXT, UpdateDateTime TEXT);
+CREATE TABLE WorkPlanEmployee (ShopCode TEXT, Sequence INTEGER, EmployeeCode TEXT, RowID TEXT, UpdateDateTime TEXT);
+CREATE TABLE Holiday (ShopCode TEXT, TargetYear INTEGER, MonthHolidayFlag1 TEXT, MonthHolidayFlag2 TEXT, MonthHolidayFlag3 TEXT, MonthHolidayFlag4 TEXT, MonthHolidayFlag5 TEXT, MonthHolidayFlag6 TEXT, MonthHolidayFlag7 TEXT, MonthHolidayFlag8 TEXT, MonthHolidayFlag9 TEXT, MonthHolidayFlag10 TEXT, MonthHolidayFlag11 TEXT, MonthHolidayFlag12 TEXT, RowID TEXT, PRIMARY KEY (ShopCode, TargetYear));
+CREATE TABLE WorkOffDay (ShopCode TEXT, TargetYear INTEGER, EmployeeCode TEXT, MonthHolidayFlag1 TEXT, MonthHolidayFlag2 TEXT, MonthHolidayFlag3 TEXT, MonthHolidayFlag4 TEXT, MonthHolidayFlag5 TEXT, MonthHolidayFlag6 TEXT, MonthHolidayFlag7 TEXT, MonthHolidayFlag8 TEXT, MonthHolidayFlag9 TEXT, MonthHolidayFlag10 TEXT, MonthHolidayFlag11 TEXT, MonthHolidayFlag12 TEXT, RowID TEXT, UpdateDateTime TEXT, PRIMARY KEY (ShopCode, TargetYear, EmployeeCode));
+CREATE TABLE CommonName (ShopCode TEXT, NameKind TEXT, NameCode TEXT, NameNumber INTEGER, LongName TEXT, ShortName TEXT, Remark TEXT, ActiveKind TEXT, RowID TEXT,
+ PRIMARY KEY (ShopCode, NameKind, NameCode));
+CREATE TABLE Register (ShopCode TEXT, RegisterCode TEXT, Name TEXT, Remark TEXT, RowID TEXT, PRIMARY KEY (ShopCode, RegisterCode));
+-- Options on offer (filled by whoever runs the server) and the options a shop has taken: none at first.
+CREATE TABLE InternalOption (OptionID TEXT PRIMARY KEY, StartDate TEXT, OptionName TEXT, OptionKind TEXT, ContractKind TEXT, Price INTEGER, Tax INTEGER,
+ FuncNoteURL TEXT, ReleaseDate TEXT, ImageKind TEXT, ActiveKind TEXT);
+CREATE TABLE OptionUse (ShopCode TEXT, OptionID TEXT, ApplicationDate TEXT, License TEXT, RowID TEXT);
+CREATE TABLE Warning (ShopCode TEXT, WarningKind TEXT, DetailMessage TEXT);
+-- User-registration certificates: this server issues none, so the client's trial check stays in force.
+CREATE TABLE Certificate (ShopCode TEXT, ApplicantCode TEXT, CertificateKind TEXT, TrialEmailUser TEXT, TrialEmailServer TEXT);
+CREATE TABLE FuncUseHistory (ShopCode TEXT, FuncKind TEXT, OperationKind TEXT, MailContents TEXT, RowID TEXT, InsertDateTime TEXT);
+CREATE TABLE Customer (ShopCode TEXT, CustomerCode TEXT, MemberCode TEXT, CustomerRegKind TEXT, NameS TEXT, NameF TEXT, KanaNameS TEXT, KanaNameF TEXT, SexKind TEXT,
+ BirthYear TEXT, BirthMonth TEXT, BirthDay TEXT, BirthKind TEXT, AgeCode TEXT, AddressNumberH TEXT, AddressNumberL TEXT, AddressKind TEXT, AddressName1 TEXT,
+ AddressName2 TEXT, AddressName3 TEXT, AddressName4 TEXT, Tel1 TEXT, Tel2 TEXT, Tel3 TEXT, Cellular1 TEXT, Cellular2 TEXT, Cellular3 TEXT, EmailUser TEXT,
+ EmailServer TEXT, IntroducerCode TEXT, ChargeCode TEXT, DMEmailKind TEXT, DMPostKind TEXT, AttentionKind TEXT, Remark TEXT, ActiveKind TEXT, WorkCode TEXT,
+ MarriageCode TEXT, HobbyCode TEXT, MotiveCode TEXT, PersonalityCode TEXT, Free1Code TEXT, Free2Code TEXT, Free3Code TEXT, Free4Code TEXT, Free5Code TEXT,
+ RowID TEXT, PRIMARY KEY (ShopCode, CustomerCode));
+CREATE TABLE Reserve (ShopCode TEXT, ReserveNumber TEXT, ReserveDate TEXT, ReserveBusinessDate TEXT, StartTime TEXT, EndTime TEXT, EmployeeCode TEXT,
+ InstateKind TEXT, WebKind TEXT, ReceptionDate TEXT, ReceptionTime TEXT, WishEndTimeKind TEXT, WishEndTime TEXT, Remark TEXT, CustomerKind TEXT, CustomerCode TEXT,
+ FreeCustomerNameS TEXT, FreeCustomerNameF TEXT, FreeCustomerTel1 TEXT, FreeCustomerTel2 TEXT, FreeCustomerTel3 TEXT, SexKind TEXT, AgeCode TEXT, MotiveCode TEXT,
+ RowID TEXT, PRIMARY KEY (ShopCode, ReserveNumber));
+CREATE TABLE ReserveDetail (ShopCode TEXT, ReserveDate TEXT, ReserveNumber TEXT, DetailNumber INTEGER, MenuCode TEXT, RowID TEXT);
+CREATE TABLE Point (ShopCode TEXT, CustomerCode TEXT, Sequence INTEGER, PointKind TEXT, TargetDatetime TEXT, Point INTEGER, Remark TEXT, RowID TEXT);
