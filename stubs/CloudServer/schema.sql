@@ -54,3 +54,15 @@ CREATE TABLE Reserve (ShopCode TEXT, ReserveNumber TEXT, ReserveDate TEXT, Reser
  RowID TEXT, PRIMARY KEY (ShopCode, ReserveNumber));
 CREATE TABLE ReserveDetail (ShopCode TEXT, ReserveDate TEXT, ReserveNumber TEXT, DetailNumber INTEGER, MenuCode TEXT, RowID TEXT);
 CREATE TABLE Point (ShopCode TEXT, CustomerCode TEXT, Sequence INTEGER, PointKind TEXT, TargetDatetime TEXT, Point INTEGER, Remark TEXT, RowID TEXT);
+CREATE TABLE Slip (ShopCode TEXT, InDate TEXT, SlipNumber TEXT, InBusinessDate TEXT, ReserveDate TEXT, ReserveNumber TEXT, CustomerKind TEXT, CustomerCode TEXT,
+ FreeCustomerNameS TEXT, FreeCustomerNameF TEXT, FreeCustomerTel1 TEXT, FreeCustomerTel2 TEXT, FreeCustomerTel3 TEXT, SexKind TEXT, AgeCode TEXT, MotiveCode TEXT,
+ NewKind TEXT, SlipKind TEXT, InTime TEXT, OutTime TEXT, PaymentCode TEXT, Tariff INTEGER, MenuDiscountPrice INTEGER, MenuDiscountPercent INTEGER, MenuDiscountCode TEXT,
+ MenuDiscountReason TEXT, GoodsDiscountPrice INTEGER, GoodsDiscountPercent INTEGER, GoodsDiscountCode TEXT, GoodsDiscountReason TEXT, DiscountPrice INTEGER,
+ DiscountPercent INTEGER, DiscountCode TEXT, DiscountReason TEXT, Price INTEGER DEFAULT 0, Point INTEGER DEFAULT 0, PointUse INTEGER DEFAULT 0, PointDiscountPrice INTEGER DEFAULT 0,
+ Remark TEXT, ReceiptMoney INTEGER, ChangeMoney INTEGER, PointModeKind TEXT, DiscountPoint INTEGER, PointDiscount INTEGER, RoundKind TEXT, Tax INTEGER DEFAULT 0,
+ MenuBeforePrice INTEGER, MenuPrice INTEGER, GoodsBeforePrice INTEGER, GoodsPrice INTEGER, BeforePrice INTEGER, GoodsDiscountKind TEXT, OutsideTaxCalcKind TEXT,
+ PayCash INTEGER DEFAULT 0, ReceiptPrintDatetime TEXT, ReceiptPrintNumber INTEGER, RegisterCode TEXT, PrintNumber INTEGER, PrintDatetime TEXT, RowID TEXT);
+CREATE TABLE SlipMenu (ShopCode TEXT, InDate TEXT, SlipNumber TEXT, DetailNumber INTEGER, MenuCode TEXT, MenuKind TEXT, MenuCount INTEGER, UnitPrice INTEGER, TaxKind TEXT,
+ DiscountPrice INTEGER, DiscountPercent INTEGER, DiscountCode TEXT, DiscountReason TEXT, Point INTEGER, UnitDiscountPrice INTEGER, Price INTEGER, MenuPrice INTEGER,
+ OutsideTax INTEGER, Remark TEXT);
+CREATE TABLE SlipCharge (ShopCode TEXT, InDate TEXT, SlipNumber TEXT, ChargeKind TEXT, DetailNumber INTEGER, EmployeeCode TEXT, ChargeCode TEXT, DesignateKind TEXT, InBusinessDate TEXT);
