@@ -132,13 +132,13 @@ namespace SalonFactory.Tests
 			using (Connection connection = new Connection(server.Port))
 			{
 				connection.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
-				BinaryResponse inserted = Response(connection.Query(MakeRequest(Request.RequestType.Insert, "MNUI072001", 1,
+				BinaryResponse inserted = Response(connection.Query(MakeRequest(Request.RequestType.INSERT, "MNUI072001", 1,
 					"?NewRowID", "1", "?MenuKind", "1", "?MenuCode", "001", "?LongName", "カット", "?ShortName", "C", "?GroupCode", "01",
 					"?SkillCode", "", "?UnitPrice", "4500", "?TaxKind", "1", "?Point", "10", "?Remark", "", "?ActiveKind", "1")));
 				Assert.Equal(0, inserted.Return);
 				Assert.Equal(1, inserted.Count);
 
-				BinaryResponse selected = Response(connection.Query(MakeRequest(Request.RequestType.Select, "MNUS071001", 0)));
+				BinaryResponse selected = Response(connection.Query(MakeRequest(Request.RequestType.SELECT, "MNUS071001", 0)));
 				Assert.Equal(0, selected.Return);
 				VirtualDataReader reader = Result.GetReader(selected.Data);
 				Assert.True(reader.Read());
@@ -154,7 +154,7 @@ namespace SalonFactory.Tests
 			using (Connection connection = new Connection(server.Port))
 			{
 				connection.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
-				BinaryResponse updated = Response(connection.Query(MakeRequest(Request.RequestType.Update, "SHOU051002", 1,
+				BinaryResponse updated = Response(connection.Query(MakeRequest(Request.RequestType.UPDATE, "SHOU051002", 1,
 					"?RowID", "stale", "?NewRowID", "2", "?RootPassword", "root")));
 				Assert.Equal(-3, updated.Return);
 			}
@@ -170,7 +170,7 @@ namespace SalonFactory.Tests
 				end.Kind = Telegram.KIND_EXIT;
 				Assert.Equal(Telegram.RESPONSE_OK, connection.Send(end).Response);
 
-				Telegram refused = connection.Query(MakeRequest(Request.RequestType.Select, "SHOS000010", 0));
+				Telegram refused = connection.Query(MakeRequest(Request.RequestType.SELECT, "SHOS000010", 0));
 				Assert.Equal(Telegram.RESPONSE_SESSION_ERROR, refused.Response);
 			}
 		}
@@ -184,8 +184,8 @@ namespace SalonFactory.Tests
 				first.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
 				Assert.Equal(Telegram.RESPONSE_OK, second.Login(Telegram.KIND_FORCED_AUTHENTICATION, PASSWORD).Response);
 
-				Assert.Equal(Telegram.RESPONSE_SESSION_ERROR, first.Query(MakeRequest(Request.RequestType.Select, "SHOS000010", 0)).Response);
-				Assert.Equal(Telegram.RESPONSE_OK, second.Query(MakeRequest(Request.RequestType.Select, "SHOS000010", 0)).Response);
+				Assert.Equal(Telegram.RESPONSE_SESSION_ERROR, first.Query(MakeRequest(Request.RequestType.SELECT, "SHOS000010", 0)).Response);
+				Assert.Equal(Telegram.RESPONSE_OK, second.Query(MakeRequest(Request.RequestType.SELECT, "SHOS000010", 0)).Response);
 			}
 		}
 	}

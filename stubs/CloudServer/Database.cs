@@ -143,7 +143,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 				response.MaxCount = max;
 				response.Count = count;
 			}
-			response.Data = ResultFormat.ToData(readers);
+			response.Data = new Result(readers.ToArray()).ToXml();
 		}
 
 		/// <summary>プロシージャ：番号のSQLを流し、結果セットを全部返す</summary>
@@ -165,7 +165,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			}
 			response.Count = readers.Count > 0 ? readers[0].Count : Math.Max(affected, 0);
 			response.MaxCount = response.Count;
-			response.Data = ResultFormat.ToData(readers);
+			response.Data = new Result(readers.ToArray()).ToXml();
 		}
 
 		/// <summary>見出し行＋データ行（値はすべて文字列、NULLは空文字）</summary>
