@@ -66,3 +66,10 @@ CREATE TABLE SlipMenu (ShopCode TEXT, InDate TEXT, SlipNumber TEXT, DetailNumber
  DiscountPrice INTEGER, DiscountPercent INTEGER, DiscountCode TEXT, DiscountReason TEXT, Point INTEGER, UnitDiscountPrice INTEGER, Price INTEGER, MenuPrice INTEGER,
  OutsideTax INTEGER, Remark TEXT);
 CREATE TABLE SlipCharge (ShopCode TEXT, InDate TEXT, SlipNumber TEXT, ChargeKind TEXT, DetailNumber INTEGER, EmployeeCode TEXT, ChargeCode TEXT, DesignateKind TEXT, InBusinessDate TEXT);
+-- National holidays, the same for every shop (filled by whoever runs the server).
+CREATE TABLE InternalHoliday (HolidayDate TEXT PRIMARY KEY, HolidayName TEXT);
+CREATE TABLE LatestNumber (ShopCode TEXT, CodeNumberKind TEXT, LatestCodeNumber INTEGER, RowID TEXT, PRIMARY KEY (ShopCode, CodeNumberKind));
+CREATE TABLE AnalyzeSetting (ShopCode TEXT PRIMARY KEY, YearKind TEXT, YearStartMonth INTEGER, WeekStartDayKind TEXT, WeekStartKind TEXT, CompareKind TEXT, LostDays INTEGER, RowID TEXT);
+CREATE TABLE PrepareMoney (ShopCode TEXT, PrepareNumber TEXT, Name TEXT, DefaultKind TEXT, TenThousandNumber INTEGER, FiveThousandNumber INTEGER, TwoThousandNumber INTEGER,
+ ThousandNumber INTEGER, FiveHundredNumber INTEGER, HundredNumber INTEGER, FiftyNumber INTEGER, TenNumber INTEGER, FiveNumber INTEGER, OneNumber INTEGER, NoteMoney INTEGER,
+ Total INTEGER, RowID TEXT, PRIMARY KEY (ShopCode, PrepareNumber));
