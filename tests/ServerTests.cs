@@ -188,5 +188,57 @@ namespace SalonFactory.Tests
 				Assert.Equal(Telegram.RESPONSE_OK, second.Query(MakeRequest(Request.RequestType.SELECT, "SHOS000010", 0)).Response);
 			}
 		}
+
+		[Fact]
+		public void TheMainWindowTotalsAreSummedFromTheStoredSlips()
+		{
+			using (Connection connection = new Connection(server.Port))
+			{
+				connection.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
+				string today = DateTime.Today.ToString("yyyy/MM/dd");
+				foreach (string[] slip in new string[][] { new string[] { "1", "3000", "1000" }, new string[] { "2", "5000", "0" } })
+				{
+					BinaryResponse inserted = Response(connection.Query(MakeRequest(Request.RequestType.INSERT, "SLII042002", 1,
+						"?RowID", "r" + slip[0], "?InDate", today, "?SlipNumber", slip[0], "?InBusinessDate", today, "?InTime", "10:00", "?OutTime", "11:00",
+						"?MenuPrice", slip[1], "?GoodsPrice", slip[2], "?Price", (int.Parse(slip[1]) + int.Parse(slip[2])).ToString())));
+					Assert.Equal(1, inserted.Count);
+				}
+
+				BinaryRequest request = MakeRequest(Request.RequestType.STOREDPROCEDURE, null, 0,
+					"?ReserveDateS", today.Substring(0, 8) + "01", "?ReserveDateE", today.Substring(0, 8) + "31", "?TargetDate", today,
+					"?SlipDate", today, "?CountType", "", "?StartMonth", "4");
+				request.No = 11;
+				BinaryResponse response = Response(connection.Query(request));
+				Assert.Equal(0, response.Return);
+				System.Collections.Generic.IList<VirtualDataReader> readers = new Result(response.Data).GetReaders();
+				Assert.Equal(8, readers.Count);
+				Assert.Equal(2, readers[1].Count);
+				VirtualDataReader day = readers[3];
+				Assert.True(day.Read());
+				Assert.Equal("8000", day["MT"]);
+				Assert.Equal("1000", day["GT"]);
+				Assert.Equal("9000", day["TT"]);
+			}
+		}
+
+		[Fact]
+		public void EachNewCodeNumberIsOneAboveTheLastUnlessAHigherOneIsAsked()
+		{
+			using (Connection connection = new Connection(server.Port))
+			{
+				connection.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
+				Func<string[], string> next = nameValues =>
+				{
+					VirtualDataReader reader = Result.GetReader(Response(connection.Query(MakeRequest(Request.RequestType.SELECT, "ILNS000002", 0, nameValues))).Data);
+					Assert.True(reader.Read());
+					return (string)reader["LatestCodeNumber"];
+				};
+				Assert.Equal("1", next(new string[] { "CodeNumberKind", "S" }));
+				Assert.Equal("2", next(new string[] { "CodeNumberKind", "S" }));
+				Assert.Equal("1", next(new string[] { "CodeNumberKind", "R" }));
+				Assert.Equal("50", next(new string[] { "CodeNumberKind", "S", "TargetNumber", "50" }));
+				Assert.Equal("50", next(new string[] { "CodeNumberKind", "S", "TargetNumber", "10" }));
+			}
+		}
 	}
 }
