@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Net;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Types;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Stubs.CloudServer;
 using Xunit;
 
 namespace SalonFactory.Tests
@@ -14,6 +17,7 @@ namespace SalonFactory.Tests
 	/// 003's client core: the configuration files ResourceManager loads and saves, and the
 	/// schedule rules (plan days, a shop day's schedule list).
 	/// </summary>
+	[Collection("ResourceManager")]
 	public class ClientCoreTests
 	{
 		private static string ConfigFile(string name)
@@ -150,6 +154,75 @@ namespace SalonFactory.Tests
 			Assert.True(list[0].IsBusiness());
 			Assert.True(list[1].IsReserve());
 			Assert.True(list[2].IsFreePlan());
+		}
+	}
+
+	/// <summary>
+	/// A shop DAO through ResourceManager's CommunicationController to the stand-in server,
+	/// started in-process on a free port with its own database.
+	/// </summary>
+	[Collection("ResourceManager")]
+	public sealed class ClientDaoTests : IDisposable
+	{
+		private const string SHOP = "0000000001";
+		private const string PASSWORD = "password";
+		private readonly string directory;
+		private readonly DataServer server;
+
+		public ClientDaoTests()
+		{
+			directory = Path.Combine(Path.GetTempPath(), "clientdao-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(directory);
+			ServerSettings settings = new ServerSettings();
+			settings.Port = 0;
+			settings.Database = Path.Combine(directory, "test.db");
+			settings.ShopCode = SHOP;
+			settings.ShopPassword = PASSWORD;
+			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			server = new DataServer(settings);
+			server.Start();
+			ResourceManager.LoadClientConfig();
+			ResourceManager.LoadClientConfigs();
+			ResourceManager.ClientConfigs.NewworkSettings.MainServers[0].Port = server.Port;
+		}
+
+		public void Dispose()
+		{
+			ResourceManager.CommunicationController.Disconnect();
+			server.Dispose();
+			Directory.Delete(directory, true);
+		}
+
+		[Fact]
+		public void ShopDaoReadsTheLoggedInShop()
+		{
+			CommunicationController controller = ResourceManager.CommunicationController;
+			string sessionId;
+			Assert.True(controller.Connect());
+			Assert.True(controller.Login(SHOP, PASSWORD, "", out sessionId));
+			Assert.NotEqual("", sessionId);
+			ResourceManager.Shop.Code = SHOP;
+			ResourceManager.Shop.ShopPassword = PASSWORD;
+
+			ShopDao dao = ShopDao.Create();
+			Shop shop = dao.GetShop();
+
+			Assert.False(dao.IsError());
+			Assert.NotNull(shop);
+			Assert.Equal(SHOP, shop.Code);
+			Assert.NotEqual("", shop.RowID);
+			Assert.True(controller.Logout());
+		}
+
+		[Fact]
+		public void WrongPasswordIsRefused()
+		{
+			CommunicationController controller = ResourceManager.CommunicationController;
+			string sessionId;
+			Assert.True(controller.Connect());
+
+			Assert.False(controller.Login(SHOP, "wrong", "", out sessionId));
+			Assert.Equal(CommunicationError.Authentication, controller.Error);
 		}
 	}
 }
