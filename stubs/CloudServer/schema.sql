@@ -1,0 +1,86 @@
+-- The stand-in data server: tables made at first start. Every table is keyed by ShopCode; RowID
+-- is the row version the client numbers (RowID.New) and checks on update and delete.
+CREATE TABLE Shop (ShopCode TEXT PRIMARY KEY, ShopPassword TEXT, RootPassword TEXT DEFAULT '', Name TEXT DEFAULT '', ShopID TEXT DEFAULT '', KanaName TEXT DEFAULT '',
+ AddressNumberH TEXT DEFAULT '', AddressNumberL TEXT DEFAULT '', AddressKind TEXT DEFAULT '', AddressName1 TEXT DEFAULT '', AddressName2 TEXT DEFAULT '', AddressName3 TEXT DEFAULT '', AddressName4 TEXT DEFAULT '',
+ Fax1 TEXT DEFAULT '', Fax2 TEXT DEFAULT '', Fax3 TEXT DEFAULT '', Tel1 TEXT DEFAULT '', Tel2 TEXT DEFAULT '', Tel3 TEXT DEFAULT '', EmailUser TEXT DEFAULT '', EmailServer TEXT DEFAULT '',
+ AddressFlag TEXT DEFAULT '', Tariff INTEGER DEFAULT 0, RoundKind TEXT DEFAULT '', PointModeKind TEXT DEFAULT '', DiscountPoint INTEGER DEFAULT 0, PointDiscount INTEGER DEFAULT 0,
+ MultiUseKind TEXT DEFAULT '', UseStartDate TEXT, ShopStartBaseTime TEXT DEFAULT '0:00', AccountCode TEXT DEFAULT '', GoodsDiscountKind TEXT DEFAULT '', OutsideTaxCalcKind TEXT DEFAULT '',
+ YearStartMonth INTEGER DEFAULT 1, ReceiptWSize INTEGER DEFAULT 0, RowID TEXT);
+INSERT INTO Shop (ShopCode, ShopPassword, UseStartDate, RowID) VALUES (@ShopCode, @ShopPassword, @Now, @RowID);
+CREATE TABLE ShopTime (ShopCode TEXT, WeekKind TEXT, BRKind TEXT, StartTime TEXT, EndTime TEXT, RowID TEXT);
+CREATE TABLE Employee (ShopCode TEXT, EmployeeCode TEXT, EmployeeKind TEXT, NameS TEXT, NameF TEXT, KanaNameS TEXT, KanaNameF TEXT, SexKind TEXT, Birthday TEXT,
+ AddressNumberH TEXT, AddressNumberL TEXT, AddressKind TEXT, AddressName1 TEXT, AddressName2 TEXT, AddressName3 TEXT, AddressName4 TEXT, Tel1 TEXT, Tel2 TEXT, Tel3 TEXT,
+ Cellular1 TEXT, Cellular2 TEXT, Cellular3 TEXT, EmailUser TEXT, EmailServer TEXT, Remark TEXT, EmployKind TEXT, EnterDate TEXT, RetireDate TEXT, RetireDetail TEXT,
+ WorkTimeKind TEXT, WorkTime TEXT, LeaveTime TEXT, RankCode TEXT, PaidHoliday INTEGER, PayKind TEXT, Pay INTEGER, DesignateKind TEXT, ReservePossibleNumber INTEGER,
+ CashRegisterPassword TEXT, ActiveKind TEXT, RowID TEXT, PRIMARY KEY (ShopCode, EmployeeCode));
+CREATE TABLE Users (ShopCode TEXT, UserCode TEXT, UserName TEXT, UserPassword TEXT, EmployeeCode TEXT, AuthorizeFlag TEXT, MainPanelAuthorizeFlag TEXT,
+ OptionOfferAuthorizeFlag TEXT, ExportAuthorizeFlag TEXT, DMAuthorizeFlag TEXT, RowID TEXT, PRIMARY KEY (ShopCode, UserCode));
+CREATE TABLE Menu (ShopCode TEXT, MenuKind TEXT, MenuCode TEXT, LongName TEXT, ShortName TEXT, GroupCode TEXT, SkillCode TEXT, UnitPrice INTEGER, TaxKind TEXT,
+ Point INTEGER, Remark TEXT, ActiveKind TEXT, RowID TEXT, PRIMARY KEY (ShopCode, MenuKind, MenuCode));
+CREATE TABLE ReserveMenu (ShopCode TEXT, ReserveMenuCode TEXT, Name TEXT, Symbol TEXT, Remark TEXT, EnforceMinute INTEGER, ActiveKind TEXT,
+ PanelColorNumber INTEGER DEFAULT 0, PanelOrderNumber INTEGER DEFAULT 0, RowID TEXT, PRIMARY KEY (ShopCode, ReserveMenuCode));
+CREATE TABLE WorkTime (ShopCode TEXT, EmployeeCode TEXT, WeekKind TEXT, WRKind TEXT, StartTime TEXT, EndTime TEXT, RowID TEXT);
+CREATE TABLE ShopSchedule (ShopCode TEXT, TargetDate TEXT, BRKind TEXT, StartTime TEXT, EndTime TEXT, RowID TEXT, UpdateDateTime TEXT);
+CREATE TABLE WorkSchedule (ShopCode TEXT, TargetDate TEXT, EmployeeCode TEXT, WRKind TEXT, StartTime TEXT, EndTime TEXT, RowID TEXT, UpdateDateTime TEXT);
+CREATE TABLE ShopPlan (ShopCode TEXT, Sequence INTEGER, ShopPlanKind TEXT, PlanTermKind TEXT, DayWeekFlag TEXT, WeekInterval INTEGER, WeekNumber INTEGER,
+ TermStartMonth INTEGER, TermStartDay INTEGER, TermEndMonth INTEGER, TermEndDay INTEGER, HolidayPriorityKind TEXT, AllDayKind TEXT, TargetStartDate TEXT, TargetEndDate TEXT,
+ StartTime TEXT, EndTime TEXT, ShopPlanReasonKind TEXT, PlanName TEXT, Remark TEXT, ShopPlanMgrNumber TEXT, RowID TEXT, InsertDateTime TEXT, UpdateDateTime TEXT);
+CREATE TABLE WorkPlan (ShopCode TEXT, Sequence INTEGER, WorkPlanKind TEXT, PlanTermKind TEXT, DayWeekFlag TEXT, WeekInterval INTEGER, WeekNumber INTEGER,
+ TermStartMonth INTEGER, TermStartDay INTEGER, TermEndMonth INTEGER, TermEndDay INTEGER, HolidayPriorityKind TEXT, AllDayKind TEXT, TargetStartDate TEXT, TargetEndDate TEXT,
+ StartTime TEXT, EndTime TEXT, WorkPlanReasonKind TEXT, PlanName TEXT, Remark TEXT, WorkPlanMgrNumber TEXT, RowID TEXT, InsertDateTime TEXT, UpdateDateTime TEXT);
+CREATE TABLE WorkPlanEmployee (ShopCode TEXT, Sequence INTEGER, EmployeeCode TEXT, RowID TEXT, UpdateDateTime TEXT);
+CREATE TABLE Holiday (ShopCode TEXT, TargetYear INTEGER, MonthHolidayFlag1 TEXT, MonthHolidayFlag2 TEXT, MonthHolidayFlag3 TEXT, MonthHolidayFlag4 TEXT, MonthHolidayFlag5 TEXT, MonthHolidayFlag6 TEXT, MonthHolidayFlag7 TEXT, MonthHolidayFlag8 TEXT, MonthHolidayFlag9 TEXT, MonthHolidayFlag10 TEXT, MonthHolidayFlag11 TEXT, MonthHolidayFlag12 TEXT, RowID TEXT, PRIMARY KEY (ShopCode, TargetYear));
+CREATE TABLE WorkOffDay (ShopCode TEXT, TargetYear INTEGER, EmployeeCode TEXT, MonthHolidayFlag1 TEXT, MonthHolidayFlag2 TEXT, MonthHolidayFlag3 TEXT, MonthHolidayFlag4 TEXT, MonthHolidayFlag5 TEXT, MonthHolidayFlag6 TEXT, MonthHolidayFlag7 TEXT, MonthHolidayFlag8 TEXT, MonthHolidayFlag9 TEXT, MonthHolidayFlag10 TEXT, MonthHolidayFlag11 TEXT, MonthHolidayFlag12 TEXT, RowID TEXT, UpdateDateTime TEXT, PRIMARY KEY (ShopCode, TargetYear, EmployeeCode));
+CREATE TABLE CommonName (ShopCode TEXT, NameKind TEXT, NameCode TEXT, NameNumber INTEGER, LongName TEXT, ShortName TEXT, Remark TEXT, ActiveKind TEXT, RowID TEXT,
+ PRIMARY KEY (ShopCode, NameKind, NameCode));
+CREATE TABLE Register (ShopCode TEXT, RegisterCode TEXT, Name TEXT, Remark TEXT, RowID TEXT, PRIMARY KEY (ShopCode, RegisterCode));
+-- Options on offer (filled by whoever runs the server) and the options a shop has taken: none at first.
+CREATE TABLE InternalOption (OptionID TEXT PRIMARY KEY, StartDate TEXT, OptionName TEXT, OptionKind TEXT, ContractKind TEXT, Price INTEGER, Tax INTEGER,
+ FuncNoteURL TEXT, ReleaseDate TEXT, ImageKind TEXT, ActiveKind TEXT);
+CREATE TABLE OptionUse (ShopCode TEXT, OptionID TEXT, ApplicationDate TEXT, License TEXT, RowID TEXT);
+CREATE TABLE Warning (ShopCode TEXT, WarningKind TEXT, DetailMessage TEXT);
+-- User-registration certificates: this server issues none, so the client's trial check stays in force.
+CREATE TABLE Certificate (ShopCode TEXT, ApplicantCode TEXT, CertificateKind TEXT, TrialEmailUser TEXT, TrialEmailServer TEXT);
+CREATE TABLE FuncUseHistory (ShopCode TEXT, FuncKind TEXT, OperationKind TEXT, MailContents TEXT, RowID TEXT, InsertDateTime TEXT);
+CREATE TABLE Customer (ShopCode TEXT, CustomerCode TEXT, MemberCode TEXT, CustomerRegKind TEXT, NameS TEXT, NameF TEXT, KanaNameS TEXT, KanaNameF TEXT, SexKind TEXT,
+ BirthYear TEXT, BirthMonth TEXT, BirthDay TEXT, BirthKind TEXT, AgeCode TEXT, AddressNumberH TEXT, AddressNumberL TEXT, AddressKind TEXT, AddressName1 TEXT,
+ AddressName2 TEXT, AddressName3 TEXT, AddressName4 TEXT, Tel1 TEXT, Tel2 TEXT, Tel3 TEXT, Cellular1 TEXT, Cellular2 TEXT, Cellular3 TEXT, EmailUser TEXT,
+ EmailServer TEXT, IntroducerCode TEXT, ChargeCode TEXT, DMEmailKind TEXT, DMPostKind TEXT, AttentionKind TEXT, Remark TEXT, ActiveKind TEXT, WorkCode TEXT,
+ MarriageCode TEXT, HobbyCode TEXT, MotiveCode TEXT, PersonalityCode TEXT, Free1Code TEXT, Free2Code TEXT, Free3Code TEXT, Free4Code TEXT, Free5Code TEXT,
+ RowID TEXT, PRIMARY KEY (ShopCode, CustomerCode));
+CREATE TABLE Reserve (ShopCode TEXT, ReserveNumber TEXT, ReserveDate TEXT, ReserveBusinessDate TEXT, StartTime TEXT, EndTime TEXT, EmployeeCode TEXT,
+ InstateKind TEXT, WebKind TEXT, ReceptionDate TEXT, ReceptionTime TEXT, WishEndTimeKind TEXT, WishEndTime TEXT, Remark TEXT, CustomerKind TEXT, CustomerCode TEXT,
+ FreeCustomerNameS TEXT, FreeCustomerNameF TEXT, FreeCustomerTel1 TEXT, FreeCustomerTel2 TEXT, FreeCustomerTel3 TEXT, SexKind TEXT, AgeCode TEXT, MotiveCode TEXT,
+ RowID TEXT, PRIMARY KEY (ShopCode, ReserveNumber));
+CREATE TABLE ReserveDetail (ShopCode TEXT, ReserveDate TEXT, ReserveNumber TEXT, DetailNumber INTEGER, MenuCode TEXT, RowID TEXT);
+CREATE TABLE Point (ShopCode TEXT, CustomerCode TEXT, Sequence INTEGER, PointKind TEXT, TargetDatetime TEXT, Point INTEGER, Remark TEXT, RowID TEXT);
+CREATE TABLE Slip (ShopCode TEXT, InDate TEXT, SlipNumber TEXT, InBusinessDate TEXT, ReserveDate TEXT, ReserveNumber TEXT, CustomerKind TEXT, CustomerCode TEXT,
+ FreeCustomerNameS TEXT, FreeCustomerNameF TEXT, FreeCustomerTel1 TEXT, FreeCustomerTel2 TEXT, FreeCustomerTel3 TEXT, SexKind TEXT, AgeCode TEXT, MotiveCode TEXT,
+ NewKind TEXT, SlipKind TEXT, InTime TEXT, OutTime TEXT, PaymentCode TEXT, Tariff INTEGER, MenuDiscountPrice INTEGER, MenuDiscountPercent INTEGER, MenuDiscountCode TEXT,
+ MenuDiscountReason TEXT, GoodsDiscountPrice INTEGER, GoodsDiscountPercent INTEGER, GoodsDiscountCode TEXT, GoodsDiscountReason TEXT, DiscountPrice INTEGER,
+ DiscountPercent INTEGER, DiscountCode TEXT, DiscountReason TEXT, Price INTEGER DEFAULT 0, Point INTEGER DEFAULT 0, PointUse INTEGER DEFAULT 0, PointDiscountPrice INTEGER DEFAULT 0,
+ Remark TEXT, ReceiptMoney INTEGER, ChangeMoney INTEGER, PointModeKind TEXT, DiscountPoint INTEGER, PointDiscount INTEGER, RoundKind TEXT, Tax INTEGER DEFAULT 0,
+ MenuBeforePrice INTEGER, MenuPrice INTEGER, GoodsBeforePrice INTEGER, GoodsPrice INTEGER, BeforePrice INTEGER, GoodsDiscountKind TEXT, OutsideTaxCalcKind TEXT,
+ PayCash INTEGER DEFAULT 0, ReceiptPrintDatetime TEXT, ReceiptPrintNumber INTEGER, RegisterCode TEXT, PrintNumber INTEGER, PrintDatetime TEXT, RowID TEXT);
+CREATE TABLE SlipMenu (ShopCode TEXT, InDate TEXT, SlipNumber TEXT, DetailNumber INTEGER, MenuCode TEXT, MenuKind TEXT, MenuCount INTEGER, UnitPrice INTEGER, TaxKind TEXT,
+ DiscountPrice INTEGER, DiscountPercent INTEGER, DiscountCode TEXT, DiscountReason TEXT, Point INTEGER, UnitDiscountPrice INTEGER, Price INTEGER, MenuPrice INTEGER,
+ OutsideTax INTEGER, Remark TEXT);
+CREATE TABLE SlipCharge (ShopCode TEXT, InDate TEXT, SlipNumber TEXT, ChargeKind TEXT, DetailNumber INTEGER, EmployeeCode TEXT, ChargeCode TEXT, DesignateKind TEXT, InBusinessDate TEXT);
+-- National holidays, the same for every shop (filled by whoever runs the server).
+CREATE TABLE InternalHoliday (HolidayDate TEXT PRIMARY KEY, HolidayName TEXT);
+CREATE TABLE LatestNumber (ShopCode TEXT, CodeNumberKind TEXT, LatestCodeNumber INTEGER, RowID TEXT, PRIMARY KEY (ShopCode, CodeNumberKind));
+CREATE TABLE AnalyzeSetting (ShopCode TEXT PRIMARY KEY, YearKind TEXT, YearStartMonth INTEGER, WeekStartDayKind TEXT, WeekStartKind TEXT, CompareKind TEXT, LostDays INTEGER, RowID TEXT);
+CREATE TABLE PrepareMoney (ShopCode TEXT, PrepareNumber TEXT, Name TEXT, DefaultKind TEXT, TenThousandNumber INTEGER, FiveThousandNumber INTEGER, TwoThousandNumber INTEGER,
+ ThousandNumber INTEGER, FiveHundredNumber INTEGER, HundredNumber INTEGER, FiftyNumber INTEGER, TenNumber INTEGER, FiveNumber INTEGER, OneNumber INTEGER, NoteMoney INTEGER,
+ Total INTEGER, RowID TEXT, PRIMARY KEY (ShopCode, PrepareNumber));
+CREATE TABLE RegisterCheck (ShopCode TEXT, RegisterCode TEXT, HistoryNumber TEXT, Sequence INTEGER, CheckStatusKind TEXT, PrepareDatetime TEXT, PrepareTime TEXT, PreEmployeeCode TEXT, PrepareMoney INTEGER, PrepareInputMoneyKind TEXT, PreTenThousandNumber INTEGER, PreFiveThousandNumber INTEGER, PreTwoThousandNumber INTEGER, PreThousandNumber INTEGER, PreFiveHundredNumber INTEGER, PreHundredNumber INTEGER, PreFiftyNumber INTEGER, PreTenNumber INTEGER, PreFiveNumber INTEGER, PreOneNumber INTEGER, PreNoteMoney INTEGER, PreRemark TEXT, CheckStartDate TEXT, CheckStartTime TEXT, CheckEndDate TEXT, CheckEndTime TEXT, ConfirmDate TEXT, ConfirmTime TEXT, ConfirmEmployeeCode TEXT, SalseMoney INTEGER, CashSalseMoney INTEGER, RegisterInMoney INTEGER, RegisterOutMoney INTEGER, RegisterMoney INTEGER, ConfirmInputMoneyKind TEXT, TenThousandNumber INTEGER, FiveThousandNumber INTEGER, TwoThousandNumber INTEGER, ThousandNumber INTEGER, FiveHundredNumber INTEGER, HundredNumber INTEGER, FiftyNumber INTEGER, TenNumber INTEGER, FiveNumber INTEGER, OneNumber INTEGER, NoteMoney INTEGER, Remark TEXT, DifferenceMoney INTEGER, Reason TEXT, RowID TEXT);
+CREATE TABLE RegisterInOut (ShopCode TEXT, RegisterCode TEXT, HistoryNumber TEXT, InOutKind TEXT, TargetDate TEXT, TargetTime TEXT, OpenDate TEXT, OpenTime TEXT, EmployeeCode TEXT, UserCode TEXT, Money INTEGER, Remark TEXT, RowID TEXT);
+CREATE TABLE DMMailServerSetting (ShopCode TEXT PRIMARY KEY, EmailUser TEXT, EmailServer TEXT, MailAccount TEXT, MailPassword TEXT, Name TEXT, POPPortNo TEXT, POPServerName TEXT, SendInterval TEXT, SendIntervalPerMail TEXT, SendNumber TEXT, SMTPAuthKind TEXT, SMTPAuthAccount TEXT, SMTPAuthPassword TEXT, SMTPPortNo TEXT, SMTPServerName TEXT, RowID TEXT);
+CREATE TABLE DMMailTemplate (ShopCode TEXT, TemplateNumber INTEGER, Name TEXT, Subject TEXT, Body TEXT, Remark TEXT, RegisterDatetime TEXT, RowID TEXT, PRIMARY KEY (ShopCode, TemplateNumber));
+CREATE TABLE ReceiptTemplate (ShopCode TEXT, ReceiptTemplateKind TEXT, ReceiptTemplateNumber INTEGER, Name TEXT, DefaultKind TEXT, ReceiptWSize INTEGER, RowID TEXT, PRIMARY KEY (ShopCode, ReceiptTemplateKind, ReceiptTemplateNumber));
+CREATE TABLE ReceiptTemplateWord (ShopCode TEXT, ReceiptTemplateKind TEXT, ReceiptTemplateNumber INTEGER, Position INTEGER, ContentsKind TEXT, ExtendKind TEXT, BoldKind TEXT, ItalicKind TEXT, UnderlineKind TEXT, AlignmentKind TEXT, DataSourceKind TEXT, ContentsS TEXT, ContentsF1 TEXT, ContentsF2 TEXT, RowID TEXT);
+CREATE TABLE ReportMailAddress (ShopCode TEXT, MailAddressNumber INTEGER, EmailUser TEXT, EmailServer TEXT, ActiveKind TEXT, RowID TEXT);
+CREATE TABLE ReportMailSetting (ShopCode TEXT, ConditionNumber INTEGER, ActiveKind TEXT, Name TEXT, ReportMailKind TEXT, SendTime1ActiveKind TEXT, SendTime1 TEXT, SendTime2ActiveKind TEXT, SendTime2 TEXT, SendTime3ActiveKind TEXT, SendTime3 TEXT, ReportTimingKind TEXT, SendInterval TEXT, SlipDailyReportKind TEXT, RowID TEXT, PRIMARY KEY (ShopCode, ConditionNumber));
+CREATE TABLE ReportMailDetail (ShopCode TEXT, ConditionNumber INTEGER, DetailNumber INTEGER, ReportFuncKind TEXT, ReportOperationKind TEXT);
+CREATE TABLE DMHistory (ShopCode TEXT, DMHistoryNumber INTEGER, SettingNumber INTEGER, DMKind TEXT, DMEmailKind TEXT, EmployeeCode TEXT, Remark TEXT, Overview TEXT, EmailSendStartDatetime TEXT, EmailSendEndDatetime TEXT, PrintDatetime TEXT, InsertDatetime TEXT, RowID TEXT, PRIMARY KEY (ShopCode, DMHistoryNumber));
+CREATE TABLE DMDetail (ShopCode TEXT, DMHistoryNumber INTEGER, CustomerCode TEXT, ReplyKind TEXT, Remark TEXT, Subject TEXT, Body TEXT, EmailSendStatus TEXT, EmailSendError TEXT, RowID TEXT);
