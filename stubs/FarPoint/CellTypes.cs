@@ -7,7 +7,7 @@ using System.Globalization;
 namespace FarPoint.Win.Spread.CellType
 {
     public enum EditorValue { String, Index, ItemData }
-    public enum LeadingZero { UseRegional, No, Yes }
+    public enum LeadingZero { No, Yes }
 
     /// <summary>What a cell type does: value to text and text to value.</summary>
     public interface ICellType
@@ -32,8 +32,6 @@ namespace FarPoint.Win.Spread.CellType
             return text;
         }
     }
-
-    public class GeneralCellType : BaseCellType { }
 
     public class TextCellType : BaseCellType
     {
@@ -95,20 +93,6 @@ namespace FarPoint.Win.Spread.CellType
         }
     }
 
-    public class DateTimeCellType : BaseCellType
-    {
-        public string UserDefinedFormat { get; set; }
-        public override string Format(object value)
-        {
-            return value is DateTime && UserDefinedFormat != null ? ((DateTime)value).ToString(UserDefinedFormat) : base.Format(value);
-        }
-        public override object Parse(string text)
-        {
-            DateTime d;
-            return DateTime.TryParse(text, out d) ? (object)d : null;
-        }
-    }
-
     /// <summary>Draws the cell's Image value; text is not shown.</summary>
     public class ImageCellType : BaseCellType
     {
@@ -118,17 +102,12 @@ namespace FarPoint.Win.Spread.CellType
         public override string Format(object value) { return ""; }
     }
 
-    /// <summary>A push button; a click raises ButtonClicked.</summary>
-    public class ButtonCellType : BaseCellType
-    {
-        public string Text { get; set; }
-        public Color ButtonColor { get; set; } = SystemColors.Control;
-    }
+    /// <summary>A push button showing the cell's text; it is never edited.</summary>
+    public class ButtonCellType : BaseCellType { }
 
     /// <summary>A check box: the value is true or false.</summary>
     public class CheckBoxCellType : BaseCellType
     {
-        public string Caption { get; set; }
         public override string Format(object value) { return IsChecked(value) ? "True" : "False"; }
         public override object Parse(string text) { return IsChecked(text); }
 
@@ -147,8 +126,6 @@ namespace FarPoint.Win.Spread.CellType
         public string[] Items { get; set; } = new string[0];
         public string[] ItemData { get; set; } = new string[0];
         public EditorValue EditorValue { get; set; }
-        public bool Editable { get; set; }
-        public int MaxDrop { get; set; } = 8;
 
         public override string Format(object value)
         {

@@ -7,25 +7,23 @@ namespace FarPoint.Win.Spread
 {
     public enum CellHorizontalAlignment { General, Left, Center, Right }
     public enum CellVerticalAlignment { General, Top, Center, Bottom }
-    public enum GridLineType { None, Flat, Raised, Lowered }
+    public enum GridLineType { None, Flat }
     public enum ScrollBarPolicy { AsNeeded, Always, Never }
-    public enum OperationMode { Normal, ReadOnly, RowMode, SingleSelect, MultiSelect, ExtendedSelect }
-    public enum VerticalPosition { Nearest, Top, Center, Bottom }
-    public enum HorizontalPosition { Nearest, Left, Center, Right }
+    public enum OperationMode { Normal }
+    public enum VerticalPosition { Nearest, Center }
 
     [Flags]
     public enum SelectionBlockOptions { None = 0, Cells = 1, Rows = 2, Columns = 4, Sheet = 8 }
 
-    [Flags]
-    public enum SelectionStyles { None = 0, SelectionColor = 1, SelectionRenderer = 2, Both = 3 }
+    /// <summary>Whether the active cell is marked; with none, the screens colour their selected rows themselves.</summary>
+    public enum SelectionStyles { None, SelectionNone, SelectionColor }
 
     /// <summary>The line between cells.</summary>
     public class GridLine
     {
         public GridLine(GridLineType type) : this(type, Color.FromArgb(208, 215, 229)) { }
         public GridLine(GridLineType type, Color color) { Type = type; Color = color; }
-        public GridLine(GridLineType type, Color color, Color highlightColor, Color shadowColor, int width) : this(type, color) { Width = width; }
-        public int Width { get; private set; } = 1;
+        public GridLine(GridLineType type, Color color, Color highlightColor, Color shadowColor, int width) : this(type, color) { }
         public GridLineType Type { get; private set; }
         public Color Color { get; private set; }
     }
@@ -54,12 +52,12 @@ namespace FarPoint.Win.Spread
     /// <summary>A click on a cell or a header cell.</summary>
     public class CellClickEventArgs : EventArgs
     {
-        public CellClickEventArgs(SpreadView view, int row, int column, int x, int y, System.Windows.Forms.MouseButtons button, bool columnHeader, bool rowHeader)
+        /// <param name="view">The view clicked in; this grid has one, so it is not kept.</param>
+        public CellClickEventArgs(object view, int row, int column, int x, int y, System.Windows.Forms.MouseButtons button, bool columnHeader, bool rowHeader)
         {
-            View = view; Row = row; Column = column; X = x; Y = y; Button = button; ColumnHeader = columnHeader; RowHeader = rowHeader;
+            Row = row; Column = column; X = x; Y = y; Button = button; ColumnHeader = columnHeader; RowHeader = rowHeader;
         }
 
-        public SpreadView View { get; private set; }
         public int Row { get; private set; }
         public int Column { get; private set; }
         public int X { get; private set; }
@@ -73,12 +71,11 @@ namespace FarPoint.Win.Spread
     /// <summary>A change made in a cell's editor.</summary>
     public class EditorNotifyEventArgs : EventArgs
     {
-        public EditorNotifyEventArgs(SpreadView view, System.Windows.Forms.Control editingControl, int row, int column)
+        public EditorNotifyEventArgs(System.Windows.Forms.Control editingControl, int row, int column)
         {
-            View = view; EditingControl = editingControl; Row = row; Column = column;
+            EditingControl = editingControl; Row = row; Column = column;
         }
 
-        public SpreadView View { get; private set; }
         public System.Windows.Forms.Control EditingControl { get; private set; }
         public int Row { get; private set; }
         public int Column { get; private set; }
@@ -87,12 +84,11 @@ namespace FarPoint.Win.Spread
     /// <summary>The active cell moving to another cell.</summary>
     public class LeaveCellEventArgs : EventArgs
     {
-        public LeaveCellEventArgs(SpreadView view, int row, int column, int newRow, int newColumn)
+        public LeaveCellEventArgs(int row, int column, int newRow, int newColumn)
         {
-            View = view; Row = row; Column = column; NewRow = newRow; NewColumn = newColumn;
+            Row = row; Column = column; NewRow = newRow; NewColumn = newColumn;
         }
 
-        public SpreadView View { get; private set; }
         public int Row { get; private set; }
         public int Column { get; private set; }
         public int NewRow { get; private set; }
@@ -103,26 +99,17 @@ namespace FarPoint.Win.Spread
     /// <summary>A cell's sub editor (a drop-down) about to open.</summary>
     public class SubEditorOpeningEventArgs : EventArgs
     {
-        public SubEditorOpeningEventArgs(SpreadView view, int row, int column) { View = view; Row = row; Column = column; }
-        public SpreadView View { get; private set; }
+        public SubEditorOpeningEventArgs(int row, int column) { Row = row; Column = column; }
         public int Row { get; private set; }
         public int Column { get; private set; }
         public bool Cancel { get; set; }
-    }
-
-    /// <summary>The view the event happened in: the spread and its sheet.</summary>
-    public class SpreadView
-    {
-        internal SpreadView(FpSpread owner) { Owner = owner; }
-        public FpSpread Owner { get; private set; }
-        public SheetView Sheet { get { return Owner.ActiveSheet; } }
     }
 }
 
 namespace FarPoint.Win.Spread.Model
 {
-    public enum ReferenceStyle { A1, R1C1 }
-    public enum IncludeHeaders { None, ColumnHeadersCustomOnly, RowHeadersCustomOnly, BothCustomOnly }
+    public enum ReferenceStyle { Default, A1, R1C1 }
+    public enum IncludeHeaders { None, BothCustomOnly }
 
     /// <summary>A block of cells; -1 marks a header or a point outside the cells.</summary>
     public class CellRange

@@ -36,10 +36,10 @@ namespace FarPoint.Win.Spread
 
         private readonly VScrollBar vbar = new VScrollBar();
         private readonly HScrollBar hbar = new HScrollBar();
-        private int activeSheetIndex;
         private int topRow, leftColumn;
         private Control editor;
         private int editRow = -1, editColumn = -1;
+        private object editValue;
         private BorderStyle borderStyle = BorderStyle.Fixed3D;
 
         public FpSpread()
@@ -56,13 +56,8 @@ namespace FarPoint.Win.Spread
 
         public SheetViewCollection Sheets { get; private set; }
 
-        public SheetView ActiveSheet
-        {
-            get { return activeSheetIndex < Sheets.Count ? Sheets[activeSheetIndex] : null; }
-            set { int i = Sheets.IndexOf(value); if (i < 0) { Sheets.Add(value); i = Sheets.Count - 1; } ActiveSheetIndex = i; }
-        }
-
-        public int ActiveSheetIndex { get { return activeSheetIndex; } set { activeSheetIndex = value; topRow = leftColumn = 0; Invalidate(); } }
+        /// <summary>The first sheet; the screens give each spread one.</summary>
+        public SheetView ActiveSheet { get { return Sheets.Count > 0 ? Sheets[0] : null; } }
 
         public BorderStyle BorderStyle { get { return borderStyle; } set { borderStyle = value; Invalidate(); } }
         public ScrollBarPolicy HorizontalScrollBarPolicy { get; set; }
@@ -74,11 +69,9 @@ namespace FarPoint.Win.Spread
         public bool EditModeReplace { get; set; }
         public bool RetainSelectionBlock { get; set; }
         public Control EditingControl { get { return editor; } }
-        public bool EditMode { get { return editor != null; } }
 
         public event CellClickEventHandler CellClick;
         public event CellClickEventHandler CellDoubleClick;
-        public event CellClickEventHandler ButtonClicked;
         public event LeaveCellEventHandler LeaveCell;
         public event EditorNotifyEventHandler EditChange;
         public event SubEditorOpeningEventHandler SubEditorOpening;
@@ -97,9 +90,6 @@ namespace FarPoint.Win.Spread
         }
 
         protected virtual void OnCellClick(CellClickEventArgs e) { if (CellClick != null) CellClick(this, e); }
-        protected virtual void OnCellDoubleClick(CellClickEventArgs e) { if (CellDoubleClick != null) CellDoubleClick(this, e); }
-        protected virtual void OnLeaveCell(LeaveCellEventArgs e) { if (LeaveCell != null) LeaveCell(this, e); }
-        protected virtual void OnEditChange(EditorNotifyEventArgs e) { if (EditChange != null) EditChange(this, e); }
 
         // ---- layout ----
 
@@ -195,11 +185,8 @@ namespace FarPoint.Win.Spread
 
         private void PaintCell(Graphics g, SheetView s, SheetArea area, Cell cell, int row, int column, Rectangle rect, bool header)
         {
-            bool selected = !header && row == s.ActiveRowIndex && (s.OperationMode == OperationMode.RowMode || s.OperationMode == OperationMode.SingleSelect
-                || s.OperationMode == OperationMode.ExtendedSelect || s.OperationMode == OperationMode.MultiSelect) && s.SelectionStyle != SelectionStyles.None;
             Color back = cell.BackColor;
             if (back.IsEmpty) back = header ? SystemColors.Control : BackColor;
-            if (selected) back = s.SelectionBackColor;
             using (SolidBrush b = new SolidBrush(back)) g.FillRectangle(b, rect);
 
             ICellType type = cell.CellType;
@@ -210,7 +197,7 @@ namespace FarPoint.Win.Spread
             {
                 Image img = (Image)cell.Value;
                 ImageCellType it = type as ImageCellType;
-                if (it != null && (it.Style == RenderStyle.Stretch || it.Style == RenderStyle.StretchAndScale)) g.DrawImage(img, rect);
+                if (it != null && it.Style == RenderStyle.Stretch) g.DrawImage(img, rect);
                 else g.DrawImage(img, rect.Left + (rect.Width - img.Width) / 2, rect.Top + (rect.Height - img.Height) / 2, img.Width, img.Height);
             }
             else if (type is CheckBoxCellType)
@@ -222,7 +209,7 @@ namespace FarPoint.Win.Spread
             else if (type is ButtonCellType)
             {
                 ControlPaint.DrawButton(g, inner, ButtonState.Normal);
-                TextRenderer.DrawText(g, ((ButtonCellType)type).Text ?? cell.Text, Font, inner, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(g, Convert.ToString(cell.Value), Font, inner, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
             else
             {
@@ -250,7 +237,7 @@ namespace FarPoint.Win.Spread
             {
                 DrawGridLine(g, s.VerticalGridLine, rect.Right - 1, rect.Top, rect.Right - 1, rect.Bottom - 1);
                 DrawGridLine(g, s.HorizontalGridLine, rect.Left, rect.Bottom - 1, rect.Right - 1, rect.Bottom - 1);
-                if (Focused && s.OperationMode == OperationMode.Normal && row == s.ActiveRowIndex && column == s.ActiveColumnIndex)
+                if (Focused && s.SelectionStyle == SelectionStyles.SelectionColor && row == s.ActiveRowIndex && column == s.ActiveColumnIndex)
                 {
                     g.DrawRectangle(Pens.Black, rect.Left, rect.Top, rect.Width - 2, rect.Height - 2);
                 }
@@ -332,31 +319,21 @@ namespace FarPoint.Win.Spread
         // ---- scrolling ----
 
         public int GetViewportTopRow(int rowViewportIndex) { return topRow; }
-        public int GetViewportLeftColumn(int columnViewportIndex) { return leftColumn; }
         public void SetViewportTopRow(int rowViewportIndex, int row) { topRow = Math.Max(0, row); Invalidate(); }
         public void SetViewportTopRow(int columnViewportIndex, int rowViewportIndex, int row) { SetViewportTopRow(rowViewportIndex, row); }
         public void SetViewportLeftColumn(int columnViewportIndex, int column) { leftColumn = Math.Max(0, column); Invalidate(); }
         public void SetViewportLeftColumn(int rowViewportIndex, int columnViewportIndex, int column) { SetViewportLeftColumn(columnViewportIndex, column); }
 
-        /// <summary>Scrolls so the row is shown at the top, centre or bottom of the view.</summary>
+        /// <summary>Scrolls so the row is in the vertical centre of the view, or (Nearest) just into view.</summary>
         public void ShowRow(int rowViewportIndex, int row, VerticalPosition position)
         {
             SheetView s = ActiveSheet;
             if (s == null || row < 0 || row >= s.RowCount) return;
-            int room = CellBounds.Height - ColumnHeaderHeight(s);
-            int top = row;
-            if (position != VerticalPosition.Top)
-            {
-                float need = position == VerticalPosition.Center ? (room - s.Data.Height(row)) / 2 : room - s.Data.Height(row);
-                while (top > 0 && need - s.Data.Height(top - 1) >= 0) { need -= s.Data.Height(top - 1); top--; }
-            }
             if (position == VerticalPosition.Nearest && row >= topRow && ShownRows(s).Any(r => r.Index == row && r.Pos + r.Size <= CellBounds.Height)) return;
+            int top = row;
+            float room = (CellBounds.Height - ColumnHeaderHeight(s) - s.Data.Height(row)) / (position == VerticalPosition.Center ? 2 : 1);
+            while (top > 0 && room >= s.Data.Height(top - 1)) room -= s.Data.Height(--top);
             SetViewportTopRow(rowViewportIndex, top);
-        }
-
-        public void ShowActiveCell(VerticalPosition vertical, HorizontalPosition horizontal)
-        {
-            if (ActiveSheet != null) ShowRow(0, ActiveSheet.ActiveRowIndex, vertical);
         }
 
         // ---- mouse, keys and editing ----
@@ -369,22 +346,17 @@ namespace FarPoint.Win.Spread
             SheetArea a = HitTest(e.X, e.Y, out row, out column);
             SheetView s = ActiveSheet;
             if (a == null) return;
-            if (a == s.Data && s.Columns[column].CanFocus && s.Rows[row].CanFocus && !MoveActiveCell(row, column)) return;
-            CellClickEventArgs args = new CellClickEventArgs(new SpreadView(this), row, column, e.X, e.Y, e.Button, a == s.ColHeaderArea, a == s.RowHeaderArea);
+            if (a == s.Data && s.Columns[column].CanFocus && !MoveActiveCell(row, column)) return;
+            CellClickEventArgs args = new CellClickEventArgs(null, row, column, e.X, e.Y, e.Button, a == s.ColHeaderArea, a == s.RowHeaderArea);
             OnCellClick(args);
-            if (args.Cancel || a != s.Data || e.Button != MouseButtons.Left) return;
-            ICellType type = s.Cells[row, column].CellType;
-            if (type is ButtonCellType)
-            {
-                if (ButtonClicked != null) ButtonClicked(this, args);
-            }
-            else if (type is CheckBoxCellType && CanEdit(s, row, column))
+            if (args.Cancel || a != s.Data || e.Button != MouseButtons.Left || !CanEdit(s, row, column)) return;
+            if (s.Cells[row, column].CellType is CheckBoxCellType)
             {
                 StartEdit(row, column);
                 ((FpCheckBox)editor).Checked = !((FpCheckBox)editor).Checked;
                 EndEdit(true);
             }
-            else if (EditModePermanent && CanEdit(s, row, column))
+            else if (EditModePermanent)
             {
                 StartEdit(row, column);
             }
@@ -397,8 +369,8 @@ namespace FarPoint.Win.Spread
             SheetArea a = HitTest(e.X, e.Y, out row, out column);
             SheetView s = ActiveSheet;
             if (a == null) return;
-            CellClickEventArgs args = new CellClickEventArgs(new SpreadView(this), row, column, e.X, e.Y, e.Button, a == s.ColHeaderArea, a == s.RowHeaderArea);
-            OnCellDoubleClick(args);
+            CellClickEventArgs args = new CellClickEventArgs(null, row, column, e.X, e.Y, e.Button, a == s.ColHeaderArea, a == s.RowHeaderArea);
+            if (CellDoubleClick != null) CellDoubleClick(this, args);
             if (!args.Cancel && a == s.Data && editor == null && CanEdit(s, row, column) && !(s.Cells[row, column].CellType is CheckBoxCellType)) StartEdit(row, column);
         }
 
@@ -411,9 +383,11 @@ namespace FarPoint.Win.Spread
 
         protected override bool IsInputKey(Keys keyData)
         {
-            return (keyData & Keys.KeyCode) == Keys.Up || (keyData & Keys.KeyCode) == Keys.Down || (keyData & Keys.KeyCode) == Keys.Left || (keyData & Keys.KeyCode) == Keys.Right || base.IsInputKey(keyData);
+            Keys k = keyData & Keys.KeyCode;
+            return k == Keys.Up || k == Keys.Down || k == Keys.Left || k == Keys.Right || base.IsInputKey(keyData);
         }
 
+        /// <summary>Arrow keys move the active cell, F2 or Enter opens its editor.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
@@ -426,7 +400,8 @@ namespace FarPoint.Win.Spread
                 case Keys.Down: r++; break;
                 case Keys.Left: c--; break;
                 case Keys.Right: c++; break;
-                case Keys.F2: if (CanEdit(s, r, c)) StartEdit(r, c); return;
+                case Keys.F2:
+                case Keys.Enter: if (CanEdit(s, r, c)) StartEdit(r, c); return;
                 default: return;
             }
             r = Math.Max(0, Math.Min(r, s.RowCount - 1)); c = Math.Max(0, Math.Min(c, s.ColumnCount - 1));
@@ -434,14 +409,14 @@ namespace FarPoint.Win.Spread
             e.Handled = true;
         }
 
-        /// <summary>Makes (row, column) the active cell, raising LeaveCell first; false when a handler cancels.</summary>
+        /// <summary>Makes (row, column) the active cell, closing the editor and raising LeaveCell first; false when a handler cancels.</summary>
         private bool MoveActiveCell(int row, int column)
         {
             SheetView s = ActiveSheet;
             EndEdit(true);
             if (row == s.ActiveRowIndex && column == s.ActiveColumnIndex) return true;
-            LeaveCellEventArgs args = new LeaveCellEventArgs(new SpreadView(this), s.ActiveRowIndex, s.ActiveColumnIndex, row, column);
-            OnLeaveCell(args);
+            LeaveCellEventArgs args = new LeaveCellEventArgs(s.ActiveRowIndex, s.ActiveColumnIndex, row, column);
+            if (LeaveCell != null) LeaveCell(this, args);
             if (args.Cancel) return false;
             s.SetActiveCell(row, column);
             return true;
@@ -449,52 +424,46 @@ namespace FarPoint.Win.Spread
 
         private static bool CanEdit(SheetView s, int row, int column)
         {
-            if (s.OperationMode != OperationMode.Normal && s.OperationMode != OperationMode.RowMode) return false;
             Cell cell = s.Cells[row, column];
             BaseCellType t = cell.CellType as BaseCellType;
             return !cell.Locked && !(t != null && t.ReadOnly) && !(t is ImageCellType || t is EmptyCellType || t is ButtonCellType);
         }
 
-        /// <summary>Opens the editor of a cell: a check box, a list or a text box over the cell.</summary>
-        public void StartEdit(int row, int column)
+        /// <summary>
+        /// Opens the editor of a cell: a check box, a list or a text box over the cell. Each change is
+        /// written into the cell before EditChange is raised, so handlers read the new value.
+        /// </summary>
+        private void StartEdit(int row, int column)
         {
             SheetView s = ActiveSheet;
-            EndEdit(true);
             Cell cell = s.Cells[row, column];
             ICellType type = cell.CellType;
-            editRow = row; editColumn = column;
+            editRow = row; editColumn = column; editValue = cell.Value;
             if (type is CheckBoxCellType)
             {
-                FpCheckBox check = new FpCheckBox { Checked = CheckBoxCellType.IsChecked(cell.Value) };
-                check.CheckChanged += (sender, e) => OnEditChange(new EditorNotifyEventArgs(new SpreadView(this), check, editRow, editColumn));
-                editor = check;
+                editor = new FpCheckBox { Checked = CheckBoxCellType.IsChecked(cell.Value) };
+                ((FpCheckBox)editor).CheckChanged += EditorChanged;
             }
             else
             {
-                Rectangle rect = Rectangle.Empty;
-                Span? r = ShownRows(s).Cast<Span?>().FirstOrDefault(x => x.Value.Index == row), c = ShownColumns(s).Cast<Span?>().FirstOrDefault(x => x.Value.Index == column);
-                if (r.HasValue && c.HasValue) rect = new Rectangle(c.Value.Pos, r.Value.Pos, c.Value.Size, r.Value.Size);
-                ComboBoxCellType combo = type as ComboBoxCellType;
-                if (combo != null)
+                if (type is ComboBoxCellType)
                 {
-                    SubEditorOpeningEventArgs open = new SubEditorOpeningEventArgs(new SpreadView(this), row, column);
+                    SubEditorOpeningEventArgs open = new SubEditorOpeningEventArgs(row, column);
                     if (SubEditorOpening != null) SubEditorOpening(this, open);
-                    ComboBox cb = new ComboBox { DropDownStyle = combo.Editable ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList, MaxDropDownItems = Math.Max(1, combo.MaxDrop) };
-                    cb.Items.AddRange(combo.Items ?? new string[0]);
-                    cb.Text = cell.Text;
-                    cb.SelectedIndex = Array.IndexOf(combo.Items ?? new string[0], cell.Text);
-                    cb.SelectedIndexChanged += (sender, e) => OnEditChange(new EditorNotifyEventArgs(new SpreadView(this), cb, editRow, editColumn));
+                    ComboBox cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                    cb.Items.AddRange(((ComboBoxCellType)type).Items ?? new string[0]);
+                    cb.SelectedItem = cell.Text;
+                    cb.SelectedIndexChanged += EditorChanged;
                     editor = cb;
                 }
                 else
                 {
                     TextCellType tt = type as TextCellType;
-                    TextBox tb = new TextBox { BorderStyle = BorderStyle.None, Text = cell.Text, Multiline = tt != null && tt.Multiline };
-                    if (tt != null) tb.MaxLength = tt.MaxLength;
-                    tb.TextChanged += (sender, e) => OnEditChange(new EditorNotifyEventArgs(new SpreadView(this), tb, editRow, editColumn));
-                    editor = tb;
+                    editor = new TextBox { BorderStyle = BorderStyle.None, Text = cell.Text, Multiline = tt != null && tt.Multiline, MaxLength = tt != null ? tt.MaxLength : 32767 };
+                    editor.TextChanged += EditorChanged;
                 }
-                editor.Bounds = rect;
+                Span? r = ShownRows(s).Cast<Span?>().FirstOrDefault(x => x.Value.Index == row), c = ShownColumns(s).Cast<Span?>().FirstOrDefault(x => x.Value.Index == column);
+                if (r.HasValue && c.HasValue) editor.Bounds = new Rectangle(c.Value.Pos, r.Value.Pos, c.Value.Size, r.Value.Size);
                 editor.Font = cell.Font ?? Font;
                 editor.KeyDown += Editor_KeyDown;
                 editor.Leave += (sender, e) => EndEdit(true);
@@ -504,25 +473,30 @@ namespace FarPoint.Win.Spread
             if (EditModeOn != null) EditModeOn(this, EventArgs.Empty);
         }
 
+        private void EditorChanged(object sender, EventArgs e)
+        {
+            SheetView s = ActiveSheet;
+            if (editor == null || editRow >= s.RowCount || editColumn >= s.ColumnCount) return;
+            Cell cell = s.Cells[editRow, editColumn];
+            if (editor is FpCheckBox) cell.Value = ((FpCheckBox)editor).Checked;
+            else if (!(cell.CellType is NumberCellType) || cell.CellType.Parse(editor.Text) != null) cell.Text = editor.Text;
+            if (EditChange != null) EditChange(this, new EditorNotifyEventArgs(editor, editRow, editColumn));
+        }
+
         private void Editor_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter && !(editor is TextBox && ((TextBox)editor).Multiline && !e.Control)) { EndEdit(true); Focus(); e.Handled = true; }
             else if (e.KeyCode == Keys.Escape) { EndEdit(false); Focus(); e.Handled = true; }
         }
 
-        /// <summary>Closes the editor, writing its text (or check) into the cell when <paramref name="commit"/>.</summary>
-        public void EndEdit(bool commit)
+        /// <summary>Closes the editor; without <paramref name="commit"/> the cell gets back the value it had before.</summary>
+        private void EndEdit(bool commit)
         {
             Control ed = editor;
             if (ed == null) return;
             editor = null;
             SheetView s = ActiveSheet;
-            if (commit && s != null && editRow < s.RowCount && editColumn < s.ColumnCount)
-            {
-                Cell cell = s.Cells[editRow, editColumn];
-                if (ed is FpCheckBox) cell.Value = ((FpCheckBox)ed).Checked;
-                else cell.Text = ed.Text;
-            }
+            if (!commit && editRow < s.RowCount && editColumn < s.ColumnCount) s.Cells[editRow, editColumn].Value = editValue;
             if (ed.Parent == this) Controls.Remove(ed);
             if (EditModeOff != null) EditModeOff(this, EventArgs.Empty);
             ed.Dispose();

@@ -332,7 +332,6 @@ namespace FarPoint.Win.Spread
         public bool ColumnHeaderVisible { get { return ColumnHeader.Visible; } set { ColumnHeader.Visible = value; } }
         public bool RowHeaderVisible { get { return RowHeader.Visible; } set { RowHeader.Visible = value; } }
         public Color GrayAreaBackColor { get; set; } = Color.Gray;
-        public Color SelectionBackColor { get; set; } = Color.FromArgb(180, 200, 240);
         public SelectionStyles SelectionStyle { get; set; } = SelectionStyles.SelectionColor;
         public OperationMode OperationMode { get; set; }
         public GridLine HorizontalGridLine { get; set; }
@@ -347,10 +346,6 @@ namespace FarPoint.Win.Spread
 
         public int RowCount { get { return rows.Count; } set { SetCount(rows, value); } }
         public int ColumnCount { get { return cols.Count; } set { SetCount(cols, value); } }
-        public Row ActiveRow { get { return Rows[ActiveRowIndex]; } }
-        public Column ActiveColumn { get { return Columns[ActiveColumnIndex]; } }
-        public Cell ActiveCell { get { return Cells[ActiveRowIndex, ActiveColumnIndex]; } }
-
         /// <summary>Back to an empty sheet: one header row and one header column, no rows or columns.</summary>
         public void Reset()
         {
@@ -396,40 +391,12 @@ namespace FarPoint.Win.Spread
 
         public void AddRows(int row, int count) { AddLines(rows, row, count); }
         public void RemoveRows(int row, int count) { RemoveLines(rows, row, count); }
-        public void AddColumns(int column, int count) { AddLines(cols, column, count); }
         public void RemoveColumns(int column, int count) { RemoveLines(cols, column, count); }
 
-        public object GetValue(int row, int column) { Cell c = Data.FindCell(row, column); return c == null ? null : c.Value; }
-        public void SetValue(int row, int column, object value) { Cells[row, column].Value = value; }
-        public string GetText(int row, int column) { return Cells[row, column].Text; }
-        public void SetText(int row, int column, string text) { Cells[row, column].Text = text; }
 
         public void SetActiveCell(int row, int column)
         {
             ActiveRowIndex = row; ActiveColumnIndex = column;
-            Changed();
-        }
-
-        public void AddSpanCell(int row, int column, int rowCount, int columnCount)
-        {
-            Cell c = Cells[row, column];
-            c.RowSpan = rowCount; c.ColumnSpan = columnCount;
-            Changed();
-        }
-
-        public void RemoveSpanCell(int row, int column) { AddSpanCell(row, column, 1, 1); }
-
-        /// <summary>Empties a block: only the values, or the whole cells with their styles.</summary>
-        public void ClearRange(int row, int column, int rowCount, int columnCount, bool dataOnly)
-        {
-            for (int r = Math.Max(0, row); r < Math.Min(RowCount, row + rowCount); r++)
-            {
-                for (int c = Math.Max(0, column); c < Math.Min(ColumnCount, column + columnCount); c++)
-                {
-                    if (dataOnly) { Cell cell = Data.FindCell(r, c); if (cell != null) cell.Value = null; }
-                    else rows[r].Cells.Remove(cols[c]);
-                }
-            }
             Changed();
         }
 
@@ -515,8 +482,7 @@ namespace FarPoint.Win.Spread
         /// <summary>Writes the cells as text: the custom header texts when asked, one line per row.</summary>
         public bool SaveTextFile(string fileName, bool unformatted, IncludeHeaders includeHeaders, string rowDelimiter, string columnDelimiter, string cellDelimiter)
         {
-            bool colHead = includeHeaders == IncludeHeaders.BothCustomOnly || includeHeaders == IncludeHeaders.ColumnHeadersCustomOnly;
-            bool rowHead = includeHeaders == IncludeHeaders.BothCustomOnly || includeHeaders == IncludeHeaders.RowHeadersCustomOnly;
+            bool colHead = includeHeaders == IncludeHeaders.BothCustomOnly, rowHead = colHead;
             StringBuilder sb = new StringBuilder();
             Func<SheetArea, int, int, string> text = (a, r, c) =>
             {
