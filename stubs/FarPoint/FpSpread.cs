@@ -11,21 +11,18 @@ using FarPoint.Win.Spread.Model;
 
 namespace FarPoint.Win.Spread
 {
-    /// <summary>The sheets of a spread.</summary>
-    public class SheetViewCollection : IEnumerable<SheetView>
+    /// <summary>The sheets of a spread (the screens give each spread one, shown as its active sheet).</summary>
+    public class SheetViewCollection
     {
         private readonly FpSpread owner;
-        private readonly List<SheetView> list = new List<SheetView>();
+        internal readonly List<SheetView> List = new List<SheetView>();
         internal SheetViewCollection(FpSpread owner) { this.owner = owner; }
 
-        public SheetView this[int index] { get { return list[index]; } }
-        public int Count { get { return list.Count; } }
-        public void Add(SheetView sheet) { sheet.Owner = owner; list.Add(sheet); owner.Invalidate(); }
-        public void AddRange(SheetView[] sheets) { foreach (SheetView s in sheets) Add(s); }
-        public void Clear() { list.Clear(); owner.Invalidate(); }
-        public int IndexOf(SheetView sheet) { return list.IndexOf(sheet); }
-        public IEnumerator<SheetView> GetEnumerator() { return list.GetEnumerator(); }
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
+        public void AddRange(SheetView[] sheets)
+        {
+            foreach (SheetView s in sheets) { s.Owner = owner; List.Add(s); }
+            owner.Invalidate();
+        }
     }
 
     /// <summary>The grid control.</summary>
@@ -57,7 +54,7 @@ namespace FarPoint.Win.Spread
         public SheetViewCollection Sheets { get; private set; }
 
         /// <summary>The first sheet; the screens give each spread one.</summary>
-        public SheetView ActiveSheet { get { return Sheets.Count > 0 ? Sheets[0] : null; } }
+        public SheetView ActiveSheet { get { return Sheets.List.Count > 0 ? Sheets.List[0] : null; } }
 
         public BorderStyle BorderStyle { get { return borderStyle; } set { borderStyle = value; Invalidate(); } }
         public ScrollBarPolicy HorizontalScrollBarPolicy { get; set; }
@@ -321,8 +318,7 @@ namespace FarPoint.Win.Spread
         public int GetViewportTopRow(int rowViewportIndex) { return topRow; }
         public void SetViewportTopRow(int rowViewportIndex, int row) { topRow = Math.Max(0, row); Invalidate(); }
         public void SetViewportTopRow(int columnViewportIndex, int rowViewportIndex, int row) { SetViewportTopRow(rowViewportIndex, row); }
-        public void SetViewportLeftColumn(int columnViewportIndex, int column) { leftColumn = Math.Max(0, column); Invalidate(); }
-        public void SetViewportLeftColumn(int rowViewportIndex, int columnViewportIndex, int column) { SetViewportLeftColumn(columnViewportIndex, column); }
+        public void SetViewportLeftColumn(int rowViewportIndex, int columnViewportIndex, int column) { leftColumn = Math.Max(0, column); Invalidate(); }
 
         /// <summary>Scrolls so the row is in the vertical centre of the view, or (Nearest) just into view.</summary>
         public void ShowRow(int rowViewportIndex, int row, VerticalPosition position)

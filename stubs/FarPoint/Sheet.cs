@@ -13,7 +13,7 @@ using FarPoint.Win.Spread.Model;
 
 namespace FarPoint.Win.Spread
 {
-    /// <summary>StyleData values one cell, row, column or default holds; null or Empty means "not set".</summary>
+    /// <summary>Style values one cell, row, column or default holds; null or Empty means "not set".</summary>
     internal class StyleData
     {
         internal Color BackColor = Color.Empty, ForeColor = Color.Empty;
@@ -34,7 +34,7 @@ namespace FarPoint.Win.Spread
         internal bool Visible = true, Resizable = true, CanFocus = true;
         internal string Label;
         internal object Tag;
-        internal StyleData StyleData = new StyleData(), HeaderStyle = new StyleData();
+        internal StyleData Style = new StyleData(), HeaderStyle = new StyleData();
         /// <summary>As a row: its cells, by column (data columns and row header columns are different lines).</summary>
         internal readonly Dictionary<SheetLine, Cell> Cells = new Dictionary<SheetLine, Cell>();
     }
@@ -67,11 +67,10 @@ namespace FarPoint.Win.Spread
     public class NamedStyle : StyledItem
     {
         private readonly StyleData style = new StyleData();
-        private readonly Func<IEnumerable<StyleData>> parent;
         private readonly Action changed;
-        internal NamedStyle(Func<IEnumerable<StyleData>> parent, Action changed) { this.parent = parent; this.changed = changed; }
+        internal NamedStyle(Action changed) { this.changed = changed; }
         internal override StyleData Own { get { return style; } }
-        internal override IEnumerable<StyleData> Inherited { get { return parent(); } }
+        internal override IEnumerable<StyleData> Inherited { get { yield break; } }
         internal override void Changed() { changed(); }
         /// <summary>Name of the style this one is based on (kept, not looked up).</summary>
         public string Parent { get; set; }
@@ -95,8 +94,8 @@ namespace FarPoint.Win.Spread
             RowsUseHeaderStyle = rowsHeader; ColsUseHeaderStyle = colsHeader;
         }
 
-        internal StyleData RowStyle(SheetLine l) { return RowsUseHeaderStyle ? l.HeaderStyle : l.StyleData; }
-        internal StyleData ColStyle(SheetLine l) { return ColsUseHeaderStyle ? l.HeaderStyle : l.StyleData; }
+        internal StyleData RowStyle(SheetLine l) { return RowsUseHeaderStyle ? l.HeaderStyle : l.Style; }
+        internal StyleData ColStyle(SheetLine l) { return ColsUseHeaderStyle ? l.HeaderStyle : l.Style; }
         internal float Height(int r) { return Rows[r].Visible ? (Rows[r].Size ?? DefaultRow.Size ?? 20) : 0; }
         internal float Width(int c) { return Cols[c].Visible ? (Cols[c].Size ?? DefaultCol.Size ?? 60) : 0; }
 
@@ -146,14 +145,12 @@ namespace FarPoint.Win.Spread
                 yield return area.RowStyle(row);
                 yield return area.ColStyle(col);
                 yield return area.DefaultStyle.Own;
-                foreach (StyleData s in area.DefaultStyle.Inherited) yield return s;
             }
         }
         internal override void Changed() { area.Sheet.Changed(); }
 
         public object Value { get { return value; } set { this.value = value; Changed(); } }
         public object Tag { get; set; }
-        public string Note { get; set; }
         public int RowSpan { get; set; } = 1;
         public int ColumnSpan { get; set; } = 1;
         /// <summary>With no cell type, the value is shown through this format string and provider.</summary>
@@ -181,12 +178,11 @@ namespace FarPoint.Win.Spread
             value = other.value;
             if (!dataOnly)
             {
-                style = other.style.Clone(); Tag = other.Tag; Note = other.Note; RowSpan = other.RowSpan; ColumnSpan = other.ColumnSpan;
+                style = other.style.Clone(); Tag = other.Tag; RowSpan = other.RowSpan; ColumnSpan = other.ColumnSpan;
             }
         }
     }
 
-    /// <summary>A row of the data area or of the column header.</summary>
     /// <summary>A row of the data area or of the column header; Get(first, last) gives one over a range, and setting a property sets it on each.</summary>
     public class Row : StyledItem
     {
@@ -197,7 +193,7 @@ namespace FarPoint.Win.Spread
 
         internal override StyleData Own { get { return Area.RowStyle(Line); } }
         internal override IEnumerable<StyleData> Targets { get { return Lines.Select(Area.RowStyle); } }
-        internal override IEnumerable<StyleData> Inherited { get { yield return Area.DefaultStyle.Own; foreach (StyleData s in Area.DefaultStyle.Inherited) yield return s; } }
+        internal override IEnumerable<StyleData> Inherited { get { yield return Area.DefaultStyle.Own; } }
         internal override void Changed() { Area.Sheet.Changed(); }
 
         public float Height { get { return Line.Size ?? Area.DefaultRow.Size ?? 20; } set { foreach (SheetLine l in Lines) l.Size = value; Changed(); } }
@@ -211,7 +207,6 @@ namespace FarPoint.Win.Spread
         public void Remove() { int i = Index; if (i >= 0) Area.Sheet.RemoveLines(Area.Rows, i, Lines.Length); }
     }
 
-    /// <summary>A column of the data area or of the row header.</summary>
     /// <summary>A column of the data area or of the row header; Get(first, last) gives one over a range, and setting a property sets it on each.</summary>
     public class Column : StyledItem
     {
@@ -222,7 +217,7 @@ namespace FarPoint.Win.Spread
 
         internal override StyleData Own { get { return Area.ColStyle(Line); } }
         internal override IEnumerable<StyleData> Targets { get { return Lines.Select(Area.ColStyle); } }
-        internal override IEnumerable<StyleData> Inherited { get { yield return Area.DefaultStyle.Own; foreach (StyleData s in Area.DefaultStyle.Inherited) yield return s; } }
+        internal override IEnumerable<StyleData> Inherited { get { yield return Area.DefaultStyle.Own; } }
         internal override void Changed() { Area.Sheet.Changed(); }
 
         public float Width { get { return Line.Size ?? Area.DefaultCol.Size ?? 60; } set { foreach (SheetLine l in Lines) l.Size = value; Changed(); } }
@@ -258,8 +253,6 @@ namespace FarPoint.Win.Spread
         public Row this[int index] { get { return Get(index); } }
         public Row Get(int index) { return new Row(area, index >= 0 && index < area.Rows.Count ? area.Rows[index] : new SheetLine()); }
         public Row Get(int first, int last) { return new Row(area, Enumerable.Range(first, last - first + 1).Select(i => i >= 0 && i < area.Rows.Count ? area.Rows[i] : new SheetLine()).ToArray()); }
-        public Row this[int first, int last] { get { return Get(first, last); } }
-        public int Count { get { return area.Rows.Count; } set { area.Sheet.SetCount(area.Rows, value); } }
         public Row Default { get { return new Row(area, area.DefaultRow); } }
         public void Add(int index, int count) { area.Sheet.AddLines(area.Rows, index, count); }
         public void Remove(int index, int count) { area.Sheet.RemoveLines(area.Rows, index, count); }
@@ -273,8 +266,6 @@ namespace FarPoint.Win.Spread
         public Column this[int index] { get { return Get(index); } }
         public Column Get(int index) { return new Column(area, index >= 0 && index < area.Cols.Count ? area.Cols[index] : new SheetLine()); }
         public Column Get(int first, int last) { return new Column(area, Enumerable.Range(first, last - first + 1).Select(i => i >= 0 && i < area.Cols.Count ? area.Cols[i] : new SheetLine()).ToArray()); }
-        public Column this[int first, int last] { get { return Get(first, last); } }
-        public int Count { get { return area.Cols.Count; } set { area.Sheet.SetCount(area.Cols, value); } }
         public Column Default { get { return new Column(area, area.DefaultCol); } }
         public void Add(int index, int count) { area.Sheet.AddLines(area.Cols, index, count); }
         public void Remove(int index, int count) { area.Sheet.RemoveLines(area.Cols, index, count); }
@@ -285,18 +276,18 @@ namespace FarPoint.Win.Spread
     /// <summary>The column header (rows of its own over the sheet's columns) or the row header.</summary>
     public class Header
     {
-        internal readonly SheetArea SheetArea;
+        private readonly SheetArea area;
         private bool visible = true;
-        internal Header(SheetArea area) { SheetArea = area; Cells = new Cells(area); Rows = new Rows(area); Columns = new Columns(area); }
+        internal Header(SheetArea area) { this.area = area; Cells = new Cells(area); Rows = new Rows(area); Columns = new Columns(area); }
 
         public Cells Cells { get; private set; }
         public Rows Rows { get; private set; }
         public Columns Columns { get; private set; }
-        public NamedStyle DefaultStyle { get { return SheetArea.DefaultStyle; } }
+        public NamedStyle DefaultStyle { get { return area.DefaultStyle; } }
         public HeaderAutoText AutoText { get; set; }
-        public bool Visible { get { return visible; } set { visible = value; SheetArea.Sheet.Changed(); } }
-        public int RowCount { get { return SheetArea.Rows.Count; } set { SheetArea.Sheet.SetCount(SheetArea.Rows, value); } }
-        public int ColumnCount { get { return SheetArea.Cols.Count; } set { SheetArea.Sheet.SetCount(SheetArea.Cols, value); } }
+        public bool Visible { get { return visible; } set { visible = value; area.Sheet.Changed(); } }
+        public int RowCount { get { return area.Rows.Count; } set { area.Sheet.SetCount(area.Rows, value); } }
+        public int ColumnCount { get { return area.Cols.Count; } set { area.Sheet.SetCount(area.Cols, value); } }
     }
 
     /// <summary>One sheet of a spread.</summary>
@@ -309,13 +300,13 @@ namespace FarPoint.Win.Spread
 
         public SheetView()
         {
-            defaultStyle = new NamedStyle(() => Enumerable.Empty<StyleData>(), Changed);
+            defaultStyle = new NamedStyle(Changed);
             SheetLine defRow = new SheetLine { Size = 20 }, defCol = new SheetLine { Size = 60 };
             Data = new SheetArea(this, rows, cols, defRow, defCol, false, false) { DefaultStyle = defaultStyle };
             ColHeaderArea = new SheetArea(this, headerRows, cols, new SheetLine { Size = 20 }, defCol, false, true);
-            ColHeaderArea.DefaultStyle = new NamedStyle(() => Enumerable.Empty<StyleData>(), Changed);
+            ColHeaderArea.DefaultStyle = new NamedStyle(Changed);
             RowHeaderArea = new SheetArea(this, rows, headerCols, defRow, new SheetLine { Size = 40 }, true, false);
-            RowHeaderArea.DefaultStyle = new NamedStyle(() => Enumerable.Empty<StyleData>(), Changed);
+            RowHeaderArea.DefaultStyle = new NamedStyle(Changed);
             Cells = new Cells(Data); Rows = new Rows(Data); Columns = new Columns(Data);
             ColumnHeader = new Header(ColHeaderArea) { AutoText = HeaderAutoText.Letters }; RowHeader = new Header(RowHeaderArea) { AutoText = HeaderAutoText.Numbers };
             Reset();
@@ -341,8 +332,7 @@ namespace FarPoint.Win.Spread
         public bool DataAutoHeadings { get; set; } = true;
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
-        public int ActiveRowIndex { get; set; }
-        public int ActiveColumnIndex { get; set; }
+        internal int ActiveRowIndex, ActiveColumnIndex;
 
         public int RowCount { get { return rows.Count; } set { SetCount(rows, value); } }
         public int ColumnCount { get { return cols.Count; } set { SetCount(cols, value); } }
