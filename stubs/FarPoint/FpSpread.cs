@@ -44,6 +44,7 @@ namespace FarPoint.Win.Spread
             Sheets = new SheetViewCollection(this);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
             BackColor = Color.White;
+            Padding = new Padding(Inset);
             vbar.Dock = DockStyle.Right; hbar.Dock = DockStyle.Bottom;
             vbar.Visible = hbar.Visible = false;
             vbar.Scroll += (s, e) => { topRow = e.NewValue; Invalidate(); };
@@ -56,7 +57,7 @@ namespace FarPoint.Win.Spread
         /// <summary>The first sheet; the screens give each spread one.</summary>
         public SheetView ActiveSheet { get { return Sheets.List.Count > 0 ? Sheets.List[0] : null; } }
 
-        public BorderStyle BorderStyle { get { return borderStyle; } set { borderStyle = value; Invalidate(); } }
+        public BorderStyle BorderStyle { get { return borderStyle; } set { borderStyle = value; Padding = new Padding(Inset); Invalidate(); } }
         public ScrollBarPolicy HorizontalScrollBarPolicy { get; set; }
         public ScrollBarPolicy VerticalScrollBarPolicy { get; set; }
         public SelectionBlockOptions SelectionBlockOptions { get; set; } = SelectionBlockOptions.Cells | SelectionBlockOptions.Rows | SelectionBlockOptions.Columns | SelectionBlockOptions.Sheet;
@@ -100,7 +101,10 @@ namespace FarPoint.Win.Spread
             return s.ColumnHeader.Visible ? (int)Enumerable.Range(0, s.ColHeaderArea.Rows.Count).Sum(i => s.ColHeaderArea.Height(i)) : 0;
         }
 
-        private Rectangle CellBounds { get { return new Rectangle(0, 0, ClientSize.Width - (vbar.Visible ? vbar.Width : 0), ClientSize.Height - (hbar.Visible ? hbar.Height : 0)); } }
+        /// <summary>Width of the frame; cells are laid out from its inner corner.</summary>
+        private int Inset { get { return borderStyle == BorderStyle.Fixed3D ? 2 : borderStyle == BorderStyle.FixedSingle ? 1 : 0; } }
+
+        private Rectangle CellBounds { get { return new Rectangle(0, 0, ClientSize.Width - 2 * Inset - (vbar.Visible ? vbar.Width : 0), ClientSize.Height - 2 * Inset - (hbar.Visible ? hbar.Height : 0)); } }
 
         /// <summary>The shown rows (frozen ones first, then from the top row) that start inside the view.</summary>
         private List<Span> ShownLines(int count, int frozen, int first, Func<int, float> size, int start, int limit)
@@ -145,12 +149,14 @@ namespace FarPoint.Win.Spread
             if (s != null)
             {
                 UpdateScrollBars(s);
+                g.TranslateTransform(Inset, Inset);
                 List<Span> rows = ShownRows(s), cols = ShownColumns(s);
                 int rhw = RowHeaderWidth(s), chh = ColumnHeaderHeight(s);
                 PaintArea(g, s, s.Data, rows, cols, false);
                 if (chh > 0) PaintArea(g, s, s.ColHeaderArea, ShownLines(s.ColHeaderArea.Rows.Count, 0, 0, s.ColHeaderArea.Height, 0, chh), cols, true);
                 if (rhw > 0) PaintArea(g, s, s.RowHeaderArea, rows, ShownLines(s.RowHeaderArea.Cols.Count, 0, 0, s.RowHeaderArea.Width, 0, rhw), true);
                 if (rhw > 0 && chh > 0) ControlPaint.DrawButton(g, 0, 0, rhw, chh, ButtonState.Normal);
+                g.ResetTransform();
             }
             if (BorderStyle == BorderStyle.FixedSingle) ControlPaint.DrawBorder(g, ClientRectangle, Color.Gray, ButtonBorderStyle.Solid);
             else if (BorderStyle == BorderStyle.Fixed3D) ControlPaint.DrawBorder3D(g, ClientRectangle, Border3DStyle.Sunken);
@@ -276,6 +282,7 @@ namespace FarPoint.Win.Spread
         {
             row = column = -1;
             SheetView s = ActiveSheet;
+            x -= Inset; y -= Inset;
             if (s == null || !CellBounds.Contains(x, y)) return null;
             int rhw = RowHeaderWidth(s), chh = ColumnHeaderHeight(s);
             List<Span> rows = y < chh ? ShownLines(s.ColHeaderArea.Rows.Count, 0, 0, s.ColHeaderArea.Height, 0, chh) : ShownRows(s);
@@ -301,7 +308,7 @@ namespace FarPoint.Win.Spread
             SheetView s = ActiveSheet;
             if (s == null) return -1;
             int frozen = (int)Enumerable.Range(0, Math.Min(s.FrozenColumnCount, s.ColumnCount)).Sum(i => s.Data.Width(i));
-            return x < RowHeaderWidth(s) + frozen ? -1 : 0;
+            return x - Inset < RowHeaderWidth(s) + frozen ? -1 : 0;
         }
 
         /// <summary>-1 over the column header or the frozen rows, else 0.</summary>
@@ -310,7 +317,7 @@ namespace FarPoint.Win.Spread
             SheetView s = ActiveSheet;
             if (s == null) return -1;
             int frozen = (int)Enumerable.Range(0, Math.Min(s.FrozenRowCount, s.RowCount)).Sum(i => s.Data.Height(i));
-            return y < ColumnHeaderHeight(s) + frozen ? -1 : 0;
+            return y - Inset < ColumnHeaderHeight(s) + frozen ? -1 : 0;
         }
 
         // ---- scrolling ----
@@ -459,7 +466,7 @@ namespace FarPoint.Win.Spread
                     editor.TextChanged += EditorChanged;
                 }
                 Span? r = ShownRows(s).Cast<Span?>().FirstOrDefault(x => x.Value.Index == row), c = ShownColumns(s).Cast<Span?>().FirstOrDefault(x => x.Value.Index == column);
-                if (r.HasValue && c.HasValue) editor.Bounds = new Rectangle(c.Value.Pos, r.Value.Pos, c.Value.Size, r.Value.Size);
+                if (r.HasValue && c.HasValue) editor.Bounds = new Rectangle(c.Value.Pos + Inset, r.Value.Pos + Inset, c.Value.Size, r.Value.Size);
                 editor.Font = cell.Font ?? Font;
                 editor.KeyDown += Editor_KeyDown;
                 editor.Leave += (sender, e) => EndEdit(true);
