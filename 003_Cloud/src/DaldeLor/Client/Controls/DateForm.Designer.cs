@@ -126,7 +126,6 @@ namespace Cloud.SalonFactory.Client.Controls
             // 
             // calendar
             // 
-            this.calendar.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(88)))), ((int)(((byte)(37)))), ((int)(((byte)(3)))));
             this.calendar.Location = new System.Drawing.Point(160, 131);
             this.calendar.Month = 11;
             this.calendar.Name = "calendar";

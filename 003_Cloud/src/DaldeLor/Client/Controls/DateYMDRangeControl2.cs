@@ -383,7 +383,7 @@ namespace Cloud.SalonFactory.Client.Controls
 		{
 
             this.rangeKindComboBox = new System.Windows.Forms.ComboBox();
-            this.clearButtonS = new Cloud.SalonFactory.Client.ButtonS();
+            this.clearButtonS = new Cloud.SalonFactory.Client.Controls.ButtonS();
             this.date2 = new Cloud.SalonFactory.Client.Controls.DateYMD();
             this.date1 = new Cloud.SalonFactory.Client.Controls.DateYMD();
             ((System.ComponentModel.ISupportInitialize)(this.clearButtonS)).BeginInit();

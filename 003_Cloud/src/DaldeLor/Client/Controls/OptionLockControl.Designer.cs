@@ -34,8 +34,8 @@ namespace Cloud.SalonFactory.Client.Controls
             this.label1 = new System.Windows.Forms.Label();
             this.userRegLinkLabel = new System.Windows.Forms.Label();
             this.optionPanel = new System.Windows.Forms.Panel();
-            this.useButton = new Cloud.SalonFactory.Client.ButtonBase2();
-            this.applicantOptionButton = new Cloud.SalonFactory.Client.ButtonBase2();
+            this.useButton = new Cloud.SalonFactory.Client.Controls.ButtonBase2();
+            this.applicantOptionButton = new Cloud.SalonFactory.Client.Controls.ButtonBase2();
             this.colorLabel2 = new Cloud.SalonFactory.Client.Controls.ColorLabel();
             this.colorLabel1 = new Cloud.SalonFactory.Client.Controls.ColorLabel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
