@@ -156,7 +156,7 @@ namespace Cloud.SalonFactory.Client.Controls
 
 	/// <summary>
 	/// 数値を入力するコントロールです。入力欄・増減ボタン・単位の文字からなります。
-	/// 値は Minimum から Maximum に収め、MinUnit の倍数に丸めます。
+	/// 値は Minimum から Maximum に収め、その範囲の MinUnit の倍数に丸めます。
 	/// </summary>
 	[DefaultEvent("ValueChanged")]
 	public class Numeric : AbstractControlBase
@@ -305,8 +305,15 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// </summary>
 		private void SetValue(decimal v, bool toEmpty)
 		{
-			if (this.minUnit > 0m) v = Math.Round(v / this.minUnit, MidpointRounding.AwayFromZero) * this.minUnit;
 			v = Math.Min(this.maximum, Math.Max(this.minimum, v));
+			if (this.minUnit > 0m)
+			{
+				// 丸めて範囲を出たときは、範囲の内側の最小単位の倍数にします。
+				v = Math.Round(v / this.minUnit, MidpointRounding.AwayFromZero) * this.minUnit;
+				if (v > this.maximum) v -= this.minUnit;
+				if (v < this.minimum) v += this.minUnit;
+				v = Math.Min(this.maximum, Math.Max(this.minimum, v));
+			}
 			bool changed = (v != this.value || toEmpty != this.empty);
 			this.value = v;
 			this.empty = toEmpty;

@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Cloud.SalonFactory.Client.Controls;
+using Cloud.SalonFactory.Client.Drawing.Chart;
+using Cloud.SalonFactory.Common.Types;
+using Xunit;
+
+namespace SalonFactory.Tests
+{
+	/// <summary>
+	/// 003's input controls (the limits they hold a value to) and the chart scale computation.
+	/// </summary>
+	public class ControlsTests
+	{
+		private class TestLimitTextBox : LimitTextBox
+		{
+			public void Validate() { OnValidating(new CancelEventArgs()); }
+		}
+
+		[Fact]
+		public void NumericKeepsItsValueInsideTheLimitsAndOnTheMinimumUnit()
+		{
+			Numeric numeric = new Numeric();
+			numeric.Minimum = 1;
+			numeric.Maximum = 1000;
+			numeric.MinUnit = 5;
+			int changed = 0;
+			numeric.ValueChanged += delegate { changed++; };
+
+			numeric.Value = 5000;
+			Assert.Equal(1000m, numeric.Value);
+			numeric.Value = -3;
+			Assert.Equal(5m, numeric.Value);
+			numeric.Value = 12;
+			Assert.Equal(10m, numeric.Value);
+			Assert.Equal("10", numeric.Text);
+			Assert.Equal(3, changed);
+
+			// Lowering the maximum below the value pulls the value down with it.
+			numeric.Maximum = 8;
+			Assert.Equal(5m, numeric.Value);
+		}
+
+		[Fact]
+		public void NumericBoxTakesAnEmptyValueOnlyWhenAllowed()
+		{
+			NumericBase2 year = new NumericBase2(2, 0, 64, 10);
+			year.SetEmpty();
+			Assert.True(year.IsEmpty);
+			year.Value = 99;
+			Assert.False(year.IsEmpty);
+			Assert.Equal(64, year.Value);
+
+			Numeric numeric = new Numeric();
+			numeric.Value = 3;
+			numeric.SetEmpty();
+			Assert.False(numeric.IsEmpty);
+			numeric.AllowEmpty = true;
+			numeric.SetEmpty();
+			Assert.True(numeric.IsEmpty);
+			Assert.Equal("", numeric.Text);
+		}
+
+		[Fact]
+		public void LimitTextBoxConvertsTheTextToItsLimitType()
+		{
+			TestLimitTextBox box = new TestLimitTextBox();
+			box.LimitType = LimitType.NumberOnly;
+			box.Text = " ０９0-12a3 ";
+			box.Validate();
+			Assert.Equal("090123", box.Text);
+
+			box.LimitType = LimitType.NarrowOnly;
+			box.Text = "ＡＢＣ１２";
+			box.Validate();
+			Assert.Equal("ABC12", box.Text);
+
+			box.LimitType = LimitType.None;
+			box.AutoTrim = false;
+			box.Text = " a ";
+			box.Validate();
+			Assert.Equal(" a ", box.Text);
+		}
+
+		[Fact]
+		public void DateCarriesMonthAndDayOverflowIntoTheNextOrPreviousPeriod()
+		{
+			TestDate date = new TestDate();
+			date.SetValue(new DateTime(2023, 12, 31));
+			int changed = 0;
+			date.ValueChanged += delegate { changed++; };
+
+			// Month 13 is next January, day 0 the last day of the previous month.
+			date.Month.Value = 13;
+			Assert.Equal(new DateTime(2024, 1, 31), date.GetValue());
+			date.Day.Value = 0;
+			Assert.Equal(new DateTime(2023, 12, 31), date.GetValue());
+			Assert.Equal(2, changed);
+
+			// A day past the month's end is held to it when the month shortens.
+			date.SetValue(new DateTime(2024, 1, 31));
+			date.Month.Value = 2;
+			Assert.Equal(new DateTime(2024, 2, 29), date.GetValue());
+			date.Year.Value = 2023;
+			Assert.Equal(new DateTime(2023, 2, 28), date.GetValue());
+		}
+
+		[Fact]
+		public void MultiDateControlReportsOnlyTheKnownParts()
+		{
+			MultiDateControl2 birth = new MultiDateControl2();
+			MultiDateKind kind = MultiDateKind.None;
+			((AbstractKindBase)kind).Kind = MultiDateKind.MONTH_DAY;
+			birth.SetMultiValue(new MultiDate(kind, 0, 4, 15));
+
+			MultiDate value = birth.GetMultiValue();
+			Assert.Equal(3, value.Kind.ToInt());
+			Assert.Equal(0, value.Year);
+			Assert.Equal(4, value.Month);
+			Assert.Equal(15, value.Day);
+		}
+
+		[Fact]
+		public void TimeCarriesMinutesIntoTheHourAndRoundsToTheUnit()
+		{
+			TimeHMBase time = new TimeHMBase();
+			time.MinMinuteUnit = 5;
+			time.Value = new Time(9, 58);
+			Assert.Equal(55, time.Minutes);
+
+			time.Minutes = 60;
+			Assert.Equal(10, time.Hour);
+			Assert.Equal(0, time.Minutes);
+
+			time.Value = new Time(23, 55);
+			time.Minutes = 60;
+			Assert.Equal(23, time.Hour);
+			Assert.Equal(55, time.Minutes);
+			time.ZeroReturn = true;
+			time.Minutes = 60;
+			Assert.Equal(0, time.Hour);
+		}
+
+		[Fact]
+		public void ChartScaleCoversTheDataInWholeIncrements()
+		{
+			ChartDatas datas = new ChartDatas();
+			datas.ChartDataList.Add(new ChartData("A", new List<decimal> { 30, 70 }));
+			datas.ChartDataList.Add(new ChartData("B", new List<decimal> { 45 }));
+			datas.ScaleIncrement = 20;
+
+			Assert.Equal(80m, datas.GetMax());
+			Assert.Equal(0m, datas.GetMin());
+			Assert.Equal(new decimal[] { 0, 20, 40, 60, 80 }, datas.GetScales().Select(s => s.Value).ToArray());
+
+			ChartDatas signed = new ChartDatas();
+			signed.ChartDataList.Add(new ChartData("C", new List<decimal> { -15, 30 }));
+			signed.ScaleIncrement = 10;
+			Assert.Equal(-20m, signed.GetMin());
+			Assert.Equal(6m, signed.GetScaleCount());
+
+			Assert.Null(new ChartDatas().GetScales());
+		}
+
+		/// <summary>
+		/// A Date whose year, month and day boxes the test types into, as a user does.
+		/// </summary>
+		private class TestDate : Date
+		{
+			public NumericBase2 Year { get { return year; } }
+			public NumericBase2 Month { get { return month; } }
+			public NumericBase2 Day { get { return day; } }
+		}
+	}
+}
