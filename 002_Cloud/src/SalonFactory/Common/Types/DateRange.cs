@@ -1,5 +1,6 @@
 namespace Cloud.SalonFactory.Common.Types {
 	using System;
+	using Cloud.SalonFactory.Common.Sys;
 
 	/// <summary>
 	/// 日付の範囲を表すクラスです。
@@ -75,6 +76,23 @@ namespace Cloud.SalonFactory.Common.Types {
 				return s1;
 			default:
 				return "";
+			}
+		}
+
+		/// <summary>
+		/// 同じ期間を「から」（開始日と終了日）で表した範囲を返します。
+		/// 以前は MIN_DATE から、以降は MAX_DATE の日付まで、のみはその日だけです。
+		/// </summary>
+		public DateRange CreateBetweenDateRange() {
+			switch (rangeKind.Kind) {
+			case DRangeKind.BEFORE:
+				return new DateRange(SalonFactoryCommon.MIN_DATE, date1, DRangeKind.Between);
+			case DRangeKind.SINCE:
+				return new DateRange(date1, SalonFactoryCommon.MAX_DATE.Date, DRangeKind.Between);
+			case DRangeKind.ONLY:
+				return new DateRange(date1, date1, DRangeKind.Between);
+			default:
+				return new DateRange(date1, date2, DRangeKind.Between);
 			}
 		}
 

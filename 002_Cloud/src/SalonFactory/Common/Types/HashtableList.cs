@@ -29,6 +29,24 @@ namespace Cloud.SalonFactory.Common.Types {
 		}
 
 		/// <summary>
+		/// 追加順で index 番目の値を取得する
+		/// </summary>
+		public object GetValue(int index) {
+			return this[index];
+		}
+
+		/// <summary>
+		/// 同じキーと値を同じ順に持つ複製（値そのものは共有）
+		/// </summary>
+		public HashtableList Clone() {
+			HashtableList clone = new HashtableList();
+			foreach (DictionaryEntry entry in this) {
+				clone.Add(entry.Key, entry.Value);
+			}
+			return clone;
+		}
+
+		/// <summary>
 		/// 追加順の項目一覧（Key と Value を持つ）
 		/// </summary>
 		public IList<DictionaryEntry> Items {
