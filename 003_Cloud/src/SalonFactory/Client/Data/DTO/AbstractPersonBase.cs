@@ -21,6 +21,8 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 		#endregion
 
 		#region プロパティ
+		/// <summary>ハッシュキー（顧客コード・社員コード）</summary>
+		public override string Key { get { return code; } }
 		/// <summary>氏名</summary>
 		public Name Name { get { return name; } set { name = value; } }
 		/// <summary>氏名（かな）</summary>
