@@ -364,7 +364,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                     // ファイルダウンロード
                     WebClient wc = new WebClient();
                     wc.Credentials = new NetworkCredential(exportInfo.FtpUser, exportInfo.FtpPass);
-                    wc.DownloadFile("ftp://" + ClientConfigs.NewworkSettings.MainServers[0].Host + "/" + exportInfo.FileTag + Shop.Code + "_" + exportInfo.FileKey + exportInfo.FileExtension, fileName);
+                    wc.DownloadFile("ftp://" + ClientConfigs.NewworkSettings.MainServers[0].Host + "/" + exportInfo.FileTag + Sys.ResourceManager.Shop.Code + "_" + exportInfo.FileKey + exportInfo.FileExtension, fileName);
                     wc.Dispose();
 
                     // ハッシュ値の確認

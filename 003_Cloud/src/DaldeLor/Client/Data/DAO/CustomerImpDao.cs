@@ -175,7 +175,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 				// with history 42 uploads as cstimp_A1_42.sql.gz; each history gets its own file
 				// on the server.
 				wc.UploadFile("ftp://" + ClientConfigs.NewworkSettings.MainServers[0].Host	// FTP接続する際はFTPメインサーバ指定
-										+ "/cstimp_" + Shop.Code + "_" + historyNumber + ".sql.gz", fileName);
+										+ "/cstimp_" + Sys.ResourceManager.Shop.Code + "_" + historyNumber + ".sql.gz", fileName);
 				// Dispose is skipped when UploadFile throws, because it is not in a finally block.
 				wc.Dispose();
 			}

@@ -9,7 +9,7 @@ using System.Reflection;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Data.DTO;
 using System.Net;
-using static Cloud.SalonFactory.Client.Sys.ResourceManager;
+using Cloud.SalonFactory.Client.Sys;
 using System.IO;
 using Cloud.SalonFactory.Common.Util;
 

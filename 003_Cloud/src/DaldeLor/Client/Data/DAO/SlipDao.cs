@@ -27,6 +27,17 @@ namespace Cloud.SalonFactory.Client.Data.DAO
         /// <summary>売上番号最大値</summary>
         private const int MAX_SLIPNUMBER = 999999999;
 
+        /// <summary>売上の一覧（出力用）</summary>
+        private const string SQL_ID_E_PTN_18 = "SLES000018";
+        /// <summary>売上明細（担当）の一覧（出力用）</summary>
+        private const string SQL_ID_E_PTN_21 = "SLES000021";
+        /// <summary>売上明細（メニュー以外の担当）の一覧（出力用）</summary>
+        private const string SQL_ID_E_PTN_22 = "SLES000022";
+        /// <summary>出力ファイルの受け取り済み（破棄）の登録</summary>
+        private const string SQL_ID_E_PTN_23 = "EXPU000001";
+        /// <summary>出力ファイルの作成</summary>
+        private const string SQL_ID_E_PTN_26 = "SLES000026";
+
         /// <summary>コード取得Dao</summary>
         private InternalLatestNumberDao internalLatestNumberDao = InternalLatestNumberDao.Create();
 

@@ -25,6 +25,9 @@ namespace Cloud.SalonFactory.Client.Data.DAO {
     ///<summary>店舗コードパラメータID</summary>
     private const string PARAID_SHOPCODE = "?ShopCode";
 
+    ///<summary>空の値（条件の無いパラメータに送ります）</summary>
+    protected const string EMPTY = "";
+
 #endregion
 
 #region 変数定義

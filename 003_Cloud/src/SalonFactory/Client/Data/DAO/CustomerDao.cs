@@ -256,7 +256,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 // fileName.
                 ftp.DownloadFile(
                     "ftp://" + ClientConfigs.NewworkSettings.MainServers[0].Host
-                    + "/" + exportInfo.FileTag + Shop.Code + "_" + exportInfo.FileKey + exportInfo.FileExtension,
+                    + "/" + exportInfo.FileTag + Sys.ResourceManager.Shop.Code + "_" + exportInfo.FileKey + exportInfo.FileExtension,
                     fileName);
                 ftp.Dispose();
 
