@@ -7,7 +7,7 @@ namespace Cloud.SalonFactory.Common.Util
 	/// <summary>
 	/// 文字列の幅（半角1・全角2の桁数）をそろえる処理です。レシートなど固定幅の印字に使います。
 	/// </summary>
-	public static class TextUtil
+	public static partial class TextUtil
 	{
 		/// <summary>
 		/// 文字の幅（半角1・全角2）を返します。ASCII と半角カナが半角です。
