@@ -61,6 +61,11 @@ namespace Cloud.SalonFactory.Common.Types {
 			set { this.name4 = value; }
 		}
 
+		/// <summary>都道府県名（未選択ならば空）</summary>
+		private string KindName {
+			get { return this.kind.IsNone() ? "" : this.kind.Name; }
+		}
+
 		/// <summary>都道府県を除いた住所（住所１～３）</summary>
 		public string GetShortAddressName() {
 			return this.name1 + this.name2 + this.name3;
@@ -68,7 +73,7 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		/// <summary>都道府県から番地までの住所（建物名を除く）</summary>
 		public string GetMiddleAddressName() {
-			return this.kind.Name + GetShortAddressName();
+			return KindName + GetShortAddressName();
 		}
 
 		/// <summary>
@@ -83,7 +88,7 @@ namespace Cloud.SalonFactory.Common.Types {
 			if (withNumber) {
 				AddLine(lines, this.number.ToString("-") == "" ? "" : numberHeader + this.number.ToString("-"));
 			}
-			AddLine(lines, (withKind ? this.kind.Name : "") + this.name1);
+			AddLine(lines, (withKind ? KindName : "") + this.name1);
 			if (isSplit) {
 				AddLine(lines, this.name2);
 				AddLine(lines, this.name3);
@@ -105,7 +110,7 @@ namespace Cloud.SalonFactory.Common.Types {
 			if (withNumber && this.number.ToString("-") != "") {
 				lines.Add(POST_MARK + this.number.ToString("-"));
 			}
-			lines.AddRange(Wrap((withKind ? this.kind.Name : "") + GetShortAddressName(), lineWidth));
+			lines.AddRange(Wrap((withKind ? KindName : "") + GetShortAddressName(), lineWidth));
 			lines.AddRange(Wrap(this.name4, lineWidth));
 			return string.Join("\n", lines.ToArray());
 		}
