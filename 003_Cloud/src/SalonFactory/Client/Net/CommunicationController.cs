@@ -539,7 +539,7 @@ namespace Cloud.SalonFactory.Client.Net
 			telegram.DataBuffer = request.ToArray();
 
 			telegram = this.SendTelegram(telegram, ResourceManager.ClientConfig.NewworkSettings.LongTimeout);
-			if (telegram == null || !this.CheckError(telegram))
+			if (telegram == null || this.CheckError(telegram))
 			{
 				return null;
 			}
