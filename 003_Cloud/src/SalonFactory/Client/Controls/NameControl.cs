@@ -41,8 +41,8 @@ namespace Cloud.SalonFactory.Client.Controls
 			this.toolTip = new ToolTip();
 			this.toolTip.IsBalloon = true;
 			this.Controls.AddRange(new Control[] { this.surnameLabel, this.surnameTextBox, this.firstnameLabel, this.firstnameTextBox });
+			// 配置は最初の OnLayout で決めます（派生クラスの部品ができる前に OnLayout を呼ばないため）。
 			this.ResumeLayout(false);
-			this.PerformLayout();
 		}
 
 		/// <summary>
