@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Logic;
 using Cloud.SalonFactory.Client.Net;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Types;
@@ -121,22 +122,6 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
-		public void ClosedShopDayShowsTheVirtualHoliday()
-		{
-			HolidayFlag holidayFlag = new HolidayFlag();
-			holidayFlag.SetHoliday(5);
-			VirtualHolidayFlag flag = new VirtualHolidayFlag(holidayFlag, null);
-
-			ShopDaySchedule closed = new ShopDaySchedule(new DateTime(2024, 3, 5));
-			closed.SetVirtualHolidayChars(flag, 5);
-
-			Assert.True(closed.IsVirtualHolidayGroup());
-			IList<Schedule> list = closed.GetScheduleList();
-			Assert.Single(list);
-			Assert.Equal(Schedule.VIRTUAL_HOLIDAY_SEQUENCE, list[0].Sequence);
-		}
-
-		[Fact]
 		public void OpenShopDayListsBusinessThenReserveThenFreePlans()
 		{
 			VirtualHolidayFlag flag = new VirtualHolidayFlag();
@@ -212,6 +197,45 @@ namespace SalonFactory.Tests
 			Assert.Equal(SHOP, shop.Code);
 			Assert.NotEqual("", shop.RowID);
 			Assert.True(controller.Logout());
+		}
+
+		[Fact]
+		public void ShopHolidayShowsOnTheSchedule()
+		{
+			CommunicationController controller = ResourceManager.CommunicationController;
+			string sessionId;
+			Assert.True(controller.Connect());
+			Assert.True(controller.Login(SHOP, PASSWORD, "", out sessionId));
+			ResourceManager.Shop.Code = SHOP;
+			ResourceManager.Shop.ShopPassword = PASSWORD;
+			ResourceManager.Shop = ShopDao.Create().GetShop();
+			// Base hours 10:00-19:00, taking reservations until 18:00, and 2031/03/05 closed.
+			ShopTime business = new ShopTime();
+			business.WeekKind = WeekKind.Base;
+			business.BRKind = BusinessReserveKind.Business;
+			business.StartTime = new Time(10, 0);
+			business.EndTime = new Time(19, 0);
+			ShopTime reserve = business.Clone();
+			reserve.BRKind = BusinessReserveKind.Reserve;
+			reserve.EndTime = new Time(18, 0);
+			Assert.True(ShopDao.Create().Update(null, new List<ShopTime> { business, reserve }, null, null, null));
+			Holiday holiday = new Holiday("2031");
+			HolidayFlag flag = new HolidayFlag();
+			flag.SetHoliday(5);
+			holiday.SetMonthHolidayFlag(3, flag);
+			Assert.Equal(1, HolidayDao.Create().Update(holiday));
+
+			ScheduleLogic logic = ScheduleLogic.Create();
+			logic.Initialize();
+			OneDaySchedule closed = logic.GetOneDaySchedule(new DateTime(2031, 3, 5));
+			OneDaySchedule open = logic.GetOneDaySchedule(new DateTime(2031, 3, 6));
+
+			Assert.False(logic.IsInitializeError());
+			Assert.True(closed.IsVirtualHolidayGroup());
+			Assert.Equal(Schedule.VIRTUAL_HOLIDAY_SEQUENCE, closed.ShopDaySchedule.GetScheduleList()[0].Sequence);
+			Assert.False(open.IsVirtualHolidayGroup());
+			Assert.Equal("10:00", open.ShopBusinessTimeRanges[0].StartTime.ToString());
+			Assert.Equal("19:00", open.ShopBusinessTimeRanges[0].EndTime.ToString());
 		}
 
 		[Fact]
