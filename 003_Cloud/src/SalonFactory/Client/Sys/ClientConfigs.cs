@@ -16,6 +16,9 @@ namespace Cloud.SalonFactory.Client.Sys
 
 		public const string FILE_NAME = "ClientConfigs.config";
 
+		/// <summary>案内ページの無いURL</summary>
+		public const string BLANK = "about:blank";
+
 		/// <summary>
 		/// 読み込めないときは既定値で作成します。
 		/// </summary>
@@ -110,8 +113,10 @@ namespace Cloud.SalonFactory.Client.Sys
 
 			public _Urls()
 			{
-				HP = Infomation = MainTopCM = MainBottomCM = MemeberLogin = Question = ServerPlan = "";
-				Option = CreditKesssai = ApplicantEnd = UserRegMethod = DebitForm = DebitSample = AdobeReader = "";
+				HP = Infomation = MainTopCM = MainBottomCM = MemeberLogin = Question = ServerPlan = BLANK;
+				Option = UserRegMethod = DebitForm = DebitSample = AdobeReader = BLANK;
+				// 申込完了のページは無いので、どのページも申込完了になりません。
+				CreditKesssai = ApplicantEnd = "";
 			}
 		}
 
@@ -128,7 +133,8 @@ namespace Cloud.SalonFactory.Client.Sys
 
 			public _CreditInfo()
 			{
-				Url = LoginName = VendorID = OkUrl = ErrorUrl = "";
+				LoginName = VendorID = OkUrl = ErrorUrl = "";
+				Url = BLANK;
 			}
 		}
 
