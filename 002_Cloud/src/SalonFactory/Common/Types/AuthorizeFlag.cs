@@ -8,7 +8,6 @@ namespace Cloud.SalonFactory.Common.Types {
 	/// 100文字の'0'/'1'で、添字の位置が'1'ならば許可です。
 	/// </summary>
 	public class AuthorizeFlag {
-		public const int FLAG_LENGTH = 100;
 		public const string DEFAULT_FLAG = "0000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000";
 		public const string ADMIN_FLAG = "1111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111";
 
@@ -28,9 +27,6 @@ namespace Cloud.SalonFactory.Common.Types {
 				flag = DEFAULT_FLAG;
 			}
 			this.flags = flag.ToCharArray();
-		}
-
-		public AuthorizeFlag() : this("") {
 		}
 
 		public bool IsAble(int index) {

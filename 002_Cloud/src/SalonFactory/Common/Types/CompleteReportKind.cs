@@ -19,17 +19,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private CompleteReportKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NONE: return "通知しない";
-					case SEND: return "通知する";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		public bool IsSend {
 			get { return this.kind == SEND; }
 		}

@@ -30,9 +30,5 @@ namespace Cloud.SalonFactory.Common.Types {
 		public bool IsCorporation() { return this.kind == CORPORATION; }
 
 		public bool IsPersonal() { return this.kind == PERSONAL; }
-
-		public CorpFormKind Clone() {
-			return new CorpFormKind(this.kind);
-		}
 	}
 }

@@ -34,9 +34,5 @@ namespace Cloud.SalonFactory.Common.Types {
 		}
 
 		public bool IsTemp() { return this.kind == TEMP; }
-
-		public CustomerRegKind Clone() {
-			return new CustomerRegKind(this.kind);
-		}
 	}
 }

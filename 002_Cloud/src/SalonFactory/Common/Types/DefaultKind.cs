@@ -22,17 +22,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private DefaultKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NORMAL: return "通常";
-					case DEFAULT: return "既定";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		public bool IsDefault {
 			get { return this.kind == DEFAULT; }
 		}

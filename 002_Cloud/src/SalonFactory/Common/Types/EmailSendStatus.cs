@@ -13,16 +13,6 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new EmailSendStatus(); }
 		}
 
-		/// <summary>送信済</summary>
-		public static EmailSendStatus Sent {
-			get { return new EmailSendStatus(SENT); }
-		}
-
-		/// <summary>送信エラー</summary>
-		public static EmailSendStatus Error {
-			get { return new EmailSendStatus(ERROR_SEND); }
-		}
-
 		private EmailSendStatus() { }
 
 		private EmailSendStatus(string kind) : base(kind) { }

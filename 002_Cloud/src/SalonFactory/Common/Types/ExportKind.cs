@@ -51,21 +51,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private ExportKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NONE: return "";
-					case CUSTOMER: return "顧客";
-					case RESERVE: return "予約";
-					case SLIP: return "伝票";
-					case REGISTER_CHECK_HISTORY: return "レジ点検履歴";
-					case REGISTER_IN_OUT_HISTORY: return "入出金履歴";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		/// <summary>出力ファイル名の頭に付ける文字</summary>
 		public string FileTag {
 			get {
@@ -78,10 +63,6 @@ namespace Cloud.SalonFactory.Common.Types {
 					default: return "";
 				}
 			}
-		}
-
-		public ExportKind Clone() {
-			return new ExportKind(this.kind);
 		}
 	}
 }

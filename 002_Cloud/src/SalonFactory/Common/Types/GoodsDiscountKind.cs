@@ -17,17 +17,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private GoodsDiscountKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case UNIT: return "単価値引";
-					case SUBTOTAL: return "小計値引";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		public bool IsNormal {
 			get { return this.kind == UNIT; }
 		}

@@ -56,11 +56,6 @@ namespace Cloud.SalonFactory.Common.Types {
 		/// <summary>２項目結合</summary>
 		private const string TEXT_TWIN = "TXT_TW";
 
-		/// <summary>未選択</summary>
-		public static ImpDataType None {
-			get { return new ImpDataType(); }
-		}
-
 		/// <summary>空白区切り</summary>
 		public static ImpDataType NameSpaceSplit {
 			get { return new ImpDataType(NAME_SPACE_SPLIT); }
@@ -151,40 +146,8 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new ImpDataType(TEXT_TWIN); }
 		}
 
-		public ImpDataType() { }
+		private ImpDataType() { }
 
 		public ImpDataType(string kind) : base(kind) { }
-
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NONE: return "";
-					case NAME_SPACE_SPLIT: return "空白区切り";
-					case NAME_EACH: return "姓名別";
-					case SEX_CHAR: return "文字（男/女）";
-					case DATE_ANNO_DOMINI: return "西暦日付";
-					case DATE_EACH: return "年月日別";
-					case CODE_NORMAL: return "そのまま";
-					case ADDRESS_EACH: return "住所別";
-					case ADDRESS_NUMBER_HYPHEN_SPLIT: return "ハイフン区切り";
-					case ADDRESS_NUMBER_EACH: return "上下別";
-					case ADDRESS_KIND_TEXT: return "名称";
-					case ADDRESS_KIND_NUMBER: return "番号";
-					case ADDRESS_KIND_CODE: return "区分コード";
-					case TEL_HYPHEN_SPLIT: return "ハイフン区切り";
-					case TEL_EACH: return "市外局番等別";
-					case MAIL_AT_MARK_SPLIT: return "＠区切り";
-					case MAIL_EACH: return "ユーザー・ドメイン別";
-					case TEXT_NORMAL: return "そのまま";
-					case TEXT_TWIN: return "２項目結合";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
-		public ImpDataType Clone() {
-			return new ImpDataType(this.kind);
-		}
 	}
 }

@@ -19,17 +19,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private InputMoneyKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NONE: return "金種別";
-					case MONEY_ONLY: return "金額のみ";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		public bool IsMoneyOnly() { return this.kind == MONEY_ONLY; }
 
 		public InputMoneyKind Clone() {

@@ -70,9 +70,5 @@ namespace Cloud.SalonFactory.Common.Types {
 				}
 			}
 		}
-
-		public JapaneseEraKind Clone() {
-			return new JapaneseEraKind(this.kind);
-		}
 	}
 }

@@ -43,22 +43,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private MenuCollectionKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case ALL: return "全体";
-					case SERVICE: return "技術";
-					case GOODS: return "店販";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		public bool IsGoods() { return this.kind == GOODS; }
-
-		public MenuCollectionKind Clone() {
-			return new MenuCollectionKind(this.kind);
-		}
 	}
 }

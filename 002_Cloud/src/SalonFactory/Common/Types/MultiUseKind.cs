@@ -13,11 +13,6 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new MultiUseKind(SINGLE); }
 		}
 
-		/// <summary>複数台</summary>
-		public static MultiUseKind Multi {
-			get { return new MultiUseKind(MULTI); }
-		}
-
 		private MultiUseKind() { }
 
 		private MultiUseKind(string kind) : base(kind) { }

@@ -17,17 +17,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private OutsideTaxCalcKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NORMAL: return "通常";
-					case VERSION_THREE: return "Ver.3";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		public bool IsVersionThree {
 			get { return this.kind == VERSION_THREE; }
 		}

@@ -16,16 +16,6 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new PointKind(); }
 		}
 
-		/// <summary>付与</summary>
-		public static PointKind Add {
-			get { return new PointKind(ADD); }
-		}
-
-		/// <summary>使用</summary>
-		public static PointKind Use {
-			get { return new PointKind(USE); }
-		}
-
 		/// <summary>調整</summary>
 		public static PointKind Control {
 			get { return new PointKind(CONTROL); }

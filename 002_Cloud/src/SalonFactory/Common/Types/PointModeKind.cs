@@ -19,17 +19,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private PointModeKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NONE: return "金額";
-					case MENU: return "メニュー毎";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		public bool IsMenu() { return this.kind == MENU; }
 
 		public PointModeKind Clone() {

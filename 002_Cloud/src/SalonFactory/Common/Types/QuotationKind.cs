@@ -2,15 +2,10 @@ namespace Cloud.SalonFactory.Common.Types {
 	/// <summary>引用符区分</summary>
 	public sealed class QuotationKind : AbstractKindBase {
 
-		/// <summary>\"（ダブルクォーテーション）</summary>
+		/// <summary>ダブルクォーテーション</summary>
 		private const string DOUBLE_QUOTE = "D";
 
-		/// <summary>未選択</summary>
-		public static QuotationKind None {
-			get { return new QuotationKind(); }
-		}
-
-		/// <summary>\"（ダブルクォーテーション）</summary>
+		/// <summary>ダブルクォーテーション</summary>
 		public static QuotationKind DoubleQuote {
 			get { return new QuotationKind(DOUBLE_QUOTE); }
 		}

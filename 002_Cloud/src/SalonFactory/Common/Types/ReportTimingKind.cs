@@ -35,19 +35,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private ReportTimingKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NONE: return "";
-					case NOW: return "即時";
-					case SPECIFY: return "時刻指定";
-					case INTERVAL: return "間隔指定";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		public ReportTimingKind Clone() {
 			return new ReportTimingKind(this.kind);
 		}

@@ -35,19 +35,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private SMTPAuthKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NONE: return "認証なし";
-					case SAME_POP: return "POP3と同じ設定を使用";
-					case ACCOUNT_AND_PASSWORD: return "アカウントとパスワード";
-					case POP_BEFORE_SMTP: return "POP before SMTP";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		public SMTPAuthKind Clone() {
 			return new SMTPAuthKind(this.kind);
 		}

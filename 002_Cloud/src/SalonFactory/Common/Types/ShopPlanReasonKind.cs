@@ -13,16 +13,6 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new ShopPlanReasonKind(); }
 		}
 
-		/// <summary>定休日</summary>
-		public static ShopPlanReasonKind Holiday {
-			get { return new ShopPlanReasonKind(HOLIDAY); }
-		}
-
-		/// <summary>臨時休業</summary>
-		public static ShopPlanReasonKind ExtraHoliday {
-			get { return new ShopPlanReasonKind(EXTRA_HOLIDAY); }
-		}
-
 		private ShopPlanReasonKind() { }
 
 		private ShopPlanReasonKind(string kind) : base(kind) { }

@@ -27,18 +27,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		private SlipDailyReportKind(string kind) : base(kind) { }
 
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NONE: return "";
-					case TODAY: return "当日";
-					case YESTERDAY: return "前日";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
 		public bool IsToday() { return this.kind == TODAY; }
 
 		public SlipDailyReportKind Clone() {

@@ -61,9 +61,5 @@ namespace Cloud.SalonFactory.Common.Types {
 			}
 			return null;
 		}
-
-		public SortKind Clone() {
-			return new SortKind(this.kind);
-		}
 	}
 }

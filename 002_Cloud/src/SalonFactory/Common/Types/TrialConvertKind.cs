@@ -34,22 +34,5 @@ namespace Cloud.SalonFactory.Common.Types {
 		private TrialConvertKind() { }
 
 		private TrialConvertKind(string kind) : base(kind) { }
-
-		/// <summary>区分名称</summary>
-		public string Name {
-			get {
-				switch (this.kind) {
-					case NONE: return "";
-					case NEW: return "新規に始める";
-					case CONVERT_MASTER_ONLY: return "マスタのみ移行";
-					case CONVERT_ALL: return "すべて移行";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
-				}
-			}
-		}
-
-		public TrialConvertKind Clone() {
-			return new TrialConvertKind(this.kind);
-		}
 	}
 }

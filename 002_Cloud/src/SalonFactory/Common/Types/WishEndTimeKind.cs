@@ -43,9 +43,5 @@ namespace Cloud.SalonFactory.Common.Types {
 		}
 
 		public bool IsWish() { return this.kind == WISH; }
-
-		public WishEndTimeKind Clone() {
-			return new WishEndTimeKind(this.kind);
-		}
 	}
 }
