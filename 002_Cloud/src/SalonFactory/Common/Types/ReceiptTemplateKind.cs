@@ -4,21 +4,21 @@ namespace Cloud.SalonFactory.Common.Types {
 	/// <summary>レシートテンプレート区分</summary>
 	public sealed class ReceiptTemplateKind : AbstractKindBase {
 
-		/// <summary>レシート</summary>
+		/// <summary>領収書</summary>
 		private const string RECEIPT = "R";
 
-		/// <summary>伝票レシート</summary>
+		/// <summary>会計レシート</summary>
 		private const string SLIP_RECEIPT = "S";
 
 		/// <summary>アンケート</summary>
 		private const string QUESTIONNAIRE = "Q";
 
-		/// <summary>レシート</summary>
+		/// <summary>領収書</summary>
 		public static ReceiptTemplateKind Receipt {
 			get { return new ReceiptTemplateKind(RECEIPT); }
 		}
 
-		/// <summary>伝票レシート</summary>
+		/// <summary>会計レシート</summary>
 		public static ReceiptTemplateKind SlipReceipt {
 			get { return new ReceiptTemplateKind(SLIP_RECEIPT); }
 		}
@@ -47,8 +47,8 @@ namespace Cloud.SalonFactory.Common.Types {
 		public string Name {
 			get {
 				switch (this.kind) {
-					case RECEIPT: return "レシート";
-					case SLIP_RECEIPT: return "伝票レシート";
+					case RECEIPT: return "領収書";
+					case SLIP_RECEIPT: return "会計レシート";
 					case QUESTIONNAIRE: return "アンケート";
 					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
 				}
