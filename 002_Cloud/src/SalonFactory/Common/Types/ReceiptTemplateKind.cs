@@ -4,7 +4,7 @@ namespace Cloud.SalonFactory.Common.Types {
 	/// <summary>レシートテンプレート区分</summary>
 	public sealed class ReceiptTemplateKind : AbstractKindBase {
 
-		/// <summary>領収書</summary>
+		/// <summary>レシート</summary>
 		private const string RECEIPT = "R";
 
 		/// <summary>会計レシート</summary>
@@ -13,7 +13,7 @@ namespace Cloud.SalonFactory.Common.Types {
 		/// <summary>アンケート</summary>
 		private const string QUESTIONNAIRE = "Q";
 
-		/// <summary>領収書</summary>
+		/// <summary>レシート</summary>
 		public static ReceiptTemplateKind Receipt {
 			get { return new ReceiptTemplateKind(RECEIPT); }
 		}
@@ -47,7 +47,7 @@ namespace Cloud.SalonFactory.Common.Types {
 		public string Name {
 			get {
 				switch (this.kind) {
-					case RECEIPT: return "領収書";
+					case RECEIPT: return "レシート";
 					case SLIP_RECEIPT: return "会計レシート";
 					case QUESTIONNAIRE: return "アンケート";
 					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
