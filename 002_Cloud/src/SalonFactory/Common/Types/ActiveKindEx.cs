@@ -43,10 +43,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		public bool IsDeactive() { return this.kind == DEACTIVE; }
 
-		protected override bool IsTrue() {
-			return this.kind == DEACTIVE;
-		}
-
 		public ActiveKindEx Clone() {
 			return new ActiveKindEx(this.kind);
 		}

@@ -36,7 +36,7 @@ namespace Cloud.SalonFactory.Common.Types {
 		public bool IsAble() { return this.kind == ABLE; }
 
 		protected override bool IsTrue() {
-			return this.kind == DISABLE;
+			return this.kind == ABLE;
 		}
 
 		public DMSendKind Clone() {

@@ -43,10 +43,6 @@ namespace Cloud.SalonFactory.Common.Types {
 
 		public bool IsDisable() { return this.kind == DISABLE; }
 
-		protected override bool IsTrue() {
-			return this.kind == DISABLE;
-		}
-
 		public DMSendKindEx Clone() {
 			return new DMSendKindEx(this.kind);
 		}
