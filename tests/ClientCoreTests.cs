@@ -75,6 +75,34 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void MenuRightsFollowTheOperatorsFlags()
+		{
+			User clerk = new User();
+			clerk.UserCode = "0000001";
+			clerk.AuthorizeFlag = new AuthorizeFlag("".PadRight(92, '0') + "1");
+			try
+			{
+				ResourceManager.CurrentUser = null;
+				Assert.False(ResourceManager.IsRightMenu(92));
+
+				ResourceManager.CurrentUser = clerk;
+				Assert.True(ResourceManager.IsRightMenu(92));
+				Assert.False(ResourceManager.IsRightMenu(91));
+				Assert.False(ResourceManager.IsRightOption());
+				Assert.False(ResourceManager.IsMainUser);
+
+				ResourceManager.CurrentUser = new Root();
+				Assert.True(ResourceManager.IsRightMenu(91));
+				Assert.True(ResourceManager.IsRightOption());
+				Assert.True(ResourceManager.IsMainUser);
+			}
+			finally
+			{
+				ResourceManager.CurrentUser = null;
+			}
+		}
+
+		[Fact]
 		public void WeeklyPlanFollowsItsWeekInterval()
 		{
 			// Every other week on Mondays, from Monday 2024/01/01 to 2024/03/31.
