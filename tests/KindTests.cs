@@ -75,6 +75,15 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void NumericRangeWritesTheComparisonForItsKind()
+		{
+			Assert.Equal(" >= 10", new NumericRange(10m, 0m, NRangeKind.Over).GetRangeKindConditionSql());
+			Assert.Equal(" <= 3", new NumericRange(3m, 9m, NRangeKind.Under).GetRangeKindConditionSql());
+			Assert.Equal(" BETWEEN 0.5 AND 1", new NumericRange(0.5m, 1m, NRangeKind.Between).GetRangeKindConditionSql(true));
+			Assert.Equal("", new NumericRange().GetRangeKindConditionSql());
+		}
+
+		[Fact]
 		public void OpenDateRangeBecomesABetweenRange()
 		{
 			DateTime day = new DateTime(2026, 12, 13);

@@ -5,16 +5,16 @@ namespace Cloud.SalonFactory.Common.Types {
 	public sealed class NRangeKind : AbstractKindBase {
 
 		/// <summary>以上</summary>
-		private const string OVER = "O";
+		public const string OVER = "O";
 
 		/// <summary>以下</summary>
-		private const string UNDER = "U";
+		public const string UNDER = "U";
 
 		/// <summary>から</summary>
-		private const string BETWEEN = "D";
+		public const string BETWEEN = "D";
 
 		/// <summary>のみ</summary>
-		private const string ONLY = "N";
+		public const string ONLY = "N";
 
 		/// <summary>未選択</summary>
 		public static NRangeKind None {
@@ -72,6 +72,17 @@ namespace Cloud.SalonFactory.Common.Types {
 		}
 
 		public bool IsUnder() { return this.kind == UNDER; }
+
+		/// <summary>同じ範囲を表す日付の範囲区分（以上→以降、以下→以前、から、のみ）</summary>
+		public DRangeKind CreateDRangeKind() {
+			switch (this.kind) {
+				case OVER: return DRangeKind.Since;
+				case UNDER: return DRangeKind.Before;
+				case BETWEEN: return DRangeKind.Between;
+				case ONLY: return DRangeKind.Only;
+				default: return DRangeKind.None;
+			}
+		}
 
 		public NRangeKind Clone() {
 			return new NRangeKind(this.kind);

@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace Cloud.SalonFactory.Common.Types {
 	/// <summary>数値範囲（値１、値２と範囲区分）</summary>
 	public sealed class NumericRange {
@@ -35,6 +37,35 @@ namespace Cloud.SalonFactory.Common.Types {
 		public NRangeKind RangeKind {
 			get { return this.rangeKind; }
 			set { this.rangeKind = value; }
+		}
+
+		/// <summary>
+		/// 範囲区分に応じたWHERE句部分（列名の後ろ）を返します。以上は " >= 値１"、以下は " <= 値１"、
+		/// からは " BETWEEN 値１ AND 値２"、のみは " = 値１"、未選択は空文字です。
+		/// </summary>
+		public string GetRangeKindConditionSql() {
+			return GetRangeKindConditionSql(false);
+		}
+
+		/// <summary>
+		/// 範囲区分に応じたWHERE句部分（列名の後ろ）を返します。
+		/// </summary>
+		/// <param name="invariant">trueならば小数点をカルチャによらず"."で書きます（小数の値を比べるとき）</param>
+		public string GetRangeKindConditionSql(bool invariant) {
+			CultureInfo culture = invariant ? CultureInfo.InvariantCulture : CultureInfo.CurrentCulture;
+			string value1 = this.numeric1.ToString(culture);
+			switch (this.rangeKind.Kind) {
+				case NRangeKind.OVER:
+					return " >= " + value1;
+				case NRangeKind.UNDER:
+					return " <= " + value1;
+				case NRangeKind.BETWEEN:
+					return " BETWEEN " + value1 + " AND " + this.numeric2.ToString(culture);
+				case NRangeKind.ONLY:
+					return " = " + value1;
+				default:
+					return "";
+			}
 		}
 
 		public NumericRange Clone() {
