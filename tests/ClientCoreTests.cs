@@ -237,6 +237,7 @@ namespace SalonFactory.Tests
 			ResourceManager.Shop.Code = SHOP;
 			ResourceManager.Shop.ShopPassword = PASSWORD;
 			ResourceManager.Shop = ShopDao.Create().GetShop();
+			ShopTimeDao.Create().Initialize();
 			// Base hours 10:00-19:00, taking reservations until 18:00, and 2031/03/05 closed.
 			ShopTime business = new ShopTime();
 			business.WeekKind = WeekKind.Base;
@@ -264,6 +265,44 @@ namespace SalonFactory.Tests
 			Assert.False(open.IsVirtualHolidayGroup());
 			Assert.Equal("10:00", open.ShopBusinessTimeRanges[0].StartTime.ToString());
 			Assert.Equal("19:00", open.ShopBusinessTimeRanges[0].EndTime.ToString());
+		}
+
+		[Fact]
+		public void WeekdaysSharingHoursAreGroupedAndOthersFollowTheBaseHours()
+		{
+			CommunicationController controller = ResourceManager.CommunicationController;
+			string sessionId;
+			Assert.True(controller.Connect());
+			Assert.True(controller.Login(SHOP, PASSWORD, "", out sessionId));
+			ResourceManager.Shop.Code = SHOP;
+			ResourceManager.Shop.ShopPassword = PASSWORD;
+			ResourceManager.Shop = ShopDao.Create().GetShop();
+			ShopTimeDao.Create().Initialize();
+			List<ShopTime> times = new List<ShopTime>();
+			foreach (object[] row in new object[][] {
+				new object[] { WeekKind.Base, 10, 19 }, new object[] { WeekKind.Monday, 11, 20 },
+				new object[] { WeekKind.Tuesday, 11, 20 }, new object[] { WeekKind.Saturday, 9, 17 } })
+			{
+				ShopTime time = new ShopTime();
+				time.WeekKind = (WeekKind)row[0];
+				time.BRKind = BusinessReserveKind.Business;
+				time.StartTime = new Time((int)row[1], 0);
+				time.EndTime = new Time((int)row[2], 0);
+				times.Add(time);
+			}
+			Assert.True(ShopDao.Create().Update(null, times, null, null, null));
+
+			ShopTimeDao dao = ShopTimeDao.Create();
+			dao.Initialize();
+			IDictionary<TimeRange, IList<WeekKind>> groups = dao.GetTimeRangeCollection();
+
+			Assert.Equal(2, groups.Count);
+			foreach (KeyValuePair<TimeRange, IList<WeekKind>> group in groups)
+			{
+				Assert.Equal(group.Key.StartTime.Hour == 11 ? 2 : 1, group.Value.Count);
+			}
+			Assert.Equal(10, dao.GetShopFirstTime(WeekKind.Sunday, BusinessReserveKind.Business).Hour);
+			Assert.Equal(19, dao.GetShopLastTime(WeekKind.Sunday, BusinessReserveKind.Reserve).Hour);
 		}
 
 		[Fact]
