@@ -46,14 +46,21 @@ namespace Cloud.SalonFactory.Common.Types {
 		/// 本クラスの内容から、SQL部分（列名の後ろ）を生成して返します。
 		/// </summary>
 		public string GetRangeKindConditionSql() {
-			string val1 = date1.ToString("yyyy/MM/dd");
+			return GetRangeKindConditionSql("yyyy/MM/dd");
+		}
+
+		/// <summary>
+		/// 本クラスの内容から、日付を書式 format で書いたSQL部分（列名の後ろ）を生成して返します。
+		/// </summary>
+		public string GetRangeKindConditionSql(string format) {
+			string val1 = date1.ToString(format);
 			switch (RangeKind.Kind) {
 			case DRangeKind.BEFORE:
 				return " <= " + "'" + val1 + "'";
 			case DRangeKind.SINCE:
 				return " >= " + "'" + val1 + "'";
 			case DRangeKind.BETWEEN:
-				return " BETWEEN " + "'" + val1 + "'" + " AND " + "'" + date2.ToString("yyyy/MM/dd") + "'";
+				return " BETWEEN " + "'" + val1 + "'" + " AND " + "'" + date2.ToString(format) + "'";
 			case DRangeKind.ONLY:
 				return " = " + "'" + val1 + "'";
 			}
@@ -64,14 +71,21 @@ namespace Cloud.SalonFactory.Common.Types {
 		/// 表示用の文字列
 		/// </summary>
 		public override string ToString() {
-			string s1 = date1.ToString("yyyy/MM/dd");
+			return ToString("yyyy/MM/dd");
+		}
+
+		/// <summary>
+		/// 日付を書式 format で書いた表示用の文字列
+		/// </summary>
+		public string ToString(string format) {
+			string s1 = date1.ToString(format);
 			switch (rangeKind.Kind) {
 			case DRangeKind.SINCE:
 				return s1 + " ～ ";
 			case DRangeKind.BEFORE:
 				return " ～ " + s1;
 			case DRangeKind.BETWEEN:
-				return s1 + " ～ " + date2.ToString("yyyy/MM/dd");
+				return s1 + " ～ " + date2.ToString(format);
 			case DRangeKind.ONLY:
 				return s1;
 			default:

@@ -44,7 +44,14 @@ namespace Cloud.SalonFactory.Common.Types {
         /// 週の期間の文字列（例 "2024/01/07～2024/01/13"）
         /// </summary>
         public string ToDateString() {
-            return startDate.ToString("yyyy/MM/dd") + "～" + EndDate.ToString("yyyy/MM/dd");
+            return ToDateString("yyyy/MM/dd");
+        }
+
+        /// <summary>
+        /// 週の期間の文字列（開始日と終了日を書式 format で書く）
+        /// </summary>
+        public string ToDateString(string format) {
+            return startDate.ToString(format) + "～" + EndDate.ToString(format);
         }
 
         /// <summary>
