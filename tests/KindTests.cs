@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
 using Xunit;
 
 namespace SalonFactory.Tests
@@ -81,6 +82,15 @@ namespace SalonFactory.Tests
 			Assert.Equal(" <= 3", new NumericRange(3m, 9m, NRangeKind.Under).GetRangeKindConditionSql());
 			Assert.Equal(" BETWEEN 0.5 AND 1", new NumericRange(0.5m, 1m, NRangeKind.Between).GetRangeKindConditionSql(true));
 			Assert.Equal("", new NumericRange().GetRangeKindConditionSql());
+		}
+
+		[Fact]
+		public void RokuyoFollowsTheLunarMonthAndDay()
+		{
+			// Lunar 1/1 is always 先勝; 2024-02-10 was lunar new year, 2024-01-01 lunar 11/20.
+			Assert.Equal("先勝", DateUtil.GetRokuyo(new DateTime(2024, 2, 10)));
+			Assert.Equal("赤口", DateUtil.GetRokuyo(new DateTime(2024, 1, 1)));
+			Assert.Equal(new DateTime(2028, 2, 29), DateUtil.GetFirstLeapDay(new DateTime(2024, 3, 1)));
 		}
 
 		[Fact]
