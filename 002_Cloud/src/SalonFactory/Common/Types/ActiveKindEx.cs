@@ -34,7 +34,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case NONE: return "すべて";
 					case ACTIVE: return "使用中";
 					case DEACTIVE: return "使用停止中";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な使用区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -28,7 +28,7 @@ namespace Cloud.SalonFactory.Common.Types {
 				switch (this.kind) {
 					case NO_CHECK: return "未点検";
 					case CHECKED: return "点検済";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なレジチェック状況区分:" + this.kind); return ERROR;
 				}
 			}
 		}

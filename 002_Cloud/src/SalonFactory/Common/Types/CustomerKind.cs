@@ -28,7 +28,7 @@ namespace Cloud.SalonFactory.Common.Types {
 				switch (this.kind) {
 					case FIX: return "顧客";
 					case FREE: return "フリー";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な顧客区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -28,7 +28,7 @@ namespace Cloud.SalonFactory.Common.Types {
 				switch (this.kind) {
 					case NORMAL: return "通常顧客";
 					case TEMP: return "初回予約キャンセル顧客";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な顧客登録区分:" + this.kind); return ERROR;
 				}
 			}
 		}

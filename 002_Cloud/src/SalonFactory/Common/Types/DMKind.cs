@@ -52,7 +52,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case LABEL: return "ラベル";
 					case CSV: return "CSV";
 					case EMAIL: return "メール";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なＤＭ区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -28,7 +28,7 @@ namespace Cloud.SalonFactory.Common.Types {
 				switch (this.kind) {
 					case ABLE: return "送付する";
 					case DISABLE: return "送付しない";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なＤＭ送付区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -24,7 +24,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case NONE: return "未送信";
 					case SENT: return "送信済";
 					case ERROR_SEND: return "送信エラー";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なメール送信状況:" + this.kind); return ERROR;
 				}
 			}
 		}

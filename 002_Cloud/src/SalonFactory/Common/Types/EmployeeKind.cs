@@ -50,7 +50,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case STYLIST: return "スタイリスト";
 					case ASSISTANT: return "アシスタント";
 					case OTHER: return "その他";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な従業員区分:" + this.kind); return ERROR;
 				}
 			}
 		}

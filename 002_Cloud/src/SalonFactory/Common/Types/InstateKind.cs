@@ -39,7 +39,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case RESERVING: return "予約中";
 					case IN: return "来店";
 					case CANCEL: return "キャンセル";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な来店状況区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -66,7 +66,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case TAISHO: return "大正";
 					case SHOWA: return "昭和";
 					case HEISEI: return "平成";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な和暦区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -66,7 +66,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case UNDER: return "以下";
 					case BETWEEN: return "から";
 					case ONLY: return "のみ";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な数値範囲区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -74,7 +74,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case CodeEveryYear: return "毎年";
 					case CodeEveryYearWeek: return "第○週/毎年";
 					case CodeEveryYearSpan: return "期間/毎年";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な周期区分:" + this.kind); return ERROR;
 				}
 			}
 		}

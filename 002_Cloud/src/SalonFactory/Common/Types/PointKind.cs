@@ -33,7 +33,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case ADD: return "付与";
 					case USE: return "使用";
 					case CONTROL: return "調整";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なポイント区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -50,7 +50,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case RECEIPT: return "レシート";
 					case SLIP_RECEIPT: return "会計レシート";
 					case QUESTIONNAIRE: return "アンケート";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なレシートテンプレート区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -45,7 +45,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case COMING_SHOP: return "来店";
 					case QUESTION: return "問合せ";
 					case ADDRESS_UNKNOWN: return "宛先不明";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なＤＭ効果区分:" + this.kind); return ERROR;
 				}
 			}
 		}

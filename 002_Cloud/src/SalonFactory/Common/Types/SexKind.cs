@@ -56,7 +56,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case MALE: return "男性";
 					case FEMALE: return "女性";
 					case UNKNOWN: return "不明";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な性別区分:" + this.kind); return ERROR;
 				}
 			}
 		}

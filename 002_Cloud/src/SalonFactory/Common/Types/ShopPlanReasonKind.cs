@@ -24,7 +24,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case NONE: return "";
 					case HOLIDAY: return "定休日";
 					case EXTRA_HOLIDAY: return "臨時休業";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な店舗予定:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -30,7 +30,7 @@ namespace Cloud.SalonFactory.Common.Types {
 				switch (this.kind) {
 					case IN: return "来店中";
 					case SLIP: return "会計済";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な伝票区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -28,7 +28,7 @@ namespace Cloud.SalonFactory.Common.Types {
 				switch (this.kind) {
 					case ASC: return "昇順";
 					case DESC: return "降順";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な並び順区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -37,7 +37,7 @@ namespace Cloud.SalonFactory.Common.Types {
 				switch (this.kind) {
 					case NONE: return "希望なし";
 					case WISH: return "希望あり";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な希望終了時刻区分:" + this.kind); return ERROR;
 				}
 			}
 		}
