@@ -1,16 +1,18 @@
 namespace Cloud.SalonFactory.Common.Types {
-	/// <summary>店舗予定（休業）の理由区分</summary>
+	/// <summary>店舗予定（休業）の理由区分（定休日、なしは臨時休業）</summary>
 	public sealed class ShopPlanReasonKind : AbstractKindBase {
 
 		/// <summary>定休日</summary>
 		private const string HOLIDAY = "H";
 
-		/// <summary>臨時休業</summary>
-		private const string EXTRA_HOLIDAY = "T";
-
 		/// <summary>未選択</summary>
 		public static ShopPlanReasonKind None {
 			get { return new ShopPlanReasonKind(); }
+		}
+
+		/// <summary>定休日</summary>
+		public static ShopPlanReasonKind Holiday {
+			get { return new ShopPlanReasonKind(HOLIDAY); }
 		}
 
 		private ShopPlanReasonKind() { }
@@ -23,7 +25,6 @@ namespace Cloud.SalonFactory.Common.Types {
 				switch (this.kind) {
 					case NONE: return "";
 					case HOLIDAY: return "定休日";
-					case EXTRA_HOLIDAY: return "臨時休業";
 					default: logger.Warn("不正な店舗予定:" + this.kind); return ERROR;
 				}
 			}
