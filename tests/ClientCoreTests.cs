@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Logic;
 using Cloud.SalonFactory.Client.Net;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Types;
@@ -74,6 +75,34 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void MenuRightsFollowTheOperatorsFlags()
+		{
+			User clerk = new User();
+			clerk.UserCode = "0000001";
+			clerk.AuthorizeFlag = new AuthorizeFlag("".PadRight(92, '0') + "1");
+			try
+			{
+				ResourceManager.CurrentUser = null;
+				Assert.False(ResourceManager.IsRightMenu(92));
+
+				ResourceManager.CurrentUser = clerk;
+				Assert.True(ResourceManager.IsRightMenu(92));
+				Assert.False(ResourceManager.IsRightMenu(91));
+				Assert.False(ResourceManager.IsRightOption());
+				Assert.False(ResourceManager.IsMainUser);
+
+				ResourceManager.CurrentUser = new Root();
+				Assert.True(ResourceManager.IsRightMenu(91));
+				Assert.True(ResourceManager.IsRightOption());
+				Assert.True(ResourceManager.IsMainUser);
+			}
+			finally
+			{
+				ResourceManager.CurrentUser = null;
+			}
+		}
+
+		[Fact]
 		public void WeeklyPlanFollowsItsWeekInterval()
 		{
 			// Every other week on Mondays, from Monday 2024/01/01 to 2024/03/31.
@@ -118,22 +147,6 @@ namespace SalonFactory.Tests
 			Assert.True(plan.IncludeTargetDay(new DateTime(2024, 10, 8)));
 			Assert.False(plan.IncludeTargetDay(new DateTime(2024, 10, 1)));
 			Assert.False(plan.IncludeTargetDay(new DateTime(2024, 10, 15)));
-		}
-
-		[Fact]
-		public void ClosedShopDayShowsTheVirtualHoliday()
-		{
-			HolidayFlag holidayFlag = new HolidayFlag();
-			holidayFlag.SetHoliday(5);
-			VirtualHolidayFlag flag = new VirtualHolidayFlag(holidayFlag, null);
-
-			ShopDaySchedule closed = new ShopDaySchedule(new DateTime(2024, 3, 5));
-			closed.SetVirtualHolidayChars(flag, 5);
-
-			Assert.True(closed.IsVirtualHolidayGroup());
-			IList<Schedule> list = closed.GetScheduleList();
-			Assert.Single(list);
-			Assert.Equal(Schedule.VIRTUAL_HOLIDAY_SEQUENCE, list[0].Sequence);
 		}
 
 		[Fact]
@@ -212,6 +225,84 @@ namespace SalonFactory.Tests
 			Assert.Equal(SHOP, shop.Code);
 			Assert.NotEqual("", shop.RowID);
 			Assert.True(controller.Logout());
+		}
+
+		[Fact]
+		public void ShopHolidayShowsOnTheSchedule()
+		{
+			CommunicationController controller = ResourceManager.CommunicationController;
+			string sessionId;
+			Assert.True(controller.Connect());
+			Assert.True(controller.Login(SHOP, PASSWORD, "", out sessionId));
+			ResourceManager.Shop.Code = SHOP;
+			ResourceManager.Shop.ShopPassword = PASSWORD;
+			ResourceManager.Shop = ShopDao.Create().GetShop();
+			ShopTimeDao.Create().Initialize();
+			// Base hours 10:00-19:00, taking reservations until 18:00, and 2031/03/05 closed.
+			ShopTime business = new ShopTime();
+			business.WeekKind = WeekKind.Base;
+			business.BRKind = BusinessReserveKind.Business;
+			business.StartTime = new Time(10, 0);
+			business.EndTime = new Time(19, 0);
+			ShopTime reserve = business.Clone();
+			reserve.BRKind = BusinessReserveKind.Reserve;
+			reserve.EndTime = new Time(18, 0);
+			Assert.True(ShopDao.Create().Update(null, new List<ShopTime> { business, reserve }, null, null, null));
+			Holiday holiday = new Holiday("2031");
+			HolidayFlag flag = new HolidayFlag();
+			flag.SetHoliday(5);
+			holiday.SetMonthHolidayFlag(3, flag);
+			Assert.Equal(1, HolidayDao.Create().Update(holiday));
+
+			ScheduleLogic logic = ScheduleLogic.Create();
+			logic.Initialize();
+			OneDaySchedule closed = logic.GetOneDaySchedule(new DateTime(2031, 3, 5));
+			OneDaySchedule open = logic.GetOneDaySchedule(new DateTime(2031, 3, 6));
+
+			Assert.False(logic.IsInitializeError());
+			Assert.True(closed.IsVirtualHolidayGroup());
+			Assert.Equal(Schedule.VIRTUAL_HOLIDAY_SEQUENCE, closed.ShopDaySchedule.GetScheduleList()[0].Sequence);
+			Assert.False(open.IsVirtualHolidayGroup());
+			Assert.Equal("10:00", open.ShopBusinessTimeRanges[0].StartTime.ToString());
+			Assert.Equal("19:00", open.ShopBusinessTimeRanges[0].EndTime.ToString());
+		}
+
+		[Fact]
+		public void WeekdaysSharingHoursAreGroupedAndOthersFollowTheBaseHours()
+		{
+			CommunicationController controller = ResourceManager.CommunicationController;
+			string sessionId;
+			Assert.True(controller.Connect());
+			Assert.True(controller.Login(SHOP, PASSWORD, "", out sessionId));
+			ResourceManager.Shop.Code = SHOP;
+			ResourceManager.Shop.ShopPassword = PASSWORD;
+			ResourceManager.Shop = ShopDao.Create().GetShop();
+			ShopTimeDao.Create().Initialize();
+			List<ShopTime> times = new List<ShopTime>();
+			foreach (object[] row in new object[][] {
+				new object[] { WeekKind.Base, 10, 19 }, new object[] { WeekKind.Monday, 11, 20 },
+				new object[] { WeekKind.Tuesday, 11, 20 }, new object[] { WeekKind.Saturday, 9, 17 } })
+			{
+				ShopTime time = new ShopTime();
+				time.WeekKind = (WeekKind)row[0];
+				time.BRKind = BusinessReserveKind.Business;
+				time.StartTime = new Time((int)row[1], 0);
+				time.EndTime = new Time((int)row[2], 0);
+				times.Add(time);
+			}
+			Assert.True(ShopDao.Create().Update(null, times, null, null, null));
+
+			ShopTimeDao dao = ShopTimeDao.Create();
+			dao.Initialize();
+			IDictionary<TimeRange, IList<WeekKind>> groups = dao.GetTimeRangeCollection();
+
+			Assert.Equal(2, groups.Count);
+			foreach (KeyValuePair<TimeRange, IList<WeekKind>> group in groups)
+			{
+				Assert.Equal(group.Key.StartTime.Hour == 11 ? 2 : 1, group.Value.Count);
+			}
+			Assert.Equal(10, dao.GetShopFirstTime(WeekKind.Sunday, BusinessReserveKind.Business).Hour);
+			Assert.Equal(19, dao.GetShopLastTime(WeekKind.Sunday, BusinessReserveKind.Reserve).Hour);
 		}
 
 		[Fact]
