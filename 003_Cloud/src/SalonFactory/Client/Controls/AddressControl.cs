@@ -1,0 +1,150 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using Cloud.SalonFactory.Common.Types;
+
+namespace Cloud.SalonFactory.Client.Controls
+{
+	/// <summary>
+	/// 住所（〒郵便番号・都道府県・住所1～4）を入力するコントロールです。
+	/// </summary>
+	public class AddressControl : AbstractControlBase
+	{
+		private const int ROW_HEIGHT = 24;
+
+		private LabelEx postLabel;
+		private LimitTextBox numberHighTextBox;
+		private LabelEx hyphenLabel;
+		private LimitTextBox numberLowTextBox;
+		private AddressKindControl addressKindControl;
+		private LimitTextBox[] nameTextBoxes;
+		private ToolTip toolTip;
+
+		/// <summary>
+		/// AddressControlクラスの新しいインスタンスを初期化します。
+		/// </summary>
+		public AddressControl()
+		{
+			this.SuspendLayout();
+			this.postLabel = new LabelEx();
+			this.postLabel.AutoSize = true;
+			this.postLabel.Text = "〒";
+			this.numberHighTextBox = this.CreateNumberBox(3, 0);
+			this.hyphenLabel = new LabelEx();
+			this.hyphenLabel.AutoSize = true;
+			this.hyphenLabel.Text = "-";
+			this.numberLowTextBox = this.CreateNumberBox(4, 1);
+			this.addressKindControl = new AddressKindControl();
+			this.addressKindControl.Width = 90;
+			this.addressKindControl.TabIndex = 2;
+			this.Controls.AddRange(new Control[] { this.postLabel, this.numberHighTextBox, this.hyphenLabel, this.numberLowTextBox, this.addressKindControl });
+			this.nameTextBoxes = new LimitTextBox[4];
+			for (int i = 0; i < 4; i++)
+			{
+				this.nameTextBoxes[i] = new LimitTextBox();
+				this.nameTextBoxes[i].MaxLength = 32;
+				this.nameTextBoxes[i].TabIndex = 3 + i;
+				this.Controls.Add(this.nameTextBoxes[i]);
+			}
+			this.toolTip = new ToolTip();
+			this.toolTip.IsBalloon = true;
+			this.ResumeLayout(false);
+		}
+
+		private LimitTextBox CreateNumberBox(int length, int tabIndex)
+		{
+			LimitTextBox box = new LimitTextBox();
+			box.LimitType = LimitType.NumberOnly;
+			box.MaxLength = length;
+			box.Width = length * 10 + 10;
+			box.TabIndex = tabIndex;
+			return box;
+		}
+
+		/// <summary>都道府県の一覧の種類を取得、設定します。</summary>
+		public AddressKind.Type AddressKindType
+		{
+			get { return this.addressKindControl.AddressKindType; }
+			set { this.addressKindControl.AddressKindType = value; }
+		}
+
+		/// <summary>住所を取得します。</summary>
+		public Address GetAddress()
+		{
+			Address address = new Address();
+			this.numberHighTextBox.TextConv();
+			this.numberLowTextBox.TextConv();
+			address.Number = new AddressNumber(this.numberHighTextBox.Text, this.numberLowTextBox.Text);
+			address.Kind = this.addressKindControl.GetKind();
+			foreach (LimitTextBox t in this.nameTextBoxes) t.TextConv();
+			address.Name1 = this.nameTextBoxes[0].Text;
+			address.Name2 = this.nameTextBoxes[1].Text;
+			address.Name3 = this.nameTextBoxes[2].Text;
+			address.Name4 = this.nameTextBoxes[3].Text;
+			return address;
+		}
+
+		/// <summary>住所を設定します。</summary>
+		public void SetAddress(Address address)
+		{
+			if (address == null) { this.Clear(); return; }
+			this.numberHighTextBox.Text = address.Number == null ? "" : address.Number.High;
+			this.numberLowTextBox.Text = address.Number == null ? "" : address.Number.Low;
+			if (address.Kind != null) this.addressKindControl.SetKind(address.Kind); else this.addressKindControl.Clear();
+			this.nameTextBoxes[0].Text = address.Name1;
+			this.nameTextBoxes[1].Text = address.Name2;
+			this.nameTextBoxes[2].Text = address.Name3;
+			this.nameTextBoxes[3].Text = address.Name4;
+		}
+
+		/// <summary>入力を消します。</summary>
+		public void Clear()
+		{
+			this.numberHighTextBox.Text = "";
+			this.numberLowTextBox.Text = "";
+			this.addressKindControl.Clear();
+			foreach (LimitTextBox t in this.nameTextBoxes) t.Text = "";
+		}
+
+		/// <summary>
+		/// 郵便番号（3桁－4桁）・都道府県・住所1が入力されているかを調べ、未入力ならツールチップを出します。
+		/// </summary>
+		/// <param name="itemName">項目名（「所在地」など）</param>
+		public bool IsValueCorrect(string itemName)
+		{
+			Control error = null;
+			if (this.numberHighTextBox.Text.Trim().Length != 3) error = this.numberHighTextBox;
+			else if (this.numberLowTextBox.Text.Trim().Length != 4) error = this.numberLowTextBox;
+			else if (this.addressKindControl.SelectedIndex < 0) error = this.addressKindControl;
+			else if (this.nameTextBoxes[0].Text.Trim().Length == 0) error = this.nameTextBoxes[0];
+			if (error == null) return true;
+			this.toolTip.ToolTipTitle = "未入力エラー";
+			this.toolTip.Show(itemName + "を入力してください。", error, 0, error.Height, 2000);
+			error.Focus();
+			return false;
+		}
+
+		/// <summary>
+		/// 1行目に郵便番号と都道府県、2行目以降に住所1～4を並べます。
+		/// </summary>
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			base.OnLayout(levent);
+			if (this.nameTextBoxes == null || this.Width <= 0) return;
+			int h = this.numberHighTextBox.Height;
+			this.postLabel.Location = new Point(0, (h - this.postLabel.Height) / 2);
+			this.numberHighTextBox.Location = new Point(this.postLabel.Right + 2, 0);
+			this.hyphenLabel.Location = new Point(this.numberHighTextBox.Right, (h - this.hyphenLabel.Height) / 2);
+			this.numberLowTextBox.Location = new Point(this.hyphenLabel.Right, 0);
+			this.addressKindControl.Location = new Point(this.numberLowTextBox.Right + 6, 0);
+			for (int i = 0; i < 4; i++)
+			{
+				this.nameTextBoxes[i].Location = new Point(0, ROW_HEIGHT * (i + 1));
+				this.nameTextBoxes[i].Width = this.Width;
+			}
+			this.Height = ROW_HEIGHT * 4 + h;
+		}
+	}
+}
