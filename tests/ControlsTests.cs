@@ -164,6 +164,29 @@ namespace SalonFactory.Tests
 			Assert.Null(new ChartDatas().GetScales());
 		}
 
+		[Fact]
+		public void ChartPlacesValuesBetweenTheZeroLineAndTheTopScale()
+		{
+			TestChart chart = new TestChart();
+			chart.Size = new System.Drawing.Size(240, 200);   // area 200 x 160 inside the 20-pixel margins
+			chart.ChartDatas.ChartDataList.Add(new ChartData("A", new List<decimal> { 30 }));
+			chart.ChartDatas.ChartDataList.Add(new ChartData("B", new List<decimal> { -20 }));
+			chart.ChartDatas.ScaleIncrement = 20;
+			chart.DrawChart();
+
+			// Scales run -40..40 (5 lines, 40 pixels apart), so zero is at 180 - 2 * 40 = 100.
+			IList<List<System.Drawing.PointF>> points = chart.Points;
+			Assert.Single(points);
+			Assert.Equal(100 - 80 * 30 / 40f, points[0][0].Y, 3);
+			Assert.Equal(100 + 80 * 20 / 40f, points[0][1].Y, 3);
+			Assert.True(points[0][0].X < points[0][1].X);
+		}
+
+		private class TestChart : NormalChart
+		{
+			public IList<List<System.Drawing.PointF>> Points { get { return GetDrawPointList(); } }
+		}
+
 		/// <summary>
 		/// A Date whose year, month and day boxes the test types into, as a user does.
 		/// </summary>
