@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Types;
+using Menu = Cloud.SalonFactory.Client.Data.DTO.Menu;
 
 namespace Cloud.SalonFactory.Client.Controls
 {
