@@ -14,10 +14,7 @@ namespace Cloud.SalonFactory.Client.Controls
 	{
 		private const int ROW_HEIGHT = 24;
 
-		private LabelEx postLabel;
-		private LimitTextBox numberHighTextBox;
-		private LabelEx hyphenLabel;
-		private LimitTextBox numberLowTextBox;
+		private AddressNumberBase numberControl;
 		private AddressKindControl addressKindControl;
 		private LimitTextBox[] nameTextBoxes;
 		private ToolTip toolTip;
@@ -28,18 +25,12 @@ namespace Cloud.SalonFactory.Client.Controls
 		public AddressControl()
 		{
 			this.SuspendLayout();
-			this.postLabel = new LabelEx();
-			this.postLabel.AutoSize = true;
-			this.postLabel.Text = "〒";
-			this.numberHighTextBox = this.CreateNumberBox(3, 0);
-			this.hyphenLabel = new LabelEx();
-			this.hyphenLabel.AutoSize = true;
-			this.hyphenLabel.Text = "-";
-			this.numberLowTextBox = this.CreateNumberBox(4, 1);
+			this.numberControl = new AddressNumberBase();
+			this.numberControl.TabIndex = 0;
 			this.addressKindControl = new AddressKindControl();
 			this.addressKindControl.Width = 90;
 			this.addressKindControl.TabIndex = 2;
-			this.Controls.AddRange(new Control[] { this.postLabel, this.numberHighTextBox, this.hyphenLabel, this.numberLowTextBox, this.addressKindControl });
+			this.Controls.AddRange(new Control[] { this.numberControl, this.addressKindControl });
 			this.nameTextBoxes = new LimitTextBox[4];
 			for (int i = 0; i < 4; i++)
 			{
@@ -53,16 +44,6 @@ namespace Cloud.SalonFactory.Client.Controls
 			this.ResumeLayout(false);
 		}
 
-		private LimitTextBox CreateNumberBox(int length, int tabIndex)
-		{
-			LimitTextBox box = new LimitTextBox();
-			box.LimitType = LimitType.NumberOnly;
-			box.MaxLength = length;
-			box.Width = length * 10 + 10;
-			box.TabIndex = tabIndex;
-			return box;
-		}
-
 		/// <summary>都道府県の一覧の種類を取得、設定します。</summary>
 		public AddressKind.Type AddressKindType
 		{
@@ -74,9 +55,7 @@ namespace Cloud.SalonFactory.Client.Controls
 		public Address GetAddress()
 		{
 			Address address = new Address();
-			this.numberHighTextBox.TextConv();
-			this.numberLowTextBox.TextConv();
-			address.Number = new AddressNumber(this.numberHighTextBox.Text, this.numberLowTextBox.Text);
+			address.Number = this.numberControl.GetAddressNumber();
 			address.Kind = this.addressKindControl.GetKind();
 			foreach (LimitTextBox t in this.nameTextBoxes) t.TextConv();
 			address.Name1 = this.nameTextBoxes[0].Text;
@@ -90,8 +69,7 @@ namespace Cloud.SalonFactory.Client.Controls
 		public void SetAddress(Address address)
 		{
 			if (address == null) { this.Clear(); return; }
-			this.numberHighTextBox.Text = address.Number == null ? "" : address.Number.High;
-			this.numberLowTextBox.Text = address.Number == null ? "" : address.Number.Low;
+			this.numberControl.SetAddressNumber(address.Number);
 			if (address.Kind != null) this.addressKindControl.SetKind(address.Kind); else this.addressKindControl.Clear();
 			this.nameTextBoxes[0].Text = address.Name1;
 			this.nameTextBoxes[1].Text = address.Name2;
@@ -102,8 +80,7 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// <summary>入力を消します。</summary>
 		public void Clear()
 		{
-			this.numberHighTextBox.Text = "";
-			this.numberLowTextBox.Text = "";
+			this.numberControl.SetAddressNumber(null);
 			this.addressKindControl.Clear();
 			foreach (LimitTextBox t in this.nameTextBoxes) t.Text = "";
 		}
@@ -115,8 +92,7 @@ namespace Cloud.SalonFactory.Client.Controls
 		public bool IsValueCorrect(string itemName)
 		{
 			Control error = null;
-			if (this.numberHighTextBox.Text.Trim().Length != 3) error = this.numberHighTextBox;
-			else if (this.numberLowTextBox.Text.Trim().Length != 4) error = this.numberLowTextBox;
+			if (!this.numberControl.IsComplete()) error = this.numberControl.GetSubControl(AddressNumberBase.SubControls.High);
 			else if (this.addressKindControl.SelectedIndex < 0) error = this.addressKindControl;
 			else if (this.nameTextBoxes[0].Text.Trim().Length == 0) error = this.nameTextBoxes[0];
 			if (error == null) return true;
@@ -133,12 +109,9 @@ namespace Cloud.SalonFactory.Client.Controls
 		{
 			base.OnLayout(levent);
 			if (this.nameTextBoxes == null || this.Width <= 0) return;
-			int h = this.numberHighTextBox.Height;
-			this.postLabel.Location = new Point(0, (h - this.postLabel.Height) / 2);
-			this.numberHighTextBox.Location = new Point(this.postLabel.Right + 2, 0);
-			this.hyphenLabel.Location = new Point(this.numberHighTextBox.Right, (h - this.hyphenLabel.Height) / 2);
-			this.numberLowTextBox.Location = new Point(this.hyphenLabel.Right, 0);
-			this.addressKindControl.Location = new Point(this.numberLowTextBox.Right + 6, 0);
+			int h = this.numberControl.Height;
+			this.numberControl.Location = new Point(0, 0);
+			this.addressKindControl.Location = new Point(this.numberControl.Right + 6, 0);
 			for (int i = 0; i < 4; i++)
 			{
 				this.nameTextBoxes[i].Location = new Point(0, ROW_HEIGHT * (i + 1));
