@@ -144,6 +144,24 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void PageControlCountsPagesAndTheRowsOfTheSelectedPage()
+		{
+			PageControl page = new PageControl();
+			page.DisplayCount = 100;
+			page.RecordCount = 250;
+			Assert.Equal(3, page.MaxPageCount);
+
+			page.SetSelectedPage(3);
+			Assert.Equal(200, page.OffSet);
+			Assert.Equal("201～250件目／全250件", page.GetDisplayRangeText());
+
+			// A page past the shown links moves the range to the ten pages holding it.
+			page.RecordCount = 5000;
+			page.SetSelectedPage(12);
+			Assert.Equal(11, page.StartPage);
+		}
+
+		[Fact]
 		public void ChartScaleCoversTheDataInWholeIncrements()
 		{
 			ChartDatas datas = new ChartDatas();
