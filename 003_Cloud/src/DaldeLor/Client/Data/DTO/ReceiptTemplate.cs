@@ -534,6 +534,77 @@ namespace Cloud.SalonFactory.Client.Data.DTO {
         #region インナークラス
         
         /// <summary>
+        /// レシート文字情報コンテンツ付加情報（文字ごとの印字の選択）
+        /// </summary>
+        public sealed class ReceiptContentsS : AbstractKindBase {
+            /// <summary>郵便番号を印字しない（住所）</summary>
+            private const string NOT_POSTCODE = "1";
+            /// <summary>都道府県を印字しない（住所）</summary>
+            private const string NOT_PREFECTURE = "2";
+            /// <summary>コードのみ印字（担当）</summary>
+            private const string CODE_ONLY = "C";
+            /// <summary>姓(カナ)のみ印字（担当）</summary>
+            private const string KANA_ONLY = "H";
+            /// <summary>姓(漢字)のみ印字（担当）</summary>
+            private const string KANJI_ONLY = "K";
+            /// <summary>ポイント印字あり（売上明細）</summary>
+            private const string PRINT_POINT = "P";
+            /// <summary>大（QRコード）</summary>
+            private const string LARGE = "L";
+            /// <summary>中（QRコード）</summary>
+            private const string MIDDLE = "M";
+            /// <summary>小（QRコード）</summary>
+            private const string SMALL = "S";
+
+            public static ReceiptContentsS NotPostcode { get { return new ReceiptContentsS(NOT_POSTCODE); } }
+            public static ReceiptContentsS NotPrefecture { get { return new ReceiptContentsS(NOT_PREFECTURE); } }
+            public static ReceiptContentsS CodeOnly { get { return new ReceiptContentsS(CODE_ONLY); } }
+            public static ReceiptContentsS KanaOnly { get { return new ReceiptContentsS(KANA_ONLY); } }
+            public static ReceiptContentsS KanjiOnly { get { return new ReceiptContentsS(KANJI_ONLY); } }
+            public static ReceiptContentsS PrintPoint { get { return new ReceiptContentsS(PRINT_POINT); } }
+            public static ReceiptContentsS Large { get { return new ReceiptContentsS(LARGE); } }
+            public static ReceiptContentsS Middle { get { return new ReceiptContentsS(MIDDLE); } }
+            public static ReceiptContentsS Small { get { return new ReceiptContentsS(SMALL); } }
+
+            private ReceiptContentsS(string kind) : base(kind) {
+            }
+
+            /// <summary>
+            /// 文字の種別に使えるコードなら付加情報を返します（使えないコードはnull）。
+            /// 住所：1,2　担当：C,H,K　売上明細：P　QRコード：L,M,S
+            /// </summary>
+            public static ReceiptContentsS GetReceiptContentsS(string kind, ReceiptContentsKind contentsKind) {
+                string codes;
+                switch (contentsKind.Kind) {
+                    case ReceiptContentsKind.SLIP_SHOP_ADDRESS:
+                    case ReceiptContentsKind.RECEIPT_SHOP_ADDRESS:
+                        codes = NOT_POSTCODE + NOT_PREFECTURE;
+                        break;
+                    case ReceiptContentsKind.MAIN_EMPLOYEE:
+                    case ReceiptContentsKind.REGISTER_EMPLOYEE:
+                        codes = CODE_ONLY + KANA_ONLY + KANJI_ONLY;
+                        break;
+                    case ReceiptContentsKind.SLIP_DETAIL:
+                        codes = PRINT_POINT;
+                        break;
+                    case ReceiptContentsKind.QR_CODE:
+                        codes = LARGE + MIDDLE + SMALL;
+                        break;
+                    default:
+                        return null;
+                }
+                if (string.IsNullOrEmpty(kind) || kind.Length != 1 || codes.IndexOf(kind) < 0) {
+                    return null;
+                }
+                return new ReceiptContentsS(kind);
+            }
+
+            public ReceiptContentsS Clone() {
+                return new ReceiptContentsS(this.kind);
+            }
+        }
+
+        /// <summary>
         /// 文字情報
         /// </summary>
         public sealed class Word : AbstractDtoBase {
