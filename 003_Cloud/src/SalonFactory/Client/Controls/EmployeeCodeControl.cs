@@ -6,6 +6,7 @@ using System.ComponentModel;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Common.Types;
+using Point = System.Drawing.Point;
 using Cloud.SalonFactory.Client.Properties;
 
 namespace Cloud.SalonFactory.Client.Controls {
