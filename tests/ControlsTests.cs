@@ -162,6 +162,18 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void ReceiptPrinterWithNoDeviceReportsItCannotConnect()
+		{
+			AbstractOPOSManagerBase manager = new EPSONOPOSManager();
+			List<string> messages = new List<string>();
+			manager.StatusUpdated += delegate(object sender, Cloud.SalonFactory.Client.ComponentModel.OPOSStatusUpdateEventArgs e) { messages.Add(e.Message); };
+
+			Assert.False(manager.ConnectPrinter("PosPrinter"));
+			Assert.False(manager.IsPrinterConnect);
+			Assert.Contains(messages, m => m.StartsWith("レシートプリンタへ接続できません。"));
+		}
+
+		[Fact]
 		public void ChartScaleCoversTheDataInWholeIncrements()
 		{
 			ChartDatas datas = new ChartDatas();
