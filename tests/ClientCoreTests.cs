@@ -206,6 +206,38 @@ namespace SalonFactory.Tests
 			Directory.Delete(directory, true);
 		}
 
+		/// <summary>
+		/// Logs in as the program does and reads the shop; the shop-time cache is read again
+		/// from this test's server.
+		/// </summary>
+		private static void LogIn()
+		{
+			CommunicationController controller = ResourceManager.CommunicationController;
+			string sessionId;
+			Assert.True(controller.Connect());
+			Assert.True(controller.Login(SHOP, PASSWORD, "", out sessionId));
+			ResourceManager.Shop.Code = SHOP;
+			ResourceManager.Shop.ShopPassword = PASSWORD;
+			ResourceManager.Shop = ShopDao.Create().GetShop();
+			ShopTimeDao.Create().Initialize();
+		}
+
+		/// <summary>
+		/// Base hours 10:00-19:00, taking reservations until 18:00.
+		/// </summary>
+		private static List<ShopTime> BaseHours()
+		{
+			ShopTime business = new ShopTime();
+			business.WeekKind = WeekKind.Base;
+			business.BRKind = BusinessReserveKind.Business;
+			business.StartTime = new Time(10, 0);
+			business.EndTime = new Time(19, 0);
+			ShopTime reserve = business.Clone();
+			reserve.BRKind = BusinessReserveKind.Reserve;
+			reserve.EndTime = new Time(18, 0);
+			return new List<ShopTime> { business, reserve };
+		}
+
 		[Fact]
 		public void ShopDaoReadsTheLoggedInShop()
 		{
@@ -228,26 +260,37 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void StartupDataLoadsAfterLogin()
+		{
+			LogIn();
+			// A shop always has its base hours; the schedule logic builds every weekday from them.
+			Assert.True(ShopDao.Create().Update(null, BaseHours(), null, null, null));
+
+			// The fetches ApplicationForm makes after the login, in its order. The caches are
+			// shared by the whole program, so each is read again from this server.
+			ShopDao shopDao = ShopDao.Create();
+			ResourceManager.Shop = shopDao.GetShop();
+			Assert.False(shopDao.IsError());
+			foreach (AbstractCacheDaoBase dao in new AbstractCacheDaoBase[] {
+				EmployeeDao.Create(), UserDao.Create(), MenuDao.Create(), ReserveMenuDao.Create() })
+			{
+				dao.Initialize();
+				Assert.False(dao.IsError(), dao.GetType().Name);
+			}
+			TimeScheduleLogic logic = TimeScheduleLogic.Create();
+			logic.Initialize();
+			Assert.False(logic.IsInitializeError());
+			InternalHolidayDao holidays = InternalHolidayDao.Create();
+			holidays.Initialize();
+			Assert.False(holidays.IsError());
+		}
+
+		[Fact]
 		public void ShopHolidayShowsOnTheSchedule()
 		{
-			CommunicationController controller = ResourceManager.CommunicationController;
-			string sessionId;
-			Assert.True(controller.Connect());
-			Assert.True(controller.Login(SHOP, PASSWORD, "", out sessionId));
-			ResourceManager.Shop.Code = SHOP;
-			ResourceManager.Shop.ShopPassword = PASSWORD;
-			ResourceManager.Shop = ShopDao.Create().GetShop();
-			ShopTimeDao.Create().Initialize();
-			// Base hours 10:00-19:00, taking reservations until 18:00, and 2031/03/05 closed.
-			ShopTime business = new ShopTime();
-			business.WeekKind = WeekKind.Base;
-			business.BRKind = BusinessReserveKind.Business;
-			business.StartTime = new Time(10, 0);
-			business.EndTime = new Time(19, 0);
-			ShopTime reserve = business.Clone();
-			reserve.BRKind = BusinessReserveKind.Reserve;
-			reserve.EndTime = new Time(18, 0);
-			Assert.True(ShopDao.Create().Update(null, new List<ShopTime> { business, reserve }, null, null, null));
+			LogIn();
+			// Base hours, and 2031/03/05 closed.
+			Assert.True(ShopDao.Create().Update(null, BaseHours(), null, null, null));
 			Holiday holiday = new Holiday("2031");
 			HolidayFlag flag = new HolidayFlag();
 			flag.SetHoliday(5);
@@ -270,14 +313,7 @@ namespace SalonFactory.Tests
 		[Fact]
 		public void WeekdaysSharingHoursAreGroupedAndOthersFollowTheBaseHours()
 		{
-			CommunicationController controller = ResourceManager.CommunicationController;
-			string sessionId;
-			Assert.True(controller.Connect());
-			Assert.True(controller.Login(SHOP, PASSWORD, "", out sessionId));
-			ResourceManager.Shop.Code = SHOP;
-			ResourceManager.Shop.ShopPassword = PASSWORD;
-			ResourceManager.Shop = ShopDao.Create().GetShop();
-			ShopTimeDao.Create().Initialize();
+			LogIn();
 			List<ShopTime> times = new List<ShopTime>();
 			foreach (object[] row in new object[][] {
 				new object[] { WeekKind.Base, 10, 19 }, new object[] { WeekKind.Monday, 11, 20 },
