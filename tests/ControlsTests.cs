@@ -144,6 +144,24 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void PageControlCountsPagesAndTheRowsOfTheSelectedPage()
+		{
+			PageControl page = new PageControl();
+			page.DisplayCount = 100;
+			page.RecordCount = 250;
+			Assert.Equal(3, page.MaxPageCount);
+
+			page.SetSelectedPage(3);
+			Assert.Equal(200, page.OffSet);
+			Assert.Equal("201～250件目／全250件", page.GetDisplayRangeText());
+
+			// A page past the shown links moves the range to the ten pages holding it.
+			page.RecordCount = 5000;
+			page.SetSelectedPage(12);
+			Assert.Equal(11, page.StartPage);
+		}
+
+		[Fact]
 		public void ChartScaleCoversTheDataInWholeIncrements()
 		{
 			ChartDatas datas = new ChartDatas();
@@ -162,6 +180,29 @@ namespace SalonFactory.Tests
 			Assert.Equal(6m, signed.GetScaleCount());
 
 			Assert.Null(new ChartDatas().GetScales());
+		}
+
+		[Fact]
+		public void ChartPlacesValuesBetweenTheZeroLineAndTheTopScale()
+		{
+			TestChart chart = new TestChart();
+			chart.Size = new System.Drawing.Size(240, 200);   // area 200 x 160 inside the 20-pixel margins
+			chart.ChartDatas.ChartDataList.Add(new ChartData("A", new List<decimal> { 30 }));
+			chart.ChartDatas.ChartDataList.Add(new ChartData("B", new List<decimal> { -20 }));
+			chart.ChartDatas.ScaleIncrement = 20;
+			chart.DrawChart();
+
+			// Scales run -40..40 (5 lines, 40 pixels apart), so zero is at 180 - 2 * 40 = 100.
+			IList<List<System.Drawing.PointF>> points = chart.Points;
+			Assert.Single(points);
+			Assert.Equal(100 - 80 * 30 / 40f, points[0][0].Y, 3);
+			Assert.Equal(100 + 80 * 20 / 40f, points[0][1].Y, 3);
+			Assert.True(points[0][0].X < points[0][1].X);
+		}
+
+		private class TestChart : NormalChart
+		{
+			public IList<List<System.Drawing.PointF>> Points { get { return GetDrawPointList(); } }
 		}
 
 		/// <summary>
