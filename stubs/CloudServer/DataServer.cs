@@ -17,8 +17,6 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 		private Thread acceptThread;
 		private volatile bool stopping;
 		private readonly List<TcpClient> clients = new List<TcpClient>();
-		/// <summary>有効なセッション（セッションＩＤ → 店コード）</summary>
-		private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
 		private readonly Random random = new Random();
 
 		public DataServer(ServerSettings settings) {
@@ -138,9 +136,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 					if (GetShopCode(sessionId) == null) {
 						reply.Response = Telegram.RESPONSE_SESSION_ERROR;
 					} else {
-						lock (sessions) {
-							sessions.Remove(sessionId);
-						}
+						database.EndSession(sessionId);
 						reply.Response = Telegram.RESPONSE_OK;
 					}
 					sessionId = null;
@@ -153,39 +149,25 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			return reply;
 		}
 
-		/// <summary>セッションを発行する。強制認証は同じ店の他のセッションを終える。</summary>
+		/// <summary>セッションを発行する。強制認証は同じ店の他のセッションを終える。前のセッションが生きていれば続ける。</summary>
 		private string Login(char kind, string shopCode, string oldSessionId) {
-			lock (sessions) {
-				if (kind == Telegram.KIND_FORCED_AUTHENTICATION) {
-					List<string> others = new List<string>();
-					foreach (KeyValuePair<string, string> pair in sessions) {
-						if (pair.Value == shopCode) {
-							others.Add(pair.Key);
-						}
-					}
-					foreach (string other in others) {
-						sessions.Remove(other);
-					}
-				}
-				string current;
-				if (!string.IsNullOrEmpty(oldSessionId) && sessions.TryGetValue(oldSessionId, out current) && current == shopCode) {
-					return oldSessionId;
-				}
-				string sessionId = DateTime.Now.ToString("yyyyMMddHHmmss") + random.Next(100000).ToString("00000");
-				sessions[sessionId] = shopCode;
-				return sessionId;
+			if (kind == Telegram.KIND_FORCED_AUTHENTICATION) {
+				database.EndSessions(shopCode);
 			}
+			if (!string.IsNullOrEmpty(oldSessionId) && database.GetSessionShopCode(oldSessionId) == shopCode) {
+				return oldSessionId;
+			}
+			string sessionId;
+			lock (random) {
+				sessionId = DateTime.Now.ToString("yyyyMMddHHmmss") + random.Next(100000).ToString("00000");
+			}
+			database.AddSession(sessionId, shopCode);
+			return sessionId;
 		}
 
 		/// <summary>有効なセッションの店コード（無効ならnull）</summary>
 		private string GetShopCode(string sessionId) {
-			if (sessionId == null) {
-				return null;
-			}
-			lock (sessions) {
-				string shopCode;
-				return sessions.TryGetValue(sessionId, out shopCode) ? shopCode : null;
-			}
+			return sessionId == null ? null : database.GetSessionShopCode(sessionId);
 		}
 
 		public void Dispose() {

@@ -55,6 +55,8 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 					transaction.Commit();
 				}
 			}
+			// Sessions do not outlive the server.
+			Run("DELETE FROM Session", null, null);
 		}
 
 		/// <summary>sql.xml を読む：&lt;Sql Id="..."&gt; と &lt;Procedure No="..."&gt;</summary>
@@ -66,6 +68,37 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			}
 			foreach (XmlElement element in doc.DocumentElement.SelectNodes("Procedure")) {
 				sqls["P" + element.GetAttribute("No")] = element.InnerText;
+			}
+		}
+
+		/// <summary>セッションを加える</summary>
+		public void AddSession(string sessionId, string shopCode) {
+			Run("INSERT INTO Session (SessionId, ShopCode, LoginDateTime) VALUES (@SessionId, @ShopCode, datetime('now', 'localtime'))", sessionId, shopCode);
+		}
+
+		/// <summary>セッションを終える</summary>
+		public void EndSession(string sessionId) {
+			Run("DELETE FROM Session WHERE SessionId = @SessionId", sessionId, null);
+		}
+
+		/// <summary>店のセッションをすべて終える</summary>
+		public void EndSessions(string shopCode) {
+			Run("DELETE FROM Session WHERE ShopCode = @ShopCode", null, shopCode);
+		}
+
+		/// <summary>セッションの店コード（無効ならnull）</summary>
+		public string GetSessionShopCode(string sessionId) {
+			return Run("SELECT ShopCode FROM Session WHERE SessionId = @SessionId", sessionId, null) as string;
+		}
+
+		private object Run(string text, string sessionId, string shopCode) {
+			lock (sync) {
+				using (SqliteCommand command = connection.CreateCommand()) {
+					command.CommandText = text;
+					command.Parameters.AddWithValue("@SessionId", sessionId);
+					command.Parameters.AddWithValue("@ShopCode", shopCode);
+					return command.ExecuteScalar();
+				}
 			}
 		}
 
