@@ -86,3 +86,30 @@ CREATE TABLE DMHistory (ShopCode TEXT, DMHistoryNumber INTEGER, SettingNumber IN
 CREATE TABLE DMDetail (ShopCode TEXT, DMHistoryNumber INTEGER, CustomerCode TEXT, ReplyKind TEXT, Remark TEXT, Subject TEXT, Body TEXT, EmailSendStatus TEXT, EmailSendError TEXT, RowID TEXT);
 -- The sessions handed out at login; emptied at each start.
 CREATE TABLE Session (SessionId TEXT PRIMARY KEY, ShopCode TEXT, LoginDateTime TEXT);
+CREATE TABLE AnalyzeRange (ShopCode TEXT, AnalyzeRangeKind TEXT, Sequence INTEGER, RangeKind TEXT, StartTime TEXT, EndTime TEXT, StartValue INTEGER, EndValue INTEGER, RowID TEXT);
+-- The bands the analyses use until a shop sets its own.
+CREATE TABLE AnalyzeRangeDefault (AnalyzeRangeKind TEXT, Sequence INTEGER, RangeKind TEXT, StartTime TEXT, EndTime TEXT, StartValue INTEGER, EndValue INTEGER);
+INSERT INTO AnalyzeRangeDefault (AnalyzeRangeKind, Sequence, RangeKind, StartTime, EndTime, StartValue, EndValue) VALUES
+ ('TM', 1, 'D', '9:00', '12:00', NULL, NULL),
+ ('TM', 2, 'D', '12:00', '15:00', NULL, NULL),
+ ('TM', 3, 'D', '15:00', '18:00', NULL, NULL),
+ ('TM', 4, 'D', '18:00', '21:00', NULL, NULL),
+ ('AG', 1, 'U', '', '', NULL, 19),
+ ('AG', 2, 'D', '', '', 20, 29),
+ ('AG', 3, 'D', '', '', 30, 39),
+ ('AG', 4, 'D', '', '', 40, 49),
+ ('AG', 5, 'D', '', '', 50, 59),
+ ('AG', 6, 'O', '', '', 60, NULL),
+ ('CC', 1, 'U', '', '', NULL, 30),
+ ('CC', 2, 'D', '', '', 31, 60),
+ ('CC', 3, 'D', '', '', 61, 90),
+ ('CC', 4, 'O', '', '', 91, NULL),
+ ('CP', 1, 'U', '', '', NULL, 2999),
+ ('CP', 2, 'D', '', '', 3000, 5999),
+ ('CP', 3, 'D', '', '', 6000, 9999),
+ ('CP', 4, 'O', '', '', 10000, NULL),
+ ('EP', 1, 'U', '', '', NULL, 9999),
+ ('EP', 2, 'D', '', '', 10000, 49999),
+ ('EP', 3, 'D', '', '', 50000, 99999),
+ ('EP', 4, 'O', '', '', 100000, NULL);
+CREATE TABLE CustomerSearch (ShopCode TEXT, ConditionNumber INTEGER, ConditionName TEXT, ConditionRemark TEXT, CustomerRegKind TEXT, MemberCode TEXT, CustomerCode TEXT, KanaNameS TEXT, KanaNameF TEXT, NameS TEXT, NameF TEXT, SexKindList TEXT, BirthDateRangeKind TEXT, BirthYearS TEXT, BirthMonthS TEXT, BirthDayS TEXT, BirthKindS TEXT, BirthYearE TEXT, BirthMonthE TEXT, BirthDayE TEXT, BirthKindE TEXT, Tel TEXT, Cellular TEXT, EmailUser TEXT, EmailServer TEXT, DMEmailKind TEXT, DMPostKind TEXT, IntroducerKanaNameS TEXT, IntroducerKanaNameF TEXT, AddressNumberH TEXT, AddressNumberL TEXT, AddressKindList TEXT, AddressName1 TEXT, AddressName2 TEXT, AddressName3 TEXT, AddressName4 TEXT, AgeCodeList TEXT, WorkCodeList TEXT, MarriageCodeList TEXT, HobbyCodeList TEXT, PersonalityCodeList TEXT, MotiveCodeList TEXT, Free1CodeList TEXT, Free2CodeList TEXT, Free3CodeList TEXT, Free4CodeList TEXT, Free5CodeList TEXT, ChargeCodeList TEXT, FirstInDateRangeKind TEXT, FirstInDateS TEXT, FirstInDateE TEXT, LastInDateRangeKind TEXT, LastInDateS TEXT, LastInDateE TEXT, InstateCountRangeKind TEXT, InstateCountS TEXT, InstateCountE TEXT, TotalPriceRangeKind TEXT, TotalPriceS TEXT, TotalPriceE TEXT, ActiveKind TEXT, AttentionKind TEXT, Remark TEXT, BirthMonthList TEXT, ShichigosanYear TEXT, JusanmairiYear TEXT, ComingOfAgeYear TEXT, EntranceGradeList TEXT, EntranceYear TEXT, GraduationGradeList TEXT, GraduationYear TEXT, TermDateRangeKind TEXT, TermDateS TEXT, TermDateE TEXT, TermReserveCountRangeKind TEXT, TermReserveCountS TEXT, TermReserveCountE TEXT, TermInstateCountRangeKind TEXT, TermInstateCountS TEXT, TermInstateCountE TEXT, TermAveragePriceRangeKind TEXT, TermAveragePriceS TEXT, TermAveragePriceE TEXT, TermTotalPriceRangeKind TEXT, TermTotalPriceS TEXT, TermTotalPriceE TEXT, TermDMKindList TEXT, TermMenuList TEXT, TermMainChargeList TEXT, RegisterDateTime TEXT, RowID TEXT);
