@@ -30,6 +30,15 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 
 		public Database(ServerSettings settings) {
 			this.settings = settings;
+			SqliteFunction.RegisterFunction(typeof(RegexpFunction));
+		}
+
+		/// <summary>x REGEXP pattern（郵便番号の検索が正規表現で来る）</summary>
+		[SqliteFunction(Name = "REGEXP", Arguments = 2, FuncType = FunctionType.Scalar)]
+		private sealed class RegexpFunction : SqliteFunction {
+			public override object Invoke(object[] args) {
+				return args[0] != null && args[1] != null && Regex.IsMatch(Convert.ToString(args[1]), Convert.ToString(args[0])) ? 1 : 0;
+			}
 		}
 
 		/// <summary>開く。ファイルが無ければ schema.sql で作る。</summary>
