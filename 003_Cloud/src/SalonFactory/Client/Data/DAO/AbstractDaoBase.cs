@@ -25,9 +25,18 @@ namespace Cloud.SalonFactory.Client.Data.DAO {
     ///<summary>店舗コードパラメータID</summary>
     private const string PARAID_SHOPCODE = "?ShopCode";
 
+    ///<summary>空の値（条件の無いパラメータに送ります）</summary>
+    protected const string EMPTY = "";
+
 #endregion
 
 #region 変数定義
+
+    /// <summary>結果セットを複数返すプロシージャの番号</summary>
+    public enum ProcedureID {
+      /// <summary>弱点分析</summary>
+      WeakPointAnalyzeGetWeakPointAnalyzeList = 41
+    }
 
     /// <summary>ロガー</summary>
     private static readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
