@@ -222,7 +222,7 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
-		public void EachNewCodeNumberIsOneAboveTheLastUnlessAHigherOneIsAsked()
+		public void EachNewCodeNumberIsOneAboveTheLastUnlessAHigherFreeOneIsAsked()
 		{
 			using (Connection connection = new Connection(server.Port))
 			{
@@ -237,7 +237,7 @@ namespace SalonFactory.Tests
 				Assert.Equal("2", next(new string[] { "CodeNumberKind", "S" }));
 				Assert.Equal("1", next(new string[] { "CodeNumberKind", "R" }));
 				Assert.Equal("50", next(new string[] { "CodeNumberKind", "S", "TargetNumber", "50" }));
-				Assert.Equal("50", next(new string[] { "CodeNumberKind", "S", "TargetNumber", "10" }));
+				Assert.Equal("51", next(new string[] { "CodeNumberKind", "S", "TargetNumber", "10" }));
 			}
 		}
 	}
