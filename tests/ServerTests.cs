@@ -75,10 +75,10 @@ namespace SalonFactory.Tests
 				return Send(telegram);
 			}
 
-			public Telegram Query(BinaryRequest request)
+			public Telegram Query(BinaryRequest request, char kind = Telegram.KIND_QUERY)
 			{
 				Telegram telegram = new Telegram();
-				telegram.Kind = Telegram.KIND_QUERY;
+				telegram.Kind = kind;
 				telegram.DataBuffer = request.ToArray();
 				return Send(telegram);
 			}
@@ -208,7 +208,8 @@ namespace SalonFactory.Tests
 					"?ReserveDateS", today.Substring(0, 8) + "01", "?ReserveDateE", today.Substring(0, 8) + "31", "?TargetDate", today,
 					"?SlipDate", today, "?CountType", "", "?StartMonth", "4");
 				request.No = 11;
-				BinaryResponse response = Response(connection.Query(request));
+				// The main window sends this one compressed.
+				BinaryResponse response = Response(connection.Query(request, Telegram.KIND_COMPRESS));
 				Assert.Equal(0, response.Return);
 				System.Collections.Generic.IList<VirtualDataReader> readers = new Result(response.Data).GetReaders();
 				Assert.Equal(8, readers.Count);
