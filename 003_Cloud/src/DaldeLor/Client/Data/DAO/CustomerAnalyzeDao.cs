@@ -6,7 +6,7 @@ using System.Text;
 using System.IO;
 
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
@@ -364,11 +364,11 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                     // ファイルダウンロード
                     WebClient wc = new WebClient();
                     wc.Credentials = new NetworkCredential(exportInfo.FtpUser, exportInfo.FtpPass);
-                    wc.DownloadFile("ftp://" + ClientConfigs.NewworkSettings.MainServers[0].Host + "/" + exportInfo.FileTag + Shop.Code + "_" + exportInfo.FileKey + exportInfo.FileExtension, fileName);
+                    wc.DownloadFile("ftp://" + ClientConfigs.NewworkSettings.MainServers[0].Host + "/" + exportInfo.FileTag + Sys.ResourceManager.Shop.Code + "_" + exportInfo.FileKey + exportInfo.FileExtension, fileName);
                     wc.Dispose();
 
                     // ハッシュ値の確認
-                    StreamReader sr = new StreamReader(fileName, DaldeLorCommon.DefaultEncoding);
+                    StreamReader sr = new StreamReader(fileName, SalonFactoryCommon.DefaultEncoding);
                     string csvData = "";
                     if (sr.Peek() > -1)
                     {

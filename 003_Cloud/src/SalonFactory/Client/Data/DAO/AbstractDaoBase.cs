@@ -7,7 +7,7 @@ using log4net;
 
 using Cloud.SalonFactory.Common.Data;
 using Cloud.SalonFactory.Common.Net.Data;
-using Cloud.SalonFactory.Common.Net.Data.Request;
+using static Cloud.SalonFactory.Common.Net.Data.Request;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
@@ -25,9 +25,18 @@ namespace Cloud.SalonFactory.Client.Data.DAO {
     ///<summary>店舗コードパラメータID</summary>
     private const string PARAID_SHOPCODE = "?ShopCode";
 
+    ///<summary>空の値（条件の無いパラメータに送ります）</summary>
+    protected const string EMPTY = "";
+
 #endregion
 
 #region 変数定義
+
+    /// <summary>結果セットを複数返すプロシージャの番号</summary>
+    public enum ProcedureID {
+      /// <summary>弱点分析</summary>
+      WeakPointAnalyzeGetWeakPointAnalyzeList = 41
+    }
 
     /// <summary>ロガー</summary>
     private static readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);

@@ -7,7 +7,7 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
@@ -256,7 +256,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 // fileName.
                 ftp.DownloadFile(
                     "ftp://" + ClientConfigs.NewworkSettings.MainServers[0].Host
-                    + "/" + exportInfo.FileTag + Shop.Code + "_" + exportInfo.FileKey + exportInfo.FileExtension,
+                    + "/" + exportInfo.FileTag + Sys.ResourceManager.Shop.Code + "_" + exportInfo.FileKey + exportInfo.FileExtension,
                     fileName);
                 ftp.Dispose();
 
