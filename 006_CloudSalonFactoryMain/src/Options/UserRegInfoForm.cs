@@ -10,6 +10,7 @@ namespace Cloud.SalonFactory.Main.Options
 	/// <summary>
 	/// ユーザー登録情報の入力画面です。
 	/// 登録証明区分がない時は新規のユーザー登録、ある時は登録内容の変更を UserRegForm で行います。
+	/// 新規登録では試用期間中のデータの引継ぎを TrialConvertCheckForm で選びます。
 	/// 登録・変更ができた時は DialogResult.OK を返します。
 	/// </summary>
 	public class UserRegInfoForm : SalonFactoryDetailFormBase
@@ -173,7 +174,18 @@ namespace Cloud.SalonFactory.Main.Options
 			address.ShopMail.User = mail[0];
 			address.ShopMail.Domain = mail[1];
 
-			UserRegForm form = new UserRegForm(this, certificateKind, address);
+			// 新規登録では試用期間中のデータを引き継ぐかどうかを選ぶ
+			TrialConvertKind trialConvertKind = TrialConvertKind.None;
+			if (detailMode == DetailMode.NewOnce)
+			{
+				TrialConvertCheckForm checkForm = new TrialConvertCheckForm();
+				if (checkForm.ShowDialog(this) != DialogResult.OK)
+				{
+					return;
+				}
+				trialConvertKind = checkForm.TrialConvertKind;
+			}
+			UserRegForm form = new UserRegForm(this, certificateKind, address, trialConvertKind);
 			if (form.IsInitializeError())
 			{
 				return;
