@@ -385,10 +385,9 @@ namespace Cloud.SalonFactory.Main
 				}
 				userRegMessageForm.ShowDialog();
 			}
-			// InStops always refuses startup, even after the message is shown. Dismiss only shows
-			// the message and then passes unless result was set to Cancel. A null kind passes only
-			// when the trial form did not return Cancel.
-			return !((kind != null && kind.InStops()) ||
+			// InStops and Dismiss always refuse startup, even after the message is shown. A null
+			// kind passes only when the trial form did not return Cancel.
+			return !((kind != null && (kind.InStops() || kind.IsDismiss())) ||
 				(result == DialogResult.Cancel));
 		}
 
