@@ -133,7 +133,7 @@ namespace Cloud.SalonFactory.Main
 		/// 成功すると店舗コード・セッションIDを保存し、ResourceManager.Shop に店舗コードとパスワードを設定します。
 		/// </summary>
 		/// <returns>ログインできたかどうか</returns>
-		private bool Login(string shopCode, string password)
+		public bool Login(string shopCode, string password)
 		{
 			CommunicationController controller = ResourceManager.CommunicationController;
 			var login = ResourceManager.UserConfigs.Login;
