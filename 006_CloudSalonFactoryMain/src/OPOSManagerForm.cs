@@ -5,11 +5,9 @@ using System.Windows.Forms;
 
 using Cloud.SalonFactory.Common;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Common.Extentions;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Drawing;
-using Cloud.SalonFactory.Client.IO;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
@@ -648,7 +646,7 @@ namespace Cloud.SalonFactory.Main {
                     ResourceManager.SaveReceiptConfig();
                 }
             } catch (Exception exp) {
-                Message2Form.ShowWarning(exp.Message);
+                MessageForm.ShowWarning(exp.Message);
             }
             SetDeviceStatusLabelText(DeviceType.Printer);
         }
@@ -660,7 +658,7 @@ namespace Cloud.SalonFactory.Main {
                 ResourceManager.OPOSManager.DisconnectPrinter();
                 this.SetDeviceStatusLabelText(DeviceType.Printer);
             } catch (Exception exp) {
-                Message2Form.ShowWarning(exp.Message);
+                MessageForm.ShowWarning(exp.Message);
             }
         }
         #endregion
@@ -678,7 +676,7 @@ namespace Cloud.SalonFactory.Main {
                                 3) == OPOSConst.OPOS_SUCCESS) ? "成功" : "失敗";
                 MessageForm.ShowInfo(result);
             } catch (Exception exp) {
-                Message2Form.ShowWarning(exp.Message);
+                MessageForm.ShowWarning(exp.Message);
             }
         }
         #endregion
@@ -696,7 +694,7 @@ namespace Cloud.SalonFactory.Main {
                 }
                 SetDeviceStatusLabelText(DeviceType.Display);
             } catch (Exception exp) {
-                Message2Form.ShowWarning(exp.Message);
+                MessageForm.ShowWarning(exp.Message);
             }
         }
         #endregion
@@ -707,7 +705,7 @@ namespace Cloud.SalonFactory.Main {
                 ResourceManager.OPOSManager.DisconnectLineDisplay();
                 SetDeviceStatusLabelText(DeviceType.Display);
             } catch (Exception exp) {
-                Message2Form.ShowWarning(exp.Message);
+                MessageForm.ShowWarning(exp.Message);
             }
         }
         #endregion
@@ -725,7 +723,7 @@ namespace Cloud.SalonFactory.Main {
                                 3) == OPOSConst.OPOS_SUCCESS) ? "成功" : "失敗";
                 MessageForm.ShowInfo(result);
             } catch (Exception exp) {
-                Message2Form.ShowWarning(exp.Message);
+                MessageForm.ShowWarning(exp.Message);
             }
         }
         #endregion
@@ -742,7 +740,7 @@ namespace Cloud.SalonFactory.Main {
                 }
                 SetDeviceStatusLabelText(DeviceType.CashDrawer);
             } catch (Exception exp) {
-                Message2Form.ShowWarning(exp.Message);
+                MessageForm.ShowWarning(exp.Message);
             }
         }
         #endregion
@@ -753,7 +751,7 @@ namespace Cloud.SalonFactory.Main {
                 ResourceManager.OPOSManager.DisconnectCashDrawer();
                 SetDeviceStatusLabelText(DeviceType.CashDrawer);
             } catch (Exception exp) {
-                Message2Form.ShowWarning(exp.Message);
+                MessageForm.ShowWarning(exp.Message);
             }
         }
         #endregion
@@ -862,7 +860,7 @@ namespace Cloud.SalonFactory.Main {
                 statusLabel.Text = (connect == true) ? "使用可" : "使用不可";
                 statusLabel.ForeColor = (connect == true) ? Color.Green : Color.Red;
             } catch (Exception exp) {
-                Message2Form.ShowWarning(exp.Message);
+                MessageForm.ShowWarning(exp.Message);
             }
         }
         #endregion

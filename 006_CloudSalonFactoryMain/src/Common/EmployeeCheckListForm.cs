@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Forms;
 using Cloud.SalonFactory.Client.Sys;
 
 namespace Cloud.SalonFactory.Main.Common

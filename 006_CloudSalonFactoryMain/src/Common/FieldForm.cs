@@ -14,7 +14,6 @@ namespace Cloud.SalonFactory.Main.Common
 	using Cloud.SalonFactory.Client.Controls;
 	using Cloud.SalonFactory.Client.Net;
 	using Cloud.SalonFactory.Client.Sys;
-	using Cloud.SalonFactory.Client.Utils;
 	using Cloud.SalonFactory.Client.ComponentModel;
 	using Cloud.SalonFactory.Main.Properties;
 

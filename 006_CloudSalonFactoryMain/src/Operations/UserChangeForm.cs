@@ -5,8 +5,6 @@ using log4net;
 using System.Reflection;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Sys;
-using Cloud.SalonFactory.Client.Data.Master;
-using Cloud.SalonFactory.Common.Entity;
 using Cloud.SalonFactory.Client.Sys;
 
 namespace Cloud.SalonFactory.Main.Operations

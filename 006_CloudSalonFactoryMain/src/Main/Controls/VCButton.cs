@@ -2,7 +2,6 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 {
     using System;
     using System.Drawing;
-    using Cloud.Extension.Resource;
     using Cloud.SalonFactory.Main.Properties;
 
     class VCButtonBase : AbstractVirtualControlBase

@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Cloud.SalonFactory.Main.Renderer;
 using Cloud.SalonFactory.Main.Properties;
 
 #endregion

@@ -1,7 +1,5 @@
-using GarsazaLib.Utility;
 using Cloud.SalonFactory.Client;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
 using Cloud.SalonFactory.Main.Main.Controls;
 using Cloud.SalonFactory.Main.Properties;
 using Cloud.SalonFactory.Main.Slips;

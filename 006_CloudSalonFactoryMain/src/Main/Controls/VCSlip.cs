@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 
 using Cloud.SalonFactory;
-using Cloud.SalonFactory.Common.Data.Dto;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Sys;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Client;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Data.DAO;
-using Cloud.SalonFactory.Client.Util;
 using Cloud.SalonFactory.Client.Logic;
 using Cloud.SalonFactory.Main.Operations;
 using Cloud.SalonFactory.Main.Options;
