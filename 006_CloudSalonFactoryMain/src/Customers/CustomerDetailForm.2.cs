@@ -8,16 +8,12 @@ using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Main.Menus;
 using Cloud.SalonFactory.Main.Customers.Controls;
 using Cloud.SalonFactory.Client.Controls;
-using Cloud.SalonFactory.Client.Util;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
-using Cloud.SalonFactory.Client.Report;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
-using Cloud.SalonFactory.Common.SlipComponent.Calc;
-using CommonResource = Cloud.SalonFactory.Common.Properties.Resources;
 using Point = Cloud.SalonFactory.Client.Data.DTO.Point;
 
 namespace Cloud.SalonFactory.Main.Customers {

@@ -8,12 +8,10 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Common.Exceptions;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Common.Forms;
 using Cloud.SalonFactory.Main.Customers.Controls;
 using Cloud.SalonFactory.Client.Controls;
 

@@ -6,7 +6,7 @@ using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 using Cloud.SalonFactory.Main.Properties;
 
 namespace Cloud.SalonFactory.Main.Customers

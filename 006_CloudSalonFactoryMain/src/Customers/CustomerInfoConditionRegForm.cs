@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Main.Reservations.Controls;
 using Cloud.SalonFactory.Main.Customers.Controls;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Client.Sys;

@@ -6,20 +6,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Cloud.SalonFactory.Client.Containers;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Common.Exceptions;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Common.Types.Inte;
 using Cloud.SalonFactory.Common.Util;
-using Cloud.SalonFactory.Data;
-using Cloud.SalonFactory.Interface;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Main.Customers.Controls;
-using Cloud.SalonFactory.Report.Customers.Parameter;
-using Cloud.SalonFactory.Report.Customers.Reports;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;

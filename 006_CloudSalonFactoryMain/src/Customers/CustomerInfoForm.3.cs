@@ -6,17 +6,12 @@ using System.Windows.Forms.VisualStyles;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
-using Cloud.SalonFactory.Main.Work.Proxy;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 using Cloud.SalonFactory.Main.Customers.Controls;
-using Cloud.SalonFactory.DLLConst;
-using Cloud.SalonFactory.RemoteServer.Sys.Logic;
-using Cloud.SalonFactory.Client.Sys.Crypt;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using FarPoint.Win;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Client.Common.Constant;
 
 namespace Cloud.SalonFactory.Main.Customers
 {

@@ -6,16 +6,13 @@ using FarPoint.Win.Spread;
 
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Client;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Sys;
 
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Data;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Common.Exceptions;
 
-using Cloud.SalonFactory.Common.Misc;
 
 namespace Cloud.SalonFactory.Main.Customers {
     /// <summary>

@@ -7,14 +7,10 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Logic;
 
-using Cloud.SalonFactory.Client.Props;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Common.Config;
-using Cloud.SalonFactory.Main.Common.Controls;
 using Cloud.SalonFactory.Main.Customers.Controls;
-using Cloud.SalonFactory.Main.Customers.Logic;
 using FarPoint.Win.Spread.CellType;
 
 namespace Cloud.SalonFactory.Main.Customers

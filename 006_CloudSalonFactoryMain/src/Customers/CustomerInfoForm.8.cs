@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Common.Extension;
-using Common.Extension.StringEx;
 
 namespace Cloud.SalonFactory.Main.Customers
 {

@@ -2,33 +2,10 @@ using System.Windows.Forms;
 
 namespace Cloud.SalonFactory.Main.Customers
 {
-    using Client.RemotingData;
-    using Common.Constants;
-    using Common.Config;
     using Common.Types;
-    using Common.Lang;
-    using Common.Log;
-    using Client.RemotingOperation;
     using Client.Controls;
-    using Client.Printing;
-    using Common.Utils;
-    using Client.Utils;
-    using Client.Constants;
-    using Client.RapidBooker;
-    using Client.RapidMessager;
     using DM;
-    using Client.File.ExportData;
     using System.Runtime.CompilerServices;
-    using SalonFactory.Common.Utils.Badges;
-    using SalonFactory.Common.CommonData;
-    using SalonFactory.Main.Driver.Diaries.Parameters;
-    using SalonFactory.Main.Common.WebMobileUtils;
-    using SalonFactory.Main.Common.System;
-    using SalonFactory.Main.Driver.Diaries.DiaryViewers;
-    using SalonFactory.Main.Driver.Diaries;
-    using SalonFactory.Main.Common.Tickets;
-    using SalonFactory.Cloud.AccountServiceClient;
-    using Common.Licensing;
     using SalonFactory.Client;
 
     /// <summary>

@@ -6,8 +6,6 @@ using Cloud.SalonFactory.Client.Data;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common;
-using Cloud.SalonFactory.Common.Collections;
-using Cloud.SalonFactory.Common.Linq;
 using Cloud.SalonFactory.Common.Types;
 using FarPoint.Win.Spread.CellType;
 using Cloud.SalonFactory.Main.Common;

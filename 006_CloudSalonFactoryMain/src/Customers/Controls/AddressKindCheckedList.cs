@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Client.Sys.ResourceManager.Shop;
 
 namespace Cloud.SalonFactory.Main.Customers.Controls
 {

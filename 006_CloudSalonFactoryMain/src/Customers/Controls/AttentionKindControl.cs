@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Client.RemotingData;
 using Cloud.SalonFactory.Client.Controls;
 
 namespace Cloud.SalonFactory.Main.Customers.Controls
