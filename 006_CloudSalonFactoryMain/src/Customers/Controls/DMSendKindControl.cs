@@ -91,7 +91,7 @@ namespace Cloud.SalonFactory.Main.Customers.Controls
         public void SetKind(DMSendKind dmSendKind)
         {
             ableRadio.Checked = dmSendKind.IsAble();
-            disableRadio.Checked = dmSendKind.IsDisable();
+            disableRadio.Checked = !dmSendKind.IsAble();
         }
     }
 }
