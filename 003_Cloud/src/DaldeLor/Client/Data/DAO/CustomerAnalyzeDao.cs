@@ -6,7 +6,7 @@ using System.Text;
 using System.IO;
 
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
@@ -368,7 +368,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                     wc.Dispose();
 
                     // ハッシュ値の確認
-                    StreamReader sr = new StreamReader(fileName, DaldeLorCommon.DefaultEncoding);
+                    StreamReader sr = new StreamReader(fileName, SalonFactoryCommon.DefaultEncoding);
                     string csvData = "";
                     if (sr.Peek() > -1)
                     {
