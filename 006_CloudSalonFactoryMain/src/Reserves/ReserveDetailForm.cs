@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Windows.Forms;
-using Cloud.SalonFactory.Common.Attribute;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Data.DAO;
@@ -136,8 +135,8 @@ namespace Cloud.SalonFactory.Main.Reserves
             // restore and delete menus are added.
             if (mode == DetailMode.New)
             {
-                defaultMenu.AddItem(DefaultMenu.MenuType.New);
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.New, false);
+                defaultMenu.AddItem(DefaultMenu.MenuType.Insert);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
 
                 ClearFormValue();
             }
@@ -147,9 +146,9 @@ namespace Cloud.SalonFactory.Main.Reserves
                 defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
                 // デフォルトメニュー(編集系画面のみ使用)
-                defaultMenu.AddItem(DefaultMenu.MenuType.CS);
-                defaultMenu.AddItem(DefaultMenu.MenuType.RC);
-                defaultMenu.AddItem(DefaultMenu.MenuType.RR);
+                defaultMenu.AddItem(DefaultMenu.MenuType.ComingShop);
+                defaultMenu.AddItem(DefaultMenu.MenuType.ReserveCancel);
+                defaultMenu.AddItem(DefaultMenu.MenuType.ReserveReturn);
                 defaultMenu.AddItem(DefaultMenu.MenuType.Delete);
 
                 // The full detail is reloaded from the DAO in place of the passed-in object, so
@@ -217,16 +216,16 @@ namespace Cloud.SalonFactory.Main.Reserves
             // restore. Once the booking is In, every booking action and Delete are hidden.
             if (!reserve.InstateKind.IsIn())  // 売上登録もしない場合
             {
-                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.RR, !enabled);
-                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.RC, enabled);
-                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.CS, enabled);
+                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.ReserveReturn, !enabled);
+                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.ReserveCancel, enabled);
+                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.ComingShop, enabled);
                 defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Update, enabled);
             }
             else
             {
-                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.RR, false);
-                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.RC, false);
-                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.CS, false);
+                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.ReserveReturn, false);
+                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.ReserveCancel, false);
+                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.ComingShop, false);
                 defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Delete, false);
             }
 
@@ -319,14 +318,14 @@ namespace Cloud.SalonFactory.Main.Reserves
             if (this.mode == DetailMode.Update)    
             defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
             else
-            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.New, true);
+            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, true);
                 
                 
             // While edits are unsaved, the visit action is disabled, so a visit slip cannot be
             // made from data that differs from what is stored.
-            if (mode != DetailMode.New && defaultMenu.GetMenuVisible(DefaultMenu.MenuType.CS))
+            if (mode != DetailMode.New && defaultMenu.GetMenuVisible(DefaultMenu.MenuType.ComingShop))
             {
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.CS, false);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.ComingShop, false);
             }
             base.valueChanged = true;
         }
@@ -682,10 +681,10 @@ namespace Cloud.SalonFactory.Main.Reserves
                     defaultMenu.SetMenuEnabled(
                         DefaultMenu.MenuType.Update, false);
                     if (defaultMenu.GetMenuVisible(
-                        DefaultMenu.MenuType.CS))
+                        DefaultMenu.MenuType.ComingShop))
                     {
                         defaultMenu.SetMenuEnabled(
-                            DefaultMenu.MenuType.CS, true);
+                            DefaultMenu.MenuType.ComingShop, true);
                     }
 
                     SetEnabled(
@@ -1097,7 +1096,7 @@ namespace Cloud.SalonFactory.Main.Reserves
 
                // 初期化
                 reserve = new Reserve();
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.New, false);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
 
                 ClearFormValue();
                 base.valueChanged = false;

@@ -136,9 +136,9 @@ namespace Cloud.SalonFactory.Main.Reserves {
             if (mode == DetailMode.Update)
             {
                 //更新ボタン
-                defaultMenu.AddItem(DefaultMenu.MenuType.Refresh);
+                defaultMenu.AddItem(DefaultMenu.MenuType.Update);
                 // Confirm starts disabled and is enabled only by control_ValueChanged.
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Refresh, false);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
                 defaultMenu.AddItem(DefaultMenu.MenuType.Active);
                 defaultMenu.AddItem(DefaultMenu.MenuType.Deactive);
@@ -154,10 +154,10 @@ namespace Cloud.SalonFactory.Main.Reserves {
             else
             {
                 // 登録
-                defaultMenu.AddItem(DefaultMenu.MenuType.NewRegist);
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.NewRegist, false);
+                defaultMenu.AddItem(DefaultMenu.MenuType.Insert);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
 
-                defaultMenu.AddItem(DefaultMenu.MenuType.NewInput);
+                defaultMenu.AddItem(DefaultMenu.MenuType.Clear);
                 reserveMenuCodeTextBox.Auto = true;
             }
         }
@@ -213,11 +213,11 @@ namespace Cloud.SalonFactory.Main.Reserves {
 
             if (mode == DetailMode.Update) {
                 //F7 確定（更新）
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Refresh, true);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
             }
             else {
                 //F7 確定（登録）
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.NewRegist, true);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, true);
             }
             valueChanged = true;
 
@@ -238,7 +238,7 @@ namespace Cloud.SalonFactory.Main.Reserves {
         {
             if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Close))
                 Close();
-            else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.NewInput))
+            else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Clear))
                 Clear();
             else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Deactive))
             {
@@ -252,13 +252,13 @@ namespace Cloud.SalonFactory.Main.Reserves {
                 this.activeKind.SetActive();
                 UpdateReserveMenu("AC");
             }
-            else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Refresh))
+            else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Update))
             {
                 UpdateReserveMenu("UP"); //確定（更新）
             }
             else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Delete))
                 DeleteReserveMenu();
-            else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.NewRegist))
+            else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Insert))
             {
                 // On a failed insert the typed values stay on the screen so they can be corrected.
                 if (!InsertReserveMenu())
@@ -282,7 +282,7 @@ namespace Cloud.SalonFactory.Main.Reserves {
             valueChanged = true;
             this.reserveMenu = new ReserveMenu();
             this.SetReserveMenuDetail();
-            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.NewRegist, false);
+            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
             valueChanged = false;
         }
         #endregion
@@ -337,7 +337,7 @@ namespace Cloud.SalonFactory.Main.Reserves {
                 // Called after a successful save so that the Active and Deactive buttons and field
                 // editing follow the state that was saved.
                 this.SetEnabled(reserveMenu.ActiveKind.IsActive());
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Refresh, false);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
                 valueChanged = false;
             }
             finally

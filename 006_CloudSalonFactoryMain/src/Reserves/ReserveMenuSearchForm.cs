@@ -93,7 +93,7 @@ namespace Cloud.SalonFactory.Main.Reserves
             panelMenuList = new List<ReserveMenu>();
 
             defaultMenu.AddItem(DefaultMenu.MenuType.Update);
-            defaultMenu.AddItem(DefaultMenu.MenuType.Reflesh);
+            defaultMenu.AddItem(DefaultMenu.MenuType.ReShow);
 
             messageKindLabel1.MessageTypeClear();
 

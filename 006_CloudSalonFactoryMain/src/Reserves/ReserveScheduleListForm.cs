@@ -6,7 +6,6 @@ using Cloud.SalonFactory.Client;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Locale;
 using Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Main.Reserves
@@ -30,7 +29,7 @@ namespace Cloud.SalonFactory.Main.Reserves
 
             InitializeForm();
 
-            defaultMenu1.AddItem(DefaultMenu.MenuType.CLOSE);
+            defaultMenu1.AddItem(DefaultMenu.MenuType.Close);
 
             // Setting the date raises ValueChanged, which runs the first search while the form is
             // still being built.

@@ -583,7 +583,7 @@ namespace Cloud.SalonFactory.Main.Schedules
                 return;
             }
             // 保存がクリックされた場合
-            if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Save))
+            if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Insert))
             {
                 // 登録
                 bool result = InsertWorkPlan();
@@ -622,7 +622,7 @@ namespace Cloud.SalonFactory.Main.Schedules
             SetSchedule();
 
             // メニューを更新不可にする
-            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Save, false);
+            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
 
             // 値変更フラグをOFFにする
             valueChanged = false;
@@ -1020,8 +1020,8 @@ namespace Cloud.SalonFactory.Main.Schedules
                 this.scheduleDTabControl.SetInsertMode();
                 this.titleLabel.Text = "スタッフスケジュールの登録";
                 // メニューの追加
-                this.defaultMenu.AddItem(DefaultMenu.MenuType.Save);
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Save, false);
+                this.defaultMenu.AddItem(DefaultMenu.MenuType.Insert);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
                 this.defaultMenu.AddItem(DefaultMenu.MenuType.Clear);
             }
         }
@@ -1284,7 +1284,7 @@ namespace Cloud.SalonFactory.Main.Schedules
             }
             else
             {
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Save, true);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, true);
             }
             messageKindLabel.MessageTypeClear();
             valueChanged = true;

@@ -2,12 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Client;
-using Cloud.SalonFactory.Client.ApplicationContext;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Util;
 using Cloud.SalonFactory.Main.Shops.Controls;
 
 namespace Cloud.SalonFactory.Main.Shops
@@ -67,9 +65,9 @@ namespace Cloud.SalonFactory.Main.Shops
             SuspendLayout();
             this.InitializeForm();
 
-            defaultMenu.AddItem(DefaultMenu.MenuType.SEARCH);
-            defaultMenu.AddItem(DefaultMenu.MenuType.UPDATE);
-            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.UPDATE, false);
+            defaultMenu.AddItem(DefaultMenu.MenuType.ReShow);
+            defaultMenu.AddItem(DefaultMenu.MenuType.Update);
+            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
             // These tags are year deltas stored as boxed ints, because year_ChangeEvent casts Tag
             // straight to int, unlike the string tags on the weekday buttons.
@@ -102,7 +100,7 @@ namespace Cloud.SalonFactory.Main.Shops
             {
                 return;
             }
-            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.UPDATE, true);
+            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
             valueChanged = true;
         }
 
@@ -163,7 +161,7 @@ namespace Cloud.SalonFactory.Main.Shops
             // The weekday tags run from "0" for Sunday to "6" for Saturday.
             int dayOfWeek = int.Parse((sender as Cloud.SalonFactory.Client.Controls.Button).Tag.ToString());
             holidayControl.SetWeekHoliday(dayOfWeek);
-            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.UPDATE, true);
+            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
             valueChanged = true;
         }
 
@@ -185,7 +183,7 @@ namespace Cloud.SalonFactory.Main.Shops
                 holidayControl.ClearHoliday();
                 holidayControl.SetYear(Year);
                 holidayControl.SetHoliday(holiday);
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.UPDATE, false);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
                 valueChanged = false;
             }
             finally
@@ -212,7 +210,7 @@ namespace Cloud.SalonFactory.Main.Shops
                     return;
                 }
                 this.holiday = holiday;
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.UPDATE, false);
+                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
                 valueChanged = false;
             }
             finally

@@ -13,7 +13,6 @@ using Cloud.SalonFactory.Client.Logic;
 using Cloud.SalonFactory.Client.Types;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Common.Utility;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 

@@ -93,7 +93,7 @@ namespace Cloud.SalonFactory.Main.Slips
 
             if (this.reserveMode == ReserveMode.None)
             {
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.INSERT, true);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, true);
             }
             this.valueChanged = true;
         }
@@ -261,7 +261,7 @@ namespace Cloud.SalonFactory.Main.Slips
                     // be handed back on close.
                     this.slipLatestNumber = slipDao.GetNewSlipNumber();
                     this.slipNumberLabel.Text = this.slipLatestNumber.ForamtedLatestCodeNumber;
-                    this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.INSERT, false);
+                    this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
                     this.ClearFormValue();
 
                     this.valueChanged = false;
@@ -355,7 +355,7 @@ namespace Cloud.SalonFactory.Main.Slips
         /// </summary>
         private void SetControlValue()
         {
-            this.defaultMenu.AddItem(DefaultMenu.MenuType.INSERT);
+            this.defaultMenu.AddItem(DefaultMenu.MenuType.Insert);
 
             //顧客欄の初期化
             this.customerControl1.Initialize();
@@ -371,7 +371,7 @@ namespace Cloud.SalonFactory.Main.Slips
             //予約ではない場合
             if (this.reserveMode == ReserveMode.None)
             {
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.INSERT, false);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
                 this.ClearFormValue();
                 return;
             }
