@@ -1,4 +1,3 @@
-using Cloud.SalonFactory.Client.Lib;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 

@@ -893,7 +893,7 @@ namespace Cloud.SalonFactory.Main.Slips {
         /// PointChangeFormのコンストラクタ
         /// </summary>
         public PointChangeForm() {
-            this.u = DetailMode.New;
+            this.mode = DetailMode.New;
             this.InitializeComponent();
             this.Initialize();
         }
@@ -930,7 +930,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             // SettingControrlEnabled sets it from then on.
             this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
 
-            this.isUpdate = (this.u == DetailMode.Update);
+            this.isUpdate = (this.mode == DetailMode.Update);
 
             // setting delete button in spread.
             this.targetSpreadCellButton = new SpreadCellButton(this.targetSpread);

@@ -8,14 +8,10 @@ using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Utilities;
 using Cloud.SalonFactory.Main.Common;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using Cloud.SalonFactory.Main.Controls;
-using Cloud.SalonFactory.Client.Options;
 using Microsoft.VisualBasic;
-using Cloud.SalonFactory.Common.Printing;
 
 namespace Cloud.SalonFactory.Main.Slips
 {

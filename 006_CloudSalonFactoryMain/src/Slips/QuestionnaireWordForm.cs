@@ -6,7 +6,6 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Common.Attributes;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Options;
 using Cloud.SalonFactory.Main.Properties;
@@ -272,7 +271,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 		public QuestionnaireWordForm(ReceiptTemplate template)
 		{
 			InitializeComponent();
-			this.u = (template != null) ? DetailMode.Update : DetailMode.New;
+			this.mode = (template != null) ? DetailMode.Update : DetailMode.New;
 			this.originTemplate = template;
 			Initialize();
 		}

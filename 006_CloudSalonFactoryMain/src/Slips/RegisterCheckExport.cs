@@ -12,7 +12,7 @@ using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Main.Properties;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 
 namespace Cloud.SalonFactory.Main.Slips
 {

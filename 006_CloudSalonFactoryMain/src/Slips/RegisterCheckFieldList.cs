@@ -5,7 +5,7 @@ using System.Drawing;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Properties;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 using Cloud.SalonFactory.Client.Sys;
 
 namespace Cloud.SalonFactory.Main.Slips {

@@ -17,7 +17,6 @@ namespace Cloud.SalonFactory.Main.Slips {
 	using Cloud.SalonFactory.Common.Util;
 	using Cloud.SalonFactory.Client.Data.DAO;
 	using Cloud.SalonFactory.Client.Data.DTO;
-	using Cloud.SalonFactory.Client.Data.DTO.Finder;
 	using Cloud.SalonFactory.Main.Common;
 	using Cloud.SalonFactory.Main.Exports;
 	using Cloud.SalonFactory.Main.Options;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Data.SearchParam;
 using Cloud.SalonFactory.Client.Sys;
 
 namespace Cloud.SalonFactory.Main.Slips {

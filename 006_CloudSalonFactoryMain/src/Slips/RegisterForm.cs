@@ -487,7 +487,7 @@ namespace Cloud.SalonFactory.Main.Slips
             // 一旦フィールドに保存して表示時に値をセットする物がある。
             // .NETの画面サイズ調整のためにコンポーネントを配置する前に値を
             // セットしないようにしている。
-            u = DetailMode.Update;
+            mode = DetailMode.Update;
             // Values are only stored here. Initialize copies them onto the controls at Load time,
             // after layout.
             this.slip = slip;
@@ -516,7 +516,7 @@ namespace Cloud.SalonFactory.Main.Slips
             // 一旦フィールドに保存して表示時に値をセットする物がある。
             // .NETの画面サイズ調整のためにコンポーネントを配置する前に値を
             // セットしないようにしている。
-            u = DetailMode.NewOnce;
+            mode = DetailMode.NewOnce;
             this.slip = slip;
             this.chargeList = chargeList;
             this.reserve = reserve;
@@ -619,7 +619,7 @@ namespace Cloud.SalonFactory.Main.Slips
             }
 
             // レシートボタンの可否
-            bool enableReceipt = u == DetailMode.Update &&
+            bool enableReceipt = mode == DetailMode.Update &&
                                  ResourceManager.ReceiptConfig.Receipt.SlipPrint;
             registerControl1.EnableReceipt = enableReceipt;
             registerControl1.EnableReReceipt = enableReceipt;
@@ -1094,7 +1094,7 @@ namespace Cloud.SalonFactory.Main.Slips
 
                 // Update mode comes only from the update constructor. NewOnce inserts, and only
                 // then is the reservation checked for existence first.
-                if (u == DetailMode.Update)
+                if (mode == DetailMode.Update)
                 {
                     // This checks whether the slip still exists just before the update, so a slip
                     // deleted from another PC is reported with a message instead of a failed

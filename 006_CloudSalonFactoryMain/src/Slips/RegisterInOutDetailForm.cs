@@ -7,11 +7,8 @@ using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data;
-using Cloud.SalonFactory.Common.Print;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Common.Utility;
-using Cloud.SalonFactory.Common.Security;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Main.Properties;
 
@@ -65,7 +62,7 @@ namespace Cloud.SalonFactory.Main.Slips
 
             // Must be set before Initialize, because DesignCommonNameDetailForm picks the menu
             // items from it.
-            this.u = mode;
+            this.mode = mode;
             this.inOutMode = inOutMode;
             // Preset so that closing by any path that does not change it reports Cancel.
             this.Result = DetailResult.Cancel;
@@ -121,7 +118,7 @@ namespace Cloud.SalonFactory.Main.Slips
         {
             // Update mode gets New (disabled), Register, Delete and Update; any other mode gets
             // InputClear (disabled) and SimpleRegister.
-            bool isUpdate = this.u == DetailMode.Update;
+            bool isUpdate = this.mode == DetailMode.Update;
 
             //メニューボタン設定
             if (isUpdate)
@@ -187,7 +184,7 @@ namespace Cloud.SalonFactory.Main.Slips
             {
                 messageKindLabel.MessageTypeClear();
 
-                if (this.u == DetailMode.Add)
+                if (this.mode == DetailMode.Add)
                 {
                     defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.New, true);
                 }

@@ -12,7 +12,7 @@ using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using Cloud.SalonFactory.Main.Properties;
 
 namespace Cloud.SalonFactory.Main.Slips {

@@ -2,7 +2,7 @@ namespace Cloud.SalonFactory.Main.Slips
 {
     using Cloud.SalonFactory.Common.Types;
     using Cloud.SalonFactory.Main.Common;
-    using Cloud.SalonFactory.Main.Common.FieldForm;
+    using static Cloud.SalonFactory.Main.Common.FieldForm;
     using System.Drawing;
     using Cloud.SalonFactory.Main;
     using System.Collections.Generic;

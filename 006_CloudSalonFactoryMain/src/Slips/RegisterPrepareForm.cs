@@ -13,7 +13,7 @@ using Cloud.SalonFactory.Main.Options;
 using Cloud.SalonFactory.Main.Properties;
 using Cloud.SalonFactory.Main.Slips.Controls;
 using Time = Cloud.SalonFactory.Common.Types.Time;
-using Cloud.SalonFactory.Client.Sys.ResourceManager;
+using static Cloud.SalonFactory.Client.Sys.ResourceManager;
 
 namespace Cloud.SalonFactory.Main.Slips
 {
@@ -63,8 +63,8 @@ namespace Cloud.SalonFactory.Main.Slips
 			this.registerCheck = registerCheck;
 			// A non-null registerCheck means an existing daily check is being edited; null starts
 			// a new opening float.
-			u = this.registerCheck != null ? DetailMode.Update : DetailMode.New;
-			// Runs after registerCheck and u are set, because Initialize branches on u and in
+			mode = this.registerCheck != null ? DetailMode.Update : DetailMode.New;
+			// Runs after registerCheck and mode are set, because Initialize branches on mode and in
 			// update mode reloads registerCheck from the DAO using the passed-in object.
 			Initialize();
 		}
@@ -101,7 +101,7 @@ namespace Cloud.SalonFactory.Main.Slips
 			}
 
 			//入出金履歴をつける場合
-			if (ReceiptConfig.Receipt.DrawerHistory && u == DetailMode.Update)
+			if (ReceiptConfig.Receipt.DrawerHistory && mode == DetailMode.Update)
 			{
 				BeginCommunication();
 				try
@@ -207,7 +207,7 @@ namespace Cloud.SalonFactory.Main.Slips
 				//	元の情報を複製
 				RegisterCheck regCheck = registerCheck.Clone();
 
-				if (u == DetailMode.New)
+				if (mode == DetailMode.New)
 				{
 					//	他のPCと同時挿入回避
 					if (!registerCheckDao.IsChecked())
@@ -247,7 +247,7 @@ namespace Cloud.SalonFactory.Main.Slips
 				//	入出金情報取得
 				RegisterInOut inOut = GetRegisterInOut();
 
-				if (u == DetailMode.New)
+				if (mode == DetailMode.New)
 				{
 					registerCheckDao.Insert(regCheck, inOut);
 			
@@ -267,7 +267,7 @@ namespace Cloud.SalonFactory.Main.Slips
 				regCheck.PreEmployeeName = emp == null ? new Name() : emp.Name;
 				OperationKind kind;
 				RegisterCheck oldCheck = null;
-				if (u == DetailMode.New)
+				if (mode == DetailMode.New)
 				{
 					kind = OperationKind.Insert;
 				}
@@ -436,7 +436,7 @@ namespace Cloud.SalonFactory.Main.Slips
 			title1.IsAvailable = Option.IsPosAvailable();
 
 			//	画面初期値
-			if (u == DetailMode.New)
+			if (mode == DetailMode.New)
 			{
 				// POSが利用できる場合のみドロアを開ける
 				try

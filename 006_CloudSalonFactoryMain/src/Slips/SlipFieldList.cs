@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Client.Sys;

@@ -6,33 +6,16 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Common.Consts;
-using Cloud.SalonFactory.Common.Utility;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Setting.Main;
-using Cloud.SalonFactory.Client.Data.Sql;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Report.Output.Main.Tanaoroshi;
 using Cloud.SalonFactory.Client.Data;
-using Cloud.SalonFactory.Client.Message;
-using Cloud.SalonFactory.Client.Data.Common;
-using Cloud.SalonFactory.Setting.Main;
-using Cloud.SalonFactory.Main.Application;
 using Cloud.SalonFactory.Main.Slips.Controls;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Main.Reserves;
-using Cloud.SalonFactory.Client.Control;
 using Cloud.SalonFactory.Client.Controls;
-using Cloud.SalonFactory.Report.Output.Main.Slip;
-using Cloud.SalonFactory.Client.Entity.DAO.Helper.Query;
-using Cloud.SalonFactory.Client.Entity.DIO;
 using Cloud.SalonFactory.Common;
-using Cloud.SalonFactory.Main.Reserves.Class;
 using Cloud.SalonFactory.Main.Reserves.Controls;
-using Cloud.SalonFactory.Main.Data.DAO;
-using Cloud.SalonFactory.Main.Data;
-using Cloud.SalonFactory.Client.CodeMaster;
 
 
 namespace Cloud.SalonFactory.Main.Slips {
@@ -64,10 +47,10 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.slip = slip;
             // An empty SlipNumber means the slip has not been saved yet, so it is treated as not
             // in store; any other value loads the stored slip in Initialize.
-            this.slipMode = (this.slip.SlipNumber == "") ? SlipMode.NotInStore : SlipMode.InStore;
+            this.slipMode = (this.slip.SlipNumber == "") ? SlipMode.NotInStoreAndNoReserve : SlipMode.InStore;
             // Slips whose SlipKind reports IsIn() are opened as a new entry that can be saved
             // once; all others are edited in place as an update.
-            this.u = (slip.SlipKind.IsIn()) ? DetailMode.NewOnce : DetailMode.Update;
+            this.mode = (slip.SlipKind.IsIn()) ? DetailMode.NewOnce : DetailMode.Update;
             this.entranceMode = entranceMode;
             this.InitializeComponent();
             this.Initialize();
@@ -81,10 +64,10 @@ namespace Cloud.SalonFactory.Main.Slips {
         public SlipForm(Reserve reserve,EntranceMode entranceMode)
         {
             // A sale started from a booking is always a new entry, never an update.
-            this.u = DetailMode.NewOnce;
+            this.mode = DetailMode.NewOnce;
             // A null reserve means a plain new sale with no booking; otherwise Initialize loads
             // the booking detail and copies it onto the controls.
-            this.slipMode = (reserve == null) ? SlipMode.NotInStore : SlipMode.NotInStoreAndReserve;
+            this.slipMode = (reserve == null) ? SlipMode.NotInStoreAndNoReserve : SlipMode.NotInStoreAndReserve;
             this.reserve = reserve;
             this.entranceMode = entranceMode;
             this.InitializeComponent();
@@ -138,7 +121,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 
             // isUpdate is fixed here from the mode chosen in the constructor and then drives which
             // menu items are shown and how the grids are filled.
-            this.isUpdate = (u == DetailMode.Update);
+            this.isUpdate = (mode == DetailMode.Update);
 
             //Start #29402
             this.defaultMenu.AddItem(DefaultMenu.MenuType.List);
@@ -261,8 +244,8 @@ namespace Cloud.SalonFactory.Main.Slips {
                 this.AdjustGoodsSpreadRow();
             }
             else {
-                this.SetDetailSpreads(Cloud.SalonFactory.Common.Types.MenuType.Service, slip.MenuList, false);
-                this.SetDetailSpreads(Cloud.SalonFactory.Common.Types.MenuType.Goods, slip.GoodsList, false);
+                this.SetDetailSpreads(MenuType.Service, slip.MenuList, false);
+                this.SetDetailSpreads(MenuType.Goods, slip.GoodsList, false);
             }
 
             //スプレッドレイアウト初期化
@@ -270,7 +253,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.goodsLayout.OnLayout();
 
             //新規登録なら
-            if (u == DetailMode.NewOnce) {
+            if (mode == DetailMode.NewOnce) {
                 //#12101 デフォルトスタッフから値取得
                 switch (ResourceManager.UserConfig.Slip.DefaultPosUserKind) {
                     case "U":

@@ -8,7 +8,6 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Common.Properties;
 using Cloud.SalonFactory.Common.Types;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;

@@ -6,15 +6,11 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using log4net;
 using Cloud.SalonFactory.Client;
-using Cloud.SalonFactory.Client.Common;
-using Cloud.SalonFactory.Client.ConfigUtil;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Data.Report;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common;
-using Cloud.SalonFactory.Common.Communication.Object;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Options;
 using System.Linq;
@@ -39,7 +35,7 @@ namespace Cloud.SalonFactory.Main.Slips
             DeleteButton,
             Dummy,
         }
-        private enum SlipMode{InStore, NotInStoreAndReserve, NotInStoreAndNoReserve}
+        private enum SlipMode{InStore, NotInStoreAndReserve, NotInStoreAndNoReserve, Preview}
 
         #region メソッド
         #region 明細イベントハンドラ実装メソッド
@@ -59,7 +55,7 @@ namespace Cloud.SalonFactory.Main.Slips
             Cloud.SalonFactory.Main.Slips.Controls.NumericLabel totalPointLabelTemp = null;
             Dictionary<SlipForm.ColumnType, int> columnDictionary = null;
 
-            if (type == MenuType.Menu)
+            if (type == MenuType.Service)
             {
                 discount = slip.MenuDiscount;
                 discountPriceLabelTemp = this.menuDiscountPriceLabel;
@@ -170,10 +166,10 @@ namespace Cloud.SalonFactory.Main.Slips
                 SheetView sheetView;
                 Dictionary<SlipForm.ColumnType, int> colDictionary;
 
-                foreach (MenuType type in new MenuType[] { MenuType.Menu, MenuType.Goods })
+                foreach (MenuType type in new MenuType[] { MenuType.Service, MenuType.Goods })
                 {
                     sheetView = this.GetSheetView(type);
-                    colDictionary = type == MenuType.Menu ? this.menuColDictionary : this.goodsColDictionary;
+                    colDictionary = type == MenuType.Service ? this.menuColDictionary : this.goodsColDictionary;
                     for (int i = 0; i < sheetView.RowCount; i++)
                     {
                         // In Menu point mode, earned points are summed from the grid cells rather
@@ -330,7 +326,7 @@ namespace Cloud.SalonFactory.Main.Slips
             dic.Add(SlipForm.ColumnType.MenuName, 1);
             dic.Add(SlipForm.ColumnType.UnitPrice, 2);
 
-            if (type == MenuType.Menu)
+            if (type == MenuType.Service)
             {
                 dic.Add(SlipForm.ColumnType.Discount, 3);
                 dic.Add(SlipForm.ColumnType.Price, 4);
@@ -399,12 +395,12 @@ namespace Cloud.SalonFactory.Main.Slips
 
         private SheetView GetSheetView(MenuType type)
         {
-            return (type == MenuType.Menu) ? this.menuDetailSpread_Sheet : this.goodsDetailSpread_Sheet;
+            return (type == MenuType.Service) ? this.menuDetailSpread_Sheet : this.goodsDetailSpread_Sheet;
         }
 
         private SlipMenu GetSlipMenuFromSpread(MenuType type, int row)
         {
-            return (type == MenuType.Menu) ? this.menuDetailSpread_Sheet.Cells[row, this.menuColDictionary[SlipForm.ColumnType.Dummy]].Value as SlipMenu : this.goodsDetailSpread_Sheet.Cells[row, this.goodsColDictionary[SlipForm.ColumnType.Dummy]].Value as SlipMenu;
+            return (type == MenuType.Service) ? this.menuDetailSpread_Sheet.Cells[row, this.menuColDictionary[SlipForm.ColumnType.Dummy]].Value as SlipMenu : this.goodsDetailSpread_Sheet.Cells[row, this.goodsColDictionary[SlipForm.ColumnType.Dummy]].Value as SlipMenu;
         }
         #endregion
 

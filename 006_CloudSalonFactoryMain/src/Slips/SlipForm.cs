@@ -6,21 +6,12 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using Cloud.SalonFactory.Client;
-using Cloud.SalonFactory.Client.Utilities;
 using Cloud.SalonFactory.Client.Controls;
-using Cloud.SalonFactory.Client.Data.Entry;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Lib;
 using Cloud.SalonFactory.Client.Data;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Main.Slips.Controls;
-using Cloud.SalonFactory.Main.Slips.Entry;
-using Dorretix.Framework.Client.Data.Filter;
-using Cloud.SalonFactory.Main.All;
-using Cloud.SalonFactory.Client.Action;
 using Cloud.SalonFactory.Main.Reserves;
-using Cloud.SalonFactory.Client.Images;
-using Cloud.SalonFactory.Client.DialogForms;
 #endregion
 
 #endregion
@@ -30,100 +21,6 @@ namespace Cloud.SalonFactory.Main.Slips {
 	/// </summary>
 	public partial class SlipForm : SalonFactoryDetailFormBase {
 
-		#region NestedType
-		/// <summary>
-		/// スプレッド上のカラム種類
-		/// </summary>
-		private enum ColumnType {
-
-			/// <summary>
-			/// 枝番
-			/// </summary>
-			[EnumTextValue("枝番")]
-			BRANCH_NUMBER,
-
-
-			/// <summary>
-			/// コード
-			/// </summary>
-			[EnumTextValue("コード")]
-			CODE,
-
-			/// <summary>
-			/// 名称
-			/// </summary>
-			[EnumTextValue("名称")]
-			NAME,
-
-			/// <summary>
-			/// 種別
-			/// </summary>
-			[EnumTextValue("種別")]
-			KIND,
-
-
-			/// <summary>
-			/// 担当
-			/// </summary>
-			[EnumTextValue("担当")]
-			EMPLOYEE_NAME,
-
-			/// <summary>
-			/// 料金
-			/// </summary>
-			[EnumTextValue("料金")]
-			PRICE,
-
-			/// <summary>
-			/// 割引金額
-			/// </summary>
-			[EnumTextValue("割引金額")]
-			DISCOUNT_PRICE,
-
-			/// <summary>
-			/// 金額
-			/// </summary>
-			[EnumTextValue("金額")]
-			TOTAL_PRICE,
-
-			/// <summary>
-			/// ポイント
-			/// </summary>
-			[EnumTextValue("ポイント")]
-			POINT,
-
-			/// <summary>
-			/// 時間
-			/// </summary>
-			[EnumTextValue("時間")]
-			TIME,
-
-		}
-
-		/// <summary>
-		/// 画面モード
-		/// </summary>
-		private enum SlipMode {
-			/// <summary>
-			/// 新規登録
-			/// </summary>
-			[EnumTextValue("新規登録")]
-			NEW,
-
-			/// <summary>
-			/// シェア新規
-			/// </summary>
-			[EnumTextValue("シェア新規")]
-			SHARE,
-
-			/// <summary>
-			/// 更新
-			/// </summary>
-			[EnumTextValue("更新")]
-			UPDATE
-
-		}
-		#endregion
 
 
 		#region デザイナ変数

@@ -15,7 +15,6 @@ using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
-using Cloud.SalonFactory.Client.ComponentModel.Exceptions;
 using Cloud.SalonFactory.Client.Controls;
 
 using Cloud.SalonFactory.Main.Common;

@@ -6,15 +6,13 @@ using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Data;
-using Cloud.SalonFactory.Common.Text;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using System.Drawing;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
-using Cloud.SalonFactory.Common.Types.Consts;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 
 namespace Cloud.SalonFactory.Main.Slips
 {

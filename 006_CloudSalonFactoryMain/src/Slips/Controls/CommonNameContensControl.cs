@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Data.DTO.ReceiptTemplate;
+using static Cloud.SalonFactory.Client.Data.DTO.ReceiptTemplate;
 
 namespace Cloud.SalonFactory.Main.Slips.Controls
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Client.Data.DTO.ReceiptTemplate;
+using static Cloud.SalonFactory.Client.Data.DTO.ReceiptTemplate;
 
 namespace Cloud.SalonFactory.Main.Slips.Controls {
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Common.Sys;
 using System.Drawing;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Common.Tables.Parameters;
 using Cloud.SalonFactory.Client.Controls;
 
 namespace Cloud.SalonFactory.Main.Slips.Controls

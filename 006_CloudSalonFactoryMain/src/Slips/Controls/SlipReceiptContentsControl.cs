@@ -7,7 +7,7 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Client.Data.DTO.ReceiptTemplate;
+using static Cloud.SalonFactory.Client.Data.DTO.ReceiptTemplate;
 using System.Drawing;
 
 namespace Cloud.SalonFactory.Main.Slips.Controls
