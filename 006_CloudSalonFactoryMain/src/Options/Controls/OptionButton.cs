@@ -5,7 +5,7 @@ namespace Cloud.SalonFactory.Main.Options.Controls {
 	/// <summary>
 	/// OptionButtonクラスの概要の説明です。
 	/// </summary>
-	public class OptionButton : ButtonBase {
+	public class OptionButton : Cloud.SalonFactory.Client.Controls.ButtonBase {
 		/// <summary>
 		/// コンストラクタです。
 		/// </summary>
