@@ -34,7 +34,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case NONE: return "すべて";
 					case ABLE: return "送付する";
 					case DISABLE: return "送付しない";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なＤＭ送付区分:" + this.kind); return ERROR;
 				}
 			}
 		}
@@ -42,10 +42,6 @@ namespace Cloud.SalonFactory.Common.Types {
 		public bool IsAble() { return this.kind == ABLE; }
 
 		public bool IsDisable() { return this.kind == DISABLE; }
-
-		protected override bool IsTrue() {
-			return this.kind == DISABLE;
-		}
 
 		public DMSendKindEx Clone() {
 			return new DMSendKindEx(this.kind);
