@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Menus;
 using Cloud.SalonFactory.Main.Customers.Controls;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DTO;

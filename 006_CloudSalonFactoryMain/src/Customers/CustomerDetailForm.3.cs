@@ -21,13 +21,6 @@ namespace Cloud.SalonFactory.Main.Customers {
 	public partial class CustomerDetailForm : SalonFactoryDetailFormBase {
 
 		/// <summary>
-		/// 顧客を取得します。
-		/// </summary>
-		public Customer Customer {
-			get { return customer; }
-		}
-
-		/// <summary>
 		/// 編集不可能な状態を設定します。
 		/// </summary>
 		/// <param name="enabled">編集可能ならtrue</param>

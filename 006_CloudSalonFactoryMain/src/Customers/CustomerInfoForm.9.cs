@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Cloud.SalonFactory.Main.Customers
 {
-    using Common.Types;
+    using SalonFactory.Common.Types;
     using Client.Controls;
     using DM;
     using System.Runtime.CompilerServices;
