@@ -13,16 +13,6 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new EmailSendStatus(); }
 		}
 
-		/// <summary>送信済</summary>
-		public static EmailSendStatus Sent {
-			get { return new EmailSendStatus(SENT); }
-		}
-
-		/// <summary>送信エラー</summary>
-		public static EmailSendStatus Error {
-			get { return new EmailSendStatus(ERROR_SEND); }
-		}
-
 		private EmailSendStatus() { }
 
 		private EmailSendStatus(string kind) : base(kind) { }
@@ -34,7 +24,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case NONE: return "未送信";
 					case SENT: return "送信済";
 					case ERROR_SEND: return "送信エラー";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なメール送信状況:" + this.kind); return ERROR;
 				}
 			}
 		}

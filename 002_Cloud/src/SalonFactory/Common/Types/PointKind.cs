@@ -16,16 +16,6 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new PointKind(); }
 		}
 
-		/// <summary>付与</summary>
-		public static PointKind Add {
-			get { return new PointKind(ADD); }
-		}
-
-		/// <summary>使用</summary>
-		public static PointKind Use {
-			get { return new PointKind(USE); }
-		}
-
 		/// <summary>調整</summary>
 		public static PointKind Control {
 			get { return new PointKind(CONTROL); }
@@ -43,7 +33,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case ADD: return "付与";
 					case USE: return "使用";
 					case CONTROL: return "調整";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なポイント区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -7,7 +7,7 @@ namespace Cloud.SalonFactory.Common.Types {
 		/// <summary>レシート</summary>
 		private const string RECEIPT = "R";
 
-		/// <summary>伝票レシート</summary>
+		/// <summary>会計レシート</summary>
 		private const string SLIP_RECEIPT = "S";
 
 		/// <summary>アンケート</summary>
@@ -18,7 +18,7 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new ReceiptTemplateKind(RECEIPT); }
 		}
 
-		/// <summary>伝票レシート</summary>
+		/// <summary>会計レシート</summary>
 		public static ReceiptTemplateKind SlipReceipt {
 			get { return new ReceiptTemplateKind(SLIP_RECEIPT); }
 		}
@@ -48,9 +48,9 @@ namespace Cloud.SalonFactory.Common.Types {
 			get {
 				switch (this.kind) {
 					case RECEIPT: return "レシート";
-					case SLIP_RECEIPT: return "伝票レシート";
+					case SLIP_RECEIPT: return "会計レシート";
 					case QUESTIONNAIRE: return "アンケート";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正なレシートテンプレート区分:" + this.kind); return ERROR;
 				}
 			}
 		}

@@ -13,16 +13,6 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new ShopPlanReasonKind(); }
 		}
 
-		/// <summary>定休日</summary>
-		public static ShopPlanReasonKind Holiday {
-			get { return new ShopPlanReasonKind(HOLIDAY); }
-		}
-
-		/// <summary>臨時休業</summary>
-		public static ShopPlanReasonKind ExtraHoliday {
-			get { return new ShopPlanReasonKind(EXTRA_HOLIDAY); }
-		}
-
 		private ShopPlanReasonKind() { }
 
 		private ShopPlanReasonKind(string kind) : base(kind) { }
@@ -34,7 +24,7 @@ namespace Cloud.SalonFactory.Common.Types {
 					case NONE: return "";
 					case HOLIDAY: return "定休日";
 					case EXTRA_HOLIDAY: return "臨時休業";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な店舗予定:" + this.kind); return ERROR;
 				}
 			}
 		}
