@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Cloud.SalonFactory.Main.Controls;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Logic;
-using Cloud.SalonFactory.Common.DataModel;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Client.Controls.DataGridView;
 using Cloud.SalonFactory.Main.Shops.Controls;
 
 namespace Cloud.SalonFactory.Main.Shops

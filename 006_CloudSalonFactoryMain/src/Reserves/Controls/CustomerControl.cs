@@ -1,6 +1,5 @@
 namespace Cloud.SalonFactory.Main.Reserves.Controls
 {
-    using Cloud.SalonFactory.Client.Common.UI;
     using Cloud.SalonFactory.Client.Controls;
     using Cloud.SalonFactory.Client.Data.DAO;
     using Cloud.SalonFactory.Client.Data.DTO;

@@ -8,14 +8,13 @@ using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Controls;
 using Cloud.SalonFactory.Main.Properties;
 
 namespace Cloud.SalonFactory.Main.Schedules {
     /// <summary>
     /// 携帯アクセスURL表示フォーム
     /// </summary>
-    public class MobileUrlForm : DaldeLorFormBase {
+    public class MobileUrlForm : SalonFactoryFormBase {
 
         /// <summary>
         /// コンテナ
