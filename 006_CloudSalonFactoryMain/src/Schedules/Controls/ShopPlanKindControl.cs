@@ -66,7 +66,7 @@ namespace Cloud.SalonFactory.Main.Schedules.Controls {
             this.freePlanNameTextBox.Location = new Point(87, 60);
             this.freePlanNameTextBox.MaxLength = 20;
             this.freePlanNameTextBox.Size = new Size(295, 19);
-            this.freePlanNameTextBox.LimitType = LimitType.TwoByteLetter;
+            this.freePlanNameTextBox.LimitType = LimitType.WideOnly;
             this.freePlanNameTextBox.TextChanged += (sender, e) => {
                 // 文字列変更を通知
                 OnFreePlanNameChanged(e);

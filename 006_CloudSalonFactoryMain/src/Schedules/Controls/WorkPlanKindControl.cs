@@ -97,7 +97,7 @@ namespace Cloud.SalonFactory.Main.Schedules.Controls {
             // Paired with ResumeLayout below, so the property changes here cause one layout pass.
             SuspendLayout();
 
-            this.freePlanNameTextBox.LimitType = LimitType.TwoByteLetter;
+            this.freePlanNameTextBox.LimitType = LimitType.WideOnly;
 
             // イベントハンドラの設定
             this.workRadio.CheckedChanged += new EventHandler(radio_CheckedChanged);
