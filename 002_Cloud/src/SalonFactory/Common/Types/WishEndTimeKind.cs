@@ -37,15 +37,11 @@ namespace Cloud.SalonFactory.Common.Types {
 				switch (this.kind) {
 					case NONE: return "希望なし";
 					case WISH: return "希望あり";
-					default: logger.Warn("不正な区分:" + this.kind); return ERROR;
+					default: logger.Warn("不正な希望終了時刻区分:" + this.kind); return ERROR;
 				}
 			}
 		}
 
 		public bool IsWish() { return this.kind == WISH; }
-
-		public WishEndTimeKind Clone() {
-			return new WishEndTimeKind(this.kind);
-		}
 	}
 }
