@@ -35,6 +35,7 @@ namespace Cloud.SalonFactory.Main.Slips
             // Kept for the OK check; a null employee makes okeyButton_Click throw on
             // CashRegPassword.
             this.employee = employee;
+            Initialize();
         }
 
         private void Initialize()
