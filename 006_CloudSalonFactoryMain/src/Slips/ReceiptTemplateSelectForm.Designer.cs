@@ -54,7 +54,7 @@ namespace Cloud.SalonFactory.Main.Slips
             FarPoint.Win.EmptyBorder emptyBorder3 = new FarPoint.Win.EmptyBorder();
             this.frame1 = new Cloud.SalonFactory.Client.Controls.Frame();
             this.label1 = new System.Windows.Forms.Label();
-            this.previewControl = new Cloud.SalonFactory.Main.Slips.Controls.PreviewControl();
+            this.previewControl = new Cloud.SalonFactory.Main.Slips.Controls.VerticalPreviewControl();
             this.defaultCheckBox = new System.Windows.Forms.CheckBox();
             this.allExpandButton = new Cloud.SalonFactory.Client.Controls.ButtonSS();
             this.title = new Cloud.SalonFactory.Client.Controls.OptionTitle();
@@ -274,7 +274,7 @@ namespace Cloud.SalonFactory.Main.Slips
         private Cloud.SalonFactory.Client.Controls.Button copyButton;
         private Cloud.SalonFactory.Client.Controls.ButtonSS allExpandButton;
         private System.Windows.Forms.CheckBox defaultCheckBox;
-        private Cloud.SalonFactory.Main.Slips.Controls.PreviewControl previewControl;
+        private Cloud.SalonFactory.Main.Slips.Controls.VerticalPreviewControl previewControl;
         private System.Windows.Forms.Label label1;
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Cloud.SalonFactory.Main.Slips
     /// <summary>
     /// レジ入出金画面
     /// </summary>
-    public class RegisterInOutForm : Cloud.SalonFactory.Client.SalonFactoryDetailFormBase
+    public class RegisterInOutForm : SalonFactoryDetailFormBase
     {
         /// <summary>ログ出力クラス</summary>
         protected static readonly log4net.ILog logger = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using Cloud.SalonFactory.Client.Data.DAO;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Main;
+using Cloud.SalonFactory.Main.Slips;
+using Cloud.SalonFactory.Main.Slips.Controls;
+using Cloud.SalonFactory.Stubs.CloudServer;
+using Xunit;
+
+namespace SalonFactory.Tests
+{
+	/// <summary>
+	/// Slips and the register (menus 41-44, 81-87): the slip's own calculation, a slip saved and
+	/// found through the stand-in server, and the register check's totals.
+	/// </summary>
+	[Collection("client")]
+	public sealed class SlipTests : IDisposable
+	{
+		private const string SHOP = "0000000001";
+		private const string PASSWORD = "password";
+		private const BindingFlags ANY = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+		private readonly string directory;
+		private readonly DataServer server;
+
+		public SlipTests()
+		{
+			directory = Path.Combine(Path.GetTempPath(), "sliptests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(directory);
+			ServerSettings settings = new ServerSettings();
+			settings.Port = 0;
+			settings.Database = Path.Combine(directory, "test.db");
+			settings.ShopCode = SHOP;
+			settings.ShopPassword = PASSWORD;
+			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			server = new DataServer(settings);
+			server.Start();
+			ClientConfigs._Server local = new ClientConfigs._Server();
+			local.Host = "127.0.0.1";
+			local.Port = server.Port;
+			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
+			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
+		}
+
+		public void Dispose()
+		{
+			ResourceManager.CommunicationController.Disconnect();
+			server.Dispose();
+			Directory.Delete(directory, true);
+		}
+
+		private static T Field<T>(object target, string name)
+		{
+			return (T)target.GetType().GetField(name, ANY).GetValue(target);
+		}
+
+		private static object Call(object target, string name, params object[] args)
+		{
+			return target.GetType().GetMethod(name, ANY, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(target, args);
+		}
+
+		private static SlipMenu Line(string code, decimal unitPrice, decimal count)
+		{
+			SlipMenu menu = new SlipMenu();
+			menu.MenuCode = code;
+			menu.MenuName = code;
+			menu.UnitPrice = unitPrice;
+			menu.MenuCount = count;
+			menu.MenuPrice = unitPrice * count;
+			menu.Price = unitPrice * count;
+			menu.TaxKind = TaxKind.In;
+			return menu;
+		}
+
+		[Fact]
+		public void TheTaxIsAddedToOrTakenOutOfAPriceWithTheRoundingChosen()
+		{
+			CalculateSetting setting = new CalculateSetting();
+			setting.Tariff = 8;
+			setting.RoundKind = RoundKind.Down;
+			Assert.Equal(1060m, setting.GetInTaxPrice(982));
+			Assert.Equal(80m, setting.GetTaxPrice(1080, true));
+			Assert.Equal(78m, setting.GetTaxPrice(982, false));
+			setting.RoundKind = RoundKind.Up;
+			Assert.Equal(1061m, setting.GetInTaxPrice(982));
+			Assert.Equal(79m, setting.GetTaxPrice(982, false));
+		}
+
+		[Fact]
+		public void UnderTheThirdOutsideTaxRuleNoOutsideTaxIsAddedAgain()
+		{
+			CalculateSetting setting = new CalculateSetting();
+			setting.Tariff = 10;
+			setting.RoundKind = RoundKind.Round;
+			Assert.Equal(100m, setting.GetOutsideTaxPrice(1000));
+			setting.OutsideTaxCalcKind = OutsideTaxCalcKind.VersionThree;
+			Assert.Equal(0m, setting.GetOutsideTaxPrice(1000));
+		}
+
+		[Fact]
+		public void TheSlipScreenTotalsItsLinesAndTakesTheSlipsPercentDiscountOff()
+		{
+			using (SlipForm form = new SlipForm(EntranceMode.MenuBar, new Slip()))
+			{
+				Assert.False(form.IsInitializeError());
+				Field<Slip>(form, "slip").Discount.Percent = 10;
+				IList<SlipMenu> lines = new List<SlipMenu> { Line("M1", 3000, 1), Line("M2", 2000, 1) };
+				Call(form, "SetDetailSpreads", MenuType.Service, lines, true);
+
+				Assert.Equal(5000m, Field<NumericLabel>(form, "menuPriceLabel").Value);
+				Assert.Equal(5000m, Field<NumericLabel>(form, "beforeDiscountPriceLabel").Value);
+				Assert.Equal(-500m, Field<NumericLabel>(form, "discountPriceLabel").Value);
+				Assert.Equal(4500m, Field<NumericLabel>(form, "totalPriceLabel").Value);
+			}
+		}
+
+		[Fact]
+		public void ASavedSlipIsFoundAgainWithItsLinesAndAmounts()
+		{
+			SlipDao dao = SlipDao.Create();
+			LatestNumber number = dao.GetNewSlipNumber();
+			Assert.NotNull(number);
+
+			Slip slip = new Slip();
+			slip.SlipNumber = number.ForamtedLatestCodeNumber;
+			slip.InDate = DateTime.Today;
+			slip.InBusinessDate = DateTime.Today;
+			slip.InTime = new Time(10, 0);
+			slip.OutTime = new Time(11, 0);
+			slip.MenuList.Add(Line("M1", 4000, 1));
+			slip.MenuPrice = 4000;
+			slip.Price = 4000;
+			slip.PayCash = 4000;
+			slip.ReceiptMoney = 4000;
+			Assert.True(dao.Insert(slip, false));
+			Assert.False(dao.IsError());
+
+			Slip found = dao.GetDetailSlip(slip);
+			Assert.Equal(4000m, found.Price);
+			dao.GetSlipMenuList(found);
+			Assert.Single(found.MenuList);
+			Assert.Equal("M1", found.MenuList[0].MenuCode);
+			Assert.Contains(dao.GetDateSlipList(DateTime.Today), s => s.SlipNumber == slip.SlipNumber);
+		}
+
+		[Fact]
+		public void TheRegisterCheckComparesTheCountedMoneyWithPrepareMoneyPlusCashSales()
+		{
+			RegisterCheckDao checkDao = RegisterCheckDao.Create();
+			RegisterCheck prepare = new RegisterCheck();
+			prepare.RegisterCode = ResourceManager.ReceiptConfig.Receipt.UseRegisterCode;
+			prepare.HistoryNumber = checkDao.GetHistoryNumber();
+			prepare.Sequence = "0";
+			prepare.PrepareDate = DateTime.Today;
+			prepare.PrepareTime = new Time(0, 0);
+			prepare.PrepareMoney = new Money(InputMoneyKind.MoneyOnly);
+			prepare.PrepareMoney.Total = 10000;
+			Assert.True(checkDao.Insert(prepare, null));
+			Assert.False(checkDao.IsChecked());
+
+			using (RegisterCheckForm form = new RegisterCheckForm(null))
+			{
+				Assert.False(form.IsInitializeError());
+				Assert.Equal(10000m, Field<NumericLabel>(form, "prepareMoneyLabel").Value);
+				MoneyKindControl money = Field<MoneyKindControl>(form, "moneyControl");
+				Money counted = new Money(InputMoneyKind.MoneyOnly);
+				counted.Total = 9500;
+				money.SetMoney(counted);
+
+				Assert.Equal(10000m, Field<NumericLabel>(form, "theoryMoneyLabel").Value);
+				Assert.Equal(9500m, Field<NumericLabel>(form, "registerMoneyLabel").Value);
+				Assert.Equal(-500m, Field<NumericLabel>(form, "differenceMoneyLabel").Value);
+			}
+		}
+	}
+}
