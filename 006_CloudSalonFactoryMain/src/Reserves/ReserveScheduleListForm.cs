@@ -6,6 +6,7 @@ using Cloud.SalonFactory.Client;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Locale;
 using Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Main.Reserves
