@@ -380,7 +380,11 @@ namespace Cloud.SalonFactory.Main.Slips {
 			else if (e.Id == "UP")
 			{
 
-				ResourceManager.Option.IsPosAvailable();
+				if (!ResourceManager.Option.IsPosAvailable())
+				{
+					ShowOptionLockForm();
+					return;
+				}
 				// Only an empty name is rejected here; the text box limits names to 20 characters.
 				if (this.templateNameEdit.Text == "") 
 				{

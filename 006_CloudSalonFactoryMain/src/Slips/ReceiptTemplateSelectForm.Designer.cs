@@ -410,6 +410,10 @@ namespace Cloud.SalonFactory.Main.Slips
                 if (e.X >= templateListSpread_Sheet1.Columns[0].Width - 30 && e.X <= templateListSpread_Sheet1.Columns[0].Width - 3) {
 
                     bool isPos = ResourceManager.Option.IsPosAvailable();
+                    if (!isPos) {
+                        ShowOptionLockForm();
+                        return;
+                    }
                     ReceiptTemplate insertTemplate = new ReceiptTemplate((nodeInfo.Value as ReceiptTemplateKind).Clone());
                     insertTemplate.Name = "新しいテンプレート";
                     insertTemplate.ReceiptWSize = ResourceManager.Shop.ReceiptWSize;
@@ -477,6 +481,10 @@ namespace Cloud.SalonFactory.Main.Slips
         /// </summary>
         private void copyButton_Click(object sender, EventArgs e) {
             bool isPos = ResourceManager.Option.IsPosAvailable();
+            if (!isPos) {
+                ShowOptionLockForm();
+                return;
+            }
 
             ReceiptTemplate selectedTemplate = GetSelectedTemplate();
             BeginCommunication();
@@ -703,6 +711,10 @@ namespace Cloud.SalonFactory.Main.Slips
         /// </summary>
         private void Delete() {
             bool isPos = ResourceManager.Option.IsPosAvailable();
+            if (!isPos) {
+                ShowOptionLockForm();
+                return;
+            }
 
             ReceiptTemplate template = GetSelectedTemplate();
             if (template == null) {

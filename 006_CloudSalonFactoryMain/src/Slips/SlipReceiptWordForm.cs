@@ -131,7 +131,11 @@ namespace Cloud.SalonFactory.Main.Slips
                     this.Close();
                     break;
                 case "UP":
-                    ResourceManager.Option.IsPosAvailable();
+                    if (!ResourceManager.Option.IsPosAvailable())
+                    {
+                        ShowOptionLockForm();
+                        return;
+                    }
 
                     // Only an empty name is rejected. A name of spaces passes.
                     if(templateNameEdit.Text == "")
@@ -253,7 +257,11 @@ namespace Cloud.SalonFactory.Main.Slips
             try
             {
                 //OPOSPrintDeviceを探す---------
-                ResourceManager.Option.IsPosAvailable();
+                if (!ResourceManager.Option.IsPosAvailable())
+                {
+                    ShowOptionLockForm();
+                    return;
+                }
 
                 if(ResourceManager.OPOSManager == null || !ResourceManager.OPOSManager.IsPrinterConnect)
                 {
