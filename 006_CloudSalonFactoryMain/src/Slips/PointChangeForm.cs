@@ -69,11 +69,11 @@ namespace Cloud.SalonFactory.Main.Slips {
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
-        private Cloud.SalonFactory.Client.Controls.NumericLabel afterUsedPointPriceLabel;
-        private Cloud.SalonFactory.Client.Controls.NumericLabel afterPayPointPriceLabel;
+        private Cloud.SalonFactory.Main.Slips.Controls.NumericLabel afterUsedPointPriceLabel;
+        private Cloud.SalonFactory.Main.Slips.Controls.NumericLabel afterPayPointPriceLabel;
         private System.Windows.Forms.Label label9;
         private Cloud.SalonFactory.Client.Controls.Numeric2 adjustPointNumeric;
-        private Cloud.SalonFactory.Client.Controls.NumericLabel afterUnusedPointPriceLabel;
+        private Cloud.SalonFactory.Main.Slips.Controls.NumericLabel afterUnusedPointPriceLabel;
         private Cloud.SalonFactory.Client.Controls.MessageKindLabel messageKindLabel;
 
         /// <summary>使用中のリソースをすべてクリーンアップします。</summary>
@@ -133,9 +133,9 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.label8 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.afterUnusedPointPriceLabel = new Cloud.SalonFactory.Client.Controls.NumericLabel();
-            this.afterUsedPointPriceLabel = new Cloud.SalonFactory.Client.Controls.NumericLabel();
-            this.afterPayPointPriceLabel = new Cloud.SalonFactory.Client.Controls.NumericLabel();
+            this.afterUnusedPointPriceLabel = new Cloud.SalonFactory.Main.Slips.Controls.NumericLabel();
+            this.afterUsedPointPriceLabel = new Cloud.SalonFactory.Main.Slips.Controls.NumericLabel();
+            this.afterPayPointPriceLabel = new Cloud.SalonFactory.Main.Slips.Controls.NumericLabel();
             this.label9 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.frame2)).BeginInit();
             this.frame2.SuspendLayout();
