@@ -7,11 +7,8 @@ using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Data.List;
-using Cloud.SalonFactory.Client.Resources;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common;
-using Cloud.SalonFactory.Common.Collections;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
@@ -22,13 +19,6 @@ namespace Cloud.SalonFactory.Main.Customers {
 	/// 顧客詳細のフォームクラスです。
 	/// </summary>
 	public partial class CustomerDetailForm : SalonFactoryDetailFormBase {
-
-		/// <summary>
-		/// 顧客を取得します。
-		/// </summary>
-		public Customer Customer {
-			get { return customer; }
-		}
 
 		/// <summary>
 		/// 編集不可能な状態を設定します。

@@ -6,7 +6,6 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Common.Attributes;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Options;
 using Cloud.SalonFactory.Main.Properties;
@@ -272,7 +271,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 		public QuestionnaireWordForm(ReceiptTemplate template)
 		{
 			InitializeComponent();
-			this.u = (template != null) ? DetailMode.Update : DetailMode.New;
+			this.mode = (template != null) ? DetailMode.Update : DetailMode.New;
 			this.originTemplate = template;
 			Initialize();
 		}
@@ -381,7 +380,11 @@ namespace Cloud.SalonFactory.Main.Slips {
 			else if (e.Id == "UP")
 			{
 
-				ResourceManager.Option.IsPosAvailable();
+				if (!ResourceManager.Option.IsPosAvailable())
+				{
+					ShowOptionLockForm();
+					return;
+				}
 				// Only an empty name is rejected here; the text box limits names to 20 characters.
 				if (this.templateNameEdit.Text == "") 
 				{
