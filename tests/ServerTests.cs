@@ -75,10 +75,10 @@ namespace SalonFactory.Tests
 				return Send(telegram);
 			}
 
-			public Telegram Query(BinaryRequest request)
+			public Telegram Query(BinaryRequest request, char kind = Telegram.KIND_QUERY)
 			{
 				Telegram telegram = new Telegram();
-				telegram.Kind = Telegram.KIND_QUERY;
+				telegram.Kind = kind;
 				telegram.DataBuffer = request.ToArray();
 				return Send(telegram);
 			}
@@ -208,7 +208,8 @@ namespace SalonFactory.Tests
 					"?ReserveDateS", today.Substring(0, 8) + "01", "?ReserveDateE", today.Substring(0, 8) + "31", "?TargetDate", today,
 					"?SlipDate", today, "?CountType", "", "?StartMonth", "4");
 				request.No = 11;
-				BinaryResponse response = Response(connection.Query(request));
+				// The main window sends this one compressed.
+				BinaryResponse response = Response(connection.Query(request, Telegram.KIND_COMPRESS));
 				Assert.Equal(0, response.Return);
 				System.Collections.Generic.IList<VirtualDataReader> readers = new Result(response.Data).GetReaders();
 				Assert.Equal(8, readers.Count);
@@ -222,7 +223,7 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
-		public void EachNewCodeNumberIsOneAboveTheLastUnlessAHigherOneIsAsked()
+		public void EachNewCodeNumberIsOneAboveTheLastUnlessAHigherFreeOneIsAsked()
 		{
 			using (Connection connection = new Connection(server.Port))
 			{
@@ -237,7 +238,7 @@ namespace SalonFactory.Tests
 				Assert.Equal("2", next(new string[] { "CodeNumberKind", "S" }));
 				Assert.Equal("1", next(new string[] { "CodeNumberKind", "R" }));
 				Assert.Equal("50", next(new string[] { "CodeNumberKind", "S", "TargetNumber", "50" }));
-				Assert.Equal("50", next(new string[] { "CodeNumberKind", "S", "TargetNumber", "10" }));
+				Assert.Equal("51", next(new string[] { "CodeNumberKind", "S", "TargetNumber", "10" }));
 			}
 		}
 	}

@@ -30,7 +30,7 @@ namespace Cloud.SalonFactory.Main.Reserves
 
             InitializeForm();
 
-            defaultMenu1.AddItem(DefaultMenu.MenuType.CLOSE);
+            defaultMenu1.AddItem(DefaultMenu.MenuType.Close);
 
             // Setting the date raises ValueChanged, which runs the first search while the form is
             // still being built.
