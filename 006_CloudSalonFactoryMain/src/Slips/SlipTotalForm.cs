@@ -7,6 +7,7 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Exports;
 using Cloud.SalonFactory.Main.Slips.Controls;
@@ -135,7 +136,7 @@ namespace Cloud.SalonFactory.Main.Slips
 				if (kind.IsDayEmployee())
 				{
 					IList<SlipChargeTotal> list = slipDao.GetDaySlipChargeTotalList(firstDate);
-					if (SearchError(slipDao)) return;
+					if (IsSearchError()) return;
 
 					SetColumns(sheet, new SlipChargeTotalFieldList());
 					sheet.RowCount = list.Count;
@@ -154,7 +155,7 @@ namespace Cloud.SalonFactory.Main.Slips
 				else
 				{
 					IList<SlipTotal> list = kind.IsYear() ? slipDao.GetYearSlipTotalList(firstDate, lastDate) : slipDao.GetMonthSlipTotalList(firstDate, lastDate);
-					if (SearchError(slipDao)) return;
+					if (IsSearchError()) return;
 
 					SetColumns(sheet, new SlipTotalFieldList());
 					sheet.RowCount = list.Count;
@@ -175,6 +176,22 @@ namespace Cloud.SalonFactory.Main.Slips
 			{
 				EndCommunication();
 			}
+		}
+
+		/// <summary>
+		/// 集計の取得エラーを表示する
+		/// </summary>
+		private bool IsSearchError()
+		{
+			if (!slipDao.IsError())
+			{
+				return false;
+			}
+			if (!SearchError(slipDao))
+			{
+				SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
+			}
+			return true;
 		}
 
 		/// <summary>
