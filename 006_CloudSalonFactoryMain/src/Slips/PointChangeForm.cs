@@ -1508,7 +1508,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 
                 // 登録後操作
                 this.AfterInsert();
-                this.messageKindLabel.SetMessageType(MessageType.Saved);
+                this.messageKindLabel.SetMessageType(MessageType.Inserted);
 
             } finally {
                 this.EndCommunication();

@@ -422,7 +422,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 					// The preview gets a separate clone as well, so the saved template and the one
 					// being edited never share an instance.
 					this.previewControl1.SetTemplate(originTemplate.Clone());
-					this.messageKindLabel1.SetMessageType(Cloud.SalonFactory.Client.Controls.MessageType.Update);
+					this.messageKindLabel1.SetMessageType(Cloud.SalonFactory.Client.Controls.MessageType.Updated);
 
 					this.Result = DetailResult.Updated;
 

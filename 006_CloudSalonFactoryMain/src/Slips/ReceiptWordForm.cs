@@ -34,7 +34,7 @@ namespace Cloud.SalonFactory.Main.Slips
 		public ReceiptWordForm(ReceiptTemplate template)
 		{
 			InitializeComponent();
-			Mode = DetailMode.Edit;
+			mode = DetailMode.Update;
 			this.originTemplate = template;
 			Initialize();
 		}
@@ -127,7 +127,7 @@ namespace Cloud.SalonFactory.Main.Slips
 						if (UpdateError(dao)) return;
 
 						originTemplate = template.Clone();
-						messageKindLabel1.SetMessageType(MessageType.Update);
+						messageKindLabel1.SetMessageType(MessageType.Updated);
 						Result = DetailResult.Updated;
 						defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
 						valueChanged = false;

@@ -132,7 +132,7 @@ namespace Cloud.SalonFactory.Main.Slips
 				history.MailContents = history.FuncUseKind.GetMailContents(funcUseDao.GetRegiCheckMailDetail(regCheck, oldCheck));
 				funcUseDao.Insert(history);
 
-				messageKindLabel1.SetMessageType(MessageType.Completed);
+				messageKindLabel1.SetMessageType(MessageType.Inserted);
 				registerCheck = regCheck;
 
 				// 登録後は同じ点検を二重に登録できないよう入力を止める

@@ -144,7 +144,7 @@ namespace Cloud.SalonFactory.Main.Slips {
                 nameTextBox.Text = "";
                 remarkTextBox.Text = "";
 
-                messageKindLabel1.SetMessageType(MessageType.Comp);
+                messageKindLabel1.SetMessageType(MessageType.Inserted);
                 valueChanged = false;
                 defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Clear, false);
                 Result = DetailResult.Inserted;

@@ -1124,7 +1124,7 @@ namespace Cloud.SalonFactory.Main.Slips
                         return;
                     }
                     // 表示モード
-                    MessageType messageType = this.isUpdate == true ? MessageType.Update : MessageType.Insert;
+                    MessageType messageType = this.isUpdate == true ? MessageType.Updated : MessageType.Inserted;
                     messageKindLabel.SetMessageType(messageType);
                 }
                 else
@@ -1158,7 +1158,7 @@ namespace Cloud.SalonFactory.Main.Slips
                     }
 
                     // 表示モード
-                    messageKindLabel.SetMessageType(MessageType.Insert);
+                    messageKindLabel.SetMessageType(MessageType.Inserted);
                 }
                 // The saved sale is copied back into slip field by field only after the save
                 // succeeded, so on any failed save slip keeps its prior values and a retry starts
@@ -1184,7 +1184,7 @@ namespace Cloud.SalonFactory.Main.Slips
                 // The operation kind is read from the message label that was set just above.
                 // Update mode with isUpdate false also shows Insert, so it is recorded as an
                 // insert.
-                OperationKind operationKind = this.messageKindLabel.GetMessageType() == MessageType.Insert ? OperationKind.Insert :
+                OperationKind operationKind = this.messageKindLabel.GetMessageType() == MessageType.Inserted ? OperationKind.Insert :
                                                                                                              OperationKind.Update;
                 history.FuncUseKind = new FuncUseKind(FuncKind.Slip, operationKind);
                 history.MailContents = history.FuncUseKind.GetMailContents(

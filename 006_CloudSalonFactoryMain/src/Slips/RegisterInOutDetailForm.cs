@@ -184,7 +184,7 @@ namespace Cloud.SalonFactory.Main.Slips
             {
                 messageKindLabel.MessageTypeClear();
 
-                if (this.mode == DetailMode.Add)
+                if (this.mode == DetailMode.New)
                 {
                     defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.New, true);
                 }
@@ -221,7 +221,7 @@ namespace Cloud.SalonFactory.Main.Slips
             else if (e.Id == "IN") {
                 // The message type is set before Clear, and Clear does not reset it, so it stays
                 // shown after the clear.
-                messageKindLabel.SetMessageType(MessageType.AddMemory);
+                messageKindLabel.SetMessageType(MessageType.Inserted);
                 Clear();
             }
         }

@@ -49,7 +49,7 @@ namespace Cloud.SalonFactory.Main.Slips
         {
             this.SuspendLayout();
 
-            this.Mode = DetailMode.New;
+            this.mode = DetailMode.New;
 
             this.Text = GetTitle("入出金");
 
@@ -293,7 +293,7 @@ namespace Cloud.SalonFactory.Main.Slips
                     this.registerInOut = newRegisterInOut;
 
                     // 登録完了メッセージを設定する
-                    messageKindLabel1.SetMessageType(MessageType.Registered);
+                    messageKindLabel1.SetMessageType(MessageType.Inserted);
 
                     // 入力項目を使用不可にする
                     dateControl.Enabled = false;

@@ -286,7 +286,7 @@ namespace Cloud.SalonFactory.Main.Slips
 				history.MailContents = history.FuncUseKind.GetMailContents(funcUseDao.GetRegiPrepareMailDetail(regCheck,oldCheck));
 				funcUseDao.Insert(history);
 			
-				messageKindLabel1.SetMessageType(MessageType.Completed);
+				messageKindLabel1.SetMessageType(MessageType.Inserted);
 				registerCheck = regCheck;
 				registerInOut = inOut;
 

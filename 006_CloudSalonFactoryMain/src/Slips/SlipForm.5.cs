@@ -444,12 +444,12 @@ namespace Cloud.SalonFactory.Main.Slips
             if (isUpdate)// 前画面が修正画面か確認する。
             {
                 this.Result = DetailResult.Updated;
-                this.messageKindLabel.SetMessageType(MessageType.Update);
+                this.messageKindLabel.SetMessageType(MessageType.Updated);
             }
             else
             {
                 this.Result = DetailResult.Inserted;
-                this.messageKindLabel.SetMessageType(MessageType.Insert);
+                this.messageKindLabel.SetMessageType(MessageType.Inserted);
             }
 
             // A passed-in slip opens in update mode. The original charge and line counts are kept,
@@ -464,7 +464,7 @@ namespace Cloud.SalonFactory.Main.Slips
                 this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Cancel, true);
                 this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Copying, false);
                 this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Cancel, true); 
-                Mode = DetailMode.Update;
+                mode = DetailMode.Update;
                 isUpdate = true;
 
                 this.originChargeListCount = this.slip.TotalChargeCount();

@@ -44,7 +44,7 @@ namespace Cloud.SalonFactory.Main.Slips
         {
             InitializeComponent();
 
-            Mode = template == null ? DetailMode.Add : DetailMode.Edit;
+            mode = template == null ? DetailMode.New : DetailMode.Update;
 
             this.originTemplate = template;
 
@@ -224,7 +224,7 @@ namespace Cloud.SalonFactory.Main.Slips
                         // word count and a revert returns to what was just saved, not to what was
                         // first loaded.
                         originTemplate = template.Clone();
-                        messageKindLabel1.SetMessageType(MessageType.Update);
+                        messageKindLabel1.SetMessageType(MessageType.Updated);
                         Result = DetailResult.Updated;
                         defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
                         previewControl.SetTemplate(originTemplate.Clone());
