@@ -313,8 +313,8 @@ namespace Cloud.SalonFactory.Main.Slips
 
             //メニュー
             defaultMenu1.AddItem(DefaultMenu.MenuType.Close);
-            defaultMenu1.AddItem(DefaultMenu.MenuType.Deletion);
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Deletion, false);
+            defaultMenu1.AddItem(DefaultMenu.MenuType.Delete);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Delete, false);
 
             //ボタン
             copyButton.Enabled = false;
@@ -756,7 +756,7 @@ namespace Cloud.SalonFactory.Main.Slips
             copyButton.Enabled = isSelected;
             templateButton.Enabled = isSelected;
             defaultCheckBox.Enabled = isSelected;
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Deletion, isSelected);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Delete, isSelected);
         }
 
         /// <summary>

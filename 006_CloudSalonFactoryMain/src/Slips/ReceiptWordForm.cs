@@ -48,8 +48,8 @@ namespace Cloud.SalonFactory.Main.Slips
 			InitializeForm(Text);
 			title1.IsAvailable = ResourceManager.Option.IsPosAvailable();
 
-			defaultMenu1.AddItem(DefaultMenu.MenuType.Up);
-			defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
+			defaultMenu1.AddItem(DefaultMenu.MenuType.Update);
+			defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
 			SetControlValue(originTemplate);
 			templateNameEdit.TextChanged += new EventHandler(value_Changed);
@@ -88,7 +88,7 @@ namespace Cloud.SalonFactory.Main.Slips
 			if (valueChanged)
 				return;
 
-			defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, true);
+			defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
 			messageKindLabel1.MessageTypeClear();
 			valueChanged = true;
 		}
@@ -129,7 +129,7 @@ namespace Cloud.SalonFactory.Main.Slips
 						originTemplate = template.Clone();
 						messageKindLabel1.SetMessageType(MessageType.Updated);
 						Result = DetailResult.Updated;
-						defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
+						defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 						valueChanged = false;
 					}
 					finally
@@ -143,7 +143,7 @@ namespace Cloud.SalonFactory.Main.Slips
 		private void returnButton_Click(object sender, EventArgs e)
 		{
 			SetControlValue(originTemplate);
-			defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
+			defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 			valueChanged = false;
 		}
 

@@ -291,7 +291,7 @@ namespace Cloud.SalonFactory.Main.Slips
 
       // The title is marked available only when the POS option is enabled.
       this.title1.IsAvailable = ( ResourceManager.Option.IsPosAvailable() );
-      this.defaultMenu1.AddItem( DefaultMenu.MenuType.CLOSE_SHOW );
+      this.defaultMenu1.AddItem( DefaultMenu.MenuType.ReShow );
 
       // レジ一覧を表示
       ShowRegisterList();

@@ -124,19 +124,19 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.isUpdate = (mode == DetailMode.Update);
 
             //Start #29402
-            this.defaultMenu.AddItem(DefaultMenu.MenuType.List);
-            this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.List, false);
+            this.defaultMenu.AddItem(DefaultMenu.MenuType.Insert);
+            this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
             // List and Entry start disabled and only one of them is visible at a time: List for
             // new entries, Entry for updates.
-            this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.List, !this.isUpdate);
+            this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Insert, !this.isUpdate);
 
-            this.defaultMenu.AddItem(DefaultMenu.MenuType.Entry);
-            this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Entry, false);
-            this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Entry, this.isUpdate);
-            this.defaultMenu.AddItem(DefaultMenu.MenuType.New);
+            this.defaultMenu.AddItem(DefaultMenu.MenuType.Update);
+            this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
+            this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Update, this.isUpdate);
+            this.defaultMenu.AddItem(DefaultMenu.MenuType.Clear);
             // New is offered when editing a finished sale or an in-store slip, where a fresh sale
             // can be started from this screen.
-            this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.New, (this.isUpdate || slipMode == SlipMode.InStore));
+            this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Clear, (this.isUpdate || slipMode == SlipMode.InStore));
             //End
             //#27339 POint利用可能判定追加 
             bool usePoint = ResourceManager.Option.IsPointAvailable();

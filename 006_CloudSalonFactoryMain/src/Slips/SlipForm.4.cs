@@ -123,13 +123,13 @@ namespace Cloud.SalonFactory.Main.Slips
             messageKindLabel.MessageTypeClear();
             // Enables the menu item that matches the mode: Insert on a new slip, Update on an
             // existing one.
-            if (displayMode == (int)DisplayMode.Insert)
+            if (!this.isUpdate)
             {
-                base.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, true);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, true);
             }
             else
             {
-                base.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
             }
 
             valueChanged = true;

@@ -459,11 +459,11 @@ namespace Cloud.SalonFactory.Main.Slips
                 //外から渡ってきた会計明細をセットする
                 this.slip = slip;
 
-                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Registoring, false);
-                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Copying, true);
-                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Cancel, true);
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Copying, false);
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Cancel, true); 
+                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Insert, false);
+                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.ReShow, true);
+                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Delete, true);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.ReShow, false);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Delete, true); 
                 mode = DetailMode.Update;
                 isUpdate = true;
 
@@ -478,7 +478,7 @@ namespace Cloud.SalonFactory.Main.Slips
                 // because the tax rate and point labels are read from it.
                 this.calculateSetting = new CalculateSetting();
 
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Registoring, false);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
 
                 ClearFormValue();
 

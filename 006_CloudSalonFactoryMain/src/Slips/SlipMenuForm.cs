@@ -201,9 +201,9 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.LoadMenuTree();
 
             // 決定ボタンの追加と無効化
-            this.defaultMenu1.AddItem(DefaultMenu.MenuType.Entry);
+            this.defaultMenu1.AddItem(DefaultMenu.MenuType.Decide);
             // Confirming stays disabled until ValueChanged runs for the first time.
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Entry, false);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, false);
 
             this.addMenuButton.Enabled = false;
 
@@ -697,7 +697,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             // デフォルトから始まった場合
             if (this.menuList.Count == 0) {
                 this.valueChanged = false;
-                this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Entry, false);
+                this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, false);
             }
         }
 
@@ -881,7 +881,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             // After restoring, the window is back to the caller's state, so confirming is turned
             // off again.
             this.valueChanged = false;
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Entry, false);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, false);
         }
 
         /// <summary>
@@ -1615,7 +1615,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             }
 
             this.valueChanged = true;
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Entry, true);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, true);
             this.reverseButton.Enabled = true;
         }
 

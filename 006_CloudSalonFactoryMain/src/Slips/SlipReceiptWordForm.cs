@@ -68,9 +68,9 @@ namespace Cloud.SalonFactory.Main.Slips
 
             title1.IsAvailable = ResourceManager.Option.IsPosAvailable();
 
-            defaultMenu1.AddItem(DefaultMenu.MenuType.Up);
+            defaultMenu1.AddItem(DefaultMenu.MenuType.Update);
             // Update starts disabled and is enabled by the first change.
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
             // Stays disabled until a content panel is selected.
             this.addButton.Enabled = false;
@@ -104,7 +104,7 @@ namespace Cloud.SalonFactory.Main.Slips
             if(this.valueChanged)
                 return;
 
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, true);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
             messageKindLabel1.MessageTypeClear();
             this.valueChanged = true;
         }
@@ -226,7 +226,7 @@ namespace Cloud.SalonFactory.Main.Slips
                         originTemplate = template.Clone();
                         messageKindLabel1.SetMessageType(MessageType.Updated);
                         Result = DetailResult.Updated;
-                        defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
+                        defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
                         previewControl.SetTemplate(originTemplate.Clone());
 
                         valueChanged = false;
@@ -247,7 +247,7 @@ namespace Cloud.SalonFactory.Main.Slips
             previewControl.SetTemplate(originTemplate.Clone());
             templateNameEdit.Text = originTemplate.Name;
 
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
             valueChanged = false;
         }
 
