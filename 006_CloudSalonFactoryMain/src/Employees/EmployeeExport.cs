@@ -12,7 +12,7 @@ using Cloud.SalonFactory.Common.Util;
 using log4net;
 
 using Resources = Cloud.SalonFactory.Main.Properties.Resources;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 
 namespace Cloud.SalonFactory.Main.Employees
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 using Cloud.SalonFactory.Main.Properties;
 
 namespace Cloud.SalonFactory.Main.Employees

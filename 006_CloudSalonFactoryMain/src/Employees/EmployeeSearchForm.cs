@@ -9,7 +9,6 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Common.Constants;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Common.Types;

@@ -6,12 +6,10 @@ using System.IO;
 
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
-using Cloud.SalonFactory.Client.Debug;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Net;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Main.DBL;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Net;
 

@@ -5,13 +5,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using System;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Client.Common;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Client.Messages;
 using Cloud.SalonFactory.Main.Common;
 
 namespace Cloud.SalonFactory.Main.Employees 

@@ -3,7 +3,7 @@ using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using Cloud.SalonFactory.Main.Properties;
 using System;
 using System.Collections.Generic;

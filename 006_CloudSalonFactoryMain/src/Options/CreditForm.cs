@@ -4,19 +4,12 @@ using System.Reflection;
 using log4net;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Data.VO;
 using Cloud.SalonFactory.Client.Controls;
-using Cloud.SalonFactory.Client.Sys.Settings;
-using Cloud.SalonFactory.Client.Sys.Exceptions;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Client.Sys.ResourceMessage;
 using Cloud.SalonFactory.Common.Sys;
-using Cloud.SalonFactory.Common.Exceptions;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Common.Logging;
-using Cloud.SalonFactory.Common.Messages;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 
 namespace Cloud.SalonFactory.Main.Options
 {

@@ -10,7 +10,6 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Data.VO;
 using Cloud.SalonFactory.Main.Common;
 
 namespace Cloud.SalonFactory.Main.Options

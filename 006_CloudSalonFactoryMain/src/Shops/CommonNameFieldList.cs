@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 using Cloud.SalonFactory.Main.Properties;
 using Cloud.SalonFactory.Common.Types;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
-using Cloud.SalonFactory.Client.Common;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
-using Cloud.SalonFactory.Common.Custom;
 using Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Main.Options.Controls {

@@ -7,9 +7,6 @@ using Cloud.SalonFactory.Common;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Client.Data;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Service;
-using Cloud.SalonFactory.Common.Message;
-using Cloud.SalonFactory.Common.Tools;
 
 namespace Cloud.SalonFactory.Main.Shops.Controls
 {

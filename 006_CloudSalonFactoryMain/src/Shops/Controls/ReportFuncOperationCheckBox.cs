@@ -1,5 +1,4 @@
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Common.Tables;
 using System.Windows.Forms;
 
 namespace Cloud.SalonFactory.Main.Shops.Controls

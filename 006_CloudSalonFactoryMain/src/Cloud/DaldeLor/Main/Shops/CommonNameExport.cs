@@ -13,11 +13,8 @@ using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
-using Cloud.SalonFactory.Main.Exports.ExportForm.CSV;
-using Cloud.SalonFactory.Main.Exports.ExportForms.XLS;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using Cloud.SalonFactory.Main.Properties;
-using Cloud.SalonFactory.Main.Utility;
 
 namespace Cloud.SalonFactory.Main.Shops {
     /// <summary>
