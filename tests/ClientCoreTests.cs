@@ -342,6 +342,22 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void ADroppedConnectionIsReopenedAndLoggedInAgain()
+		{
+			LogIn();
+			ResourceManager.LoadUserConfigs();
+			ResourceManager.UserConfigs.Login.SessionId = "";
+			ResourceManager.CommunicationController.Disconnect();
+
+			ShopDao dao = ShopDao.Create();
+			Shop shop = dao.GetShop();
+
+			Assert.False(dao.IsError());
+			Assert.NotNull(shop);
+			Assert.NotEqual("", ResourceManager.UserConfigs.Login.SessionId);
+		}
+
+		[Fact]
 		public void WrongPasswordIsRefused()
 		{
 			CommunicationController controller = ResourceManager.CommunicationController;
