@@ -29,6 +29,20 @@ namespace Cloud.SalonFactory.Common.Types {
 		}
 
 		/// <summary>
+		/// 値そのものをキーとして追加する
+		/// </summary>
+		public void Add(object value) {
+			Add(value, value);
+		}
+
+		/// <summary>
+		/// 追加順のキー一覧
+		/// </summary>
+		public new IList Keys {
+			get { return new ArrayList(base.Keys); }
+		}
+
+		/// <summary>
 		/// 追加順で index 番目の値を取得する
 		/// </summary>
 		public object GetValue(int index) {

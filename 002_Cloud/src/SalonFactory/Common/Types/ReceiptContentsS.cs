@@ -8,9 +8,9 @@ namespace Cloud.SalonFactory.Common.Types {
 		/// <summary>コードのみ</summary>
 		public const string CODE_ONLY = "C";
 		/// <summary>漢字（姓）のみ</summary>
-		public const string KANJI_ONLY = "H";
+		public const string KANJI_ONLY = "K";
 		/// <summary>カナ（姓）のみ</summary>
-		public const string KANA_ONLY = "K";
+		public const string KANA_ONLY = "H";
 		/// <summary>大</summary>
 		public const string LARGE = "L";
 		/// <summary>中</summary>
