@@ -67,5 +67,19 @@ namespace Cloud.SalonFactory.Common.Types {
         public static bool Same(YearWeek a, YearWeek b) {
             return a.Year == b.Year && a.WeekNumber == b.WeekNumber;
         }
+
+        /// <summary>
+        /// a が b より後の年週か（年、次に週番号で比べる）
+        /// </summary>
+        public static bool operator >(YearWeek a, YearWeek b) {
+            return a.Year > b.Year || (a.Year == b.Year && a.WeekNumber > b.WeekNumber);
+        }
+
+        /// <summary>
+        /// a が b より前の年週か
+        /// </summary>
+        public static bool operator <(YearWeek a, YearWeek b) {
+            return b > a;
+        }
     }
 }
