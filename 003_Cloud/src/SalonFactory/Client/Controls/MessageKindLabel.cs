@@ -35,6 +35,15 @@ namespace Cloud.SalonFactory.Client.Controls
 		}
 
 		/// <summary>
+		/// 操作の結果の文を表示します（送信しました など、種類にない操作のとき）。
+		/// </summary>
+		public void SetMessage(string message)
+		{
+			this.messageType = MessageType.None;
+			this.Text = message;
+		}
+
+		/// <summary>
 		/// 表示を消します。
 		/// </summary>
 		public void MessageTypeClear()

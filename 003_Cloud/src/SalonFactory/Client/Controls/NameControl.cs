@@ -20,6 +20,9 @@ namespace Cloud.SalonFactory.Client.Controls
 		protected bool spaceVisible = true;
 		private ToolTip toolTip;
 
+		/// <summary>姓・名のどちらかが変わったときに発生します。</summary>
+		public event EventHandler ValueChanged;
+
 		/// <summary>
 		/// NameControlクラスの新しいインスタンスを初期化します。
 		/// </summary>
@@ -38,6 +41,8 @@ namespace Cloud.SalonFactory.Client.Controls
 			this.firstnameTextBox = new LimitTextBox();
 			this.firstnameTextBox.MaxLength = 16;
 			this.firstnameTextBox.TabIndex = 2;
+			this.surnameTextBox.TextChanged += new EventHandler(this.text_Changed);
+			this.firstnameTextBox.TextChanged += new EventHandler(this.text_Changed);
 			this.toolTip = new ToolTip();
 			this.toolTip.IsBalloon = true;
 			this.Controls.AddRange(new Control[] { this.surnameLabel, this.surnameTextBox, this.firstnameLabel, this.firstnameTextBox });
@@ -132,6 +137,11 @@ namespace Cloud.SalonFactory.Client.Controls
 			this.toolTip.ToolTipTitle = "未" + action + "エラー";
 			this.toolTip.Show(text, control, 0, control.Height, 2000);
 			control.Focus();
+		}
+
+		private void text_Changed(object sender, EventArgs e)
+		{
+			if (this.ValueChanged != null) this.ValueChanged(this, EventArgs.Empty);
 		}
 
 		protected override void OnForeColorChanged(EventArgs e)

@@ -246,6 +246,20 @@ namespace Cloud.SalonFactory.Client.Controls
 			set { this.endTimeLate = value; this.Adjust(true); }
 		}
 
+		/// <summary>上下キーでの分の増減幅を取得、設定します（開始・終了の両方）。</summary>
+		public decimal MinuteIncriment
+		{
+			get { return this.startTime.MinuteIncrement; }
+			set { this.startTime.MinuteIncrement = value; this.endTime.MinuteIncrement = value; }
+		}
+
+		/// <summary>分の最小単位を取得、設定します（開始・終了の両方）。</summary>
+		public decimal MinuteUnit
+		{
+			get { return this.startTime.MinMinuteUnit; }
+			set { this.startTime.MinMinuteUnit = value; this.endTime.MinMinuteUnit = value; }
+		}
+
 		/// <summary>
 		/// 時刻を Range に収め、EndTimeLate のときは終了時刻を開始時刻以降にします。
 		/// </summary>

@@ -150,6 +150,17 @@ namespace Cloud.SalonFactory.Client.Controls
 	[DefaultEvent("ValueChanged")]
 	public class MailControl : AbstractControlBase
 	{
+		/// <summary>
+		/// メールアドレスの入力欄です。
+		/// </summary>
+		public enum SubControls
+		{
+			/// <summary>ユーザー（＠の前）</summary>
+			User,
+			/// <summary>ドメイン（＠の後）</summary>
+			Domain
+		}
+
 		private LimitTextBox userTextBox;
 		private LabelEx atLabel;
 		private LimitTextBox domainTextBox;
@@ -182,6 +193,12 @@ namespace Cloud.SalonFactory.Client.Controls
 			this.Controls.AddRange(new Control[] { this.userTextBox, this.atLabel, this.domainTextBox });
 			this.ResumeLayout(false);
 			this.PerformLayout();
+		}
+
+		/// <summary>入力欄を返します。</summary>
+		public Control GetSubControl(SubControls subControl)
+		{
+			return subControl == SubControls.User ? this.userTextBox : this.domainTextBox;
 		}
 
 		/// <summary>メールアドレスを取得します。</summary>

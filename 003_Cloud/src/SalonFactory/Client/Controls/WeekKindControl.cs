@@ -46,6 +46,15 @@ namespace Cloud.SalonFactory.Client.Controls
 			set { this.selectWeeks = Fit(value, false); this.Invalidate(); }
 		}
 
+		/// <summary>曜日を選べるかを設定します。</summary>
+		/// <param name="index">曜日の番号（日曜 0 ～ 土曜 6、祝日 7）</param>
+		/// <param name="isEnable">選べるか</param>
+		public void SetEnable(int index, bool isEnable)
+		{
+			this.enableWeeks[index] = isEnable;
+			this.Invalidate();
+		}
+
 		private static bool[] Fit(bool[] value, bool fill)
 		{
 			bool[] result = new bool[WEEK_COUNT];
