@@ -33,7 +33,19 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// <summary>
 		/// カタカナのみ
 		/// </summary>
-		KatakanaOnly
+		KatakanaOnly,
+		/// <summary>制限なし（None と同じ）</summary>
+		All = None,
+		/// <summary>制限なし（None と同じ）</summary>
+		Unlimited = None,
+		/// <summary>制限なし（None と同じ）</summary>
+		Normal = None,
+		/// <summary>数字のみ（NumberOnly と同じ）</summary>
+		Number = NumberOnly,
+		/// <summary>全角のみ（WideOnly と同じ）</summary>
+		Zenkaku = WideOnly,
+		/// <summary>全角のみ（WideOnly と同じ）</summary>
+		Full = WideOnly
 	}
 
 	/// <summary>
