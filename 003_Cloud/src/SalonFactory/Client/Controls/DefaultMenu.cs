@@ -145,7 +145,22 @@ namespace Cloud.SalonFactory.Client.Controls
 			/// <summary>
 			/// 予約戻しを表します。
 			/// </summary>
-			ReserveReturn = 13
+			ReserveReturn = 13,
+
+			/// <summary>更新（Update と同じ）</summary>
+			UpdateButton = Update,
+
+			/// <summary>削除（Delete と同じ）</summary>
+			Deletion = Delete,
+
+			/// <summary>登録（Insert と同じ）</summary>
+			Register = Insert,
+
+			/// <summary>再表示（ReShow と同じ）</summary>
+			Show = ReShow,
+
+			/// <summary>再表示（ReShow と同じ）</summary>
+			CLOSE_SHOW = ReShow
 		}
 
 		/// <summary>
