@@ -1,15 +1,21 @@
 using System;
 using System.IO;
 using System.Net.Sockets;
+using Cloud.SalonFactory.Client.Data.DAO;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Net;
+using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Data;
 using Cloud.SalonFactory.Common.Net.Data;
 using Cloud.SalonFactory.Common.Net.Protocol;
+using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Stubs.CloudServer;
 using Xunit;
 
 namespace SalonFactory.Tests
 {
 	/// <summary>The stand-in data server, started in-process on a free port with its own temporary database.</summary>
+	[Collection("ResourceManager")]
 	public sealed class ServerTests : IDisposable
 	{
 		private const string SHOP = "0000000001";
@@ -29,10 +35,13 @@ namespace SalonFactory.Tests
 			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
 			server = new DataServer(settings);
 			server.Start();
+			ResourceManager.LoadClientConfigs();
+			ResourceManager.ClientConfigs.NewworkSettings.MainServers[0].Port = server.Port;
 		}
 
 		public void Dispose()
 		{
+			ResourceManager.CommunicationController.Disconnect();
 			server.Dispose();
 			Directory.Delete(directory, true);
 		}
@@ -104,6 +113,18 @@ namespace SalonFactory.Tests
 			return request;
 		}
 
+		/// <summary>Logs the program's own controller in, as the login screen does.</summary>
+		private static CommunicationController LogIn()
+		{
+			CommunicationController controller = ResourceManager.CommunicationController;
+			string sessionId;
+			Assert.True(controller.Connect());
+			Assert.True(controller.Login(SHOP, PASSWORD, "", out sessionId));
+			ResourceManager.Shop.Code = SHOP;
+			ResourceManager.Shop.ShopPassword = PASSWORD;
+			return controller;
+		}
+
 		private static BinaryResponse Response(Telegram reply)
 		{
 			Assert.Equal(Telegram.RESPONSE_OK, reply.Response);
@@ -111,82 +132,66 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
-		public void LoginChecksThePasswordAndHandsOutASession()
+		public void AnOperatorAddedThroughUserDaoIsReadBackThroughEmployeeDao()
 		{
-			using (Connection connection = new Connection(server.Port))
-			{
-				Telegram wrong = connection.Login(Telegram.KIND_AUTHENTICATION, "wrong");
-				Assert.Equal(Telegram.RESPONSE_AUTHENTICATION_ERROR, wrong.Response);
-				Assert.Equal("", wrong.SessionId);
+			LogIn();
+			Employee employee = new Employee();
+			employee.EmployeeCode = "0000001";
+			employee.Name.Surname = "山田";
+			employee.WorkTime = new Time(9, 0);
+			employee.LeaveTime = new Time(18, 0);
+			Assert.Equal(1, EmployeeDao.Create().Insert(employee));
+			User user = new User();
+			user.UserCode = "001";
+			user.UserName = "yamada";
+			user.UserPassword = "";
+			user.EmployeeCode = "0000001";
+			Assert.Equal(1, UserDao.Create().Insert(user));
 
-				Telegram right = connection.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
-				Assert.Equal(Telegram.RESPONSE_OK, right.Response);
-				Assert.Equal(19, right.SessionId.Length);
-				Assert.Equal(DateTime.Now.Date, right.ServerDateTime.Date);
-			}
-		}
+			Employee read = EmployeeDao.Create().GetFullEmployee("0000001");
 
-		[Fact]
-		public void ARowInsertedIsReadBackByAnotherSqlId()
-		{
-			using (Connection connection = new Connection(server.Port))
-			{
-				connection.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
-				BinaryResponse inserted = Response(connection.Query(MakeRequest(Request.RequestType.INSERT, "MNUI072001", 1,
-					"?NewRowID", "1", "?MenuKind", "1", "?MenuCode", "001", "?LongName", "カット", "?ShortName", "C", "?GroupCode", "01",
-					"?SkillCode", "", "?UnitPrice", "4500", "?TaxKind", "1", "?Point", "10", "?Remark", "", "?ActiveKind", "1")));
-				Assert.Equal(0, inserted.Return);
-				Assert.Equal(1, inserted.Count);
-
-				BinaryResponse selected = Response(connection.Query(MakeRequest(Request.RequestType.SELECT, "MNUS071001", 0)));
-				Assert.Equal(0, selected.Return);
-				VirtualDataReader reader = Result.GetReader(selected.Data);
-				Assert.True(reader.Read());
-				Assert.Equal("カット", reader["LongName"]);
-				Assert.Equal("4500", reader["UnitPrice"]);
-				Assert.False(reader.Read());
-			}
+			Assert.Equal("山田", read.Name.Surname);
+			Assert.Equal("yamada", read.User.UserName);
 		}
 
 		[Fact]
 		public void AnUpdateWithAnOldRowIdChangesNothingAndSaysSo()
 		{
-			using (Connection connection = new Connection(server.Port))
-			{
-				connection.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
-				BinaryResponse updated = Response(connection.Query(MakeRequest(Request.RequestType.UPDATE, "SHOU051002", 1,
-					"?RowID", "stale", "?NewRowID", "2", "?RootPassword", "root")));
-				Assert.Equal(-3, updated.Return);
-			}
+			LogIn();
+			ShopDao dao = ShopDao.Create();
+			Shop shop = dao.GetShop();
+			shop.RowID = "stale";
+			shop.Root.UserPassword = "root";
+
+			Assert.Equal(-1, dao.UpdateRootPassword(shop));
+			Assert.True(dao.IsNotResult());
+			Assert.Equal("", ShopDao.Create().GetShop().Root.UserPassword);
 		}
 
 		[Fact]
 		public void AnEndedSessionIsRefused()
 		{
-			using (Connection connection = new Connection(server.Port))
-			{
-				connection.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
-				Telegram end = new Telegram();
-				end.Kind = Telegram.KIND_EXIT;
-				Assert.Equal(Telegram.RESPONSE_OK, connection.Send(end).Response);
+			CommunicationController controller = LogIn();
+			Assert.True(controller.Logout());
 
-				Telegram refused = connection.Query(MakeRequest(Request.RequestType.SELECT, "SHOS000010", 0));
-				Assert.Equal(Telegram.RESPONSE_SESSION_ERROR, refused.Response);
-			}
+			ShopDao dao = ShopDao.Create();
+			Assert.Null(dao.GetShop());
+			Assert.False(dao.IsSession());
+			Assert.Equal(CommunicationError.Session, controller.Error);
 		}
 
 		[Fact]
 		public void AForcedLoginEndsTheShopsOtherSessions()
 		{
-			using (Connection first = new Connection(server.Port))
-			using (Connection second = new Connection(server.Port))
-			{
-				first.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
-				Assert.Equal(Telegram.RESPONSE_OK, second.Login(Telegram.KIND_FORCED_AUTHENTICATION, PASSWORD).Response);
+			CommunicationController controller = LogIn();
+			CommunicationController other = new CommunicationController();
+			string sessionId;
+			Assert.True(other.Connect());
+			Assert.True(other.ForcedLogin(SHOP, PASSWORD, "", out sessionId));
 
-				Assert.Equal(Telegram.RESPONSE_SESSION_ERROR, first.Query(MakeRequest(Request.RequestType.SELECT, "SHOS000010", 0)).Response);
-				Assert.Equal(Telegram.RESPONSE_OK, second.Query(MakeRequest(Request.RequestType.SELECT, "SHOS000010", 0)).Response);
-			}
+			Assert.Null(ShopDao.Create().GetShop());
+			Assert.Equal(CommunicationError.Session, controller.Error);
+			other.Disconnect();
 		}
 
 		[Fact]
@@ -223,23 +228,15 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
-		public void EachNewCodeNumberIsOneAboveTheLastUnlessAHigherFreeOneIsAsked()
+		public void EachNewSlipNumberIsOneAboveTheLastUnlessAHigherFreeOneIsAsked()
 		{
-			using (Connection connection = new Connection(server.Port))
-			{
-				connection.Login(Telegram.KIND_AUTHENTICATION, PASSWORD);
-				Func<string[], string> next = nameValues =>
-				{
-					VirtualDataReader reader = Result.GetReader(Response(connection.Query(MakeRequest(Request.RequestType.SELECT, "ILNS000002", 0, nameValues))).Data);
-					Assert.True(reader.Read());
-					return (string)reader["LatestCodeNumber"];
-				};
-				Assert.Equal("1", next(new string[] { "CodeNumberKind", "S" }));
-				Assert.Equal("2", next(new string[] { "CodeNumberKind", "S" }));
-				Assert.Equal("1", next(new string[] { "CodeNumberKind", "R" }));
-				Assert.Equal("50", next(new string[] { "CodeNumberKind", "S", "TargetNumber", "50" }));
-				Assert.Equal("51", next(new string[] { "CodeNumberKind", "S", "TargetNumber", "10" }));
-			}
+			LogIn();
+			InternalLatestNumberDao dao = InternalLatestNumberDao.Create();
+			Assert.Equal(1, dao.GetNewSlipNumber().LatestCodeNumber);
+			Assert.Equal(2, dao.GetNewSlipNumber().LatestCodeNumber);
+			Assert.Equal(1, dao.GetNewReserveNumber().LatestCodeNumber);
+			Assert.Equal(50, dao.CheckSlipNumber("50").LatestCodeNumber);
+			Assert.Equal(51, dao.CheckSlipNumber("10").LatestCodeNumber);
 		}
 	}
 }
