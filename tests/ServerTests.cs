@@ -228,13 +228,15 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
-		public void EachNewSlipNumberIsOneAboveTheLastUnlessAHigherFreeOneIsAsked()
+		public void EachNewSlipNumberIsOneAboveTheLastAndACheckedOneIsKeptUnlessTaken()
 		{
 			LogIn();
 			InternalLatestNumberDao dao = InternalLatestNumberDao.Create();
 			Assert.Equal(1, dao.GetNewSlipNumber().LatestCodeNumber);
 			Assert.Equal(2, dao.GetNewSlipNumber().LatestCodeNumber);
 			Assert.Equal(1, dao.GetNewReserveNumber().LatestCodeNumber);
+			// The number just handed out is kept when the slip is saved with it.
+			Assert.Equal(2, dao.CheckSlipNumber("0002").LatestCodeNumber);
 			Assert.Equal(50, dao.CheckSlipNumber("50").LatestCodeNumber);
 			Assert.Equal(51, dao.CheckSlipNumber("10").LatestCodeNumber);
 		}
