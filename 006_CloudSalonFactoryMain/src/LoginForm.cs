@@ -8,6 +8,7 @@ using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Net;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Sys;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main
 {

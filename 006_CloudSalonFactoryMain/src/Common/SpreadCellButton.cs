@@ -116,7 +116,7 @@ namespace Cloud.SalonFactory.Main.Common
                 case ButtonType.Delete:
                     // Delete uses four prepared resource images, one per state, instead of images
                     // taken from a generated button.
-                    AddItem(ID_DELETE, Main.Properties.Resources.DeleteCellButtonD, Main.Properties.Resources.DeleteCellButtonF, Main.Properties.Resources.DeleteCellButtonC, Main.Properties.Resources.DeleteCellButtonG);
+                    AddItem(ID_DELETE, Properties.Resources.DeleteCellButtonD, Properties.Resources.DeleteCellButtonF, Properties.Resources.DeleteCellButtonC, Properties.Resources.DeleteCellButtonG);
                     break;
                 case ButtonType.Discount:
                     // Text and Width are set between BeginInit and EndInit, and the images are

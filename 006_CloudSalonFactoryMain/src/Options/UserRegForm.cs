@@ -3,15 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Cloud.SalonFactory.Common.Sys;
-using Cloud.SalonFactory.Common.Sys.Exceptions;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Client.Sys.Exceptions;
-using Cloud.SalonFactory.Client.Main;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.StateManager;
-using Cloud.SalonFactory.Client.StateManager.Contents;
 using Cloud.SalonFactory.Client.Controls;
 
 namespace Cloud.SalonFactory.Main.Options

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Types;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Options
 {

@@ -57,6 +57,15 @@ namespace Cloud.SalonFactory.Main.Main.Controls
         /// <summary>文字高さ</summary>
         private const int FONT_HEIGHT = 14;
 
+        /// <summary>月ボタンの縦位置（他のパネルの見出しのボタンと同じ）</summary>
+        private const int HEIGHT_BUTTON = 12;
+
+        /// <summary>文字サイズ（中）</summary>
+        private const int FONT_MIDDLE = 9;
+
+        /// <summary>文字サイズ（特大：ツールチップの見出し）</summary>
+        private const int FONT_XLARGE = 14;
+
         /// <summary>初期日付ラベル</summary>
         public DateTime Date;
 

@@ -51,11 +51,11 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                 this.OnResize(EventArgs.Empty);
                 this.Invalidate();
             });
-            this.Add((VCComponent)this.slipButton);
+            this.Add(this.slipButton);
             this.vScroll = new VCVScroll(0, T1, 1, 10, 1);
             this.vScroll.RelativeX = -40;
             this.vScroll.ValueChanged += (EventHandler)((sender, e) => this.Invalidate());
-            this.Add((VCComponent)this.vScroll);
+            this.Add(this.vScroll);
         }
 
         protected override Bitmap GetBitmap()
