@@ -5,17 +5,19 @@ using System.Windows.Forms;
 namespace Cloud.SalonFactory.Main.Common
 {
 	/// <summary>
-	/// Web ページを表示する画面です（ヘルプ、公式サイト、機能詳細など）。
+	/// Web ページを表示する画面です（ヘルプ、公式サイト、機能詳細、ユーザー登録の方法など）。
 	/// </summary>
 	public class BrowserForm : Form
 	{
 		private WebBrowser webBrowser;
 
 		/// <summary>
-		/// コンストラクタ
+		/// ページを表示する画面を作ります。
 		/// </summary>
 		/// <param name="title">タイトル</param>
-		private BrowserForm(string title)
+		/// <param name="url">URL</param>
+		/// <param name="param">POST するパラメータ（name=value&amp;...、空なら POST しない）</param>
+		public BrowserForm(string title, string url, string param)
 		{
 			webBrowser = new WebBrowser();
 			webBrowser.Dock = DockStyle.Fill;
@@ -23,6 +25,15 @@ namespace Cloud.SalonFactory.Main.Common
 			ClientSize = new Size(900, 650);
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = title;
+			if (string.IsNullOrEmpty(param))
+			{
+				webBrowser.Navigate(url);
+			}
+			else
+			{
+				webBrowser.Navigate(url, null, Encoding.UTF8.GetBytes(param),
+					"Content-Type: application/x-www-form-urlencoded\r\n");
+			}
 		}
 
 		/// <summary>
@@ -32,9 +43,7 @@ namespace Cloud.SalonFactory.Main.Common
 		/// <param name="title">タイトル</param>
 		public static void Show(string url, string title)
 		{
-			BrowserForm form = new BrowserForm(title);
-			form.webBrowser.Navigate(url);
-			form.Show();
+			Show(url, title, "");
 		}
 
 		/// <summary>
@@ -45,10 +54,7 @@ namespace Cloud.SalonFactory.Main.Common
 		/// <param name="param">パラメータ（name=value&amp;...）</param>
 		public static void Show(string url, string title, string param)
 		{
-			BrowserForm form = new BrowserForm(title);
-			form.webBrowser.Navigate(url, null, Encoding.UTF8.GetBytes(param),
-				"Content-Type: application/x-www-form-urlencoded\r\n");
-			form.Show();
+			new BrowserForm(title, url, param).Show();
 		}
 	}
 }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Common
 {

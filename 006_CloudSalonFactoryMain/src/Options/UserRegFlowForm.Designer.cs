@@ -12,7 +12,7 @@ namespace Cloud.SalonFactory.Main.Options
         //
         // ユーザー登録の方法を表示するブラウザ
         //
-        private WebBrowserForm webBrowser;
+        private Cloud.SalonFactory.Main.Common.BrowserForm webBrowser;
         private UserRegFlowControl userRegFlowControl1;
 
         /// <summary>

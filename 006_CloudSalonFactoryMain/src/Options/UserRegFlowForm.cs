@@ -39,7 +39,7 @@ namespace Cloud.SalonFactory.Main.Options
             {
                 // ユーザー登録の方法をブラウザで表示する
                 if (this.webBrowser == null || webBrowser.IsDisposed)
-                    this.webBrowser = new WebBrowserForm("ユーザー登録の方法", ResourceManager.ClientConfigs.Urls.UserRegMethod, "");
+                    this.webBrowser = new Cloud.SalonFactory.Main.Common.BrowserForm("ユーザー登録の方法", ResourceManager.ClientConfigs.Urls.UserRegMethod, "");
                 webBrowser.Show();
                 webBrowser.BringToFront();
             }

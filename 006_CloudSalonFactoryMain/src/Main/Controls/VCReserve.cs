@@ -13,6 +13,7 @@ using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Controls;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Main.Controls
 {
