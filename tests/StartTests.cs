@@ -1,23 +1,19 @@
 using System;
 using System.IO;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Net;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Main;
-using Cloud.SalonFactory.Main.Options;
 using Cloud.SalonFactory.Stubs.CloudServer;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace SalonFactory.Tests
 {
 	/// <summary>
-	/// The start up to the main window's data: login, the loads of InitializeAfterAuthentication and the
-	/// trial check, through LoginForm and ApplicationForm against the stand-in server.
+	/// The start's login: LoginForm logs in through ResourceManager.CommunicationController to the
+	/// stand-in server, which checks the shop code and password it stores.
 	/// </summary>
-	[Collection("client")]
+	[Collection("ResourceManager")]
 	public sealed class StartTests : IDisposable
 	{
 		private const string SHOP = "0000000001";
@@ -41,6 +37,7 @@ namespace SalonFactory.Tests
 			local.Host = "127.0.0.1";
 			local.Port = server.Port;
 			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
+			ResourceManager.Shop = null;
 		}
 
 		public void Dispose()
@@ -70,45 +67,16 @@ namespace SalonFactory.Tests
 			return timer;
 		}
 
-		/// <summary>An ApplicationForm whose constructor (the whole interactive session) has not run.</summary>
-		private static ApplicationForm Application0()
-		{
-			ApplicationForm form = (ApplicationForm)FormatterServices.GetUninitializedObject(typeof(ApplicationForm));
-			typeof(ApplicationForm).GetField("waitForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new WaitForm());
-			return form;
-		}
-
-		private static bool Call(ApplicationForm form, string method)
-		{
-			return (bool)typeof(ApplicationForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-		}
-
-		private void SetUseStartDate(DateTime date)
-		{
-			using (SqliteCommand command = server.Database.Connection.CreateCommand())
-			{
-				command.CommandText = "UPDATE Shop SET UseStartDate = @Date WHERE ShopCode = @ShopCode";
-				command.Parameters.AddWithValue("@Date", date.ToString("yyyy/MM/dd HH:mm:ss"));
-				command.Parameters.AddWithValue("@ShopCode", SHOP);
-				command.ExecuteNonQuery();
-			}
-		}
-
-		/// <summary>Logs in and runs the loads of InitializeAfterAuthentication.</summary>
-		private ApplicationForm LoginAndLoad()
-		{
-			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
-			ApplicationForm form = Application0();
-			Assert.True(Call(form, "InitializeAfterAuthentication"));
-			return form;
-		}
-
 		[Fact]
-		public void LoginThenTheStartLoadsTheShop()
+		public void LoginSetsTheShopAndKeepsTheSession()
 		{
-			LoginAndLoad();
+			ResourceManager.UserConfigs.Login.SessionId = "";
+
+			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
+
 			Assert.Equal(SHOP, ResourceManager.Shop.Code);
-			Assert.Equal(DateTime.Today, ResourceManager.Shop.UseStartDate.Date);
+			Assert.Equal(SHOP, ResourceManager.UserConfigs.Login.ShopCode);
+			Assert.NotEqual("", ResourceManager.UserConfigs.Login.SessionId);
 		}
 
 		[Fact]
@@ -118,35 +86,9 @@ namespace SalonFactory.Tests
 			{
 				Assert.False(new LoginForm().Login(SHOP, "wrong"));
 			}
+
 			Assert.Equal(CommunicationError.Authentication, ResourceManager.CommunicationController.Error);
-		}
-
-		[Fact]
-		public void WithinTheTrialTheNoticeLetsTheUserGoOnOrEnd()
-		{
-			ApplicationForm form = LoginAndLoad();
-			SetUseStartDate(DateTime.Today.AddDays(-61));
-			Assert.True(Call(form, "InitializeAfterAuthentication"));
-			using (Answer<TrialExpirationForm>(DialogResult.OK))
-			{
-				Assert.True(Call(form, "IsUseStatusOK"));
-			}
-			using (Answer<TrialExpirationForm>(DialogResult.Cancel))
-			{
-				Assert.False(Call(form, "IsUseStatusOK"));
-			}
-		}
-
-		[Fact]
-		public void AfterTheTrialTheStartIsRefused()
-		{
-			ApplicationForm form = LoginAndLoad();
-			SetUseStartDate(DateTime.Today.AddDays(-62));
-			Assert.True(Call(form, "InitializeAfterAuthentication"));
-			using (Answer<UserRegMessageForm>(DialogResult.OK))
-			{
-				Assert.False(Call(form, "IsUseStatusOK"));
-			}
+			Assert.Null(ResourceManager.Shop);
 		}
 	}
 }

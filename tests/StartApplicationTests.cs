@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Cloud.SalonFactory.Client.Net;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Main;
+using Cloud.SalonFactory.Main.Options;
+using Cloud.SalonFactory.Stubs.CloudServer;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace SalonFactory.Tests
+{
+	/// <summary>
+	/// The start after login: the loads of InitializeAfterAuthentication and the trial check (on the
+	/// server's date), through ApplicationForm against the stand-in server.
+	/// </summary>
+	[Collection("ResourceManager")]
+	public sealed class StartApplicationTests : IDisposable
+	{
+		private const string SHOP = "0000000001";
+		private const string PASSWORD = "password";
+		private readonly string directory;
+		private readonly DataServer server;
+
+		public StartApplicationTests()
+		{
+			directory = Path.Combine(Path.GetTempPath(), "startapptests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(directory);
+			ServerSettings settings = new ServerSettings();
+			settings.Port = 0;
+			settings.Database = Path.Combine(directory, "test.db");
+			settings.ShopCode = SHOP;
+			settings.ShopPassword = PASSWORD;
+			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			server = new DataServer(settings);
+			server.Start();
+			ClientConfigs._Server local = new ClientConfigs._Server();
+			local.Host = "127.0.0.1";
+			local.Port = server.Port;
+			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
+		}
+
+		public void Dispose()
+		{
+			ResourceManager.CommunicationController.Disconnect();
+			server.Dispose();
+			Directory.Delete(directory, true);
+		}
+
+		/// <summary>While a dialog of type T is open, answers it with the given result.</summary>
+		private static Timer Answer<T>(DialogResult answer) where T : Form
+		{
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += (sender, e) =>
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					if (form is T)
+					{
+						form.DialogResult = answer;
+						return;
+					}
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
+		/// <summary>An ApplicationForm whose constructor (the whole interactive session) has not run.</summary>
+		private static ApplicationForm Application0()
+		{
+			ApplicationForm form = (ApplicationForm)FormatterServices.GetUninitializedObject(typeof(ApplicationForm));
+			typeof(ApplicationForm).GetField("waitForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new WaitForm());
+			return form;
+		}
+
+		private static bool Call(ApplicationForm form, string method)
+		{
+			return (bool)typeof(ApplicationForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+		}
+
+		private void SetUseStartDate(DateTime date)
+		{
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = "UPDATE Shop SET UseStartDate = @Date WHERE ShopCode = @ShopCode";
+				command.Parameters.AddWithValue("@Date", date.ToString("yyyy/MM/dd HH:mm:ss"));
+				command.Parameters.AddWithValue("@ShopCode", SHOP);
+				command.ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>Logs in and runs the loads of InitializeAfterAuthentication.</summary>
+		private ApplicationForm LoginAndLoad()
+		{
+			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
+			ApplicationForm form = Application0();
+			Assert.True(Call(form, "InitializeAfterAuthentication"));
+			return form;
+		}
+
+		[Fact]
+		public void LoginThenTheStartLoadsTheShop()
+		{
+			LoginAndLoad();
+			Assert.Equal(SHOP, ResourceManager.Shop.Code);
+			Assert.Equal(DateTime.Today, ResourceManager.Shop.UseStartDate.Date);
+		}
+
+
+		[Fact]
+		public void WithinTheTrialTheNoticeLetsTheUserGoOnOrEnd()
+		{
+			ApplicationForm form = LoginAndLoad();
+			SetUseStartDate(DateTime.Today.AddDays(-61));
+			Assert.True(Call(form, "InitializeAfterAuthentication"));
+			using (Answer<TrialExpirationForm>(DialogResult.OK))
+			{
+				Assert.True(Call(form, "IsUseStatusOK"));
+			}
+			using (Answer<TrialExpirationForm>(DialogResult.Cancel))
+			{
+				Assert.False(Call(form, "IsUseStatusOK"));
+			}
+		}
+
+		[Fact]
+		public void AfterTheTrialTheStartIsRefused()
+		{
+			ApplicationForm form = LoginAndLoad();
+			SetUseStartDate(DateTime.Today.AddDays(-62));
+			Assert.True(Call(form, "InitializeAfterAuthentication"));
+			using (Answer<UserRegMessageForm>(DialogResult.OK))
+			{
+				Assert.False(Call(form, "IsUseStatusOK"));
+			}
+		}
+	}
+}
