@@ -76,7 +76,7 @@ namespace Cloud.SalonFactory.Main.Customers
 
         private void FieldAdd(int defaultIndex, string key, string name)
         {
-            this.fieldTableList.Add(key, new Main.Common.Field(defaultIndex, key, name));
+            this.fieldTableList.Add(key, new Common.Field(defaultIndex, key, name));
         }
 
         #region ユーザ設定
@@ -86,7 +86,7 @@ namespace Cloud.SalonFactory.Main.Customers
             if (cols == null || cols.Count == 0)
             {
                 HashtableList custList = GetDefaultList();
-                Main.Common.Field[] fields = new Main.Common.Field[custList.Count];
+                Common.Field[] fields = new Common.Field[custList.Count];
                 custList.Values.CopyTo(fields, 0);
                 // Saves through SetConfigCols so the stored keys pass the same existence check as
                 // a user choice.
@@ -96,14 +96,14 @@ namespace Cloud.SalonFactory.Main.Customers
             return cols;
         }
 
-        public void SetConfigCols(Main.Common.Field[] fields)
+        public void SetConfigCols(Common.Field[] fields)
         {
             this.InitializeFieldTableList();
             IList<string> cols = Client.Sys.ResourceManager.UserConfig.CustomerSearch.Cols;
             // The saved list is emptied before refilling, so an empty array leaves no columns
             // saved and GetConfigCols falls back to defaults next time.
             cols.Clear();
-            foreach (Main.Common.Field field in fields)
+            foreach (Common.Field field in fields)
             {
                 // Keys not in the freshly built field table are dropped silently, so only known
                 // fields are saved.

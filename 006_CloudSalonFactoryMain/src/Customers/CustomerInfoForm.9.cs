@@ -71,7 +71,7 @@ namespace Cloud.SalonFactory.Main.Customers
         /// Cell layout for the choice list, with three columns in display order, each row 20 units
         /// high.
         /// </summary>
-        private class ChoiceCellLayout : Main.Common.CellLayoutBase
+        private class ChoiceCellLayout : Common.CellLayoutBase
         {
             #region 初期化
 

@@ -70,7 +70,7 @@ namespace Cloud.SalonFactory.Main.Customers.Controls
         /// </summary>
 		public void SelectIncludeFlagsTop()
 		{   
-            int no = AddressFlag.GetFirstIncludeNo();
+            int no = ResourceManager.Shop.AddressFlag.GetFirstIncludeNo();
             if (no != -1)
             {
                 // TopIndex is zero-based while GetFirstIncludeNo is treated as one-based, so a
