@@ -54,7 +54,7 @@ namespace Cloud.SalonFactory.Main.Slips
             FarPoint.Win.EmptyBorder emptyBorder3 = new FarPoint.Win.EmptyBorder();
             this.frame1 = new Cloud.SalonFactory.Client.Controls.Frame();
             this.label1 = new System.Windows.Forms.Label();
-            this.previewControl = new Cloud.SalonFactory.Main.Slips.Controls.PreviewControl();
+            this.previewControl = new Cloud.SalonFactory.Main.Slips.Controls.VerticalPreviewControl();
             this.defaultCheckBox = new System.Windows.Forms.CheckBox();
             this.allExpandButton = new Cloud.SalonFactory.Client.Controls.ButtonSS();
             this.title = new Cloud.SalonFactory.Client.Controls.OptionTitle();
@@ -274,7 +274,7 @@ namespace Cloud.SalonFactory.Main.Slips
         private Cloud.SalonFactory.Client.Controls.Button copyButton;
         private Cloud.SalonFactory.Client.Controls.ButtonSS allExpandButton;
         private System.Windows.Forms.CheckBox defaultCheckBox;
-        private Cloud.SalonFactory.Main.Slips.Controls.PreviewControl previewControl;
+        private Cloud.SalonFactory.Main.Slips.Controls.VerticalPreviewControl previewControl;
         private System.Windows.Forms.Label label1;
 
         /// <summary>
@@ -410,6 +410,10 @@ namespace Cloud.SalonFactory.Main.Slips
                 if (e.X >= templateListSpread_Sheet1.Columns[0].Width - 30 && e.X <= templateListSpread_Sheet1.Columns[0].Width - 3) {
 
                     bool isPos = ResourceManager.Option.IsPosAvailable();
+                    if (!isPos) {
+                        ShowOptionLockForm();
+                        return;
+                    }
                     ReceiptTemplate insertTemplate = new ReceiptTemplate((nodeInfo.Value as ReceiptTemplateKind).Clone());
                     insertTemplate.Name = "新しいテンプレート";
                     insertTemplate.ReceiptWSize = ResourceManager.Shop.ReceiptWSize;
@@ -477,6 +481,10 @@ namespace Cloud.SalonFactory.Main.Slips
         /// </summary>
         private void copyButton_Click(object sender, EventArgs e) {
             bool isPos = ResourceManager.Option.IsPosAvailable();
+            if (!isPos) {
+                ShowOptionLockForm();
+                return;
+            }
 
             ReceiptTemplate selectedTemplate = GetSelectedTemplate();
             BeginCommunication();
@@ -703,6 +711,10 @@ namespace Cloud.SalonFactory.Main.Slips
         /// </summary>
         private void Delete() {
             bool isPos = ResourceManager.Option.IsPosAvailable();
+            if (!isPos) {
+                ShowOptionLockForm();
+                return;
+            }
 
             ReceiptTemplate template = GetSelectedTemplate();
             if (template == null) {
