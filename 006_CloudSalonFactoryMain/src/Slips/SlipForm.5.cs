@@ -444,12 +444,12 @@ namespace Cloud.SalonFactory.Main.Slips
             if (isUpdate)// 前画面が修正画面か確認する。
             {
                 this.Result = DetailResult.Updated;
-                this.messageKindLabel.SetMessageType(MessageType.Update);
+                this.messageKindLabel.SetMessageType(MessageType.Updated);
             }
             else
             {
                 this.Result = DetailResult.Inserted;
-                this.messageKindLabel.SetMessageType(MessageType.Insert);
+                this.messageKindLabel.SetMessageType(MessageType.Inserted);
             }
 
             // A passed-in slip opens in update mode. The original charge and line counts are kept,
@@ -459,12 +459,12 @@ namespace Cloud.SalonFactory.Main.Slips
                 //外から渡ってきた会計明細をセットする
                 this.slip = slip;
 
-                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Registoring, false);
-                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Copying, true);
-                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Cancel, true);
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Copying, false);
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Cancel, true); 
-                Mode = DetailMode.Update;
+                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Insert, false);
+                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.ReShow, true);
+                this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Delete, true);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.ReShow, false);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Delete, true); 
+                mode = DetailMode.Update;
                 isUpdate = true;
 
                 this.originChargeListCount = this.slip.TotalChargeCount();
@@ -478,7 +478,7 @@ namespace Cloud.SalonFactory.Main.Slips
                 // because the tax rate and point labels are read from it.
                 this.calculateSetting = new CalculateSetting();
 
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Registoring, false);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
 
                 ClearFormValue();
 
