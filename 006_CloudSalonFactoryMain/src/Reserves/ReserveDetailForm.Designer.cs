@@ -91,7 +91,7 @@ namespace Cloud.SalonFactory.Main.Reserves
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.reserveRemarkTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.reserveRemarkTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.All;
+            this.reserveRemarkTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.reserveRemarkTextBox.Location = new System.Drawing.Point(128, 505);
             this.reserveRemarkTextBox.MaxLength = 100;
             this.reserveRemarkTextBox.Multiline = true;

@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using Cloud.SalonFactory.Main.Properties;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 using System.Drawing;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Main.Common;
@@ -15,7 +15,7 @@ namespace Cloud.SalonFactory.Main.Reserves
 
         public Bitmap TitleIcon
         {
-            get { return Main.Properties.Resources.ReserveIcon; }
+            get { return Cloud.SalonFactory.Main.Properties.Resources.ReserveIcon; }
         }
 
         public void InitializeFieldTableList()

@@ -10,6 +10,7 @@ using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.ComponentModel;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Reserves {
     public class ReserveMenuDetailForm : SalonFactoryDetailFormBase {
@@ -72,9 +73,9 @@ namespace Cloud.SalonFactory.Main.Reserves {
             // steps, from 0 to 1440 minutes.
             this.enforceMinuteNumeric.MinUnit = 5;
 
-            this.nameTextBox.LimitType = LimitType.AllLetter;
-            this.symbolTextBox.LimitType = LimitType.AllLetter;
-            this.remarkTextBox.LimitType = LimitType.AllLetter;
+            this.nameTextBox.LimitType = LimitType.None;
+            this.symbolTextBox.LimitType = LimitType.None;
+            this.remarkTextBox.LimitType = LimitType.None;
 
             SetReserveMenuDetail();
 

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using System.Drawing;
 using Cloud.SalonFactory.Main.Properties;
 using Cloud.SalonFactory.Client.Data.DAO;

@@ -617,7 +617,7 @@ namespace Cloud.SalonFactory.Main.Reserves
         private Client.Controls.Button newButton;
         private Client.Controls.Button copyButton;
         private Client.Controls.Button updateButton;
-        private Main.Reserves.Controls.ImageRadioControl imageRadioControl1;
+        private Controls.ImageRadioControl imageRadioControl1;
         private Client.Controls.Button downButton;
         private Client.Controls.Button upButton;
         private System.Windows.Forms.RadioButton verticalRadioButton;

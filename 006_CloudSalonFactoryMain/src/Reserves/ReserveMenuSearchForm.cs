@@ -184,7 +184,7 @@ namespace Cloud.SalonFactory.Main.Reserves
             this.spreadCellButton.AddItem(SpreadCellButton.ButtonType.Edit);
 
             // スプレッドのレイアウトを設定
-            this.reserveMenuCellLayout = new SpreadCellLayout(this.reserveMenuSpread, new Main.Reserves.Controls.ReserveMenuCellLayout());
+            this.reserveMenuCellLayout = new SpreadCellLayout(this.reserveMenuSpread, new Controls.ReserveMenuCellLayout());
         }
 
         private void DesignPanelMenuSpread()

@@ -8,6 +8,7 @@ using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Locale;
 using Cloud.SalonFactory.Common.Types;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Reserves
 {

@@ -65,7 +65,7 @@ namespace Cloud.SalonFactory.Main.Schedules
             EntranceMode entranceMode)
         {
             // 引数を取得
-            this.Mode = mode;
+            this.DetailMode = mode;
             this.defaultWorkPlan = workPlan;
             // The form edits a clone. defaultWorkPlan stays untouched so that Clear can restore
             // the values the form was opened with.
@@ -89,13 +89,13 @@ namespace Cloud.SalonFactory.Main.Schedules
 
             // Info mode only decides which tab opens first. The form then behaves as Update, and
             // every later check tests for Update alone.
-            if (Mode == DetailMode.Info)
+            if (this.DetailMode == DetailMode.Info)
             {
                 // タブ１を選択
                 scheduleDTabControl.ActiveIndex = 0;
 
                 // 情報 → 変更モードに更新
-                Mode = DetailMode.Update;
+                this.DetailMode = DetailMode.Update;
             }
             else
             {
@@ -107,7 +107,7 @@ namespace Cloud.SalonFactory.Main.Schedules
             const string SchedulePageName = "スタッフスケジュール";
             // By this point Mode is only Update or one of the insert modes, because Info has
             // already been converted.
-            if (Mode.Equals(DetailMode.Update))
+            if (this.DetailMode.Equals(DetailMode.Update))
             {
                 // Textの設定
                 this.Text = SchedulePageName + "の変更";
@@ -143,7 +143,7 @@ namespace Cloud.SalonFactory.Main.Schedules
             this.targetDateRangeControl.DefaultDRangeKind = DRangeKind.Only;
             this.targetDateRangeControl.SelectedDRangeKind = DRangeKind.Only;
             this.targetDateRangeControl.SetToday();
-            this.remarkTextBox.LimitType = LimitType.Byte;
+            this.remarkTextBox.LimitType = LimitType.None;
 
             // 組員セルレイアウト適用
             employeeCellLayout.OnLayout();
@@ -970,7 +970,7 @@ namespace Cloud.SalonFactory.Main.Schedules
         /// </summary>
         private void DesignScheduleEmployeeForm()
         {
-            bool isUpdate = this.Mode == DetailMode.Update;
+            bool isUpdate = this.DetailMode == DetailMode.Update;
             if (isUpdate)
             {
                 this.titleLabel.Text = "スタッフスケジュールの変更";
@@ -1278,7 +1278,7 @@ namespace Cloud.SalonFactory.Main.Schedules
             }
 
             // Update mode enables Update, and insert mode enables Save.
-            if (this.Mode == DetailMode.Update)
+            if (this.DetailMode == DetailMode.Update)
             {
                 defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
             }

@@ -13,6 +13,7 @@ using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Main.Schedules.Controls;
 using FarPoint.Win.Spread;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Schedules
 {

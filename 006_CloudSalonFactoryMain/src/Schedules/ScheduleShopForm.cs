@@ -88,7 +88,7 @@ namespace Cloud.SalonFactory.Main.Schedules {
             this.targetDateRangeControl.SelectedDRangeKind = DRangeKind.Only;
             this.targetDateRangeControl.SetToday();
 
-            this.remarkTextBox.LimitType = LimitType.schedulePlanRemark;
+            this.remarkTextBox.LimitType = LimitType.None;
 
             // デザインの設定
             this.DesignScheduleShopForm();

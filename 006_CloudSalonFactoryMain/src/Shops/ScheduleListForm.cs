@@ -15,6 +15,7 @@ using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Shops
 {

@@ -202,7 +202,7 @@ namespace Cloud.SalonFactory.Main.Slips
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.remarkTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.remarkTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.All;
+            this.remarkTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.remarkTextBox.Location = new System.Drawing.Point(126, 377);
             this.remarkTextBox.MaxLength = 100;
             this.remarkTextBox.Multiline = true;

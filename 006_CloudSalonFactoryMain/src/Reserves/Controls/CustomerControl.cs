@@ -11,6 +11,7 @@ namespace Cloud.SalonFactory.Main.Reserves.Controls
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using Point = System.Drawing.Point;
 
     public class CustomerControl : UserControl
     {

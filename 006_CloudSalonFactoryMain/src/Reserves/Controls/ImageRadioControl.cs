@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Cloud.SalonFactory.Client.Data.DTO;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Reserves.Controls {
 	/// <summary>
