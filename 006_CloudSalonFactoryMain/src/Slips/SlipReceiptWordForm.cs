@@ -44,7 +44,7 @@ namespace Cloud.SalonFactory.Main.Slips
         {
             InitializeComponent();
 
-            Mode = template == null ? DetailMode.Add : DetailMode.Edit;
+            mode = template == null ? DetailMode.New : DetailMode.Update;
 
             this.originTemplate = template;
 
@@ -68,9 +68,9 @@ namespace Cloud.SalonFactory.Main.Slips
 
             title1.IsAvailable = ResourceManager.Option.IsPosAvailable();
 
-            defaultMenu1.AddItem(DefaultMenu.MenuType.Up);
+            defaultMenu1.AddItem(DefaultMenu.MenuType.Update);
             // Update starts disabled and is enabled by the first change.
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
             // Stays disabled until a content panel is selected.
             this.addButton.Enabled = false;
@@ -104,7 +104,7 @@ namespace Cloud.SalonFactory.Main.Slips
             if(this.valueChanged)
                 return;
 
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, true);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
             messageKindLabel1.MessageTypeClear();
             this.valueChanged = true;
         }
@@ -131,7 +131,11 @@ namespace Cloud.SalonFactory.Main.Slips
                     this.Close();
                     break;
                 case "UP":
-                    ResourceManager.Option.IsPosAvailable();
+                    if (!ResourceManager.Option.IsPosAvailable())
+                    {
+                        ShowOptionLockForm();
+                        return;
+                    }
 
                     // Only an empty name is rejected. A name of spaces passes.
                     if(templateNameEdit.Text == "")
@@ -220,9 +224,9 @@ namespace Cloud.SalonFactory.Main.Slips
                         // word count and a revert returns to what was just saved, not to what was
                         // first loaded.
                         originTemplate = template.Clone();
-                        messageKindLabel1.SetMessageType(MessageType.Update);
+                        messageKindLabel1.SetMessageType(MessageType.Updated);
                         Result = DetailResult.Updated;
-                        defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
+                        defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
                         previewControl.SetTemplate(originTemplate.Clone());
 
                         valueChanged = false;
@@ -243,7 +247,7 @@ namespace Cloud.SalonFactory.Main.Slips
             previewControl.SetTemplate(originTemplate.Clone());
             templateNameEdit.Text = originTemplate.Name;
 
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Up, false);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
             valueChanged = false;
         }
 
@@ -253,7 +257,11 @@ namespace Cloud.SalonFactory.Main.Slips
             try
             {
                 //OPOSPrintDeviceを探す---------
-                ResourceManager.Option.IsPosAvailable();
+                if (!ResourceManager.Option.IsPosAvailable())
+                {
+                    ShowOptionLockForm();
+                    return;
+                }
 
                 if(ResourceManager.OPOSManager == null || !ResourceManager.OPOSManager.IsPrinterConnect)
                 {
