@@ -777,7 +777,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.afterUnusedPointPriceLabel.TabIndex = 30;
             this.afterUnusedPointPriceLabel.Text = "\\0";
             this.afterUnusedPointPriceLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.afterUnusedPointPriceLabel.TextType = Cloud.SalonFactory.Client.Controls.TextType.Currency;
+            this.afterUnusedPointPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
             this.afterUnusedPointPriceLabel.Value = new decimal(new int[] { 0, 0, 0, 0 });
             //
             // afterUsedPointPriceLabel
@@ -797,7 +797,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.afterUsedPointPriceLabel.TabIndex = 22;
             this.afterUsedPointPriceLabel.Text = "\\0";
             this.afterUsedPointPriceLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.afterUsedPointPriceLabel.TextType = Cloud.SalonFactory.Client.Controls.TextType.Currency;
+            this.afterUsedPointPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
             this.afterUsedPointPriceLabel.Value = new decimal(new int[] { 0, 0, 0, 0 });
             //
             // afterPayPointPriceLabel
@@ -817,7 +817,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.afterPayPointPriceLabel.TabIndex = 17;
             this.afterPayPointPriceLabel.Text = "\\0";
             this.afterPayPointPriceLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.afterPayPointPriceLabel.TextType = Cloud.SalonFactory.Client.Controls.TextType.Currency;
+            this.afterPayPointPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
             this.afterPayPointPriceLabel.Value = new decimal(new int[] { 0, 0, 0, 0 });
             //
             // label9

@@ -219,11 +219,11 @@ namespace Cloud.SalonFactory.Main.Slips
 				case "Status":
 						return "(CASE CheckStatusKind"
 							+ this.GetWhenThen(
-								Types.CheckStatusKind.Checked.Kind,
-								Types.CheckStatusKind.Checked.Name)
+								Cloud.SalonFactory.Common.Types.CheckStatusKind.Checked.Kind,
+								Cloud.SalonFactory.Common.Types.CheckStatusKind.Checked.Name)
 							+ this.GetWhenThen(
-								Types.CheckStatusKind.NoCheck.Kind,
-								Types.CheckStatusKind.NoCheck.Name)
+								Cloud.SalonFactory.Common.Types.CheckStatusKind.NoCheck.Kind,
+								Cloud.SalonFactory.Common.Types.CheckStatusKind.NoCheck.Name)
 							+ " ELSE '？' END)"; // 状態
 
 				case "PDate":

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Reflection;
 
 using log4net;
+using Cloud.Commons;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Controls;
@@ -1255,7 +1256,7 @@ namespace Cloud.SalonFactory.Main.Slips
                     return true;
                 }
                 // The warning is shown here, so callers only need to return on false.
-                MessageForm.ShowWarning(AbstractOPOSManagerBase.GetWarningMessage(DeviceType.msrRegister));
+                MessageForm.ShowWarning(AbstractOPOSManagerBase.GetWarningMessage(DeviceType.Printer));
 
                 return false;
             }

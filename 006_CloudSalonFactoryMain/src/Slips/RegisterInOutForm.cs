@@ -681,12 +681,12 @@ namespace Cloud.SalonFactory.Main.Slips
             this.employeeControl.Name = "employeeControl";
             this.employeeControl.Size = new System.Drawing.Size(233, 20);
             this.employeeControl.TabIndex = 11;
-            this.employeeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.Employee;
+            this.employeeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.ActiveOnly;
             // 
             // moneyNumeric
             // 
             this.moneyNumeric.AllowEmpty = false;
-            this.moneyNumeric.ButtonPosition = Cloud.SalonFactory.Client.Controls.ButtonPosition.Right;
+            this.moneyNumeric.ButtonPosition = 3;
             this.moneyNumeric.Increment = new decimal(new int[] {
             1,
             0,

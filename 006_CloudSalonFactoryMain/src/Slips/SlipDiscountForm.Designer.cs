@@ -113,7 +113,7 @@ namespace Cloud.SalonFactory.Main.Slips
             // reasonLimitText
             // 
             this.reasonLimitText.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.reasonLimitText.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Const30;
+            this.reasonLimitText.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.reasonLimitText.Location = new System.Drawing.Point(85, 129);
             this.reasonLimitText.MaxLength = 30;
             this.reasonLimitText.Multiline = true;

@@ -34,7 +34,7 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
 		/// <param name="kind"></param>
 		public void SetInputKind(Cloud.SalonFactory.Common.Types.InputMoneyKind kind)
 		{
-			moneyOnlyRadio.Checked = kind.IsMoneyOnly;
+			moneyOnlyRadio.Checked = kind.IsMoneyOnly();
 			// Set explicitly so exactly one of the two radios ends up checked, since clearing one
 			// does not check the other.
 			notMoneyOnlyRadio.Checked = !moneyOnlyRadio.Checked;
@@ -47,7 +47,7 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
 		public void SetMoney(Money money)
 		{
 			// 合計のみ入力
-			if (money.InputMoneyKind.IsMoneyOnly)
+			if (money.InputMoneyKind.IsMoneyOnly())
 			{
 				moneyOnlyNumeric.Value = money.Total;
 				// Per-kind counts, other vouchers and memo keep their old values here. GetMoney

@@ -21,7 +21,7 @@ namespace Cloud.SalonFactory.Main.Slips.Controls {
         private decimal maximum = decimal.MaxValue;
 
         public NumericLabel() : base() {
-            this.backColorType = BackColorTypes.BlueGray;
+            this.BackColorType = BackColorTypes.BlueGray;
 
             // No decimals, with the minus sign before the symbol. For example, -1234 shows as
             // "-\1,234".
@@ -59,7 +59,7 @@ namespace Cloud.SalonFactory.Main.Slips.Controls {
                 if (this.numericValue != value) {
                     this.numericValue = value;
                     // For any other TextType, Text is not touched here.
-                    if (this.textType == Controls.TextType.Currency) {
+                    if (this.textType == TextType.Currency) {
                         this.Text = value.ToString("C", this.currencyFormat);
                     }
                     if (this.ValueChanged != null) {
