@@ -11,6 +11,7 @@ using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Main.Reserves;
 using Cloud.SalonFactory.Main.Slips.Controls;
+using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using System.Drawing;
