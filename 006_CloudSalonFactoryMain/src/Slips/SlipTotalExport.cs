@@ -73,7 +73,7 @@ namespace Cloud.SalonFactory.Main.Slips
 
         public Bitmap TitleIcon
         {
-            get { return Main.Properties.Resources.SlipIcon; }
+            get { return Properties.Resources.SlipIcon; }
         }
 
         /// <summary>

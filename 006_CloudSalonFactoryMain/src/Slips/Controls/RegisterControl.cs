@@ -67,21 +67,21 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
 			{
 				// RegisterF is the normal face, and RegisterG patches drawn over it mark each
 				// disabled key.
-				g.DrawImage(Main.Properties.Resources.RegisterF, this.ClientRectangle, this.ClientRectangle, GraphicsUnit.Pixel);
+				g.DrawImage(Properties.Resources.RegisterF, this.ClientRectangle, this.ClientRectangle, GraphicsUnit.Pixel);
 				if (!this.EnableReceipt)
 				{
 					Rectangle r = new Rectangle(151, 0, 92, 46);
-					g.DrawImage(Main.Properties.Resources.RegisterG, r, r, GraphicsUnit.Pixel);
+					g.DrawImage(Properties.Resources.RegisterG, r, r, GraphicsUnit.Pixel);
 				}
 				if (!this.EnableReReceipt)
 				{
 					Rectangle r = new Rectangle(151, 46, 92, 46);
-					g.DrawImage(Main.Properties.Resources.RegisterG, r, r, GraphicsUnit.Pixel);
+					g.DrawImage(Properties.Resources.RegisterG, r, r, GraphicsUnit.Pixel);
 				}
 				if (!this.EnableEnter)
 				{
 					Rectangle r = new Rectangle(151, 92, 92, 139);
-					g.DrawImage(Main.Properties.Resources.RegisterG, r, r, GraphicsUnit.Pixel);
+					g.DrawImage(Properties.Resources.RegisterG, r, r, GraphicsUnit.Pixel);
 				}
 				if (!this.EnableNumbers)
 				{
@@ -105,7 +105,7 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
 													 };
 					foreach (Rectangle r in rs)
 					{
-						g.DrawImage(Main.Properties.Resources.RegisterG, r, r, GraphicsUnit.Pixel);
+						g.DrawImage(Properties.Resources.RegisterG, r, r, GraphicsUnit.Pixel);
 					}
 				}
 			}
@@ -303,7 +303,7 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
 					{
 						// RegisterD is the hover face, copied only inside the hovered key's
 						// rectangle.
-						g.DrawImage(Main.Properties.Resources.RegisterD, r, r, GraphicsUnit.Pixel);
+						g.DrawImage(Properties.Resources.RegisterD, r, r, GraphicsUnit.Pixel);
 					}
 				}
 				this.Image = image;
