@@ -119,7 +119,7 @@ namespace Cloud.SalonFactory.Main.Employees
 			// 
 			// addressKindControl
 			// 
-			this.addressKindControl.AddressKindType = Cloud.SalonFactory.Common.Types.AddressKind.Type.Base;
+			this.addressKindControl.AddressKindType = Cloud.SalonFactory.Common.Types.AddressKind.Type.All;
 			this.addressKindControl.DisplayMember = "Value";
 			this.addressKindControl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.addressKindControl.FormattingEnabled = true;
@@ -426,7 +426,7 @@ namespace Cloud.SalonFactory.Main.Employees
 			// 
 			// addressControl
 			// 
-			this.addressControl.AddressKindType = Cloud.SalonFactory.Common.Types.AddressKind.Type.Base;
+			this.addressControl.AddressKindType = Cloud.SalonFactory.Common.Types.AddressKind.Type.All;
 			this.addressControl.Location = new System.Drawing.Point(193, 298);
 			this.addressControl.Name = "addressControl";
 			this.addressControl.Size = new System.Drawing.Size(209, 147);
@@ -603,7 +603,7 @@ namespace Cloud.SalonFactory.Main.Employees
 			// cashRegPasswordTextBox
 			// 
 			this.cashRegPasswordTextBox.ImeMode = System.Windows.Forms.ImeMode.Off;
-			this.cashRegPasswordTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.AlphabetAndNumericAndHyphenAndUnderbar;
+			this.cashRegPasswordTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NarrowOnly;
 			this.cashRegPasswordTextBox.Location = new System.Drawing.Point(669, 222);
 			this.cashRegPasswordTextBox.MaxLength = 10;
 			this.cashRegPasswordTextBox.Name = "cashRegPasswordTextBox";

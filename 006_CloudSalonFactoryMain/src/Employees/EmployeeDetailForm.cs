@@ -96,7 +96,7 @@ namespace Cloud.SalonFactory.Main.Employees
 			this.employeeKindComboBox.SelectedValue = "A";
 
 			// メモ
-			this.remarkTextBox.LimitType = LimitType.Normal;
+			this.remarkTextBox.LimitType = LimitType.None;
 
 			// 生年月日・入社日の初期値
 			this.birthDate.SetValue(DateTime.Today);
@@ -243,7 +243,7 @@ namespace Cloud.SalonFactory.Main.Employees
 				defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
 				// 使用開始・使用停止・削除ボタン表示
-				defaultMenu.AddItem(DefaultMenu.MenuType.ActiveFix);
+				defaultMenu.AddItem(DefaultMenu.MenuType.Active);
 				defaultMenu.AddItem(DefaultMenu.MenuType.Deactive);
 				defaultMenu.AddItem(DefaultMenu.MenuType.Delete);
 				this.employeeCodeTextBox.Enabled = false;
@@ -271,13 +271,13 @@ namespace Cloud.SalonFactory.Main.Employees
 		{
 			if (enabled)
 			{
-				defaultMenu.SetMenuVisible(DefaultMenu.MenuType.ActiveFix, false);
+				defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Active, false);
 				defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Deactive, true);
 			}
 			else
 			{
 				defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Deactive, false);
-				defaultMenu.SetMenuVisible(DefaultMenu.MenuType.ActiveFix, true);
+				defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Active, true);
 			}
 
 			employeeKindComboBox.Enabled = enabled;
@@ -387,7 +387,7 @@ namespace Cloud.SalonFactory.Main.Employees
 				// and saved together with the status change.
 				UpdateEmployee(false);
 			}
-			else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.ActiveFix))
+			else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Active))
 			{
 				// 使用開始
 				activeKind.SetActive();
@@ -411,7 +411,7 @@ namespace Cloud.SalonFactory.Main.Employees
 					return;
 				}
 
-				messageKindLabel.SetMessageType(MessageType.Regist);
+				messageKindLabel.SetMessageType(MessageType.Inserted);
 
 				// After a successful insert the form clears for the next entry. The Regist message
 				// is set first, and Clear leaves it in place.
@@ -507,15 +507,15 @@ namespace Cloud.SalonFactory.Main.Employees
 
 				if (isUpdate)
 				{
-					this.messageKindLabel.SetMessageType(MessageType.Update);
+					this.messageKindLabel.SetMessageType(MessageType.Updated);
 				}
 				else if (employee.ActiveKind.IsActive())
 				{
-					this.messageKindLabel.SetMessageType(MessageType.Actified);
+					this.messageKindLabel.SetMessageType(MessageType.TurnedActive);
 				}
 				else
 				{
-					this.messageKindLabel.SetMessageType(MessageType.DeActified);
+					this.messageKindLabel.SetMessageType(MessageType.TurnedDeactive);
 				}
 
 				// 以下の引数の値を変更すると有効・削除・現役が変更になる

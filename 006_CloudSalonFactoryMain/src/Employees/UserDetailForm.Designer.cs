@@ -60,7 +60,7 @@ namespace Cloud.SalonFactory.Main.Employees {
             // 
             // addressKindControl
             // 
-            this.addressKindControl.AddressKindType = Cloud.SalonFactory.Common.Types.AddressKind.Type.Employee;
+            this.addressKindControl.AddressKindType = Cloud.SalonFactory.Common.Types.AddressKind.Type.All;
             this.addressKindControl.DisplayMember = "Value";
             this.addressKindControl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.addressKindControl.FormattingEnabled = true;
@@ -212,7 +212,7 @@ namespace Cloud.SalonFactory.Main.Employees {
             // confirmPasswordTextBox
             // 
             this.confirmPasswordTextBox.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.confirmPasswordTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.HankakuAlpha;
+            this.confirmPasswordTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NarrowOnly;
             this.confirmPasswordTextBox.Location = new System.Drawing.Point(148, 224);
             this.confirmPasswordTextBox.MaxLength = 10;
             this.confirmPasswordTextBox.Name = "confirmPasswordTextBox";
@@ -232,7 +232,7 @@ namespace Cloud.SalonFactory.Main.Employees {
             // newPasswordTextBox
             // 
             this.newPasswordTextBox.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.newPasswordTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.HankakuAlpha;
+            this.newPasswordTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NarrowOnly;
             this.newPasswordTextBox.Location = new System.Drawing.Point(148, 198);
             this.newPasswordTextBox.MaxLength = 10;
             this.newPasswordTextBox.Name = "newPasswordTextBox";
@@ -252,7 +252,7 @@ namespace Cloud.SalonFactory.Main.Employees {
             // postPasswordTextBox
             // 
             this.postPasswordTextBox.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.postPasswordTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.HankakuAlpha;
+            this.postPasswordTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NarrowOnly;
             this.postPasswordTextBox.Location = new System.Drawing.Point(148, 172);
             this.postPasswordTextBox.MaxLength = 10;
             this.postPasswordTextBox.Name = "postPasswordTextBox";

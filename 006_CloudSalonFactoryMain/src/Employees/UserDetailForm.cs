@@ -11,7 +11,7 @@ using Cloud.SalonFactory.Main.Properties;
 using System.Collections.Generic;
 namespace Cloud.SalonFactory.Main.Employees {
 
-    public partial class UserDetailForm : Cloud.SalonFactory.Client.SalonFactoryDetailFormBase {
+    public partial class UserDetailForm : SalonFactoryDetailFormBase {
 
         private User user;
         private UserDao userDao = UserDao.Create();
@@ -52,10 +52,10 @@ namespace Cloud.SalonFactory.Main.Employees {
             this.InitializeForm(title);
             
             // 利用者名称と変更前パスワードと新パスワードと確認用のパスワードフィールドの入力を制限する
-            this.userNameTextBox.LimitType = LimitType.Hankaku;
-            this.postPasswordTextBox.LimitType = LimitType.HankakuAlpha;
-            this.newPasswordTextBox.LimitType = LimitType.HankakuAlpha;
-            this.confirmPasswordTextBox.LimitType = LimitType.HankakuAlpha;
+            this.userNameTextBox.LimitType = LimitType.NarrowOnly;
+            this.postPasswordTextBox.LimitType = LimitType.NarrowOnly;
+            this.newPasswordTextBox.LimitType = LimitType.NarrowOnly;
+            this.confirmPasswordTextBox.LimitType = LimitType.NarrowOnly;
 
             // 入力画面のデザインを行う
             this.DesignUserDetailForm();
@@ -282,7 +282,7 @@ namespace Cloud.SalonFactory.Main.Employees {
                 if (!ret) {
                     return;
                 }
-                this.messageKindLabel.SetMessageType(MessageType.Create);
+                this.messageKindLabel.SetMessageType(MessageType.Inserted);
                 this.Clear();
                 break;
             }
@@ -333,7 +333,7 @@ namespace Cloud.SalonFactory.Main.Employees {
                 // 画面に出す情報を、変更したものにする
                 ResourceManager.Shop = shop;
 
-                this.messageKindLabel.SetMessageType(MessageType.Modify);
+                this.messageKindLabel.SetMessageType(MessageType.Updated);
 
                 this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
@@ -376,7 +376,7 @@ namespace Cloud.SalonFactory.Main.Employees {
                 // 表示用の利用者情報を更新する
                 this.user = user;
 
-                this.messageKindLabel.SetMessageType(MessageType.Modify);
+                this.messageKindLabel.SetMessageType(MessageType.Updated);
 
                 this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 

@@ -70,7 +70,7 @@ namespace Cloud.SalonFactory.Main.Employees
             DesignUserSpread();
 
             // 再表示メニュー
-            defaultMenu.AddItem(DefaultMenu.MenuType.Refresh);
+            defaultMenu.AddItem(DefaultMenu.MenuType.ReShow);
 
             // 検索
             Search();

@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.Diagnostics;
 using System.Threading;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using log4net;
 
 using Cloud.SalonFactory.Main.Options;
@@ -13,6 +14,7 @@ using Cloud.SalonFactory.Common;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Controls;
+using Button = Cloud.SalonFactory.Client.Controls.Button;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Data.DTO;
 

@@ -8,6 +8,7 @@ using Cloud.SalonFactory.Main.Properties;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Windows.Forms;
 using Menu = Cloud.SalonFactory.Client.Data.DTO.Menu;
 

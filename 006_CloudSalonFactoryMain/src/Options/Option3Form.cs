@@ -1522,7 +1522,7 @@ namespace Cloud.SalonFactory.Main.Options
 			// nameTextBox
 			// 
 			this.nameTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-			this.nameTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Normal;
+			this.nameTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
 			this.nameTextBox.Location = new System.Drawing.Point(163, 110);
 			this.nameTextBox.MaxLength = 64;
 			this.nameTextBox.Name = "nameTextBox";

@@ -70,11 +70,11 @@ namespace Cloud.SalonFactory.Main.Shops
             DesignCommonNameDetailForm();
 
             // 制限文字数設定
-            longNameTextBox.LimitType = LimitType.ByteSize;
+            longNameTextBox.LimitType = LimitType.None;
             // The text limits count bytes, not characters, against MaxLength: 100 for the long
             // name and memo, 25 for the short name.
-            shortNameTextBox.LimitType = LimitType.ByteSize;
-            remarkTextBox.LimitType = LimitType.ByteSize;
+            shortNameTextBox.LimitType = LimitType.None;
+            remarkTextBox.LimitType = LimitType.None;
 
             // 処理解除
             messageKindLabel.MessageTypeClear();
@@ -148,9 +148,9 @@ namespace Cloud.SalonFactory.Main.Shops
                 // メニューを無効に設定
                 defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
                 // 活性化メニューを表示
-                defaultMenu.AddItem(DefaultMenu.MenuType.Activate);
+                defaultMenu.AddItem(DefaultMenu.MenuType.Active);
                 // 非活性化メニューを表示
-                defaultMenu.AddItem(DefaultMenu.MenuType.Deactivate);
+                defaultMenu.AddItem(DefaultMenu.MenuType.Deactive);
                 // 削除メニューを表示
                 defaultMenu.AddItem(DefaultMenu.MenuType.Delete);
 
@@ -188,16 +188,16 @@ namespace Cloud.SalonFactory.Main.Shops
             if (enabled)
             {
                 // 活性化メニューを非表示
-                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Activate, false);
+                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Active, false);
                 // 非活性化メニューを表示
-                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Deactivate, true);
+                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Deactive, true);
             }
             else
             {
                 // 非活性化メニューを非表示
-                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Deactivate, false);
+                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Deactive, false);
                 // 活性化メニューを表示
-                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Activate, true);
+                defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Active, true);
             }
             // 項目別に活性/非活性を設定
             longNameTextBox.Enabled = enabled;
@@ -296,7 +296,7 @@ namespace Cloud.SalonFactory.Main.Shops
                     }
 
                     // 登録完了メッセージを表示
-                    messageKindLabel.SetMessageType(MessageType.CompleteInsert);
+                    messageKindLabel.SetMessageType(MessageType.Inserted);
 
                     // クリアする
                     Clear();
@@ -362,7 +362,7 @@ namespace Cloud.SalonFactory.Main.Shops
                     // ExistData returns false when the row no longer matches, for example because
                     // another user changed or removed it. The return still runs the finally block
                     // and hides the communication icon.
-                    MessageForm.ShowWarning(Common.Sys.SalonFactoryCommon.Messages.MSG_WARNING_EXCLUSION);
+                    MessageForm.ShowWarning(Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.Messages.WARNING_ROWID_UPDATE);
                     return;
                 }
                 // Update does not return a status. Failure is read afterwards from the DAO error
@@ -385,11 +385,11 @@ namespace Cloud.SalonFactory.Main.Shops
                 switch (menuID)
                 {
                     // 更新成功
-                    case "UP": messageKindLabel.SetMessageType(MessageType.CompleteUpdate); break;
+                    case "UP": messageKindLabel.SetMessageType(MessageType.Updated); break;
                     // 活性化成功
-                    case "AC": messageKindLabel.SetMessageType(MessageType.CompleteActivation); break;
+                    case "AC": messageKindLabel.SetMessageType(MessageType.TurnedActive); break;
                     // 非活性化成功
-                    case "DA": messageKindLabel.SetMessageType(MessageType.CompleteDeactivation); break;
+                    case "DA": messageKindLabel.SetMessageType(MessageType.TurnedDeactive); break;
                 }
 
                 // 処理定義に従って画面の表示を行う
@@ -443,7 +443,7 @@ namespace Cloud.SalonFactory.Main.Shops
                         // only then is the generic error shown.
                         if (!SearchError(commonNameDao))
                         {
-                            Common.Sys.SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
+                            Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
                         }
                         return false;
                     }
@@ -452,7 +452,7 @@ namespace Cloud.SalonFactory.Main.Shops
                     // The code box allows only 2 characters.
                     if (code == null)
                     {
-                        Common.Sys.SalonFactoryCommon.MessageError("名称コードが最大値を超えました。新規名称コードを自動で作成できません。");
+                        Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.MessageError("名称コードが最大値を超えました。新規名称コードを自動で作成できません。");
                         return false;
                     }
 
@@ -473,7 +473,7 @@ namespace Cloud.SalonFactory.Main.Shops
                     {
                         // A duplicate is reported against the code field, and the tooltip points
                         // the user back to it.
-                        MessageForm.ShowWarning(Common.Sys.SalonFactoryCommon.Messages.GetWarningDuplicate("コード( " + codeTextBox.Code + " )", commonName.NameKind.ItemName));
+                        MessageForm.ShowWarning(Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.Messages.GetWarningDuplicate("コード( " + codeTextBox.Code + " )", commonName.NameKind.ItemName));
                         ShowInputErrorInputToolTip("コード", codeTextBox);
                     }
                     else
@@ -516,7 +516,7 @@ namespace Cloud.SalonFactory.Main.Shops
                 //対象データが他で更新されていないかチェック
                 if (!commonNameDao.ExistData(commonName))
                 {
-                    MessageForm.ShowWarning(Common.Sys.SalonFactoryCommon.Messages.MSG_WARNING_EXCLUSION);
+                    MessageForm.ShowWarning(Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.Messages.WARNING_ROWID_DELETE);
 
                     // Nothing is deleted when the row has changed or disappeared elsewhere.
                     return;
@@ -530,7 +530,7 @@ namespace Cloud.SalonFactory.Main.Shops
                 {
                     if (!SearchError(commonNameDao))
                     {
-                        Common.Sys.SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
+                        Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
                     }
                     return;
                 }
@@ -555,7 +555,7 @@ namespace Cloud.SalonFactory.Main.Shops
                 }
 
                 // 削除確認ダイアログを表示する
-                DialogResult dr = MessageForm.ShowQuestion(Common.Sys.SalonFactoryCommon.Messages.GetQuestionDelete(useChecking));
+                DialogResult dr = MessageForm.ShowQuestion(Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.Messages.GetQuestionDelete(useChecking));
 
                 // 処理を中断したら
                 if (dr != DialogResult.Yes)

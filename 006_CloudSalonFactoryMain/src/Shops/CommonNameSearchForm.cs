@@ -1100,7 +1100,7 @@ namespace Cloud.SalonFactory.Main.Shops
             // freeNameTextBox
             // 
             this.freeNameTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.freeNameTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.DoubleByteKatakana;
+            this.freeNameTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.KatakanaOnly;
             this.freeNameTextBox.Location = new System.Drawing.Point(3, 229);
             this.freeNameTextBox.MaxLength = 25;
             this.freeNameTextBox.Name = "freeNameTextBox";

@@ -61,9 +61,9 @@ namespace Cloud.SalonFactory.Main.Shops {
 
       this.title1.IsAvailable = Client.Sys.ResourceManager.Option.IsReportMailAvailable();
 
-      this.defaultMenu1.AddItem(DefaultMenu.MenuType.UP);
+      this.defaultMenu1.AddItem(DefaultMenu.MenuType.Update);
       // Update starts disabled and is enabled only by value_Changed.
-      this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.UP, false);
+      this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
       this.reportMailDao = ReportMailDao.Create();
 
@@ -105,11 +105,11 @@ namespace Cloud.SalonFactory.Main.Shops {
 
     private void defaultMenu1_MenuClick(object sender, Client.ComponentModel.MenuClickEventArgs e) {
       //閉じる
-      if (e.Id == DefaultMenu.MenuType.CL.ToString()) {
+      if (e.Id == DefaultMenu.MenuType.Close.ToString()) {
         this.Close();
       }
       //更新
-      else if (e.Id == DefaultMenu.MenuType.UP.ToString()) {
+      else if (e.Id == DefaultMenu.MenuType.Update.ToString()) {
         this.UpdateData();
       }
     }
@@ -126,7 +126,7 @@ namespace Cloud.SalonFactory.Main.Shops {
       // reverse button reflects only its own area.
       this.valueChanged = isMailListValueChanged || isShopValueChanged || isSlipDailyValueChanged || isSlipMonthlyValueChanged;
 
-      this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.UP, this.valueChanged);
+      this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, this.valueChanged);
 
       this.shopReverseButton.Enabled = isShopValueChanged;
       this.slipReverseButton.Enabled = isSlipDailyValueChanged || isSlipMonthlyValueChanged;
@@ -299,9 +299,9 @@ namespace Cloud.SalonFactory.Main.Shops {
 
         this.shopReverseButton.Enabled = false;
 
-        this.messageKindLabel1.SetMessageType(MessageType.Update);
+        this.messageKindLabel1.SetMessageType(MessageType.Updated);
         this.valueChanged = false;
-        this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.UP, false);
+        this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
       }
       finally {
         this.EndCommunication();
@@ -372,7 +372,7 @@ namespace Cloud.SalonFactory.Main.Shops {
             this.reportMailDao.SendTestMail(dto, this.mailListControl.GetMailList());
           }
         }
-        this.messageKindLabel1.SetMessage("送信しました");
+        this.messageKindLabel1.Text = "送信しました";
       }
       finally {
         this.EndCommunication();
@@ -512,7 +512,7 @@ namespace Cloud.SalonFactory.Main.Shops {
           return;
         }
 
-        this.messageKindLabel1.SetMessageType(MessageType.Delete);
+        this.messageKindLabel1.SetMessageType(MessageType.Deleted);
 
         this.conditionListControl.RemoveSelected();
         this.deleteConditionButton.Enabled = false;
@@ -554,7 +554,7 @@ namespace Cloud.SalonFactory.Main.Shops {
         if (InsertError(this.reportMailDao)) {
           return;
         }
-        this.messageKindLabel1.SetMessageType(MessageType.New);
+        this.messageKindLabel1.SetMessageType(MessageType.Inserted);
         // The new row is added to the original dictionary so that GetOriginReportMailSetting can
         // find it if it is deleted before the next reload.
         if (this.originReportSettingDictionary.ContainsKey("S")) {

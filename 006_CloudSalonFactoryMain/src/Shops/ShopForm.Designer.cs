@@ -88,7 +88,7 @@ namespace Cloud.SalonFactory.Main.Shops
         private Cloud.SalonFactory.Client.Controls.Line line13;
 
 
-        private Main.Shops.Controls.TimeSchedulePanel timeSchedulePanel1;
+        private Cloud.SalonFactory.Main.Shops.Controls.TimeSchedulePanel timeSchedulePanel1;
 
         private Client.Controls.LCRButton thisMonthButton;
         
@@ -896,7 +896,7 @@ namespace Cloud.SalonFactory.Main.Shops
             // 
             // addressControl
             // 
-            this.addressControl.AddressKindType = Cloud.SalonFactory.Common.Types.AddressKind.Type.Normal;
+            this.addressControl.AddressKindType = Cloud.SalonFactory.Common.Types.AddressKind.Type.All;
             this.addressControl.Location = new System.Drawing.Point(164, 166);
             this.addressControl.Name = "addressControl";
             this.addressControl.Size = new System.Drawing.Size(210, 147);
@@ -944,7 +944,7 @@ namespace Cloud.SalonFactory.Main.Shops
             // shopNameTextBox
             // 
             this.shopNameTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.shopNameTextBox.LimitType = Client.Controls.LimitType.InputLimitOver;
+            this.shopNameTextBox.LimitType = Client.Controls.LimitType.None;
             this.shopNameTextBox.Location = new System.Drawing.Point(164, 131);
             this.shopNameTextBox.MaxLength = 64;
             this.shopNameTextBox.Name = "shopNameTextBox";

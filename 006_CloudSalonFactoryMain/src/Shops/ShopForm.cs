@@ -66,8 +66,8 @@ namespace Cloud.SalonFactory.Main.Shops
 
 
 
-            defaultMenu.AddItem(Client.Controls.DefaultMenu.MenuType.UpdateButton);
-            defaultMenu.AddItem(Client.Controls.DefaultMenu.MenuType.CloseButton);
+            defaultMenu.AddItem(Client.Controls.DefaultMenu.MenuType.Update);
+            defaultMenu.AddItem(Client.Controls.DefaultMenu.MenuType.Close);
 
             messageKindLabel1.MessageTypeClear();
             messageKindLabel1.Location = new System.Drawing.Point(210, 123);
@@ -157,7 +157,7 @@ namespace Cloud.SalonFactory.Main.Shops
             this.valueChanged = false;
             this.shopValueChanged = false;
             this.shopTimeValueChanged = false;
-            defaultMenu.SetMenuEnabled(Client.Controls.DefaultMenu.MenuType.UpdateButton, false);
+            defaultMenu.SetMenuEnabled(Client.Controls.DefaultMenu.MenuType.Update, false);
 
 
             this.ResumeLayout(false);
@@ -348,7 +348,7 @@ namespace Cloud.SalonFactory.Main.Shops
 				return;
 			}
 			this.valueChanged = true;
-            defaultMenu.SetMenuEnabled(Client.Controls.DefaultMenu.MenuType.UpdateButton, true);
+            defaultMenu.SetMenuEnabled(Client.Controls.DefaultMenu.MenuType.Update, true);
             this.messageKindLabel1.MessageTypeClear();
 
         }
@@ -810,7 +810,7 @@ namespace Cloud.SalonFactory.Main.Shops
 
                 //基本処理
                 this.Result = DetailResult.Updated;
-                this.messageKindLabel1.SetMessageType(Client.Controls.MessageType.UpdateSuccess);
+                this.messageKindLabel1.SetMessageType(Client.Controls.MessageType.Updated);
                 // Reloading resets the flags, the edit lists and both dictionaries, so the saved
                 // state becomes the new baseline.
                 this.InitializePanelData();
@@ -1084,7 +1084,7 @@ namespace Cloud.SalonFactory.Main.Shops
                 this.valueChanged = (this.shopValueChanged || this.shopTimeValueChanged);
                 if (!this.valueChanged)
                 {
-                    defaultMenu.SetMenuEnabled(Client.Controls.DefaultMenu.MenuType.UpdateButton, false);
+                    defaultMenu.SetMenuEnabled(Client.Controls.DefaultMenu.MenuType.Update, false);
                 }
 
                 //編集タブのみ再描画
@@ -1139,7 +1139,7 @@ namespace Cloud.SalonFactory.Main.Shops
             this.BeginInitialize();
             try
             {
-                Main.Exports.BackupForm form = new Exports.BackupForm(Exports.BackupForm.FormMode.Nomal);
+                Cloud.SalonFactory.Main.Exports.BackupForm form = new Cloud.SalonFactory.Main.Exports.BackupForm(Cloud.SalonFactory.Main.Exports.BackupForm.FormMode.Nomal);
                 if (form.IsInitializeError())
                 {
                     return;

@@ -36,10 +36,10 @@ namespace Cloud.SalonFactory.Main.Shops
             currentPasswordBox.Text  = "";
             newPasswordBox.Text = "";
             newPasswordConfirmBox.Text = "";
-            defaultMenu1.AddItem(DefaultMenu.MenuType.UpdateButton);
+            defaultMenu1.AddItem(DefaultMenu.MenuType.Update);
 
             // 更新ボタン制御。最初は非活性
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.UpdateButton, false);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
             // Handlers are attached only after the boxes are cleared above, so the clearing does
             // not count as an edit and the update button stays disabled.
             SetValueChangedEvent();
@@ -75,7 +75,7 @@ namespace Cloud.SalonFactory.Main.Shops
             }
             messageKindLabel.MessageTypeClear();
             valueChanged = true;
-            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.UpdateButton, true);
+            defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
         }
 
         /// <summary>
@@ -152,8 +152,8 @@ namespace Cloud.SalonFactory.Main.Shops
                 }
                 ResourceManager.Shop = shop;
                 Result = DetailResult.Updated;
-                messageKindLabel.SetMessageType(Client.Controls.MessageType.Success);
-                defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.UpdateButton, false);
+                messageKindLabel.SetMessageType(Client.Controls.MessageType.Updated);
+                defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
                 // Reset so that the next edit enables the update button again.
                 valueChanged = false;
             }
@@ -305,7 +305,7 @@ namespace Cloud.SalonFactory.Main.Shops
             // newPasswordConfirmBox
             // 
             this.newPasswordConfirmBox.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.newPasswordConfirmBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Code;
+            this.newPasswordConfirmBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NarrowOnly;
             this.newPasswordConfirmBox.Location = new System.Drawing.Point(140, 114);
             this.newPasswordConfirmBox.MaxLength = 10;
             this.newPasswordConfirmBox.Name = "newPasswordConfirmBox";
@@ -316,7 +316,7 @@ namespace Cloud.SalonFactory.Main.Shops
             // newPasswordBox
             // 
             this.newPasswordBox.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.newPasswordBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Code;
+            this.newPasswordBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NarrowOnly;
             this.newPasswordBox.Location = new System.Drawing.Point(140, 90);
             this.newPasswordBox.MaxLength = 10;
             this.newPasswordBox.Name = "newPasswordBox";
@@ -327,7 +327,7 @@ namespace Cloud.SalonFactory.Main.Shops
             // currentPasswordBox
             // 
             this.currentPasswordBox.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.currentPasswordBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Code;
+            this.currentPasswordBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NarrowOnly;
             this.currentPasswordBox.Location = new System.Drawing.Point(140, 66);
             this.currentPasswordBox.MaxLength = 10;
             this.currentPasswordBox.Name = "currentPasswordBox";

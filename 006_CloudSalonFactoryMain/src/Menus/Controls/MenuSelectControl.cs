@@ -3,6 +3,7 @@ namespace Cloud.SalonFactory.Main.Menus.Controls {
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using Point = System.Drawing.Point;
     using System.Windows.Forms;
     using FarPoint.Win.Spread;
     using Cloud.SalonFactory.Common.Sys;

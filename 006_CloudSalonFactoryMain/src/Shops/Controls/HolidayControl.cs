@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Windows.Forms;
 
 using Cloud.SalonFactory.Common.Types;
@@ -317,7 +318,7 @@ namespace Cloud.SalonFactory.Main.Shops.Controls
 			foreach(Calendar c in calendars)
 			{
 				// 年月カレンダーの統一休日の設定
-				c.SetWeekSelect(weekNo, weekClicked);
+				c.SetWeekSelect(weekNo, weekClicked, true);
 			}
 		}
 

@@ -91,7 +91,7 @@ namespace Cloud.SalonFactory.Main.Shops.Controls
 
         #endregion
 
-        private Cloud.SalonFactory.Common.Types.TimeRange baseTimeRange = new Common.Types.TimeRange(Cloud.SalonFactory.Common.Types.Time.Now, Cloud.SalonFactory.Common.Types.Time.Now);
+        private Cloud.SalonFactory.Common.Types.TimeRange baseTimeRange = new Cloud.SalonFactory.Common.Types.TimeRange(Cloud.SalonFactory.Common.Types.Time.Now, Cloud.SalonFactory.Common.Types.Time.Now);
         /// <summary>
         /// 初期化処理を行い、<see cref="TimeSchedulePanel">インスタンス</see>の生成を行います。
         /// </summary>
@@ -106,7 +106,7 @@ namespace Cloud.SalonFactory.Main.Shops.Controls
         /// <summary>
         /// 割り当て可能な時間帯を設定、または取得します。
         /// </summary>
-        public Common.Types.TimeRange BaseTimeRange
+        public Cloud.SalonFactory.Common.Types.TimeRange BaseTimeRange
         {
             get
             {
