@@ -79,10 +79,10 @@ namespace Cloud.SalonFactory.Main.Employees
 			NewEmployeeSpread();
 
 			this.exportButton.IsAvailable = ResourceManager.Option.IsExportAvailable();
-			this.exportButton.Enabled = ResourceManager.CurrentUser.ExportAuthorizeFlag.IsAble(PageNo.Employee);
+			this.exportButton.Enabled = ResourceManager.CurrentUser.ExportAuthorizeFlag.IsAble(5);
 
 			//メニューバーの初期化を行う
-			this.defaultMenu.AddItem(DefaultMenu.MenuType.Search);
+			this.defaultMenu.AddItem(DefaultMenu.MenuType.ReShow);
 
 			//スタッフを検索
 			this.Search();

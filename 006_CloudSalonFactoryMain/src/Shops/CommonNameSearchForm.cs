@@ -132,7 +132,7 @@ namespace Cloud.SalonFactory.Main.Shops
             slipLayout.OnLayout();
             customerLayout.OnLayout();
             
-            defaultMenu.AddItem(DefaultMenu.MenuType.CLOSE);
+            defaultMenu.AddItem(DefaultMenu.MenuType.Close);
             // No row is selected yet, so copy and update stay off until a row is clicked.
             copyInsertButton.Enabled = false;
             updateButton.Enabled = false;
