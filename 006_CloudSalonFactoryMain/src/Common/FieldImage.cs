@@ -1,25 +1,32 @@
 using System.Drawing;
+using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Controls;
+using Cloud.SalonFactory.Common.Sys;
 
 namespace Cloud.SalonFactory.Main.Common
 {
-    /// <summary>
-    /// 表項目（ImageField）の表示画像です。先頭の線画像と項目名を一枚の画像に描きます（描画は Title が行います）。
-    /// </summary>
-    public class FieldImage : Title
-    {
-        /// <summary>画像の幅</summary>
-        private const int WIDTH = 220;
-
-        /// <param name="headIcon">先頭の線画像</param>
-        /// <param name="name">項目名</param>
-        /// <param name="isTitle">見出しかどうか（見出しは濃い色で描きます）</param>
-        public FieldImage(Image headIcon, string name, bool isTitle)
-        {
-            Width = WIDTH;
-            if (!isTitle) TitleColor = Color.Black;
-            Text = name;
-            TitleImage = headIcon;
-        }
-    }
+	/// <summary>
+	/// 項目一覧の1行の画像（先頭の線の画像と項目名）を描くタイトルです。
+	/// </summary>
+	public class FieldImage : Title
+	{
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		/// <param name="headIcon">先頭の画像</param>
+		/// <param name="name">項目名</param>
+		/// <param name="isTitle">見出しかどうか（見出しは項目より濃い色）</param>
+		public FieldImage(Image headIcon, string name, bool isTitle)
+		{
+			using (Font font = new Font("ＭＳ Ｐゴシック", 11f, FontStyle.Bold))
+			{
+				Width = headIcon.Width + TextRenderer.MeasureText(name, font).Width + 4;
+			}
+			TitleColor = isTitle ? SalonFactoryCommon.FORE_COLOR
+				: SalonFactoryCommon.FORE_COLOR_BROWN;
+			Text = name;
+			// 先頭の画像を設定すると画像が描かれる
+			TitleImage = headIcon;
+		}
+	}
 }
