@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using log4net;
 
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Util;
 

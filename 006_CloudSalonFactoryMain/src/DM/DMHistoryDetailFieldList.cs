@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Main.Properties;
 using Cloud.SalonFactory.Common.Types;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Controls;
-using Cloud.SalonFactory.Client.DB;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Common;

@@ -7,16 +7,10 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
-using Cloud.SalonFactory.Client.Data.Enumeration;
-using Cloud.SalonFactory.Client.Models;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Client.Logging;
 using FarPoint.Win.Spread.CellType;
-using Cloud.SalonFactory.Client.Common;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Common.Extension;
-using Cloud.SalonFactory.Client.Sys.UseCase.Interactor.DM;
 
 namespace Cloud.SalonFactory.Main.DM
 {

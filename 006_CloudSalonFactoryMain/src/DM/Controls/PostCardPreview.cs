@@ -180,7 +180,7 @@ namespace Cloud.SalonFactory.Main.DM.Controls
 								// LeftMargin and TopMargin are in millimetres. Dividing by 25.4
 								// gives inches, and multiplying by DPI gives pixels. For example,
 								// 10 mm at 96 dpi is (int)37.8 = 37 px.
-								this.Location = new Point((int)(g.DpiX * this.config.LeftMargin / 25.4f), (int)(g.DpiY * this.config.TopMargin / 25.4f));
+								this.Location = new System.Drawing.Point((int)(g.DpiX * this.config.LeftMargin / 25.4f), (int)(g.DpiY * this.config.TopMargin / 25.4f));
 
 								//背景画像を取得開始
 								Image imgBack;

@@ -46,7 +46,7 @@ namespace Cloud.SalonFactory.Main.DM.Controls
             // intervalNumeric
             // 
             this.intervalNumeric.AllowEmpty = false;
-            this.intervalNumeric.ButtonPosition = Cloud.SalonFactory.Client.Controls.SumButtonPosition.RIGHT;
+            this.intervalNumeric.ButtonPosition = 3;
             this.intervalNumeric.Increment = new decimal(new int[] {
             1,
             0,

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Text;
 using Cloud.SalonFactory.Common.Util;
+using Cloud.Commons;
 using System.Reflection;
 using Cloud.SalonFactory.Client.Drawing;
 using Cloud.SalonFactory.Client.Data.DTO;

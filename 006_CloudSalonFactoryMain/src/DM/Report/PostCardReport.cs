@@ -12,6 +12,7 @@ namespace Cloud.SalonFactory.Main.DM.Report {
     using Cloud.SalonFactory.Client.Sys;
     using Cloud.SalonFactory.Common.Types;
     using Cloud.SalonFactory.Common.Util;
+    using Cloud.Commons;
     using System.Reflection;
 
     /// <summary>
