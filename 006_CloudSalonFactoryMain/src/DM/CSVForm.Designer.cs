@@ -99,7 +99,7 @@ namespace Cloud.SalonFactory.Main.DM
             | System.Windows.Forms.AnchorStyles.Right)));
             this.overviewTextBox.AutoTrim = false;
             this.overviewTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.overviewTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Zenkaku;
+            this.overviewTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.overviewTextBox.Location = new System.Drawing.Point(166, 269);
             this.overviewTextBox.MaxLength = 20;
             this.overviewTextBox.Name = "overviewTextBox";
@@ -276,7 +276,7 @@ namespace Cloud.SalonFactory.Main.DM
             // 
             this.honorificTextBox.AutoTrim = false;
             this.honorificTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.honorificTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Zenkaku;
+            this.honorificTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.honorificTextBox.Location = new System.Drawing.Point(166, 177);
             this.honorificTextBox.MaxLength = 10;
             this.honorificTextBox.Name = "honorificTextBox";

@@ -30,11 +30,11 @@ namespace Cloud.SalonFactory.Main.DM
         public DataDynamics.ActiveReports.Viewer.Viewer viewer;
         private Numeric2 startColumnNumeric;
         private Numeric2 startRowNumeric;
-        private Label label1;
+        private System.Windows.Forms.Label label1;
         private EmployeeCodeControl employeeCodeControl;
-        private Label label2;
+        private System.Windows.Forms.Label label2;
         private ButtonSS previewButton;
-        private Label label;
+        private System.Windows.Forms.Label label;
         private LimitTextBox overviewTextBox;
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace Cloud.SalonFactory.Main.DM
             this.overviewTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.overviewTextBox.BackColor = System.Drawing.SystemColors.Window;
             this.overviewTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.overviewTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.FullLimit;
+            this.overviewTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.overviewTextBox.Location = new System.Drawing.Point(362, 547);
             this.overviewTextBox.MaxLength = 20;
             this.overviewTextBox.Name = "overviewTextBox";
@@ -251,7 +251,7 @@ namespace Cloud.SalonFactory.Main.DM
             this.employeeCodeControl.Name = "employeeCodeControl";
             this.employeeCodeControl.Size = new System.Drawing.Size(253, 20);
             this.employeeCodeControl.TabIndex = 9;
-            this.employeeCodeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.NameOnly;
+            this.employeeCodeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.ActiveOnly;
             // 
             // viewer
             // 

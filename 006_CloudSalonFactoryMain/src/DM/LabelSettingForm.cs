@@ -303,7 +303,7 @@ namespace Cloud.SalonFactory.Main.DM
                 this.Result = DetailResult.Updated;
 
                 //メッセージエリアの設定
-                this.messageKindLabel1.SetMessageType(MessageType.Complete);
+                this.messageKindLabel1.SetMessageType(MessageType.Updated);
 
                 //更新メニューを使用不可にする
                 this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Regist, false);

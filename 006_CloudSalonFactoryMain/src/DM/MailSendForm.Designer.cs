@@ -250,7 +250,7 @@ namespace Cloud.SalonFactory.Main.DM
             // 
             this.overviewTextBox.BackColor = System.Drawing.SystemColors.Window;
             this.overviewTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.overviewTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Alphanumeric;
+            this.overviewTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.overviewTextBox.Location = new System.Drawing.Point(90, 158);
             this.overviewTextBox.MaxLength = 20;
             this.overviewTextBox.Name = "overviewTextBox";
@@ -337,7 +337,7 @@ namespace Cloud.SalonFactory.Main.DM
             // 
             this.timingDateControl.ButtonVisible = true;
             this.timingDateControl.Location = new System.Drawing.Point(98, 11);
-            this.timingDateControl.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.Ideal;
+            this.timingDateControl.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.YearMonthDay;
             this.timingDateControl.Name = "timingDateControl";
             this.timingDateControl.Size = new System.Drawing.Size(217, 20);
             this.timingDateControl.TabIndex = 72;
@@ -691,7 +691,7 @@ namespace Cloud.SalonFactory.Main.DM
             this.employeeCode.Name = "employeeCode";
             this.employeeCode.Size = new System.Drawing.Size(205, 20);
             this.employeeCode.TabIndex = 38;
-            this.employeeCode.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.Normal;
+            this.employeeCode.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.ActiveOnly;
             // 
             // title1
             // 
@@ -718,7 +718,7 @@ namespace Cloud.SalonFactory.Main.DM
             // 
             this.memoTextBox.BackColor = System.Drawing.SystemColors.Window;
             this.memoTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.memoTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Alphanumeric;
+            this.memoTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.memoTextBox.Location = new System.Drawing.Point(304, 34);
             this.memoTextBox.Name = "memoTextBox";
             this.memoTextBox.Size = new System.Drawing.Size(308, 19);

@@ -133,7 +133,7 @@ namespace Cloud.SalonFactory.Main.DM
 
                 if (dmMailSetting.LastSendDatetime == SalonFactoryCommon.NULL_DATE)
                 {
-                    this.defaultMenu1.AddItem(DefaultMenu.MenuType.Confirm);
+                    this.defaultMenu1.AddItem(DefaultMenu.MenuType.Active);
                 }
 
                 // 販促メールの場合、送信メールの履歴から送信対象者を取得する
@@ -636,7 +636,7 @@ namespace Cloud.SalonFactory.Main.DM
 
                 // メッセージ表示
                 this.messageKindLabel1.SetMessageType(
-                    dmMailSetting.ActiveKind.IsActive() ? MessageType.Change : MessageType.Deactive);
+                    dmMailSetting.ActiveKind.IsActive() ? MessageType.TurnedActive : MessageType.TurnedDeactive);
 
                 // While active only Delete is shown, and while inactive only the Deactive item is
                 // shown; this matches the rule in Initialize for settings that have never been
@@ -881,7 +881,7 @@ namespace Cloud.SalonFactory.Main.DM
                 // 確認ボタンを使用不可
                 confirmButton.Enabled = false;
                 // メッセージ表示
-                this.messageKindLabel1.SetMessageType(MessageType.Regist);
+                this.messageKindLabel1.SetMessageType(MessageType.Inserted);
 
                 valueChanged = false;
             }

@@ -89,11 +89,11 @@ namespace Cloud.SalonFactory.Main.DM
 
       this.title1.IsAvailable = ResourceManager.Option.IsDMAvailable();
 
-      defaultMenu1.AddItem(DefaultMenu.MenuType.Show);
+      defaultMenu1.AddItem(DefaultMenu.MenuType.ReShow);
       // Rights are read once here, so a change to the user's rights takes effect only when the
       // form is opened again.
-      this.mailSettingButton.Enabled = ResourceManager.CurrentUser.DMAuthorizeFlag.IsAble(DMAuthorizeType.MailSettingDeg);
-      this.historyButton.Enabled = ResourceManager.CurrentUser.DMAuthorizeFlag.IsAble(DMAuthorizeType.HistoryDeg);
+      this.mailSettingButton.Enabled = ResourceManager.CurrentUser.DMAuthorizeFlag.IsAble(4);
+      this.historyButton.Enabled = ResourceManager.CurrentUser.DMAuthorizeFlag.IsAble(5);
 
       SetList();
 

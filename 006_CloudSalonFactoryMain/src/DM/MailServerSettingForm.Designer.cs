@@ -586,7 +586,7 @@ namespace Cloud.SalonFactory.Main.DM
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.smtpPortNoTextBox.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.smtpPortNoTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Number;
+            this.smtpPortNoTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NumberOnly;
             this.smtpPortNoTextBox.Location = new System.Drawing.Point(141, 33);
             this.smtpPortNoTextBox.Name = "smtpPortNoTextBox";
             this.smtpPortNoTextBox.Size = new System.Drawing.Size(66, 19);
@@ -619,7 +619,7 @@ namespace Cloud.SalonFactory.Main.DM
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pop3PortNoTextBox.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.pop3PortNoTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Number;
+            this.pop3PortNoTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.NumberOnly;
             this.pop3PortNoTextBox.Location = new System.Drawing.Point(141, 7);
             this.pop3PortNoTextBox.Name = "pop3PortNoTextBox";
             this.pop3PortNoTextBox.Size = new System.Drawing.Size(66, 19);

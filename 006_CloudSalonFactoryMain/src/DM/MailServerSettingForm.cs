@@ -76,14 +76,14 @@ namespace Cloud.SalonFactory.Main.DM
 
 			// With no stored setting the form starts in New mode, and the first successful save
 			// switches it to Update.
-			this.u = originDto == null ? DetailMode.New : DetailMode.Update;
+			this.mode = originDto == null ? DetailMode.New : DetailMode.Update;
 
 			// メニューを初期化
 			this.defaultMenu1.AddItem(DefaultMenu.MenuType.Update);
 			// The update item starts disabled and is enabled by the first edit in value_Changed.
 			this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
-			if (u == DetailMode.New)
+			if (mode == DetailMode.New)
 			{
 				this.defaultMenu1.AddItem(DefaultMenu.MenuType.Insert);
 				this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
@@ -399,7 +399,7 @@ namespace Cloud.SalonFactory.Main.DM
 			try
 			{
 				MessageType messageType;
-				if (this.u == DetailMode.Update)
+				if (this.mode == DetailMode.Update)
 				{
 					// The row is read again so the update targets the stored RowID; if the row has
 					// gone, nothing is saved and no message is shown.
@@ -410,20 +410,20 @@ namespace Cloud.SalonFactory.Main.DM
 					this.dmMailServerSettingDao.Update(dmMailServerSetting);
 					if (UpdateError(this.dmMailServerSettingDao)) return;
 
-					messageType = MessageType.Update;
+					messageType = MessageType.Updated;
 				}
 				else
 				{
 					this.dmMailServerSettingDao.Insert(dmMailServerSetting);
 					if (InsertError(this.dmMailServerSettingDao)) return;
 
-					messageType = MessageType.Insert;
+					messageType = MessageType.Inserted;
 
 					// After the first insert the form switches to Update mode, so later saves on
 					// this screen take the update path.
 					this.defaultMenu1.SetMenuVisible(DefaultMenu.MenuType.Insert, false);
 					this.defaultMenu1.SetMenuVisible(DefaultMenu.MenuType.Update, true);
-					this.u = DetailMode.Update;
+					this.mode = DetailMode.Update;
 				}
 
 				// The saved values become the baseline that the revert button restores.
@@ -456,7 +456,7 @@ namespace Cloud.SalonFactory.Main.DM
 
 			this.messageKindLabel1.MessageTypeClear();
 
-			if (u == DetailMode.New)
+			if (mode == DetailMode.New)
             {
                 this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Insert, true);
             }

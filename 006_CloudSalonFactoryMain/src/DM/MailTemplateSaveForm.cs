@@ -399,7 +399,7 @@ namespace Cloud.SalonFactory.Main.DM
             // 
             templateNameTextBox.BackColor = System.Drawing.SystemColors.Window;
             templateNameTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            templateNameTextBox.LimitType = LimitType.Zenkaku;
+            templateNameTextBox.LimitType = LimitType.None;
             templateNameTextBox.Location = new System.Drawing.Point(126, 351);
             templateNameTextBox.MaxLength = 20;
             templateNameTextBox.Name = "templateNameTextBox";
@@ -410,7 +410,7 @@ namespace Cloud.SalonFactory.Main.DM
             // 
             memoTextBox.BackColor = System.Drawing.SystemColors.Window;
             memoTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            memoTextBox.LimitType = LimitType.Zenkaku;
+            memoTextBox.LimitType = LimitType.None;
             memoTextBox.Location = new System.Drawing.Point(126, 379);
             memoTextBox.Name = "memoTextBox";
             memoTextBox.Size = new System.Drawing.Size(281, 19);

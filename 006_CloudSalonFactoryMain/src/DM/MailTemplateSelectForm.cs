@@ -102,10 +102,10 @@ namespace Cloud.SalonFactory.Main.DM
             this.title1.IsAvailable = ResourceManager.Option.IsDMAvailable();
 
             // デフォルトメニュー
-            this.defaultMenu1.AddItem(DefaultMenu.MenuType.Select);
+            this.defaultMenu1.AddItem(DefaultMenu.MenuType.Decide);
 
             // メニュー制御
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Select, false);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, false);
 
             // データ取得
             IList<DMMailTemplate> templates = dmMailTemplateDao.GetTemplateList();
@@ -213,7 +213,7 @@ namespace Cloud.SalonFactory.Main.DM
             }
 
             this.deleteButton.Enabled = false;
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Select, false);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, false);
         }
 
 
@@ -294,7 +294,7 @@ namespace Cloud.SalonFactory.Main.DM
             // Delete and select are enabled only once a row holding a template is clicked;
             // SetTemplateList disables both again.
             this.deleteButton.Enabled = true;
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Select, true);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, true);
         }
 
 
@@ -328,7 +328,7 @@ namespace Cloud.SalonFactory.Main.DM
             if (this.valueChanged)
                 return;
 
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Select, true);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, true);
             this.valueChanged = true;
         }
         #endregion
@@ -382,7 +382,7 @@ namespace Cloud.SalonFactory.Main.DM
                     MessageForm.ShowWarning("削除できませんでした。");
                     return;
                 }
-                this.messageKindLabel1.SetMessageType(MessageType.Delete);
+                this.messageKindLabel1.SetMessageType(MessageType.Deleted);
                 // Reloading resets the selection to -1 and disables delete and select until a row
                 // is clicked again.
                 SetTemplateList(this.dmMailTemplateDao.GetTemplateList());

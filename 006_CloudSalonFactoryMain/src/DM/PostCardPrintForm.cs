@@ -140,7 +140,7 @@ namespace Cloud.SalonFactory.Main.DM {
             this.overviewTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.overviewTextBox.BackColor = System.Drawing.SystemColors.Window;
             this.overviewTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.overviewTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Full;
+            this.overviewTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.overviewTextBox.Location = new System.Drawing.Point(263, 547);
             this.overviewTextBox.MaxLength = 20;
             this.overviewTextBox.Name = "overviewTextBox";
@@ -165,7 +165,7 @@ namespace Cloud.SalonFactory.Main.DM {
             this.employeeCodeControl.Name = "employeeCodeControl";
             this.employeeCodeControl.Size = new System.Drawing.Size(255, 20);
             this.employeeCodeControl.TabIndex = 14;
-            this.employeeCodeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.Normal;
+            this.employeeCodeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.ActiveOnly;
             // 
             // viewer
             // 

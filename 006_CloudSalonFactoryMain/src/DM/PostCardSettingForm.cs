@@ -133,7 +133,7 @@ namespace Cloud.SalonFactory.Main.DM
             this.fromNamePanel.SuspendLayout();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
-            this.postCardPreview1.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.postCardPreview1).BeginInit();
             this.frame21.BeginInit();
             this.frame21.SuspendLayout();
             this.title1.BeginInit();
@@ -198,7 +198,7 @@ namespace Cloud.SalonFactory.Main.DM
             this.label28.Size = new Size(0x53, 12);
             this.label28.TabIndex = 0x3d;
             this.label28.Text = "印字開始位置";
-            this.leftMarginNumeric.ButtonPosition = ButtonPosition.None;
+            this.leftMarginNumeric.ButtonPosition = 0;
             this.leftMarginNumeric.ButtonVisible = false;
             this.leftMarginNumeric.DecimalPlaces = 1;
             this.leftMarginNumeric.Increment = new decimal(new int[] { 1, 0, 0, 0x10000 });
@@ -210,7 +210,7 @@ namespace Cloud.SalonFactory.Main.DM
             this.leftMarginNumeric.TabIndex = 60;
             this.leftMarginNumeric.UnitText = "mm";
             this.leftMarginNumeric.Value = new decimal(new int[] { 100, 0, 0, 0x10000 });
-            this.topMarginNumeric.ButtonPosition = ButtonPosition.None;
+            this.topMarginNumeric.ButtonPosition = 0;
             this.topMarginNumeric.ButtonVisible = false;
             this.topMarginNumeric.DecimalPlaces = 1;
             this.topMarginNumeric.Increment = new decimal(new int[] { 1, 0, 0, 0x10000 });
@@ -267,7 +267,7 @@ namespace Cloud.SalonFactory.Main.DM
             this.fromNamePanel.TabIndex = 0x1b;
             this.fromFreeNameTextBox.Enabled = false;
             this.fromFreeNameTextBox.ImeMode = ImeMode.Hiragana;
-            this.fromFreeNameTextBox.LimitType = LimitType.Text;
+            this.fromFreeNameTextBox.LimitType = LimitType.None;
             this.fromFreeNameTextBox.Location = new Point(0, 0x40);
             this.fromFreeNameTextBox.MaxLength = 20;
             this.fromFreeNameTextBox.Name = "fromFreeNameTextBox";
@@ -279,7 +279,7 @@ namespace Cloud.SalonFactory.Main.DM
             this.employeeCode.Name = "employeeCode";
             this.employeeCode.Size = new Size(0xeb, 20);
             this.employeeCode.TabIndex = 2;
-            this.employeeCode.Type = EmployeeCodeControl.ListType.CD;
+            this.employeeCode.Type = EmployeeCodeControl.ListType.ActiveOnly;
             this.freeNameRadio.AutoSize = true;
             this.freeNameRadio.Location = new Point(0, 0x2f);
             this.freeNameRadio.Name = "freeNameRadio";
@@ -460,7 +460,7 @@ namespace Cloud.SalonFactory.Main.DM
             this.fromAddressFontSize.TabIndex = 0x1a;
             this.honorificTextBox.AutoTrim = false;
             this.honorificTextBox.ImeMode = ImeMode.Hiragana;
-            this.honorificTextBox.LimitType = LimitType.Text;
+            this.honorificTextBox.LimitType = LimitType.None;
             this.honorificTextBox.Location = new Point(0x7e, 0x8b);
             this.honorificTextBox.MaxLength = 10;
             this.honorificTextBox.Name = "honorificTextBox";
@@ -562,7 +562,7 @@ namespace Cloud.SalonFactory.Main.DM
             this.fromNamePanel.PerformLayout();
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
-            this.postCardPreview1.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.postCardPreview1).EndInit();
             this.frame21.EndInit();
             this.frame21.ResumeLayout(false);
             this.frame21.PerformLayout();
@@ -721,7 +721,7 @@ namespace Cloud.SalonFactory.Main.DM
                 else
                 {
                     base.Result = DetailResult.Updated;
-                    this.messageKindLabel1.SetMessageType(MessageType.Completion);
+                    this.messageKindLabel1.SetMessageType(MessageType.Updated);
                     this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
                     // Cleared only on success. After a failure, Update stays enabled and the edits
                     // remain on screen so the user can try again.
