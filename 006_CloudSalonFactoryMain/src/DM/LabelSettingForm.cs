@@ -54,9 +54,9 @@ namespace Cloud.SalonFactory.Main.DM
             this.title1.IsAvailable = Cloud.SalonFactory.Client.Sys.ResourceManager.Option.IsDMAvailable();
 
             //メニューの設定
-            this.defaultMenu1.AddItem(DefaultMenu.MenuType.Regist);
+            this.defaultMenu1.AddItem(DefaultMenu.MenuType.Update);
             // Regist starts disabled and is enabled by the first change in value_Changed.
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Regist, false);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
             // フォントの設定を行う
             this.fontComboBox.SetDatasource();
@@ -306,7 +306,7 @@ namespace Cloud.SalonFactory.Main.DM
                 this.messageKindLabel1.SetMessageType(MessageType.Updated);
 
                 //更新メニューを使用不可にする
-                this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Regist, false);
+                this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
                 // The next edit goes through value_Changed again and re-enables Regist.
                 this.valueChanged = false;
             }
@@ -379,7 +379,7 @@ namespace Cloud.SalonFactory.Main.DM
                 return;
             }
             // Saving becomes possible only once something has actually changed.
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Regist, true);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
             //メッセージエリアのクリア
             this.messageKindLabel1.MessageTypeClear();
 
@@ -436,7 +436,7 @@ namespace Cloud.SalonFactory.Main.DM
             // which sets the flag again and re-enables Regist.
             this.valueChanged = false;
             // After a revert the controls match the stored settings, so there is nothing to save.
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Regist, false);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
         }
         #endregion
 
