@@ -132,6 +132,26 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void TheCustomerListTakesTheClientsConditionsAndOrder()
+		{
+			LogIn();
+			CustomerDao dao = CustomerDao.Create();
+			foreach (string[] person in new[] { new[] { "山田", "花子", "SP-1" }, new[] { "佐藤", "一郎", "SP-2" }, new[] { "山田", "太郎", "SP-3" } })
+			{
+				Customer customer = new Customer();
+				customer.Name = new Name(person[0], person[1]);
+				customer.Remark = person[2];
+				Assert.True(dao.Insert(customer, true) >= 0);
+			}
+			HashtableList conditions = new HashtableList();
+			conditions.Add("WHERE", new System.Collections.Generic.List<string> { "CST.NameS = '山田'" });
+			conditions.Add("HAVING", new System.Collections.Generic.List<string> { "IFNULL(SLPS.SLP_COUNT,0) = 0" });
+			System.Collections.Generic.IList<Customer> found = dao.GetList(new[] { "CST.CustomerCode", "CONCAT(CST.NameS, CST.NameF) AS NameS" },
+				conditions, new[] { "CST.Remark DESC" }, new[] { "CustomerCode", "NameS" }, 0, 0);
+			Assert.Equal(new[] { "山田太郎", "山田花子" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(found, c => c.Name.Surname)));
+		}
+
+		[Fact]
 		public void AnOperatorAddedThroughUserDaoIsReadBackThroughEmployeeDao()
 		{
 			LogIn();

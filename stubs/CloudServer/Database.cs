@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
 using Mono.Data.Sqlite;
@@ -23,6 +24,14 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 
 		private static readonly Regex PARAMETER = new Regex(@"@(\w+)");
 
+		/// <summary>
+		/// {Name}, {Name:Column}, {Name|absent}: where the client sends a piece of SQL (?Fields,
+		/// ?Conditions, the term conditions) that its own code wrote, the piece stands there; :Column
+		/// replaces the client's DATETIME_FIELD. An absent piece is the text after |, else 1=1 for a
+		/// condition (…_COND) and empty for the rest.
+		/// </summary>
+		private static readonly Regex FRAGMENT = new Regex(@"\{(\w+)(?::([^}|]+))?(?:\|([^}]*))?\}");
+
 		private readonly ServerSettings settings;
 		private readonly Dictionary<string, string> sqls = new Dictionary<string, string>();
 		private SqliteConnection connection;
@@ -31,6 +40,47 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 		public Database(ServerSettings settings) {
 			this.settings = settings;
 			SqliteFunction.RegisterFunction(typeof(RegexpFunction));
+			SqliteFunction.RegisterFunction(typeof(ConcatFunction));
+			SqliteFunction.RegisterFunction(typeof(IfFunction));
+			SqliteFunction.RegisterFunction(typeof(DateFormatFunction));
+		}
+
+		/// <summary>CONCAT(a, b, ...)：クライアントのSQL片が使う（NULLがあればNULL）</summary>
+		[SqliteFunction(Name = "CONCAT", Arguments = -1, FuncType = FunctionType.Scalar)]
+		private sealed class ConcatFunction : SqliteFunction {
+			public override object Invoke(object[] args) {
+				StringBuilder text = new StringBuilder();
+				foreach (object arg in args) {
+					if (arg == null || arg == DBNull.Value) {
+						return null;
+					}
+					text.Append(Convert.ToString(arg, System.Globalization.CultureInfo.InvariantCulture));
+				}
+				return text.ToString();
+			}
+		}
+
+		/// <summary>IF(条件, 真, 偽)</summary>
+		[SqliteFunction(Name = "IF", Arguments = 3, FuncType = FunctionType.Scalar)]
+		private sealed class IfFunction : SqliteFunction {
+			public override object Invoke(object[] args) {
+				double value;
+				bool isTrue = args[0] != null && args[0] != DBNull.Value && double.TryParse(Convert.ToString(args[0], System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out value) && value != 0;
+				return isTrue ? args[1] : args[2];
+			}
+		}
+
+		/// <summary>DATE_FORMAT(日時, '%Y/%m/%d %H:%i:%s')</summary>
+		[SqliteFunction(Name = "DATE_FORMAT", Arguments = 2, FuncType = FunctionType.Scalar)]
+		private sealed class DateFormatFunction : SqliteFunction {
+			public override object Invoke(object[] args) {
+				DateTime date;
+				if (args[0] == null || args[0] == DBNull.Value || !DateTime.TryParse(Convert.ToString(args[0]), out date)) {
+					return null;
+				}
+				return Convert.ToString(args[1]).Replace("%Y", date.ToString("yyyy")).Replace("%m", date.ToString("MM")).Replace("%d", date.ToString("dd"))
+					.Replace("%H", date.ToString("HH")).Replace("%i", date.ToString("mm")).Replace("%s", date.ToString("ss"));
+			}
 		}
 
 		/// <summary>x REGEXP pattern（郵便番号の検索が正規表現で来る）</summary>
@@ -252,10 +302,17 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 		/// <summary>SQL中の @Name ごとに値をパラメータとして渡す（値がなければNULL）</summary>
 		private SqliteCommand CreateCommand(string text, IDictionary<string, string> values, SqliteTransaction transaction) {
 			SqliteCommand command = connection.CreateCommand();
-			command.CommandText = text;
+			command.CommandText = FRAGMENT.Replace(text, delegate(Match fragment) {
+				string piece;
+				if (!values.TryGetValue(fragment.Groups[1].Value, out piece) || string.IsNullOrEmpty(piece)) {
+					return fragment.Groups[3].Success ? fragment.Groups[3].Value : fragment.Groups[1].Value.EndsWith("_COND") ? "1=1" : "";
+				}
+				return fragment.Groups[2].Success ? piece.Replace("DATETIME_FIELD", fragment.Groups[2].Value) : piece;
+			});
 			command.Transaction = transaction;
 			HashSet<string> added = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-			foreach (Match match in PARAMETER.Matches(text)) {
+			// Only the server's own text is searched for parameters, never the client's pieces.
+			foreach (Match match in PARAMETER.Matches(FRAGMENT.Replace(text, ""))) {
 				string name = match.Groups[1].Value;
 				if (added.Add(name)) {
 					string value;

@@ -157,7 +157,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 		/// <summary>
 		/// 住所フィールド
 		/// </summary>
-		private Address address;
+		private Address address = new Address();
 		/// <summary>
 		/// 家族の人数
 		/// </summary>
