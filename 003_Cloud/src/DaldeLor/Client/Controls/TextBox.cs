@@ -53,6 +53,7 @@ public class LimitTextBox : TextBox {
         case LimitType.NumberOnly:  Text = Regex.Replace(Strings.StrConv(text, VbStrConv.Narrow, 0), @"[^0-9\n]|^\n", ""); break;
         case LimitType.WideOnly:    Text = Strings.StrConv(text.Replace("\\", "￥").Replace("'", "’").Replace("\"", "”"), VbStrConv.Wide, 0); break;   // ￥や’や”が半角になってしまうので変換しなおす。
         case LimitType.NarrowOnly:  Text = Regex.Replace(Strings.StrConv(text, VbStrConv.Narrow, 0), @"[^ -~｡-ﾟ<>,.]", ""); break;
+        case LimitType.AlphabetNumberOnly: Text = Regex.Replace(Strings.StrConv(text, VbStrConv.Narrow, 0), @"[^0-9A-Za-z]", ""); break;
         case LimitType.HiraganaOnly:Text = Regex.Replace(Strings.StrConv(text, VbStrConv.Hiragana, 0), @"[^\p{IsHiragana}]", ""); break;
         // Widening first lets half-width katakana become full-width before the katakana filter;
         // full-width digits, commas and whitespace are kept.
@@ -65,6 +66,7 @@ public class LimitTextBox : TextBox {
             case LimitType.NumberOnly:  return ImeMode.Off;
             case LimitType.WideOnly:    return ImeMode.Hiragana;
             case LimitType.NarrowOnly:  return ImeMode.Off;
+            case LimitType.AlphabetNumberOnly: return ImeMode.Off;
             case LimitType.HiraganaOnly:return ImeMode.Hiragana;
             case LimitType.KatakanaOnly:return ImeMode.Katakana;
             // Values not listed fall back to Katakana.

@@ -17,6 +17,10 @@ namespace Cloud.SalonFactory.Client.ComponentModel
 		/// キャッシュドロア
 		/// </summary>
 		CashDrawer,
+		/// <summary>レシートプリンタ（Printer と同じ）</summary>
+		Receipt = Printer,
+		/// <summary>ライン表示器（LineDisplay と同じ）</summary>
+		Display = LineDisplay,
 	}
 }
 
@@ -50,6 +54,26 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// <summary>
 		/// OFF
 		/// </summary>
-		TurnedDeactive
+		TurnedDeactive,
+		/// <summary>登録（Inserted と同じ）</summary>
+		Insert = Inserted,
+		/// <summary>登録（Inserted と同じ）</summary>
+		Process = Inserted,
+		/// <summary>登録（Inserted と同じ）</summary>
+		OperationCompleted = Inserted,
+		/// <summary>登録（Inserted と同じ）</summary>
+		Information = Inserted,
+		/// <summary>更新（Updated と同じ）</summary>
+		Update = Updated,
+		/// <summary>更新（Updated と同じ）</summary>
+		Modify = Updated,
+		/// <summary>ON（TurnedActive と同じ）</summary>
+		Activate = TurnedActive,
+		/// <summary>ON（TurnedActive と同じ）</summary>
+		Valid = TurnedActive,
+		/// <summary>OFF（TurnedDeactive と同じ）</summary>
+		Deactivate = TurnedDeactive,
+		/// <summary>OFF（TurnedDeactive と同じ）</summary>
+		Invalid = TurnedDeactive
 	}
 }

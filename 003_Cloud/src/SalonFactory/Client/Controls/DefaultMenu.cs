@@ -160,7 +160,79 @@ namespace Cloud.SalonFactory.Client.Controls
 			Show = ReShow,
 
 			/// <summary>再表示（ReShow と同じ）</summary>
-			CLOSE_SHOW = ReShow
+			CLOSE_SHOW = ReShow,
+
+			/// <summary>閉じる（Close と同じ）</summary>
+			Exit = Close,
+
+			/// <summary>再表示（ReShow と同じ）</summary>
+			SHOW_HISTORY = ReShow,
+
+			/// <summary>更新（Update と同じ）</summary>
+			UPDATE = Update,
+
+			/// <summary>更新（Update と同じ）</summary>
+			EDIT = Update,
+
+			/// <summary>更新（Update と同じ）</summary>
+			SEPA_CREATE = Update,
+
+			/// <summary>更新（Update と同じ）</summary>
+			DEFAULT_SET = Update,
+
+			/// <summary>登録（Insert と同じ）</summary>
+			IN = Insert,
+
+			/// <summary>登録（Insert と同じ）</summary>
+			CONTROL = Insert,
+
+			/// <summary>登録（Insert と同じ）</summary>
+			Entry = Insert,
+
+			/// <summary>登録（Insert と同じ）</summary>
+			New = Insert,
+
+			/// <summary>登録（Insert と同じ）</summary>
+			InsertAndClose = Insert,
+
+			/// <summary>登録（Insert と同じ）</summary>
+			SimpleRegister = Insert,
+
+			/// <summary>クリア（Clear と同じ）</summary>
+			Consecutive = Clear,
+
+			/// <summary>クリア（Clear と同じ）</summary>
+			InputClear = Clear,
+
+			/// <summary>無効化（Deactive と同じ）</summary>
+			Deactivate = Deactive,
+
+			/// <summary>無効化（Deactive と同じ）</summary>
+			NoSubstitute = Deactive,
+
+			/// <summary>有効化（Active と同じ）</summary>
+			Activate = Active,
+
+			/// <summary>有効化（Active と同じ）</summary>
+			NoCommission = Active,
+
+			/// <summary>決定（Decide と同じ）</summary>
+			DecisionClose = Decide,
+
+			/// <summary>決定（Decide と同じ）</summary>
+			ConfirmAndClose = Decide,
+
+			/// <summary>決定（Decide と同じ）</summary>
+			Edit = Decide,
+
+			/// <summary>決定（Decide と同じ）</summary>
+			Print = Decide,
+
+			/// <summary>メニューに無い項目（None と同じ、IDなし）</summary>
+			CloseChange = None,
+
+			/// <summary>メニューに無い項目（None と同じ、IDなし）</summary>
+			PAGE = None
 		}
 
 		/// <summary>

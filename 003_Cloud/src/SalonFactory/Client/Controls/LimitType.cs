@@ -34,6 +34,10 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// カタカナのみ
 		/// </summary>
 		KatakanaOnly,
+		/// <summary>
+		/// 半角英数字のみ
+		/// </summary>
+		AlphabetNumberOnly,
 		/// <summary>制限なし（None と同じ）</summary>
 		All = None,
 		/// <summary>制限なし（None と同じ）</summary>
@@ -45,7 +49,15 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// <summary>全角のみ（WideOnly と同じ）</summary>
 		Zenkaku = WideOnly,
 		/// <summary>全角のみ（WideOnly と同じ）</summary>
-		Full = WideOnly
+		Full = WideOnly,
+		/// <summary>全角のみ（WideOnly と同じ）</summary>
+		FullWidthOnly = WideOnly,
+		/// <summary>全角のみ（WideOnly と同じ）</summary>
+		Kanji = WideOnly,
+		/// <summary>半角のみ（NarrowOnly と同じ）</summary>
+		HalfSizeOnly = NarrowOnly,
+		/// <summary>カタカナのみ（KatakanaOnly と同じ）</summary>
+		FullKatakanaOnly = KatakanaOnly
 	}
 
 	/// <summary>
