@@ -136,7 +136,10 @@ namespace Cloud.SalonFactory.Common.Types
         {
             All = 0,
 
-            Flag = 1
+            Flag = 1,
+
+            /// <summary>絞り込みなし（All と同じ）</summary>
+            None = All
         }
 
         #region Constructor

@@ -15,9 +15,16 @@ namespace Cloud.SalonFactory.Common.Types {
 		}
 
 		/// <summary>
+		/// キーの項目（キーと値）を取得する（無いときは値がnull）
+		/// </summary>
+		public DictionaryEntry GetItem(object key) {
+			return new DictionaryEntry(key, this[key]);
+		}
+
+		/// <summary>
 		/// キーの値を取得する（無いときはnull）
 		/// </summary>
-		public object GetItem(object key) {
+		public object GetValue(object key) {
 			return this[key];
 		}
 
@@ -33,6 +40,13 @@ namespace Cloud.SalonFactory.Common.Types {
 		/// </summary>
 		public void Add(object value) {
 			Add(value, value);
+		}
+
+		/// <summary>
+		/// 項目をそのキーと値で追加する
+		/// </summary>
+		public void Add(DictionaryEntry entry) {
+			Add(entry.Key, entry.Value);
 		}
 
 		/// <summary>
