@@ -19,6 +19,9 @@ namespace Cloud.SalonFactory.Client.Controls
 		private LimitTextBox[] nameTextBoxes;
 		private ToolTip toolTip;
 
+		/// <summary>値が変わったときに発生します。</summary>
+		public event EventHandler ValueChanged;
+
 		/// <summary>
 		/// AddressControlクラスの新しいインスタンスを初期化します。
 		/// </summary>
@@ -31,17 +34,25 @@ namespace Cloud.SalonFactory.Client.Controls
 			this.addressKindControl.Width = 90;
 			this.addressKindControl.TabIndex = 2;
 			this.Controls.AddRange(new Control[] { this.numberControl, this.addressKindControl });
+			this.numberControl.ValueChanged += new EventHandler(this.value_Changed);
+			this.addressKindControl.SelectedIndexChanged += new EventHandler(this.value_Changed);
 			this.nameTextBoxes = new LimitTextBox[4];
 			for (int i = 0; i < 4; i++)
 			{
 				this.nameTextBoxes[i] = new LimitTextBox();
 				this.nameTextBoxes[i].MaxLength = 32;
 				this.nameTextBoxes[i].TabIndex = 3 + i;
+				this.nameTextBoxes[i].TextChanged += new EventHandler(this.value_Changed);
 				this.Controls.Add(this.nameTextBoxes[i]);
 			}
 			this.toolTip = new ToolTip();
 			this.toolTip.IsBalloon = true;
 			this.ResumeLayout(false);
+		}
+
+		private void value_Changed(object sender, EventArgs e)
+		{
+			if (this.ValueChanged != null) this.ValueChanged(this, EventArgs.Empty);
 		}
 
 		/// <summary>都道府県の一覧の種類を取得、設定します。</summary>

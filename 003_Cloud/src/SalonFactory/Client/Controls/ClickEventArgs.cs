@@ -20,7 +20,11 @@ namespace Cloud.SalonFactory.Client.ComponentModel
 			/// <summary>中央</summary>
 			Center,
 			/// <summary>右</summary>
-			Right
+			Right,
+			/// <summary>なし（None と同じ）</summary>
+			Invalid = None,
+			/// <summary>中央（Center と同じ）</summary>
+			Current = Center
 		}
 
 		private LCRType lcr = LCRType.None;

@@ -11,7 +11,7 @@ using Cloud.SalonFactory.Client.Properties;
 
 namespace Cloud.SalonFactory.Client.Controls {
     public class EmployeeCodeControl : AbstractControlBase {
-        public enum ListType {All, ActiveOnly, ActiveANDDesignateOnly }
+        public enum ListType {All, ActiveOnly, ActiveANDDesignateOnly, Normal = All }
 
         private const int HEIGHT = 20;
         

@@ -10,7 +10,7 @@ namespace Cloud.SalonFactory.Client.Controls {
     [Designer(typeof(System.Windows.Forms.Design.ParentControlDesigner))]
     public sealed class EnablePanel : Control {
         /// <summary>チェックボックスの配置</summary>
-        public enum CheckBoxAlignment {Top, Middle, Bottom}
+        public enum CheckBoxAlignment {Top, Middle, Bottom, TopLeft = Top}
 
         private CheckBox checkBox;
         private CheckBoxAlignment checkBoxAlign;

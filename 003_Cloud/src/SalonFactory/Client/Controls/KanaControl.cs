@@ -13,6 +13,9 @@ namespace Cloud.SalonFactory.Client.Controls
 		private LimitTextBox textBox;
 		private PictureBox button;
 
+		/// <summary>値が変わったときに発生します。</summary>
+		public event EventHandler ValueChanged;
+
 		/// <summary>
 		/// KanaControlクラスの新しいインスタンスを初期化します。
 		/// </summary>
@@ -22,6 +25,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			this.textBox = new LimitTextBox();
 			this.textBox.LimitType = LimitType.KatakanaOnly;
 			this.textBox.TabIndex = 0;
+			this.textBox.TextChanged += delegate { if (this.ValueChanged != null) this.ValueChanged(this, EventArgs.Empty); };
 			this.button = new PictureBox();
 			this.button.Image = Cloud.SalonFactory.Client.Properties.Resources.Kana;
 			this.button.Size = new Size(24, 20);

@@ -12,6 +12,17 @@ namespace Cloud.SalonFactory.Client.Controls
 	/// </summary>
 	public class NameControl : AbstractControlBase
 	{
+		/// <summary>
+		/// 氏名の入力欄です。
+		/// </summary>
+		public enum SubControls
+		{
+			/// <summary>姓</summary>
+			Surname,
+			/// <summary>名</summary>
+			Firstname
+		}
+
 		protected LimitTextBox surnameTextBox;
 		protected LimitTextBox firstnameTextBox;
 		protected LabelEx surnameLabel;
@@ -87,6 +98,12 @@ namespace Cloud.SalonFactory.Client.Controls
 		{
 			this.surnameTextBox.Text = name == null ? "" : name.Surname;
 			this.firstnameTextBox.Text = name == null ? "" : name.Firstname;
+		}
+
+		/// <summary>入力欄を返します。</summary>
+		public Control GetSubControl(SubControls subControl)
+		{
+			return subControl == SubControls.Surname ? this.surnameTextBox : this.firstnameTextBox;
 		}
 
 		/// <summary>

@@ -17,6 +17,9 @@ namespace Cloud.SalonFactory.Client.Controls
 		private PictureBox button;
 		private ToolTip toolTip;
 
+		/// <summary>値が変わったときに発生します。</summary>
+		public event EventHandler ValueChanged;
+
 		/// <summary>
 		/// TelControlクラスの新しいインスタンスを初期化します。
 		/// </summary>
@@ -32,6 +35,7 @@ namespace Cloud.SalonFactory.Client.Controls
 				this.textBoxes[i].MaxLength = 5;
 				this.textBoxes[i].Width = 48;
 				this.textBoxes[i].TabIndex = i;
+				this.textBoxes[i].TextChanged += delegate { if (this.ValueChanged != null) this.ValueChanged(this, EventArgs.Empty); };
 				this.Controls.Add(this.textBoxes[i]);
 			}
 			for (int i = 0; i < 2; i++)
