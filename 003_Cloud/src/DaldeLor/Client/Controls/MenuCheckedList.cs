@@ -80,6 +80,35 @@ namespace Cloud.SalonFactory.Client.Controls {
         }
 
         /// <summary>
+        /// チェックされた担当者コードを「,」区切りで取得します
+        /// </summary>
+        public string GetCheckedText() {
+            StringBuilder sb = new StringBuilder();
+            foreach (Employee employee in CheckedItems) {
+                sb.Append(employee.EmployeeCode + ",");
+            }
+            if (sb.Length >= 1) {
+                sb = sb.Remove(sb.Length - 1, 1);
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// 「,」区切りの担当者コードをチェックします
+        /// </summary>
+        /// <param name="checkedText">チェックする担当者コード</param>
+        public void SetCheckedText(string checkedText) {
+            IList<string> codeList = new List<string>(checkedText.Split(','));
+            List<Employee> checkedList = new List<Employee>();
+            if (employeeList != null) {
+                foreach (Employee dto in employeeList) {
+                    if (codeList.Contains(dto.EmployeeCode)) checkedList.Add(dto);
+                }
+            }
+            SetCheckedEmployeeList(checkedList);
+        }
+
+        /// <summary>
         /// 選択中のテキストを返します
         /// </summary>
         /// <returns>選択中のテキスト</returns>

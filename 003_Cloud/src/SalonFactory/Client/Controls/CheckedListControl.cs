@@ -49,6 +49,14 @@ namespace Cloud.SalonFactory.Client.Controls
 		}
 
 		/// <summary>
+		/// すべての項目のチェックを外します。
+		/// </summary>
+		public void NoCheck()
+		{
+			this.SetAllChecked(false);
+		}
+
+		/// <summary>
 		/// ItemChecked を発生させ、「すべて」のチェックボックスを合わせます。
 		/// </summary>
 		protected virtual void OnItemChecked(EventArgs e)

@@ -132,6 +132,45 @@ namespace Cloud.SalonFactory.Client.Controls
 			return sb.ToString();
 		}
 
+		/// <summary>すべてのメニューのチェックを外します。</summary>
+		public void NoCheck()
+		{
+			this.SetChecked(delegate(MenuKind kind) { return true; }, false);
+		}
+
+		/// <summary>指定したメニューのチェックを設定します。</summary>
+		public void SetCheckedMenuList(IList<Menu> menuList, bool value)
+		{
+			List<string> codes = new List<string>();
+			if (menuList != null) foreach (Menu menu in menuList) codes.Add(menu.MenuCode);
+			this.SetCheckedCodes(codes, value);
+		}
+
+		/// <summary>チェックされているメニューのコードを「,」で区切って取得します。</summary>
+		public string GetCheckedText()
+		{
+			List<string> codes = new List<string>();
+			foreach (Menu menu in this.CheckedItems) codes.Add(menu.MenuCode);
+			return string.Join(",", codes.ToArray());
+		}
+
+		/// <summary>「,」で区切ったコードのメニューだけにチェックを付けます。</summary>
+		public void SetCheckedText(string checkedText)
+		{
+			this.NoCheck();
+			this.SetCheckedCodes(new List<string>(checkedText.Split(',')), true);
+		}
+
+		private void SetCheckedCodes(IList<string> codes, bool value)
+		{
+			this.changing = true;
+			foreach (TreeNode kindNode in this.Nodes)
+				foreach (TreeNode node in kindNode.Nodes)
+					if (codes.Contains(((Menu)node.Tag).MenuCode)) node.Checked = value;
+			this.changing = false;
+			this.OnItemChecked(EventArgs.Empty);
+		}
+
 		private static void Append(StringBuilder sb, string text)
 		{
 			if (sb.Length > 0) sb.Append("、");

@@ -44,6 +44,12 @@ namespace Cloud.SalonFactory.Client.Net
 		/// <summary>
 		/// その他のエラー
 		/// </summary>
-		Other
+		Other,
+		/// <summary>別の移行処理中（V2Converting と同じ）</summary>
+		AnotherProcessStatusError = V2Converting,
+		/// <summary>ver2.0使用中（V2Session と同じ）</summary>
+		Version2ProcessStatusError = V2Session,
+		/// <summary>移行中のエラー（V2Convert と同じ）</summary>
+		Version2ProcessError = V2Convert
 	}
 }
