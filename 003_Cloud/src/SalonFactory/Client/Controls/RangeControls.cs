@@ -103,6 +103,17 @@ namespace Cloud.SalonFactory.Client.Controls
 			return new NumericRange(this.numeric1.Value, this.numeric2.Value, new NRangeKind(this.RangeKind));
 		}
 
+		/// <summary>入力を消します（それぞれの最小値と最初の区分に戻します）。</summary>
+		public void Clear()
+		{
+			this.changing = true;
+			this.numeric1.Value = this.numeric1.Minimum;
+			this.numeric2.Value = this.numeric2.Minimum;
+			this.RangeKind = "";
+			this.changing = false;
+			this.part_ValueChanged(this, EventArgs.Empty);
+		}
+
 		/// <summary>数値の範囲を設定します。</summary>
 		public void SetNumericRange(NumericRange range)
 		{
@@ -261,6 +272,13 @@ namespace Cloud.SalonFactory.Client.Controls
 		{
 			get { return this.endTime.Value; }
 			set { this.endTime.Value = value; }
+		}
+
+		/// <summary>終了時刻の入力コントロールを取得します。</summary>
+		[Browsable(false)]
+		public TimeHMControl EndControl
+		{
+			get { return this.endTime; }
 		}
 
 		/// <summary>入力できる時間帯を取得、設定します。</summary>

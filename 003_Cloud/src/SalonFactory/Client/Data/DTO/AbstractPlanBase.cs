@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 
@@ -134,6 +135,22 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 				return date.Month == termStartMonth && IsSelectDayOfWeek(date) && GetWeekNumberOfMonth(date) == weekNumber;
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// 期間（開始日～終了日）の中で、この予定の対象日を返します。
+		/// </summary>
+		public IList<DateTime> GetTargetDays(DateTime startDate, DateTime endDate)
+		{
+			List<DateTime> days = new List<DateTime>();
+			for (DateTime date = startDate.Date; date <= endDate.Date; date = date.AddDays(1))
+			{
+				if (IncludeTargetDay(date))
+				{
+					days.Add(date);
+				}
+			}
+			return days;
 		}
 
 		/// <summary>
