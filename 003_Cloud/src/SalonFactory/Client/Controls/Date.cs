@@ -245,7 +245,8 @@ namespace Cloud.SalonFactory.Client.Controls
 			YEAR_MONTH = YearMonth,
 			YMD = YearMonthDay,
 			YEAR_MONTH_DAY = YearMonthDay,
-			All = YearMonthDay
+			All = YearMonthDay,
+			YearMonthWeekDay = YearMonthDay
 		}
 
 		private DateMode mode = DateMode.YearMonthDay;

@@ -78,6 +78,14 @@ namespace Cloud.SalonFactory.Client.ComponentModel
 			get { return this.cells.Count; }
 		}
 
+		/// <summary>表の開始時刻の時を取得、設定します（分は0になります）。</summary>
+		[DefaultValue(0)]
+		public int StartHour
+		{
+			get { return this.startTime.Hour; }
+			set { this.startTime = new Time(value, 0); this.Invalidate(); }
+		}
+
 		/// <summary>表の終わりの時（開始時刻の24時間後、24以上になります）を取得します。</summary>
 		[Browsable(false)]
 		public int EndHour

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -53,6 +54,23 @@ namespace Cloud.SalonFactory.Client.Controls
 		{
 			this.enableWeeks[index] = isEnable;
 			this.Invalidate();
+		}
+
+		/// <summary>曜日を選ぶかを設定します。</summary>
+		/// <param name="index">曜日の番号（日曜 0 ～ 土曜 6、祝日 7）</param>
+		/// <param name="isSelect">選ぶか</param>
+		public void SetSelect(int index, bool isSelect)
+		{
+			this.selectWeeks[index] = isSelect;
+			this.Invalidate();
+		}
+
+		/// <summary>選ばれている曜日の週区分（日曜 "1" ～ 土曜 "7"、祝日 "8"）を取得します。</summary>
+		public IList<WeekKind> GetSelectedWeekKinds()
+		{
+			List<WeekKind> kinds = new List<WeekKind>();
+			for (int i = 0; i < WEEK_COUNT; i++) if (this.selectWeeks[i]) kinds.Add(new WeekKind((i + 1).ToString()));
+			return kinds;
 		}
 
 		private static bool[] Fit(bool[] value, bool fill)

@@ -95,6 +95,14 @@ namespace Cloud.SalonFactory.Client.Controls
 			this.SetValue(this.analyzeSetting.GetYearWeek(date));
 		}
 
+		/// <summary>
+		/// 日付を含む週度を設定します（SetValue と同じ）。
+		/// </summary>
+		public void SetYearWeek(DateTime date)
+		{
+			this.SetValue(date);
+		}
+
 		private void part_ValueChanged(object sender, EventArgs e)
 		{
 			if (this.changing) return;
