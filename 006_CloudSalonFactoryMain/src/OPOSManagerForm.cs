@@ -546,7 +546,7 @@ namespace Cloud.SalonFactory.Main {
             drawerName.Text = ResourceManager.ReceiptConfig.Receipt.CashDrawerDeviceName;
             foreach (DeviceType type in new DeviceType[] {
                         DeviceType.Printer,
-                        DeviceType.Display,
+                        DeviceType.LineDisplay,
                         DeviceType.CashDrawer}) {
                 SetDeviceStatusLabelText(type);
             }
@@ -560,7 +560,7 @@ namespace Cloud.SalonFactory.Main {
                 case DeviceType.Printer:
                     printerLog.Text += e.Message + "\r\n";
                     break;
-                case DeviceType.Display:
+                case DeviceType.LineDisplay:
                     displayLog.Text += e.Message + "\r\n";
                     break;
                 case DeviceType.CashDrawer:
@@ -692,7 +692,7 @@ namespace Cloud.SalonFactory.Main {
                     ResourceManager.ReceiptConfig.Receipt.DisplayDeviceName = displayName.Text;
                     ResourceManager.SaveReceiptConfig();
                 }
-                SetDeviceStatusLabelText(DeviceType.Display);
+                SetDeviceStatusLabelText(DeviceType.LineDisplay);
             } catch (Exception exp) {
                 MessageForm.ShowWarning(exp.Message);
             }
@@ -703,7 +703,7 @@ namespace Cloud.SalonFactory.Main {
         private void displayDButton_Click(object sender, System.EventArgs e) {
             try {
                 ResourceManager.OPOSManager.DisconnectLineDisplay();
-                SetDeviceStatusLabelText(DeviceType.Display);
+                SetDeviceStatusLabelText(DeviceType.LineDisplay);
             } catch (Exception exp) {
                 MessageForm.ShowWarning(exp.Message);
             }
@@ -842,7 +842,7 @@ namespace Cloud.SalonFactory.Main {
                         statusLabel = printerStatus;
                         connect = ResourceManager.OPOSManager.IsPrinterConnect;
                         break;
-                    case DeviceType.Display:
+                    case DeviceType.LineDisplay:
                         statusLabel = displayStatus;
                         connect = ResourceManager.OPOSManager.IsLineDisplayConnect;
                         break;

@@ -502,7 +502,7 @@ namespace Cloud.SalonFactory.Main.Main
                                     // still attempted below.
                                     if (ResourceManager.OPOSManager == null || !ResourceManager.OPOSManager.IsPrinterConnect)
                                     {
-                                        MessageForm.ShowWarning(AbstractOPOSManagerBase.GetWarningMessage(DeviceType.Receipt));
+                                        MessageForm.ShowWarning(AbstractOPOSManagerBase.GetWarningMessage(DeviceType.Printer));
                                         return;
                                     }
                                 }
