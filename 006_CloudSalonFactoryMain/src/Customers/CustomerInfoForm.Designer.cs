@@ -242,7 +242,7 @@ namespace Cloud.SalonFactory.Main.Customers
             this.customerITabControl.Size = new System.Drawing.Size(976, 608);
             this.customerITabControl.TabIndex = 10;
             this.customerITabControl.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.customerITabControl.PanelIndexChanging += new Cloud.SalonFactory.Client.ComponentModel.PanelChangeEventHandler(this.customerITabControl_PanelIndexChanging);
+            this.customerITabControl.PanelIndexChanging += new Cloud.SalonFactory.Client.Controls.PanelChangeEventHandler(this.customerITabControl_PanelIndexChanging);
             // 
             // basicTabPanel
             // 

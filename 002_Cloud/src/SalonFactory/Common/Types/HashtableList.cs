@@ -15,9 +15,23 @@ namespace Cloud.SalonFactory.Common.Types {
 		}
 
 		/// <summary>
+		/// キーの項目（キーと値）を取得する
+		/// </summary>
+		public DictionaryEntry GetItem(object key) {
+			return new DictionaryEntry(key, this[key]);
+		}
+
+		/// <summary>
+		/// 項目（キーと値）を追加する
+		/// </summary>
+		public void Add(DictionaryEntry item) {
+			Add(item.Key, item.Value);
+		}
+
+		/// <summary>
 		/// キーの値を取得する（無いときはnull）
 		/// </summary>
-		public object GetItem(object key) {
+		public object GetValue(object key) {
 			return this[key];
 		}
 
