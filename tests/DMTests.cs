@@ -1,0 +1,216 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Mail;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Cloud.SalonFactory.Client.ComponentModel;
+using Cloud.SalonFactory.Client.Controls;
+using Cloud.SalonFactory.Client.Data.DAO;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Net;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Main.DM;
+using Cloud.SalonFactory.Stubs.CloudServer;
+using Xunit;
+
+namespace SalonFactory.Tests
+{
+	/// <summary>
+	/// Direct mail screens against the stand-in server started in-process, and mail over SMTP to
+	/// Debian's aiosmtpd started on a free local port, storing what it receives in a maildir.
+	/// </summary>
+	[Collection("ResourceManager")]
+	public sealed class DMTests : IDisposable
+	{
+		private const string SHOP = "0000000001";
+		private const string PASSWORD = "password";
+		private readonly string directory;
+		private readonly DataServer server;
+		private Process smtp;
+
+		public DMTests()
+		{
+			directory = Path.Combine(Path.GetTempPath(), "dm-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(directory);
+			ServerSettings settings = new ServerSettings();
+			settings.Port = 0;
+			settings.Database = Path.Combine(directory, "test.db");
+			settings.ShopCode = SHOP;
+			settings.ShopPassword = PASSWORD;
+			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			server = new DataServer(settings);
+			server.Start();
+			ResourceManager.LoadClientConfig();
+			ResourceManager.LoadClientConfigs();
+			ResourceManager.ClientConfigs.NewworkSettings.MainServers[0].Port = server.Port;
+			string sessionId;
+			Assert.True(ResourceManager.CommunicationController.Connect());
+			Assert.True(ResourceManager.CommunicationController.Login(SHOP, PASSWORD, "", out sessionId));
+			ResourceManager.Shop.Code = SHOP;
+			ResourceManager.Shop.ShopPassword = PASSWORD;
+			ResourceManager.Shop = ShopDao.Create().GetShop();
+		}
+
+		public void Dispose()
+		{
+			if (smtp != null && !smtp.HasExited)
+			{
+				smtp.Kill();
+				smtp.WaitForExit(5000);
+			}
+			ResourceManager.CommunicationController.Disconnect();
+			server.Dispose();
+			Directory.Delete(directory, true);
+		}
+
+		private static int FreePort()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		/// <summary>Starts aiosmtpd on 127.0.0.1:port with a maildir and waits until it listens.</summary>
+		private string StartSmtp(int port)
+		{
+			string maildir = Path.Combine(directory, "maildir");
+			ProcessStartInfo info = new ProcessStartInfo("/usr/bin/python3",
+				"-m aiosmtpd -n -l 127.0.0.1:" + port + " -c aiosmtpd.handlers.Mailbox " + maildir);
+			info.UseShellExecute = false;
+			smtp = Process.Start(info);
+			for (int i = 0; i < 100; i++)
+			{
+				try
+				{
+					using (TcpClient client = new TcpClient("127.0.0.1", port)) { return maildir; }
+				}
+				catch (SocketException)
+				{
+					Thread.Sleep(100);
+				}
+			}
+			throw new Exception("aiosmtpd did not start");
+		}
+
+		private static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+		}
+
+		private static void Call(object form, string name, params object[] args)
+		{
+			MethodInfo method = form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
+			try
+			{
+				method.Invoke(form, args);
+			}
+			catch (TargetInvocationException ex)
+			{
+				throw ex.InnerException;
+			}
+		}
+
+		/// <summary>Fills the mail server screen as a person would: the shop's address, the servers and the SMTP port.</summary>
+		private static MailServerSettingForm ServerSettingForm(int smtpPort)
+		{
+			MailServerSettingForm form = new MailServerSettingForm();
+			Assert.False(form.IsInitializeError());
+			Field<MailControl>(form, "email").SetMail(new Mail("shop", "salon.example"));
+			Field<LimitTextBox>(form, "nameTextBox").Text = "サロン";
+			Field<LimitTextBox>(form, "pop3ServerNameTextBox").Text = "127.0.0.1";
+			Field<LimitTextBox>(form, "smtpServerNameTextBox").Text = "127.0.0.1";
+			Field<LimitTextBox>(form, "smtpPortNoTextBox").Text = smtpPort.ToString();
+			return form;
+		}
+
+		private static string Decode(string encodedWords)
+		{
+			StringBuilder text = new StringBuilder();
+			foreach (Match m in Regex.Matches(encodedWords, @"=\?iso-2022-jp\?B\?([^?]+)\?=", RegexOptions.IgnoreCase))
+			{
+				text.Append(Encoding.GetEncoding("iso-2022-jp").GetString(Convert.FromBase64String(m.Groups[1].Value)));
+			}
+			return text.ToString();
+		}
+
+		[Fact]
+		public void MailServerScreenSendsItsTestMailOverSmtpAndSavesTheServer()
+		{
+			int port = FreePort();
+			string maildir = StartSmtp(port);
+			using (MailServerSettingForm form = ServerSettingForm(port))
+			{
+				Call(form, "settingTestButton_Click", form, EventArgs.Empty);
+				Assert.Equal("送信しました", Field<MessageKindLabel>(form, "messageKindLabel1").Text);
+
+				string[] mails = Directory.GetFiles(Path.Combine(maildir, "new"));
+				Assert.Single(mails);
+				string mail = File.ReadAllText(mails[0]);
+				Assert.Contains("shop@salon.example", Regex.Match(mail, "^To:.*$", RegexOptions.Multiline).Value);
+				string subject = Regex.Match(mail, @"^Subject:(.*(\r?\n[ \t].*)*)", RegexOptions.Multiline).Groups[1].Value;
+				Assert.Equal("サロンファクトリー販促メール送信テスト", Decode(subject));
+
+				Call(form, "defaultMenu1_MenuClick", form, new MenuClickEventArgs { Id = "IN" });
+			}
+			DMMailServerSetting saved = DMMailServerSettingDao.Create().GetDMMailServerSetting();
+			Assert.Equal("127.0.0.1", saved.SMTPServerName);
+			Assert.Equal(port, saved.SMTPPortNo);
+			Assert.Equal("shop@salon.example", saved.Email.ToString());
+		}
+
+		[Fact]
+		public void TestMailToAServerThatIsNotThereFailsAndIsNotReportedSent()
+		{
+			using (MailServerSettingForm form = ServerSettingForm(FreePort()))
+			{
+				Assert.ThrowsAny<SmtpException>(() => Call(form, "settingTestButton_Click", form, EventArgs.Empty));
+				Assert.NotEqual("送信しました", Field<MessageKindLabel>(form, "messageKindLabel1").Text);
+			}
+		}
+
+		[Fact]
+		public void HistoryDetailReadsTheAddresseesBackAndSavesTheirReplies()
+		{
+			DMHistoryDao dao = DMHistoryDao.Create();
+			DMHistory history = new DMHistory();
+			history.DMHistoryNumber = dao.GetNewHistoryNumber();
+			history.DMKind = DMKind.Label;
+			history.Overview = "春のご案内";
+			foreach (string code in new[] { "0000001", "0000002" })
+			{
+				DMHistory.Detail detail = new DMHistory.Detail();
+				detail.Customer.CustomerCode = code;
+				detail.ReplyKind = ReplyKind.None;
+				history.Details.Add(detail);
+			}
+			Assert.True(dao.Insert(history));
+
+			using (DMHistoryDetailForm form = new DMHistoryDetailForm(dao.GetDMHistory(history.DMHistoryNumber)))
+			{
+				Assert.False(form.IsInitializeError());
+				Assert.Equal("春のご案内", Field<System.Windows.Forms.TextBox>(form, "overviewTextBox").Text);
+				FarPoint.Win.Spread.SheetView sheet = Field<FarPoint.Win.Spread.SheetView>(form, "spread_Sheet");
+				Assert.Equal(2, sheet.RowCount);
+				sheet.Cells[1, 2].Value = ReplyKind.ComingShop.Kind;
+				sheet.Cells[1, 3].Value = "来店あり";
+
+				Call(form, "defaultMenu1_MenuClick", form, new MenuClickEventArgs { Id = "UP" });
+				Assert.Equal(Cloud.SalonFactory.Main.DetailResult.Updated, form.Result);
+			}
+
+			DMHistory read = dao.GetDMHistory(history.DMHistoryNumber);
+			dao.SetDMHistoryDetails(read);
+			Assert.Equal(ReplyKind.ComingShop.Kind, read.Details[1].ReplyKind.Kind);
+			Assert.Equal("来店あり", read.Details[1].Remark);
+			Assert.Equal(1, dao.GetCountDictionary(read)[ReplyKind.ComingShop.Kind]);
+		}
+	}
+}
