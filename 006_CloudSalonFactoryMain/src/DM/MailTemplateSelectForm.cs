@@ -1,6 +1,5 @@
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
-using Cloud.SalonFactory.Client.Controls.Spread;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
@@ -103,10 +102,10 @@ namespace Cloud.SalonFactory.Main.DM
             this.title1.IsAvailable = ResourceManager.Option.IsDMAvailable();
 
             // デフォルトメニュー
-            this.defaultMenu1.AddItem(DefaultMenu.MenuType.Select);
+            this.defaultMenu1.AddItem(DefaultMenu.MenuType.Decide);
 
             // メニュー制御
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Select, false);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, false);
 
             // データ取得
             IList<DMMailTemplate> templates = dmMailTemplateDao.GetTemplateList();
@@ -214,7 +213,7 @@ namespace Cloud.SalonFactory.Main.DM
             }
 
             this.deleteButton.Enabled = false;
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Select, false);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, false);
         }
 
 
@@ -295,7 +294,7 @@ namespace Cloud.SalonFactory.Main.DM
             // Delete and select are enabled only once a row holding a template is clicked;
             // SetTemplateList disables both again.
             this.deleteButton.Enabled = true;
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Select, true);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, true);
         }
 
 
@@ -329,7 +328,7 @@ namespace Cloud.SalonFactory.Main.DM
             if (this.valueChanged)
                 return;
 
-            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Select, true);
+            this.defaultMenu1.SetMenuEnabled(DefaultMenu.MenuType.Decide, true);
             this.valueChanged = true;
         }
         #endregion
@@ -383,7 +382,7 @@ namespace Cloud.SalonFactory.Main.DM
                     MessageForm.ShowWarning("削除できませんでした。");
                     return;
                 }
-                this.messageKindLabel1.SetMessageType(MessageType.Delete);
+                this.messageKindLabel1.SetMessageType(MessageType.Deleted);
                 // Reloading resets the selection to -1 and disables delete and select until a row
                 // is clicked again.
                 SetTemplateList(this.dmMailTemplateDao.GetTemplateList());
