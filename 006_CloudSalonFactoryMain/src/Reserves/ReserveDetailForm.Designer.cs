@@ -348,7 +348,7 @@ namespace Cloud.SalonFactory.Main.Reserves
             this.employeeCodeControl.Name = "employeeCodeControl";
             this.employeeCodeControl.Size = new System.Drawing.Size(229, 20);
             this.employeeCodeControl.TabIndex = 17;
-            this.employeeCodeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.Charge;
+            this.employeeCodeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.ActiveANDDesignateOnly;
             // 
             // title1
             // 

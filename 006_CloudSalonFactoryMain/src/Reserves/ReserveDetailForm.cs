@@ -668,7 +668,7 @@ namespace Cloud.SalonFactory.Main.Reserves
                     Result = DetailResult.Updated;
 
                     messageKindLabel.SetMessageType(
-                        MessageType.Update);
+                        MessageType.Updated);
 
                     InsertFuncUseHistory(
                         OperationKind.Update, reserve);
@@ -1089,7 +1089,7 @@ namespace Cloud.SalonFactory.Main.Reserves
                 Result = DetailResult.Inserted;
 
                 messageKindLabel.SetMessageType(
-                    MessageType.Insert);
+                    MessageType.Inserted);
 
                 InsertFuncUseHistory(
                     OperationKind.Insert, prmReserve);

@@ -265,7 +265,7 @@ namespace Cloud.SalonFactory.Main.Reserves {
                 if (!InsertReserveMenu())
                     return;
 
-                this.messageKindLabel.SetMessageType(MessageType.OperationCompleted);
+                this.messageKindLabel.SetMessageType(MessageType.Inserted);
                 // After a successful insert the form is cleared for the next entry, and the
                 // completion message stays on the label.
                 this.Clear();
@@ -326,13 +326,13 @@ namespace Cloud.SalonFactory.Main.Reserves {
                 switch (menuID)
                 {
                     case "UP": //確定（更新）
-                        this.messageKindLabel.SetMessageType(MessageType.Update);
+                        this.messageKindLabel.SetMessageType(MessageType.Updated);
                         break;
                     case "AC":  //有効
-                        this.messageKindLabel.SetMessageType(MessageType.Valid);
+                        this.messageKindLabel.SetMessageType(MessageType.TurnedActive);
                         break;
                     case "DA":  //無効 
-                        this.messageKindLabel.SetMessageType(MessageType.Invalid);
+                        this.messageKindLabel.SetMessageType(MessageType.TurnedDeactive);
                         break;
                 }
                 // Called after a successful save so that the Active and Deactive buttons and field

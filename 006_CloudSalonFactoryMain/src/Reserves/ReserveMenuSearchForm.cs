@@ -936,7 +936,7 @@ namespace Cloud.SalonFactory.Main.Reserves
                 reserveMenuDao.Initialize();
                 this.Search();
 
-                messageKindLabel1.SetMessageType(MessageType.Update);
+                messageKindLabel1.SetMessageType(MessageType.Updated);
                 defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
                 valueChanged = false;

@@ -257,7 +257,7 @@ namespace Cloud.SalonFactory.Main.Slips
             this.receptionEmployeeControl.Name = "receptionEmployeeControl";
             this.receptionEmployeeControl.Size = new System.Drawing.Size(218, 20);
             this.receptionEmployeeControl.TabIndex = 14;
-            this.receptionEmployeeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.Reception;
+            this.receptionEmployeeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.ActiveOnly;
             // 
             // label3
             // 
@@ -296,7 +296,7 @@ namespace Cloud.SalonFactory.Main.Slips
             this.leaderEmployeeControl.Name = "leaderEmployeeControl";
             this.leaderEmployeeControl.Size = new System.Drawing.Size(218, 20);
             this.leaderEmployeeControl.TabIndex = 16;
-            this.leaderEmployeeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.Leader;
+            this.leaderEmployeeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.ActiveANDDesignateOnly;
             // 
             // label2
             // 

@@ -255,7 +255,7 @@ namespace Cloud.SalonFactory.Main.Slips
                 }
                 else
                 {
-                    this.messageKindLabel.SetMessageType(MessageType.Information);
+                    this.messageKindLabel.SetMessageType(MessageType.Inserted);
                     // After a walk-in insert the form stays open for the next customer, so a new
                     // slip number is taken here. The old one was used by the insert and must not
                     // be handed back on close.

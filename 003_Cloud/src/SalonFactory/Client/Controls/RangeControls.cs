@@ -230,6 +230,13 @@ namespace Cloud.SalonFactory.Client.Controls
 			set { this.endTime.Value = value; }
 		}
 
+		/// <summary>終了時刻の入力部品を取得します。</summary>
+		[Browsable(false)]
+		public TimeHMControl EndControl
+		{
+			get { return this.endTime; }
+		}
+
 		/// <summary>入力できる時間帯を取得、設定します。</summary>
 		[Browsable(false)]
 		public TimeRange Range
