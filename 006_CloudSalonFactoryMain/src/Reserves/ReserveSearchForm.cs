@@ -11,7 +11,6 @@ using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Employees;
 using Cloud.SalonFactory.Main.Exports;
 using log4net;
 using FarPoint.Win.Spread;

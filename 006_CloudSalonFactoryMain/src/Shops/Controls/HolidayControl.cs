@@ -7,6 +7,7 @@ using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DTO;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Shops.Controls
 {
@@ -317,7 +318,7 @@ namespace Cloud.SalonFactory.Main.Shops.Controls
 			foreach(Calendar c in calendars)
 			{
 				// 年月カレンダーの統一休日の設定
-				c.SetWeekSelect(weekNo, weekClicked);
+				c.SetWeekSelect(weekNo, weekClicked, true);
 			}
 		}
 
