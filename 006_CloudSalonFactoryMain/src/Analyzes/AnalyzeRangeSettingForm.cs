@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Cloud.SalonFactory.Client.Common;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
@@ -11,6 +10,7 @@ using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Analyzes.Controls;
 using Cloud.SalonFactory.Main.Properties;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Analyzes
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Client.ComponentModel;
-using Cloud.SalonFactory.Main.Message;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Common.Types;
@@ -46,7 +45,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
             }
 
             // モード設定
-            mode = analyzeSettingDao.Cache == null ? ComponentModel.DetailMode.New : ComponentModel.DetailMode.Update;
+            mode = analyzeSettingDao.Cache == null ? DetailMode.New : DetailMode.Update;
 
             // メニュー設定
             this.defaultMenu.AddItem(DefaultMenu.MenuType.CONTROL);
@@ -55,8 +54,8 @@ namespace Cloud.SalonFactory.Main.Analyzes {
             this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.EDIT, false);
             // Exactly one of the insert menu and the edit menu is visible, chosen by mode; both
             // stay disabled until a value changes.
-            this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.CONTROL, mode == ComponentModel.DetailMode.New);
-            this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.EDIT, mode == ComponentModel.DetailMode.Update);
+            this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.CONTROL, mode == DetailMode.New);
+            this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.EDIT, mode == DetailMode.Update);
 
             // コンボボックス設定
             dayNameComboBox.DisplayMember = "Name";
@@ -165,7 +164,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
             AnalyzeSetting dto = ReadFormValue();
 
             // 修正時
-            if (this.mode == ComponentModel.DetailMode.Update) {
+            if (this.mode == DetailMode.Update) {
                 // Update needs the RowID of the cached record; a new DTO from ReadFormValue
                 // carries none.
                 dto.RowID = analyzeSettingDao.Cache.RowID;
@@ -177,7 +176,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 
             try {
                 MessageType messageType;
-                if (this.mode == ComponentModel.DetailMode.New) {
+                if (this.mode == DetailMode.New) {
 
                     // 分析設定登録処理
                     analyzeSettingDao.Insert(dto);
@@ -208,10 +207,10 @@ namespace Cloud.SalonFactory.Main.Analyzes {
                 this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.EDIT, false);
 
                 // 新規登録時は修正にして、登録削除を不可視
-                if (mode == ComponentModel.DetailMode.New) {
+                if (mode == DetailMode.New) {
                     defaultMenu.SetMenuVisible(DefaultMenu.MenuType.CONTROL, false);
                     defaultMenu.SetMenuVisible(DefaultMenu.MenuType.EDIT, true);
-                    this.mode = ComponentModel.DetailMode.Update;
+                    this.mode = DetailMode.Update;
                 }
 
                 // キャッシュ更新

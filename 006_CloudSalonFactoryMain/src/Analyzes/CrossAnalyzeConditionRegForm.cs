@@ -3,17 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Ash.Windows.Forms;
-using Ash.Collections;
-using Log4NetWrapper.LogForNet;
 
 
 using Cloud.SalonFactory.Common.Sys;
 
-using Common.Tool;
-using Cloud.SalonFactory.Common.Exceptions;
-using Cloud.SalonFactory.Client.Exceptions;
-using Cloud.SalonFactory.Client.Control;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
@@ -21,11 +14,7 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Main.Analyzes.Controls;
 using Cloud.SalonFactory.Main.Options;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Client.Data.DAO.Exceptions;
-using Cloud.SalonFactory.Client.Data.DTO.Exceptions;
 using Cloud.SalonFactory.Main.Customers;
-using Cloud.SalonFactory.Client.Data.DAO.Constant.Customer;
-using Cloud.SalonFactory.Client.Data.DAO.Constant.Common;
 using Cloud.SalonFactory.Client.ComponentModel;
 namespace Cloud.SalonFactory.Main.Analyzes {
     /// <summary>

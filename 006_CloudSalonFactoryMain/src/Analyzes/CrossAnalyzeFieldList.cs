@@ -4,7 +4,7 @@ using System.Drawing;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 using Cloud.SalonFactory.Main.Properties;
 
 namespace Cloud.SalonFactory.Main.Analyzes

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Cloud.SalonFactory.Client.Communication;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
@@ -18,6 +17,7 @@ using Cloud.SalonFactory.Main.Options;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 using Menu = Cloud.SalonFactory.Client.Data.DTO.Menu;
+using MathUtil = Cloud.Commons.MathUtil;
 
 namespace Cloud.SalonFactory.Main.Analyzes
 {
@@ -1908,7 +1908,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 yearWeekRangeControl2.Visible = false;
                 dateYMDRangeControl2.Visible = true;
                 dateYMDRangeControl2.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.YEAR_ONLY;
-                ymwdCheckControl.Mode = yearCheck ? Controls.YMWDCheckControl.DateMode.Year : Controls.YMWDCheckControl.DateMode.None;
+                ymwdCheckControl.Mode = yearCheck ? Analyzes.Controls.YMWDCheckControl.DateMode.Year : Analyzes.Controls.YMWDCheckControl.DateMode.None;
             }
             else if (verticalAnalyzeKind.Kind == "YM" || verticalAnalyzeKind.Kind == "MM" || horizonalAnalyzeKind.Kind == "YM" || horizonalAnalyzeKind.Kind == "MM") {
                 if (yearWeekRangeControl2.Visible) {
@@ -1918,7 +1918,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 yearWeekRangeControl2.Visible = false;
                 dateYMDRangeControl2.Visible = true;
                 dateYMDRangeControl2.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.YEAR_MONTH;
-                ymwdCheckControl.Mode = yearCheck ? Controls.YMWDCheckControl.DateMode.Month : Controls.YMWDCheckControl.DateMode.None;
+                ymwdCheckControl.Mode = yearCheck ? Analyzes.Controls.YMWDCheckControl.DateMode.Month : Analyzes.Controls.YMWDCheckControl.DateMode.None;
             }
             else if (verticalAnalyzeKind.Kind == "YW" || verticalAnalyzeKind.Kind == "WW" || horizonalAnalyzeKind.Kind == "YW" || horizonalAnalyzeKind.Kind == "WW") {
                 // When entering week mode from dates, the dates are converted to weeks under
@@ -1932,7 +1932,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 }
                 dateYMDRangeControl2.Visible = false;
                 yearWeekRangeControl2.Visible = true;
-                ymwdCheckControl.Mode = yearCheck ? Controls.YMWDCheckControl.DateMode.Week : Controls.YMWDCheckControl.DateMode.None;
+                ymwdCheckControl.Mode = yearCheck ? Analyzes.Controls.YMWDCheckControl.DateMode.Week : Analyzes.Controls.YMWDCheckControl.DateMode.None;
             }
             else if (verticalAnalyzeKind.Kind == "YD" || verticalAnalyzeKind.Kind == "DD" || horizonalAnalyzeKind.Kind == "YD" || horizonalAnalyzeKind.Kind == "DD") {
                 if (yearWeekRangeControl2.Visible) {
@@ -1943,7 +1943,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 yearWeekRangeControl2.Visible = false;
                 dateYMDRangeControl2.Visible = true;
                 dateYMDRangeControl2.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.YEAR_MONTH_DAY;
-                ymwdCheckControl.Mode = yearCheck ? Controls.YMWDCheckControl.DateMode.Day : Controls.YMWDCheckControl.DateMode.None;
+                ymwdCheckControl.Mode = yearCheck ? Analyzes.Controls.YMWDCheckControl.DateMode.Day : Analyzes.Controls.YMWDCheckControl.DateMode.None;
             }
             else {
                 if (yearWeekRangeControl2.Visible) {
@@ -1954,11 +1954,11 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 yearWeekRangeControl2.Visible = false;
                 dateYMDRangeControl2.Visible = true;
                 dateYMDRangeControl2.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.YEAR_MONTH_DAY;
-                ymwdCheckControl.Mode = Controls.YMWDCheckControl.DateMode.None;
+                ymwdCheckControl.Mode = Analyzes.Controls.YMWDCheckControl.DateMode.None;
             }
 
             // Past-period options make sense only when some date axis sets a comparison mode.
-            bool pastCheckEnabled = ymwdCheckControl.Mode != Controls.YMWDCheckControl.DateMode.None;
+            bool pastCheckEnabled = ymwdCheckControl.Mode != Analyzes.Controls.YMWDCheckControl.DateMode.None;
             pastShowKind1CheckBox.Enabled = pastCheckEnabled;
             pastShowKind2CheckBox.Enabled = pastCheckEnabled;
             pastPercentShowKindCheckBox.Enabled = pastCheckEnabled;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
-using Cloud.SalonFactory.Client.View;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Common;

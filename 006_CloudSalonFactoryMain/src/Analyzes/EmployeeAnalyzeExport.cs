@@ -1,14 +1,13 @@
 using System.Windows.Forms;
 using System.Text;
 using log4net;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Client.Messages;
 using Cloud.SalonFactory.Main.Analyzes;
 
 namespace Cloud.SalonFactory.Main.Analyzes

@@ -1,6 +1,6 @@
 using System.Drawing;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 using Types = Cloud.SalonFactory.Common.Types;
 
 namespace Cloud.SalonFactory.Main.Analyzes

@@ -21,6 +21,7 @@ using Cloud.SalonFactory.Main.Analyzes.Controls;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
+using MathUtil = Cloud.Commons.MathUtil;
 
 namespace Cloud.SalonFactory.Main.Analyzes {
 	/// <summary>
@@ -1819,8 +1820,8 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 			// If the period total for this level is missing, the share shows as "-%".
 			if(totalEmployeeAnalyze == null) return "-%";
 			switch(col) {
-				case "TCount": return Cloud.SalonFactory.Common.Util.MathUtil.GetPercentText((decimal)employeeAnalyze.TotalCount, (decimal)totalEmployeeAnalyze.TotalCount);
-				case "TPrice": return Cloud.SalonFactory.Common.Util.MathUtil.GetPercentText((decimal)employeeAnalyze.TotalPrice, (decimal)totalEmployeeAnalyze.TotalPrice);
+				case "TCount": return Cloud.Commons.MathUtil.GetPercentText((decimal)employeeAnalyze.TotalCount, (decimal)totalEmployeeAnalyze.TotalCount);
+				case "TPrice": return Cloud.Commons.MathUtil.GetPercentText((decimal)employeeAnalyze.TotalPrice, (decimal)totalEmployeeAnalyze.TotalPrice);
 				case "UPrice": return "";
 			}
 			return null;

@@ -2,14 +2,13 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Client.Messages;
 
 namespace Cloud.SalonFactory.Main.Analyzes
 {

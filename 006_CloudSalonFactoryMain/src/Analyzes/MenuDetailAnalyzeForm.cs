@@ -11,9 +11,10 @@ using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Main.Properties;
-using Cloud.SalonFactory.Client.Controls.DateYMD;
+using static Cloud.SalonFactory.Client.Controls.DateYMD;
 using Cloud.SalonFactory.Main.Analyzes.Controls;
 using Menu = Cloud.SalonFactory.Client.Data.DTO.Menu;
+using MathUtil = Cloud.Commons.MathUtil;
 
 namespace Cloud.SalonFactory.Main.Analyzes
 {

@@ -6,7 +6,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
-using Cloud.SalonFactory.Client.Controls.DateYMD;
+using static Cloud.SalonFactory.Client.Controls.DateYMD;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
@@ -18,6 +18,7 @@ using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Main.Options;
 using Cloud.SalonFactory.Main.Properties;
 using Menu = Cloud.SalonFactory.Client.Data.DTO.Menu;
+using MathUtil = Cloud.Commons.MathUtil;
 
 namespace Cloud.SalonFactory.Main.Analyzes
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Cloud.SalonFactory.Main.Base;
 using Cloud.SalonFactory.Client;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Controls;

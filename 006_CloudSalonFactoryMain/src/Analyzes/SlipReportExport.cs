@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using log4net;
 using System.Reflection;
 using FarPoint.Win.Spread;

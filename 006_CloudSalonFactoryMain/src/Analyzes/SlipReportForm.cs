@@ -5,7 +5,6 @@ namespace Cloud.SalonFactory.Main.Analyzes {
     using Cloud.SalonFactory.Common.Types;
 
     using Emp = Cloud.SalonFactory.Client.Data.DTO.Employee;
-    using EmpName = Cloud.SalonFactory.Client.Data.DTO.EmployeeName;
     using EmpDao = Cloud.SalonFactory.Client.Data.DAO.EmployeeDao;
 
     using AnlzRange = Cloud.SalonFactory.Client.Data.DTO.AnalyzeRange;
@@ -112,14 +111,14 @@ namespace Cloud.SalonFactory.Main.Analyzes {
                 // Arbitrariness 1, and every other type 2.
                 IList<AnlzDto> dtoList = new List<AnlzDto>();
                 dtoList.Add(this.analyzeDao.GetSlipReportAnalyze(dr, this.employeeComboBox.SelectedValue));
-                if (this.reportKindControl.GetSlipReportType() == Controls.SlipReportType.Daily) {
+                if (this.reportKindControl.GetSlipReportType() == Analyzes.Controls.SlipReportType.Daily) {
                     // Month-to-date runs from the 1st through the start date. For example, a start
                     // on the 15th covers the 1st to the 15th.
                     dtoList.Add(this.analyzeDao.GetSlipReportAnalyze(
                         new DateRange(new System.DateTime(dr.Date1.Year, dr.Date1.Month, 1), dr.Date1, DRangeKind.Between), 
                         this.employeeComboBox.SelectedValue));
                 }
-                if (this.reportKindControl.GetSlipReportType() != Controls.SlipReportType.Arbitrariness) {
+                if (this.reportKindControl.GetSlipReportType() != Analyzes.Controls.SlipReportType.Arbitrariness) {
                     dtoList.Add(this.analyzeDao.GetSlipReportAnalyze(
                         new DateRange(
                             this.reportKindControl.AnalyzeSetting.GetCompareDate(dr.Date1, -1), 

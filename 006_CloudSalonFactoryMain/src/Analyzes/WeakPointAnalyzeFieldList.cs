@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Common.FieldForm;
+using static Cloud.SalonFactory.Main.Common.FieldForm;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Cloud.SalonFactory.Client.Api;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
@@ -16,10 +15,10 @@ using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Main.Analyzes.Controls;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Main.Mries;
 using Cloud.SalonFactory.Main.Properties;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using MathUtil = Cloud.Commons.MathUtil;
 
 #endregion
 

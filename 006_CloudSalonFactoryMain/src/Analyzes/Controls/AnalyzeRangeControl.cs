@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Client.Data.DTO;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Analyzes.Controls {
 	/// <summary>

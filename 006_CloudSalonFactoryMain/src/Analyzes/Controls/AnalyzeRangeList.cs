@@ -8,6 +8,7 @@ using Cloud.SalonFactory.Common;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Properties;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Analyzes.Controls {
     public partial class AnalyzeRangeList : UserControl {

@@ -2,16 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
-using Cloud.SalonFactory.Common.Utils;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Code;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Common.Types;
-using Cloud.SalonFactory.Client.Table;
 using Cloud.SalonFactory.Client.Data;
-using Cloud.SalonFactory.Common.Collections;
 using Cloud.SalonFactory.Client.Controls;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Analyzes.Controls {
     /// <summary>

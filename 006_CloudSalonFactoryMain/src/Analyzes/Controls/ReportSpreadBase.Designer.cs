@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Common.Sys;
 using FarPoint.Win.Spread;
-using Cloud.SalonFactory.Common.Sys.Attribute;
 using Cloud.SalonFactory.Common.Types;
 using FarPoint.Win.Spread.Model;
-using Cloud.SalonFactory.Common.Sys.Enum;
 
 namespace Cloud.SalonFactory.Main.Analyzes.Controls
 {

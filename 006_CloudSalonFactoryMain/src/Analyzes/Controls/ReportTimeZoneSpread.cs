@@ -3,16 +3,10 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Common.Sys;
 using FarPoint.Win;
 using FarPoint.Win.Spread;
-using Cloud.SalonFactory.Common.Sys.Attribute;
 using Cloud.SalonFactory.Common.Types;
 using FarPoint.Win.Spread.Model;
-using Cloud.SalonFactory.Common.Sys.Enum;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Common.Sys.Context;
 using Cloud.SalonFactory.Main.Common;
-using Cloud.SalonFactory.Common.Exceptions;
-using Cloud.SalonFactory.Common.Sys.Define;
-using Cloud.SalonFactory.Common.Exceptions.Attribute;
 
 namespace Cloud.SalonFactory.Main.Analyzes.Controls
 {

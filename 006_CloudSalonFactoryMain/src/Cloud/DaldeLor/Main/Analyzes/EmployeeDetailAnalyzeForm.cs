@@ -10,19 +10,18 @@ using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.ComponentModel;
-using Cloud.SalonFactory.Client.Services;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Common.Sys;
-using Cloud.SalonFactory.Common.Exception;
 using Cloud.SalonFactory.Main.Common;
+using MathUtil = Cloud.Commons.MathUtil;
 
 namespace Cloud.SalonFactory.Main.Analyzes
 {
     /// <summary>
     /// スタッフ個別分析フォーム
     /// </summary>
-    public class EmployeeDetailAnalyzeForm : DaldeLorFormBase
+    public class EmployeeDetailAnalyzeForm : SalonFactoryFormBase
     {
         #region Windows フォーム デザイナで生成されたコード
 
@@ -1453,7 +1452,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
             {
                 if (!SearchError(this.employeeAnalyzeDao))
                 {
-                    DaldeLorCommon.MessageError("予期せぬエラーが発生しました。");
+                    SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
                 }
 
                 return;
@@ -1560,7 +1559,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
 
             // The last row is the "合計" row, so the red double line divides it from the period rows
             // above.
-            this.slipMenuSpread_Sheet.Rows[count - 1].Border = new FarPoint.Win.ComplexBorder(null, new FarPoint.Win.ComplexBorderSide(FarPoint.Win.ComplexBorderSideStyle.DoubleLine, DaldeLorCommon.FORE_COLOR_RED), null, null);
+            this.slipMenuSpread_Sheet.Rows[count - 1].Border = new FarPoint.Win.ComplexBorder(null, new FarPoint.Win.ComplexBorderSide(FarPoint.Win.ComplexBorderSideStyle.DoubleLine, SalonFactoryCommon.FORE_COLOR_RED), null, null);
             this.slipMenuSpread_Sheet.RowHeader.Columns[0].Width = 130F;
 
             this.searched = true;
@@ -1729,7 +1728,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
             {
                 if (!SearchError(this.analyzeDao))
                 {
-                    DaldeLorCommon.MessageError("予期せぬエラーが発生しました。");
+                    SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
                 }
                 return;
             }
@@ -1783,7 +1782,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
             {
                 if (!SearchError(this.analyzeDao))
                 {
-                    DaldeLorCommon.MessageError("予期せぬエラーが発生しました。");
+                    SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
                 }
                 return;
             }
@@ -1807,7 +1806,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
             {
                 if (!SearchError(this.analyzeDao))
                 {
-                    DaldeLorCommon.MessageError("予期せぬエラーが発生しました。");
+                    SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
                 }
                 return;
             }
@@ -1818,7 +1817,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
             {
                 if (!SearchError(this.analyzeDao))
                 {
-                    DaldeLorCommon.MessageError("予期せぬエラーが発生しました。");
+                    SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
                 }
                 return;
             }
@@ -1919,7 +1918,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
 
             // The total row goes at index i, right after every data row.
             this.menuSlipChargeSpread_Sheet1.RowCount += 1;
-            this.menuSlipChargeSpread_Sheet1.Rows[i].Border = new FarPoint.Win.ComplexBorder(null, new FarPoint.Win.ComplexBorderSide(FarPoint.Win.ComplexBorderSideStyle.DoubleLine, DaldeLorCommon.FORE_COLOR_RED), null, null);
+            this.menuSlipChargeSpread_Sheet1.Rows[i].Border = new FarPoint.Win.ComplexBorder(null, new FarPoint.Win.ComplexBorderSide(FarPoint.Win.ComplexBorderSideStyle.DoubleLine, SalonFactoryCommon.FORE_COLOR_RED), null, null);
             this.menuSlipChargeSpread_Sheet1.Cells[i, 0].Value = "合計";
             this.menuSlipChargeSpread_Sheet1.Cells[i, 1].Value = "";
             this.menuSlipChargeSpread_Sheet1.Cells[i, 2].Value = "";
