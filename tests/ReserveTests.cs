@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Cloud.SalonFactory.Client.ComponentModel;
@@ -56,7 +57,19 @@ namespace SalonFactory.Tests
 				command.Parameters.AddWithValue("@ShopCode", SHOP);
 				command.ExecuteNonQuery();
 			}
+			// The shop's base hours (week kind 0), as the shop screen stores them.
+			foreach (string brKind in new string[] { BusinessReserveKind.BUSINESS, BusinessReserveKind.RESERVE })
+			{
+				using (SqliteCommand command = server.Database.Connection.CreateCommand())
+				{
+					command.CommandText = "INSERT INTO ShopTime (ShopCode, WeekKind, BRKind, StartTime, EndTime, RowID) VALUES (@ShopCode, '0', @BRKind, '10:00', '19:00', '1')";
+					command.Parameters.AddWithValue("@ShopCode", SHOP);
+					command.Parameters.AddWithValue("@BRKind", brKind);
+					command.ExecuteNonQuery();
+				}
+			}
 			OptionDao.Create().SetOption();
+			ShopTimeDao.Create().Initialize();
 			ShopPlanDao.Create().Initialize();
 		}
 
@@ -98,8 +111,10 @@ namespace SalonFactory.Tests
 			Schedule closed = logic.ReNewOneDaySchedule(day).ShopDaySchedule.BusinessSchedule;
 			Schedule open = logic.ReNewOneDaySchedule(day.AddDays(1)).ShopDaySchedule.BusinessSchedule;
 			Assert.True(closed.ExistPlan);
-			Assert.Empty(closed.TimeRanges);
 			Assert.False(open.ExistPlan);
+			// The holiday leaves the day without business hours; the next day keeps the shop's.
+			Assert.Empty(logic.GetShopBusinessTimeRanges(day) ?? new List<TimeRange>());
+			Assert.Single(logic.GetShopBusinessTimeRanges(day.AddDays(1)));
 		}
 
 		[Fact]
