@@ -6,6 +6,7 @@ using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Main.Properties;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Options
 {
