@@ -72,7 +72,7 @@ namespace Cloud.SalonFactory.Main.Reserves
             r2Tab1.ActiveIndex = 1;
             
             exportButton.IsAvailable = ResourceManager.Option.IsExportAvailable();
-            exportButton.Enabled = ResourceManager.CurrentUser.ExportAuthorizeFlag.IsAble(ExportRow.ReserveMenu);
+            exportButton.Enabled = ResourceManager.CurrentUser.ExportAuthorizeFlag.IsAble(ExportAuthorizeFlag.Item.ReserveMenu);
 
             clearButton.Enabled = false;
             selectButton.Enabled = false;

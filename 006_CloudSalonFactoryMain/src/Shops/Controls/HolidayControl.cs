@@ -8,7 +8,6 @@ using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Shops.Controls
 {
