@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Main.Properties;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Options
 {
