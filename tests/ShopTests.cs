@@ -10,6 +10,7 @@ using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main;
 using Cloud.SalonFactory.Main.Environments;
+using Cloud.SalonFactory.Main.Menus;
 using Cloud.SalonFactory.Main.Shops;
 using Cloud.SalonFactory.Stubs.CloudServer;
 using Xunit;
@@ -98,6 +99,34 @@ namespace SalonFactory.Tests
 			Assert.Equal(RoundKind.Down.Kind, shop.RoundKind.Kind);
 			Assert.Equal(4, shop.YearStartMonth);
 			Assert.Equal(4, ResourceManager.Shop.YearStartMonth);
+		}
+
+		[Fact]
+		public void AGroupAndAMenuAddedOnTheMenuScreenAreStoredUnderTheirKind()
+		{
+			CommonName group;
+			using (MenuDetailForm form = new MenuDetailForm(MenuDetailForm.MenuTypeMode.Service))
+			{
+				Assert.False(form.IsInitializeError());
+				form.NewGroup(MenuKind.Cut);
+				Field<TextBox>(form, "longNameTextBox").Text = "レディース";
+				Assert.True(form.Save());
+				group = Field<CommonName>(form, "editGroup");
+
+				form.NewMenu(MenuKind.Cut, group);
+				Field<TextBox>(form, "longNameTextBox").Text = "カット（ロング）";
+				Field<NumericUpDown>(form, "priceNumeric").Value = 4500;
+				Assert.True(form.Save());
+				Assert.Equal(DetailResult.Updated, form.Result);
+			}
+
+			MenuDao dao = MenuDao.Create();
+			dao.Initialize();
+			Cloud.SalonFactory.Client.Data.DTO.Menu saved = Assert.Single(dao.GetSubMenuList(MenuKind.Cut));
+			Assert.Equal("カット（ロング）", saved.LongName);
+			Assert.Equal("カット（ロング）", saved.ShortName);
+			Assert.Equal(4500, saved.UnitPrice);
+			Assert.Equal(group.NameCode, saved.GroupCode);
 		}
 	}
 }
