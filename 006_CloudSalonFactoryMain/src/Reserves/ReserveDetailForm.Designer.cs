@@ -91,7 +91,7 @@ namespace Cloud.SalonFactory.Main.Reserves
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.reserveRemarkTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.reserveRemarkTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.All;
+            this.reserveRemarkTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.reserveRemarkTextBox.Location = new System.Drawing.Point(128, 505);
             this.reserveRemarkTextBox.MaxLength = 100;
             this.reserveRemarkTextBox.Multiline = true;
@@ -348,7 +348,7 @@ namespace Cloud.SalonFactory.Main.Reserves
             this.employeeCodeControl.Name = "employeeCodeControl";
             this.employeeCodeControl.Size = new System.Drawing.Size(229, 20);
             this.employeeCodeControl.TabIndex = 17;
-            this.employeeCodeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.Charge;
+            this.employeeCodeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.ActiveANDDesignateOnly;
             // 
             // title1
             // 

@@ -10,6 +10,7 @@ using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.ComponentModel;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Reserves {
     public class ReserveMenuDetailForm : SalonFactoryDetailFormBase {
@@ -72,9 +73,9 @@ namespace Cloud.SalonFactory.Main.Reserves {
             // steps, from 0 to 1440 minutes.
             this.enforceMinuteNumeric.MinUnit = 5;
 
-            this.nameTextBox.LimitType = LimitType.AllLetter;
-            this.symbolTextBox.LimitType = LimitType.AllLetter;
-            this.remarkTextBox.LimitType = LimitType.AllLetter;
+            this.nameTextBox.LimitType = LimitType.None;
+            this.symbolTextBox.LimitType = LimitType.None;
+            this.remarkTextBox.LimitType = LimitType.None;
 
             SetReserveMenuDetail();
 
@@ -264,7 +265,7 @@ namespace Cloud.SalonFactory.Main.Reserves {
                 if (!InsertReserveMenu())
                     return;
 
-                this.messageKindLabel.SetMessageType(MessageType.OperationCompleted);
+                this.messageKindLabel.SetMessageType(MessageType.Inserted);
                 // After a successful insert the form is cleared for the next entry, and the
                 // completion message stays on the label.
                 this.Clear();
@@ -325,13 +326,13 @@ namespace Cloud.SalonFactory.Main.Reserves {
                 switch (menuID)
                 {
                     case "UP": //確定（更新）
-                        this.messageKindLabel.SetMessageType(MessageType.Update);
+                        this.messageKindLabel.SetMessageType(MessageType.Updated);
                         break;
                     case "AC":  //有効
-                        this.messageKindLabel.SetMessageType(MessageType.Valid);
+                        this.messageKindLabel.SetMessageType(MessageType.TurnedActive);
                         break;
                     case "DA":  //無効 
-                        this.messageKindLabel.SetMessageType(MessageType.Invalid);
+                        this.messageKindLabel.SetMessageType(MessageType.TurnedDeactive);
                         break;
                 }
                 // Called after a successful save so that the Active and Deactive buttons and field

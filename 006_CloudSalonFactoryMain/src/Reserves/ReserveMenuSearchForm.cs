@@ -184,7 +184,7 @@ namespace Cloud.SalonFactory.Main.Reserves
             this.spreadCellButton.AddItem(SpreadCellButton.ButtonType.Edit);
 
             // スプレッドのレイアウトを設定
-            this.reserveMenuCellLayout = new SpreadCellLayout(this.reserveMenuSpread, new Main.Reserves.Controls.ReserveMenuCellLayout());
+            this.reserveMenuCellLayout = new SpreadCellLayout(this.reserveMenuSpread, new Controls.ReserveMenuCellLayout());
         }
 
         private void DesignPanelMenuSpread()
@@ -936,7 +936,7 @@ namespace Cloud.SalonFactory.Main.Reserves
                 reserveMenuDao.Initialize();
                 this.Search();
 
-                messageKindLabel1.SetMessageType(MessageType.Update);
+                messageKindLabel1.SetMessageType(MessageType.Updated);
                 defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
                 valueChanged = false;

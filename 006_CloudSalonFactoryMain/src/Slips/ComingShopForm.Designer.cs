@@ -202,7 +202,7 @@ namespace Cloud.SalonFactory.Main.Slips
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.remarkTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-            this.remarkTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.All;
+            this.remarkTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
             this.remarkTextBox.Location = new System.Drawing.Point(126, 377);
             this.remarkTextBox.MaxLength = 100;
             this.remarkTextBox.Multiline = true;
@@ -257,7 +257,7 @@ namespace Cloud.SalonFactory.Main.Slips
             this.receptionEmployeeControl.Name = "receptionEmployeeControl";
             this.receptionEmployeeControl.Size = new System.Drawing.Size(218, 20);
             this.receptionEmployeeControl.TabIndex = 14;
-            this.receptionEmployeeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.Reception;
+            this.receptionEmployeeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.ActiveOnly;
             // 
             // label3
             // 
@@ -296,7 +296,7 @@ namespace Cloud.SalonFactory.Main.Slips
             this.leaderEmployeeControl.Name = "leaderEmployeeControl";
             this.leaderEmployeeControl.Size = new System.Drawing.Size(218, 20);
             this.leaderEmployeeControl.TabIndex = 16;
-            this.leaderEmployeeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.Leader;
+            this.leaderEmployeeControl.Type = Cloud.SalonFactory.Client.Controls.EmployeeCodeControl.ListType.ActiveANDDesignateOnly;
             // 
             // label2
             // 
