@@ -129,35 +129,35 @@ namespace Cloud.SalonFactory.Main.Analyzes
 			switch( code )
 			{
 			case "SL":
-				DictionaryEntry entrySL = this.fieldTableList.GetItem( "TPrice" );
-				return entrySL.Value as Field;
+				object entrySL = this.fieldTableList.GetItem( "TPrice" );
+				return entrySL as Field;
 			case "CN":
-				DictionaryEntry entryCN = this.fieldTableList.GetItem( "CNCount" );
-				return entryCN.Value as Field;
+				object entryCN = this.fieldTableList.GetItem( "CNCount" );
+				return entryCN as Field;
 			case "NC":
-				DictionaryEntry entryNC = this.fieldTableList.GetItem( "NCCount" );
-				return entryNC.Value as Field;
+				object entryNC = this.fieldTableList.GetItem( "NCCount" );
+				return entryNC as Field;
 			case "NV":
-				DictionaryEntry entryNV = this.fieldTableList.GetItem( "NVCount" );
-				return entryNV.Value as Field;
+				object entryNV = this.fieldTableList.GetItem( "NVCount" );
+				return entryNV as Field;
 			case "SV":
-				DictionaryEntry entrySV = this.fieldTableList.GetItem( "SVCount" );
-				return entrySV.Value as Field;
+				object entrySV = this.fieldTableList.GetItem( "SVCount" );
+				return entrySV as Field;
 			case "RV":
-				DictionaryEntry entryRV = this.fieldTableList.GetItem( "RVCount" );
-				return entryRV.Value as Field;
+				object entryRV = this.fieldTableList.GetItem( "RVCount" );
+				return entryRV as Field;
 			case "NF":
-				DictionaryEntry entryNF = this.fieldTableList.GetItem( "NFCount" );
-				return entryNF.Value as Field;
+				object entryNF = this.fieldTableList.GetItem( "NFCount" );
+				return entryNF as Field;
 			case "FV":
-				DictionaryEntry entryFV = this.fieldTableList.GetItem( "FVCount" );
-				return entryFV.Value as Field;
+				object entryFV = this.fieldTableList.GetItem( "FVCount" );
+				return entryFV as Field;
 			case "RE":
-				DictionaryEntry entryRE = this.fieldTableList.GetItem( "RECount" );
-				return entryRE.Value as Field;
+				object entryRE = this.fieldTableList.GetItem( "RECount" );
+				return entryRE as Field;
 			case "RC":
-				DictionaryEntry entryRC = this.fieldTableList.GetItem( "RCCount" );
-				return entryRC.Value as Field;
+				object entryRC = this.fieldTableList.GetItem( "RCCount" );
+				return entryRC as Field;
 			default:
 				return null;
 			}

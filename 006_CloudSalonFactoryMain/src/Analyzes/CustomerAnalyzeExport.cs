@@ -164,7 +164,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 case CustomerAnalyzeFieldList.COL_LASTDATE: return NullEsc(GetDate("SLT.LastDate"));
                 case CustomerAnalyzeFieldList.COL_AGAINDATE: return NullEsc(GetDate("SLT.AgainDate"));
                 case CustomerAnalyzeFieldList.COL_AGAIN: return "(CASE SLT.IsAgain WHEN 'TRUE' THEN 'あり' ELSE 'なし' END)";
-                case CustomerAnalyzeFieldList.COL_TOTALPRICE: return "IFNULL(SLT.ComingCount,0)";
+                case CustomerAnalyzeFieldList.COL_TOTALPRICE: return "IFNULL(SLT.TotalPrice,0)";
                 case CustomerAnalyzeFieldList.COL_AVERAGEPRICE: return "IFNULL(SLT.AveragePrice,0)";
                 case CustomerAnalyzeFieldList.COL_COMINGCOUNT: return "IFNULL(SLT.ComingCount,0)";
             }

@@ -10,6 +10,32 @@ namespace Cloud.SalonFactory.Main.Analyzes
 	/// </summary>
 	public class CustomerAnalyzeFieldList : FieldListBase, IFieldList
 	{
+		/// <summary>列のキー（フィールドリストのキーと同じ）です。</summary>
+		public const string COL_MCODE = "MCode";
+		public const string COL_CCODE = "CCode";
+		public const string COL_NAME = "Name";
+		public const string COL_KANA = "Kana";
+		public const string COL_SEX = "Sex";
+		public const string COL_BIRTH = "Birth";
+		public const string COL_LASTDATE = "LastDate";
+		public const string COL_AGAINDATE = "AgainDate";
+		public const string COL_AGAIN = "IsAgain";
+		public const string COL_TOTALPRICE = "TotalPrice";
+		public const string COL_AVERAGEPRICE = "AveragePrice";
+		public const string COL_COMINGCOUNT = "ComingCount";
+		public const string COL_CHARGE = "Charge";
+		public const string COL_AGE = "Age";
+		public const string COL_WORK = "Work";
+		public const string COL_MARRIAGE = "Marriage";
+		public const string COL_HOBBY = "Hobby";
+		public const string COL_MOTIVE = "Motive";
+		public const string COL_PERSONALITY = "Personality";
+		public const string COL_FREE1 = "Free1";
+		public const string COL_FREE2 = "Free2";
+		public const string COL_FREE3 = "Free3";
+		public const string COL_FREE4 = "Free4";
+		public const string COL_FREE5 = "Free5";
+
 		public Bitmap TitleIcon { get { return Properties.Resources.CustomerIcon; } }
 
 		public void InitializeFieldTableList()

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Cloud.SalonFactory.Client.Data.DAO;
+using Cloud.SalonFactory.Client.Data.DTO;
+using Cloud.SalonFactory.Client.Sys;
+using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Main;
+using Cloud.SalonFactory.Main.Analyzes.Controls;
+using Cloud.SalonFactory.Stubs.CloudServer;
+using Xunit;
+
+namespace SalonFactory.Tests
+{
+	/// <summary>
+	/// The analyses: the slip report's figures as the stand-in server computes them from stored
+	/// slips, and the range and year/month/week/day rules of the analysis controls.
+	/// </summary>
+	[Collection("ResourceManager")]
+	public sealed class AnalyzeTests : IDisposable
+	{
+		private const string SHOP = "0000000001";
+		private const string PASSWORD = "password";
+		private readonly string directory;
+		private readonly DataServer server;
+
+		public AnalyzeTests()
+		{
+			directory = Path.Combine(Path.GetTempPath(), "analyzetests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(directory);
+			ServerSettings settings = new ServerSettings();
+			settings.Port = 0;
+			settings.Database = Path.Combine(directory, "test.db");
+			settings.ShopCode = SHOP;
+			settings.ShopPassword = PASSWORD;
+			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			server = new DataServer(settings);
+			server.Start();
+			ClientConfigs._Server local = new ClientConfigs._Server();
+			local.Host = "127.0.0.1";
+			local.Port = server.Port;
+			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
+		}
+
+		public void Dispose()
+		{
+			ResourceManager.CommunicationController.Disconnect();
+			server.Dispose();
+			Directory.Delete(directory, true);
+		}
+
+		private static void StoreSlip(DateTime date, string menuCode, decimal price, CustomerKind customerKind, NewKind newKind)
+		{
+			SlipDao dao = SlipDao.Create();
+			Slip slip = new Slip();
+			slip.SlipNumber = dao.GetNewSlipNumber().ForamtedLatestCodeNumber;
+			slip.InDate = date;
+			slip.InBusinessDate = date;
+			slip.InTime = new Time(10, 0);
+			slip.OutTime = new Time(11, 0);
+			slip.CustomerKind = customerKind;
+			slip.NewKind = newKind;
+			SlipMenu menu = new SlipMenu();
+			menu.InDate = date;
+			menu.MenuCode = menuCode;
+			menu.MenuName = menuCode;
+			menu.UnitPrice = price;
+			menu.MenuCount = 1;
+			menu.MenuPrice = price;
+			menu.Price = price;
+			menu.TaxKind = TaxKind.In;
+			slip.MenuList.Add(menu);
+			slip.MenuPrice = price;
+			slip.Price = price;
+			slip.PayCash = price;
+			slip.ReceiptMoney = price;
+			Assert.True(dao.Insert(slip, false));
+		}
+
+		[Fact]
+		public void TheSlipReportTotalsTheSlipsOfItsDaysOnly()
+		{
+			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
+			// The report counts business days from the shop's schedule, which needs base hours.
+			ShopTime business = new ShopTime();
+			business.WeekKind = WeekKind.Base;
+			business.BRKind = BusinessReserveKind.Business;
+			business.StartTime = new Time(10, 0);
+			business.EndTime = new Time(19, 0);
+			ShopTime reserve = business.Clone();
+			reserve.BRKind = BusinessReserveKind.Reserve;
+			Assert.True(ShopDao.Create().Update(null, new List<ShopTime> { business, reserve }, null, null, null));
+			ShopTimeDao.Create().Initialize();
+			DateTime day = DateTime.Today;
+			StoreSlip(day, "M1", 4000, CustomerKind.Fix, NewKind.New);
+			StoreSlip(day, "M2", 6000, CustomerKind.Free, NewKind.Normal);
+			StoreSlip(day.AddDays(-1), "M3", 9000, CustomerKind.Fix, NewKind.Normal);
+
+			// As SlipReportForm asks for one day with no employee chosen.
+			SlipReportAnalyze report = AnalyzeDao.Create().GetSlipReportAnalyze(new DateRange(day, day, DRangeKind.Between), null);
+
+			Assert.NotNull(report);
+			Assert.Equal(10000m, report.Slip.Total);
+			Assert.Equal(10000m, report.Slip.CashTotal);
+			Assert.Equal(2m, report.CustomerCount.Total);
+			Assert.Equal(1m, report.CustomerCount.MemberNewCount.Count);
+			Assert.Equal(1m, report.CustomerCount.FreeAgainCount.Count);
+			Assert.Equal(5000m, report.CustomerPurchase.Total);
+		}
+
+		private static AnalyzeRange Range(AnalyzeRangeKind kind, NRangeKind rangeKind, decimal start, decimal end)
+		{
+			AnalyzeRange range = new AnalyzeRange();
+			range.AnalyzeRangeKind = kind;
+			range.NRangeKind = rangeKind;
+			range.StartValue = start;
+			range.EndValue = end;
+			return range;
+		}
+
+		[Fact]
+		public void TheRangeListGivesBackItsRowsNumberedInOrderWithoutTheBlankRow()
+		{
+			using (Form form = new Form())
+			{
+				AnalyzeRangeList list = new AnalyzeRangeList();
+				list.AnalyzeRangeKind = AnalyzeRangeKind.Age;
+				form.Controls.Add(list);
+				form.Show();
+				list.SetList(new List<AnalyzeRange> {
+					Range(AnalyzeRangeKind.Age, NRangeKind.Between, 20, 29),
+					Range(AnalyzeRangeKind.Age, NRangeKind.Over, 30, 0) });
+
+				Assert.Equal(2, list.GetRowCount());
+				IList<AnalyzeRange> ranges = list.GetAnalyzeRangeList();
+				Assert.Equal(2, ranges.Count);
+				Assert.Equal("0", ranges[0].Sequence);
+				Assert.Equal(20m, ranges[0].StartValue);
+				Assert.Equal(29m, ranges[0].EndValue);
+				Assert.True(ranges[0].NRangeKind.IsSameKind(NRangeKind.Between));
+				Assert.Equal("1", ranges[1].Sequence);
+				Assert.True(ranges[1].NRangeKind.IsSameKind(NRangeKind.Over));
+				Assert.Equal("AG1", ranges[1].Key);
+			}
+		}
+
+		[Fact]
+		public void TheYmwdChoiceOnlyCountsTheUnitsItsModePlaces()
+		{
+			YMWDCheckControl control = new YMWDCheckControl();
+			control.Mode = YMWDCheckControl.DateMode.YearMonthWeekDay;
+			control.SetKind(YMWDKind.Week);
+			Assert.Equal(YMWDKind.WEEK, control.GetKind().Kind);
+
+			// A week chosen where the mode places no week radio counts as no choice.
+			control.Mode = YMWDCheckControl.DateMode.YearMonth;
+			control.SetKind(YMWDKind.Week);
+			Assert.Equal("", control.GetKind().Kind);
+			control.SetKind(YMWDKind.Month);
+			Assert.Equal(YMWDKind.MONTH, control.GetKind().Kind);
+		}
+	}
+}
