@@ -2,14 +2,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using log4net;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using Cloud.SalonFactory.Main.Common;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Client.Messages;
 using Cloud.SalonFactory.Main.Analyzes;
 
 namespace Cloud.SalonFactory.Main.Analyzes
@@ -165,7 +164,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 case CustomerAnalyzeFieldList.COL_LASTDATE: return NullEsc(GetDate("SLT.LastDate"));
                 case CustomerAnalyzeFieldList.COL_AGAINDATE: return NullEsc(GetDate("SLT.AgainDate"));
                 case CustomerAnalyzeFieldList.COL_AGAIN: return "(CASE SLT.IsAgain WHEN 'TRUE' THEN 'あり' ELSE 'なし' END)";
-                case CustomerAnalyzeFieldList.COL_TOTALPRICE: return "IFNULL(SLT.ComingCount,0)";
+                case CustomerAnalyzeFieldList.COL_TOTALPRICE: return "IFNULL(SLT.TotalPrice,0)";
                 case CustomerAnalyzeFieldList.COL_AVERAGEPRICE: return "IFNULL(SLT.AveragePrice,0)";
                 case CustomerAnalyzeFieldList.COL_COMINGCOUNT: return "IFNULL(SLT.ComingCount,0)";
             }
