@@ -115,7 +115,7 @@ namespace Cloud.SalonFactory.Main.Customers
 		{
             MonthCheckControl monthCheckControl = (MonthCheckControl)sender;
             string controlName = monthCheckControl.Name;
-            ArrayList items = monthCheckControl.GetKinds();
+            var items = monthCheckControl.GetKinds();
 			// An empty selection removes the row. Otherwise the control itself is stored as the
 			// value, not the selected items.
 			if (items.Count == 0) RemoveCondition(controlName);
@@ -133,7 +133,7 @@ namespace Cloud.SalonFactory.Main.Customers
 		{
             SexKind2ExControl2 sexKind2ExControl = (SexKind2ExControl2)sender;
             string controlName = sexKind2ExControl.Name;
-            ArrayList items = sexKind2ExControl.GetKinds();
+            var items = sexKind2ExControl.GetKinds();
 			if (items.Count == 0) RemoveCondition(controlName);
 			else this.AddCondition(controlName, sexKind2ExControl);
         }
