@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Point = System.Drawing.Point;
 
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
