@@ -131,10 +131,10 @@ namespace Cloud.SalonFactory.Main.Employees {
                 this.postPasswordTextBox.Visible = false;
 
                 // 登録メニューを表示する
-                this.defaultMenu.AddItem(DefaultMenu.MenuType.Entry);
+                this.defaultMenu.AddItem(DefaultMenu.MenuType.Insert);
 
                 // 登録メニューボタンを使用不可にする
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Entry, false);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
 
                 // クリアメニューを表示する
                 this.defaultMenu.AddItem(DefaultMenu.MenuType.Clear);
@@ -191,7 +191,7 @@ namespace Cloud.SalonFactory.Main.Employees {
                 this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, true);
             } else {
                 // 登録メニューを有効にする
-                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Entry, true);
+                this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, true);
             }
 
             // 入力エラーのメッセージを消去する
@@ -301,7 +301,7 @@ namespace Cloud.SalonFactory.Main.Employees {
             this.groupTypeRadioButton.Checked = true;
             this.SetUserDetail();
 
-            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Entry, false);
+            defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
 
             this.valueChanged = false;
         }

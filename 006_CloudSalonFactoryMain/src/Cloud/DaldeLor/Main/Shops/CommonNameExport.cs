@@ -306,9 +306,9 @@ namespace Cloud.SalonFactory.Main.Shops {
                 if (commonNameDao.IsError()) {
                     // The export stops at the first kind that fails, leaving the temporary file
                     // holding only what was written so far.
-                    if (!DaldeLorFormBase.SearchError(commonNameDao)) {
+                    if (!SalonFactoryFormBase.SearchError(commonNameDao)) {
                         // その他のエラー（処理の流れ上、ここには入ってこない） 
-                        DaldeLorCommon.MessageError("予期せぬエラーが発生しました。");
+                        SalonFactoryCommon.MessageError("予期せぬエラーが発生しました。");
                     }
                     // A false result means the file is incomplete and should not be used.
                     return false;
