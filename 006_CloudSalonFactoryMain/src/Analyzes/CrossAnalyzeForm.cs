@@ -18,6 +18,7 @@ using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 using Menu = Cloud.SalonFactory.Client.Data.DTO.Menu;
 using MathUtil = Cloud.Commons.MathUtil;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Analyzes
 {

@@ -14,6 +14,7 @@ using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main.Analyzes.Controls;
 using Cloud.SalonFactory.Main.Exports;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Analyzes
 {
