@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using Point = System.Drawing.Point;
 using System.Windows.Forms;
 
 using Cloud.SalonFactory.Common.Types;
@@ -8,7 +7,6 @@ using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Client.ComponentModel;
 using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Shops.Controls
 {
