@@ -15,6 +15,8 @@ namespace Cloud.SalonFactory.Common.Types {
 		public static class Item {
 			/// <summary>予約</summary>
 			public const int Reserves = 3;
+			/// <summary>メニュー単位予約</summary>
+			public const int ReserveMenu = 6;
 		}
 
 		public static ExportAuthorizeFlag Default {
