@@ -29,6 +29,7 @@ using Cloud.SalonFactory.Main.Reserves;
 using Cloud.SalonFactory.Main.Schedules;
 using Cloud.SalonFactory.Main.Shops;
 using Cloud.SalonFactory.Main.Slips;
+using Point = System.Drawing.Point;
 
 namespace Cloud.SalonFactory.Main.Main
 {
@@ -42,6 +43,11 @@ namespace Cloud.SalonFactory.Main.Main
         public const string COPYRIGHT = "Copyright (c) 2008 Example Soft inc. & Sample Works inc. All Rights Reserved.";
 
         private const int MAX_ANIM_COUNT = 10;
+
+        /// <summary>
+        /// 画面の最小の大きさ（いちばん小さい背景画像 1024*700）
+        /// </summary>
+        private static readonly Size MIN_SIZE = new Size(1024, 700);
 
         #endregion
 

@@ -15,6 +15,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
     using Cloud.SalonFactory.Common.Util;
     using Cloud.SalonFactory.Main.Main;
     using Cloud.SalonFactory.Main.Properties;
+    using Point = System.Drawing.Point;
 
     /// <summary>
     /// メイン画面カレンダークラスです。
@@ -62,6 +63,9 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
         /// <summary>文字サイズ（中）</summary>
         private const int FONT_MIDDLE = 9;
+
+        /// <summary>文字サイズ（曜日の見出し）</summary>
+        private const int FONT_WIN = 9;
 
         /// <summary>文字サイズ（特大：ツールチップの見出し）</summary>
         private const int FONT_XLARGE = 14;
