@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Cloud.SalonFactory.Client.Net;
+using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Main;
 using Cloud.SalonFactory.Stubs.CloudServer;
@@ -47,8 +47,11 @@ namespace SalonFactory.Tests
 			Directory.Delete(directory, true);
 		}
 
-		/// <summary>While a dialog of type T is open, answers it with the given result.</summary>
-		private static Timer Answer<T>(DialogResult answer) where T : Form
+		/// <summary>How many dialogs Answer has closed.</summary>
+		private int answered;
+
+		/// <summary>While a modal dialog of type T is open, answers it with the given result.</summary>
+		private Timer Answer<T>(DialogResult answer) where T : Form
 		{
 			Timer timer = new Timer();
 			timer.Interval = 200;
@@ -56,8 +59,9 @@ namespace SalonFactory.Tests
 			{
 				foreach (Form form in Application.OpenForms)
 				{
-					if (form is T)
+					if (form is T && form.Modal)
 					{
+						answered++;
 						form.DialogResult = answer;
 						return;
 					}
@@ -82,12 +86,14 @@ namespace SalonFactory.Tests
 		[Fact]
 		public void WrongPasswordIsRefused()
 		{
-			using (Answer<Form>(DialogResult.OK))
+			// The refusal is the authentication warning (a MessageForm); a connection failure would
+			// be an error message box instead.
+			using (Answer<MessageForm>(DialogResult.OK))
 			{
 				Assert.False(new LoginForm().Login(SHOP, "wrong"));
 			}
 
-			Assert.Equal(CommunicationError.Authentication, ResourceManager.CommunicationController.Error);
+			Assert.Equal(1, answered);
 			Assert.Null(ResourceManager.Shop);
 		}
 	}
