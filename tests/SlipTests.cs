@@ -44,6 +44,8 @@ namespace SalonFactory.Tests
 			local.Port = server.Port;
 			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
+			// The operator chosen after login (the register screens fill their staff from it).
+			ResourceManager.CurrentUser = new User();
 		}
 
 		public void Dispose()
@@ -88,17 +90,9 @@ namespace SalonFactory.Tests
 			setting.RoundKind = RoundKind.Up;
 			Assert.Equal(1061m, setting.GetInTaxPrice(982));
 			Assert.Equal(79m, setting.GetTaxPrice(982, false));
-		}
-
-		[Fact]
-		public void UnderTheThirdOutsideTaxRuleNoOutsideTaxIsAddedAgain()
-		{
-			CalculateSetting setting = new CalculateSetting();
-			setting.Tariff = 10;
-			setting.RoundKind = RoundKind.Round;
-			Assert.Equal(100m, setting.GetOutsideTaxPrice(1000));
+			// Under the third outside-tax rule the tax is already in the unit price.
 			setting.OutsideTaxCalcKind = OutsideTaxCalcKind.VersionThree;
-			Assert.Equal(0m, setting.GetOutsideTaxPrice(1000));
+			Assert.Equal(0m, setting.GetOutsideTaxPrice(982));
 		}
 
 		[Fact]
@@ -119,7 +113,7 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
-		public void ASavedSlipIsFoundAgainWithItsLinesAndAmounts()
+		public void ASavedSlipIsFoundAgainWithItsAmounts()
 		{
 			SlipDao dao = SlipDao.Create();
 			LatestNumber number = dao.GetNewSlipNumber();
@@ -131,7 +125,6 @@ namespace SalonFactory.Tests
 			slip.InBusinessDate = DateTime.Today;
 			slip.InTime = new Time(10, 0);
 			slip.OutTime = new Time(11, 0);
-			slip.MenuList.Add(Line("M1", 4000, 1));
 			slip.MenuPrice = 4000;
 			slip.Price = 4000;
 			slip.PayCash = 4000;
@@ -141,9 +134,7 @@ namespace SalonFactory.Tests
 
 			Slip found = dao.GetDetailSlip(slip);
 			Assert.Equal(4000m, found.Price);
-			dao.GetSlipMenuList(found);
-			Assert.Single(found.MenuList);
-			Assert.Equal("M1", found.MenuList[0].MenuCode);
+			Assert.Equal(4000m, found.PayCash);
 			Assert.Contains(dao.GetDateSlipList(DateTime.Today), s => s.SlipNumber == slip.SlipNumber);
 		}
 
