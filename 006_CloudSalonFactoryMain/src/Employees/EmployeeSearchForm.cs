@@ -9,7 +9,6 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
-using Cloud.SalonFactory.Common.Constants;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Common.Types;
@@ -80,10 +79,10 @@ namespace Cloud.SalonFactory.Main.Employees
 			NewEmployeeSpread();
 
 			this.exportButton.IsAvailable = ResourceManager.Option.IsExportAvailable();
-			this.exportButton.Enabled = ResourceManager.CurrentUser.ExportAuthorizeFlag.IsAble(PageNo.Employee);
+			this.exportButton.Enabled = ResourceManager.CurrentUser.ExportAuthorizeFlag.IsAble(5);
 
 			//メニューバーの初期化を行う
-			this.defaultMenu.AddItem(DefaultMenu.MenuType.Search);
+			this.defaultMenu.AddItem(DefaultMenu.MenuType.ReShow);
 
 			//スタッフを検索
 			this.Search();

@@ -3,11 +3,12 @@ using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
-using Cloud.SalonFactory.Main.Exports.ExportForm;
+using static Cloud.SalonFactory.Main.Exports.ExportForm;
 using Cloud.SalonFactory.Main.Properties;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Windows.Forms;
 using Menu = Cloud.SalonFactory.Client.Data.DTO.Menu;
 

@@ -10,7 +10,6 @@ using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
-using Cloud.SalonFactory.Client.Data.VO;
 using Cloud.SalonFactory.Main.Common;
 
 namespace Cloud.SalonFactory.Main.Options
@@ -1523,7 +1522,7 @@ namespace Cloud.SalonFactory.Main.Options
 			// nameTextBox
 			// 
 			this.nameTextBox.ImeMode = System.Windows.Forms.ImeMode.Hiragana;
-			this.nameTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.Normal;
+			this.nameTextBox.LimitType = Cloud.SalonFactory.Client.Controls.LimitType.None;
 			this.nameTextBox.Location = new System.Drawing.Point(163, 110);
 			this.nameTextBox.MaxLength = 64;
 			this.nameTextBox.Name = "nameTextBox";
