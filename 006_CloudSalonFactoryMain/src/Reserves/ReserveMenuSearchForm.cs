@@ -72,7 +72,7 @@ namespace Cloud.SalonFactory.Main.Reserves
             r2Tab1.ActiveIndex = 1;
             
             exportButton.IsAvailable = ResourceManager.Option.IsExportAvailable();
-            exportButton.Enabled = ResourceManager.CurrentUser.ExportAuthorizeFlag.IsAble(ExportRow.ReserveMenu);
+            exportButton.Enabled = ResourceManager.CurrentUser.ExportAuthorizeFlag.IsAble(ExportAuthorizeFlag.Item.ReserveMenu);
 
             clearButton.Enabled = false;
             selectButton.Enabled = false;
@@ -936,7 +936,7 @@ namespace Cloud.SalonFactory.Main.Reserves
                 reserveMenuDao.Initialize();
                 this.Search();
 
-                messageKindLabel1.SetMessageType(MessageType.Update);
+                messageKindLabel1.SetMessageType(MessageType.Updated);
                 defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
                 valueChanged = false;
