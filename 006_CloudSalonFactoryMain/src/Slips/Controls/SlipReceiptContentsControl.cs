@@ -8,7 +8,6 @@ using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 using static Cloud.SalonFactory.Client.Data.DTO.ReceiptTemplate;
-using ReceiptContentsS = Cloud.SalonFactory.Client.Data.DTO.ReceiptTemplate.ReceiptContentsS;
 using System.Drawing;
 
 namespace Cloud.SalonFactory.Main.Slips.Controls
