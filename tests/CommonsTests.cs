@@ -1,6 +1,9 @@
 using Cloud.Commons;
 using Xunit;
 
+// The test classes share the program's static ResourceManager, so they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SalonFactory.Tests
 {
 	public class CommonsTests
