@@ -82,6 +82,8 @@ namespace SalonFactory.Tests
 		public void TheSlipReportTotalsTheSlipsOfItsDaysOnly()
 		{
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
+			ShopPlanDao.Create().Initialize();
+			ShopTimeDao.Create().Initialize();
 			// The report counts business days from the shop's schedule, which needs base hours.
 			ShopTime business = new ShopTime();
 			business.WeekKind = WeekKind.Base;
