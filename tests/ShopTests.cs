@@ -21,7 +21,7 @@ namespace SalonFactory.Tests
 	/// Shop, staff and settings screens (menus 61-64, 71-75, 91-94): each saves through the
 	/// screen's own code to the stand-in server and the saved values are read back.
 	/// </summary>
-	[Collection("client")]
+	[Collection("ResourceManager")]
 	public sealed class ShopTests : IDisposable
 	{
 		private const string SHOP = "0000000001";
