@@ -212,5 +212,32 @@ namespace SalonFactory.Tests
 			Assert.Equal("来店あり", read.Details[1].Remark);
 			Assert.Equal(1, dao.GetCountDictionary(read)[ReplyKind.ComingShop.Kind]);
 		}
+			[Fact]
+		public void LabelPreviewLaysTheAddresseesOutFromTheChosenStartLabel()
+		{
+			System.Collections.Generic.List<Customer> customers = new System.Collections.Generic.List<Customer>();
+			foreach (string name in new[] { "山田", "佐藤", "鈴木" })
+			{
+				Customer customer = new Customer();
+				customer.Name.Surname = name;
+				customer.Address = new Address();
+				customer.Address.Name1 = "東京都千代田区";
+				customers.Add(customer);
+			}
+			// A sheet of 2 x 5 labels of 89 x 48 mm, which fits on A4.
+			ResourceManager.LabelConfig.Label.ColumnCount = 2;
+			ResourceManager.LabelConfig.Label.RowCount = 5;
+			using (LabelPrintForm form = new LabelPrintForm(customers))
+			{
+				Call(form, "previewButton_Click", form, EventArgs.Empty);
+				Assert.Single(form.viewer.Document.Pages);
+
+				// Starting on the sheet's last label, the second and third addressees go to a new sheet.
+				Field<Numeric2>(form, "startRowNumeric").Value = ResourceManager.LabelConfig.Label.RowCount;
+				Field<Numeric2>(form, "startColumnNumeric").Value = ResourceManager.LabelConfig.Label.ColumnCount;
+				Call(form, "previewButton_Click", form, EventArgs.Empty);
+				Assert.Equal(2, form.viewer.Document.Pages.Count);
+			}
+		}
 	}
 }
