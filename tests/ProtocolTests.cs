@@ -133,3 +133,20 @@ namespace SalonFactory.Tests
 		}
 	}
 }
+
+namespace SalonFactory.Tests
+{
+	public class QRCodeTests
+	{
+		[Xunit.Fact]
+		public void AQRCodeDrawnByQRCodeUtilReadsBackToItsText()
+		{
+			using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(Cloud.SalonFactory.Common.Util.QRCodeUtil.GetQRCodeImage("http://127.0.0.1/shop/0000000001", 4)))
+			{
+				ZXing.Result result = new ZXing.BarcodeReader().Decode(image);
+				Xunit.Assert.NotNull(result);
+				Xunit.Assert.Equal("http://127.0.0.1/shop/0000000001", result.Text);
+			}
+		}
+	}
+}

@@ -62,13 +62,15 @@ public class DotNetBarcode
     }
 
     /// <summary>
-    /// QRコードを描く（白地に黒、1モジュール size ピクセル）
+    /// QRコードを描く（白地に黒、1モジュール size ピクセル、周りに静寂領域）
     /// </summary>
     public void QRWriteBar(string code, float x, float y, float size, Graphics g)
     {
         bool[,] modules = GetModules(code);
         int count = modules.GetLength(0);
-        g.FillRectangle(Brushes.White, x, y, count * size, count * size);
+        g.FillRectangle(Brushes.White, x, y, (count + QUIET_ZONE * 2) * size, (count + QUIET_ZONE * 2) * size);
+        x += QUIET_ZONE * size;
+        y += QUIET_ZONE * size;
         for (int my = 0; my < count; my++)
         {
             for (int mx = 0; mx < count; mx++)
@@ -87,7 +89,7 @@ public class DotNetBarcode
     public void QRSave(string code, string fileName, float size)
     {
         int count = GetModules(code).GetLength(0);
-        int pixels = (int)System.Math.Ceiling(count * size);
+        int pixels = (int)System.Math.Ceiling((count + QUIET_ZONE * 2) * size);
         using (Bitmap bitmap = new Bitmap(pixels, pixels, PixelFormat.Format24bppRgb))
         using (Graphics g = Graphics.FromImage(bitmap))
         {
