@@ -7,10 +7,7 @@ namespace Cloud.SalonFactory.Common.Types {
 	/// メニューの利用権限。添字はメニューIDで、一の位が0のIDはその十の位のメニューのまとまりです。
 	/// 100文字の'0'/'1'で、添字の位置が'1'ならば許可です。
 	/// </summary>
-	public class AuthorizeFlag {
-		public const string DEFAULT_FLAG = "0000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000";
-		public const string ADMIN_FLAG = "1111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111";
-
+	public class AuthorizeFlag : AbstractFlagBase {
 		public static AuthorizeFlag Default {
 			get { return new AuthorizeFlag(DEFAULT_FLAG); }
 		}
@@ -19,22 +16,7 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new AuthorizeFlag(ADMIN_FLAG); }
 		}
 
-		/// <summary>
-		/// nullや空文字は全て不許可（'0'が100個）になります。
-		/// </summary>
-		public AuthorizeFlag(string flag) {
-			if (String.IsNullOrEmpty(flag)) {
-				flag = DEFAULT_FLAG;
-			}
-			this.flags = flag.ToCharArray();
-		}
-
-		public bool IsAble(int index) {
-			return (flags[index] == '1');
-		}
-
-		public override string ToString() {
-			return new string(flags);
+		public AuthorizeFlag(string flag) : base(flag) {
 		}
 
 		/// <summary>
@@ -103,6 +85,5 @@ namespace Cloud.SalonFactory.Common.Types {
 			return new AuthorizeFlag(this.ToString());
 		}
 
-		private char[] flags;
 	}
 }

@@ -7,10 +7,7 @@ namespace Cloud.SalonFactory.Common.Types {
 	/// 書き出し（ファイル出力）の権限。添字0はまとまり、それ以外は画面ごとの書き出しです。
 	/// 100文字の'0'/'1'で、添字の位置が'1'ならば許可です。
 	/// </summary>
-	public class ExportAuthorizeFlag {
-		public const string DEFAULT_FLAG = "0000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000";
-		public const string ADMIN_FLAG = "1111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111111";
-
+	public class ExportAuthorizeFlag : AbstractFlagBase {
 		/// <summary>書き出しの項目</summary>
 		public static class Item {
 			/// <summary>予約</summary>
@@ -27,22 +24,7 @@ namespace Cloud.SalonFactory.Common.Types {
 			get { return new ExportAuthorizeFlag(ADMIN_FLAG); }
 		}
 
-		/// <summary>
-		/// nullや空文字は全て不許可（'0'が100個）になります。
-		/// </summary>
-		public ExportAuthorizeFlag(string flag) {
-			if (String.IsNullOrEmpty(flag)) {
-				flag = DEFAULT_FLAG;
-			}
-			this.flags = flag.ToCharArray();
-		}
-
-		public bool IsAble(int index) {
-			return (flags[index] == '1');
-		}
-
-		public override string ToString() {
-			return new string(flags);
+		public ExportAuthorizeFlag(string flag) : base(flag) {
 		}
 
 		/// <summary>
@@ -76,6 +58,5 @@ namespace Cloud.SalonFactory.Common.Types {
 			return new ExportAuthorizeFlag(this.ToString());
 		}
 
-		private char[] flags;
 	}
 }
