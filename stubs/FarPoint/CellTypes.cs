@@ -52,8 +52,8 @@ namespace FarPoint.Win.Spread.CellType
     public class NumberCellType : BaseCellType
     {
         public int DecimalPlaces { get; set; } = -1;
-        public double MinimumValue { get; set; } = -99999999999999;
-        public double MaximumValue { get; set; } = 99999999999999;
+        public decimal MinimumValue { get; set; } = -99999999999999;
+        public decimal MaximumValue { get; set; } = 99999999999999;
         public bool ShowSeparator { get; set; }
         public string Separator { get; set; } = ",";
         public bool SpinButton { get; set; }
@@ -77,7 +77,7 @@ namespace FarPoint.Win.Spread.CellType
             double d;
             string s = (text ?? "").Replace(Separator ?? ",", "").Trim();
             if (s.Length == 0 || !double.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out d)) return null;
-            return Math.Min(MaximumValue, Math.Max(MinimumValue, d));
+            return Math.Min((double)MaximumValue, Math.Max((double)MinimumValue, d));
         }
     }
 

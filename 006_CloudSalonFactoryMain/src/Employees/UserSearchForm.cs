@@ -16,6 +16,7 @@ using Cloud.SalonFactory.Common.Net;
 using Resources = Cloud.SalonFactory.Main.Properties.Resources;
 using Cloud.SalonFactory.Main.Employees.Controls;
 using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Main.Common;
 
 namespace Cloud.SalonFactory.Main.Employees
 {
