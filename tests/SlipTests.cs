@@ -139,6 +139,34 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void ASlipRenumberedOnSaveKeepsItsLinesUnderTheNewNumber()
+		{
+			SlipDao dao = SlipDao.Create();
+			// Two slip screens open: the first holds a number below the latest handed out.
+			string first = dao.GetNewSlipNumber().ForamtedLatestCodeNumber;
+			dao.GetNewSlipNumber();
+
+			Slip slip = new Slip();
+			slip.SlipNumber = first;
+			slip.InDate = DateTime.Today;
+			slip.InBusinessDate = DateTime.Today;
+			slip.InTime = new Time(10, 0);
+			slip.OutTime = new Time(11, 0);
+			SlipMenu menu = Line("M1", 3000, 1);
+			menu.SlipNumber = first;
+			menu.DetailNumber = "1";
+			menu.InDate = DateTime.Today;
+			slip.MenuList.Add(menu);
+			Assert.True(dao.Insert(slip, false));
+
+			Assert.NotEqual(first, slip.SlipNumber);
+			Slip saved = new Slip();
+			saved.SlipNumber = slip.SlipNumber;
+			saved.InDate = DateTime.Today;
+			Assert.Equal("M1", Assert.Single(dao.GetSlipMenuList(saved).MenuList).MenuCode);
+		}
+
+		[Fact]
 		public void TheRegisterCheckComparesTheCountedMoneyWithPrepareMoneyPlusCashSales()
 		{
 			RegisterCheckDao checkDao = RegisterCheckDao.Create();

@@ -231,6 +231,16 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 {
                     slip.SlipNumber = num.ForamtedLatestCodeNumber;
                     list.Add(num);
+                    // 明細・会計にも採番し直した売上番号を振る
+                    foreach (SlipCharge charge in slip.NotMenuChargeList) charge.SlipNumber = slip.SlipNumber;
+                    foreach (IList<SlipMenu> menus in new IList<SlipMenu>[] { slip.MenuList, slip.GoodsList })
+                    {
+                        foreach (SlipMenu menu in menus)
+                        {
+                            menu.SlipNumber = slip.SlipNumber;
+                            if (menu.Charges != null) foreach (SlipCharge charge in menu.Charges) charge.SlipNumber = slip.SlipNumber;
+                        }
+                    }
                 }
             }
 
