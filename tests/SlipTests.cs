@@ -136,6 +136,16 @@ namespace SalonFactory.Tests
 			Assert.Equal(4000m, found.Price);
 			Assert.Equal(4000m, found.PayCash);
 			Assert.Contains(dao.GetDateSlipList(DateTime.Today), s => s.SlipNumber == slip.SlipNumber);
+
+			// The slip search (42) finds it for the day.
+			using (SlipSearchForm search = new SlipSearchForm(DateTime.Today))
+			{
+				Assert.False(search.IsInitializeError());
+				Call(search, "Search", true);
+				FarPoint.Win.Spread.SheetView list = Field<FarPoint.Win.Spread.SheetView>(search, "slipListSpread_Sheet1");
+				Assert.Equal(1, list.RowCount);
+				Assert.Equal(slip.SlipNumber, ((Slip)list.Rows[0].Tag).SlipNumber);
+			}
 		}
 
 		[Fact]

@@ -378,6 +378,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 			// 
 			this.menuDiscountPriceLabel.Location = new System.Drawing.Point(84, 2);
 			this.menuDiscountPriceLabel.Name = "menuDiscountPriceLabel";
+			this.menuDiscountPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
 			this.menuDiscountPriceLabel.Size = new System.Drawing.Size(90, 18);
 			// 
 			// label15
@@ -391,6 +392,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 			// 
 			this.menuPriceLabel.Location = new System.Drawing.Point(84, 24);
 			this.menuPriceLabel.Name = "menuPriceLabel";
+			this.menuPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
 			this.menuPriceLabel.Size = new System.Drawing.Size(90, 18);
 			// 
 			// menuPointPanel
@@ -462,6 +464,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 			// 
 			this.goodsDiscountPriceLabel.Location = new System.Drawing.Point(84, 2);
 			this.goodsDiscountPriceLabel.Name = "goodsDiscountPriceLabel";
+			this.goodsDiscountPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
 			this.goodsDiscountPriceLabel.Size = new System.Drawing.Size(90, 18);
 			// 
 			// label20
@@ -475,6 +478,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 			// 
 			this.goodsPriceLabel.Location = new System.Drawing.Point(84, 24);
 			this.goodsPriceLabel.Name = "goodsPriceLabel";
+			this.goodsPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
 			this.goodsPriceLabel.Size = new System.Drawing.Size(90, 18);
 			// 
 			// goodsPointPanel
@@ -525,6 +529,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 			// 
 			this.beforeDiscountPriceLabel.Location = new System.Drawing.Point(104, 4);
 			this.beforeDiscountPriceLabel.Name = "beforeDiscountPriceLabel";
+			this.beforeDiscountPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
 			this.beforeDiscountPriceLabel.Size = new System.Drawing.Size(110, 18);
 			// 
 			// label27
@@ -538,6 +543,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 			// 
 			this.discountPriceLabel.Location = new System.Drawing.Point(104, 28);
 			this.discountPriceLabel.Name = "discountPriceLabel";
+			this.discountPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
 			this.discountPriceLabel.Size = new System.Drawing.Size(110, 18);
 			// 
 			// discountButton
@@ -649,6 +655,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 			// 
 			this.pointDiscountPriceLabel.Location = new System.Drawing.Point(104, 72);
 			this.pointDiscountPriceLabel.Name = "pointDiscountPriceLabel";
+			this.pointDiscountPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
 			this.pointDiscountPriceLabel.Size = new System.Drawing.Size(110, 18);
 			// 
 			// line5
@@ -668,6 +675,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 			// 
 			this.totalPriceLabel.Location = new System.Drawing.Point(104, 214);
 			this.totalPriceLabel.Name = "totalPriceLabel";
+			this.totalPriceLabel.TextType = Cloud.SalonFactory.Main.Slips.Controls.TextType.Currency;
 			this.totalPriceLabel.Size = new System.Drawing.Size(110, 18);
 			// 
 			// totalPriceTextLabel
