@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Cloud.SalonFactory.Client.ComponentModel;
+using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
@@ -10,6 +12,7 @@ using Cloud.SalonFactory.Main;
 using Cloud.SalonFactory.Main.Slips;
 using Cloud.SalonFactory.Main.Slips.Controls;
 using Cloud.SalonFactory.Stubs.CloudServer;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace SalonFactory.Tests
@@ -50,6 +53,7 @@ namespace SalonFactory.Tests
 
 		public void Dispose()
 		{
+			ResourceManager.Option.IsPos = false;
 			ResourceManager.CommunicationController.Disconnect();
 			server.Dispose();
 			Directory.Delete(directory, true);
@@ -145,6 +149,8 @@ namespace SalonFactory.Tests
 				FarPoint.Win.Spread.SheetView list = Field<FarPoint.Win.Spread.SheetView>(search, "slipListSpread_Sheet1");
 				Assert.Equal(1, list.RowCount);
 				Assert.Equal(slip.SlipNumber, ((Slip)list.Rows[0].Tag).SlipNumber);
+				// A slip saved at the register is listed as paid (会計済).
+				Assert.True(((Slip)list.Rows[0].Tag).SlipKind.IsSlip());
 			}
 		}
 
@@ -176,8 +182,8 @@ namespace SalonFactory.Tests
 			Assert.Equal("M1", Assert.Single(dao.GetSlipMenuList(saved).MenuList).MenuCode);
 		}
 
-		[Fact]
-		public void TheRegisterCheckComparesTheCountedMoneyWithPrepareMoneyPlusCashSales()
+		/// <summary>The register opened today at 0:00 with the given change fund.</summary>
+		private static void OpenRegister(decimal prepareMoney)
 		{
 			RegisterCheckDao checkDao = RegisterCheckDao.Create();
 			RegisterCheck prepare = new RegisterCheck();
@@ -187,9 +193,58 @@ namespace SalonFactory.Tests
 			prepare.PrepareDate = DateTime.Today;
 			prepare.PrepareTime = new Time(0, 0);
 			prepare.PrepareMoney = new Money(InputMoneyKind.MoneyOnly);
-			prepare.PrepareMoney.Total = 10000;
+			prepare.PrepareMoney.Total = prepareMoney;
 			Assert.True(checkDao.Insert(prepare, null));
 			Assert.False(checkDao.IsChecked());
+		}
+
+		/// <summary>A cash in or out entered on the cash in/out screen (83) and saved with its Insert item.</summary>
+		private static void RecordInOut(bool isIn, decimal money)
+		{
+			using (RegisterInOutForm form = new RegisterInOutForm())
+			{
+				Assert.False(form.IsInitializeError());
+				Field<System.Windows.Forms.RadioButton>(form, isIn ? "inRadio" : "outRadio").Checked = true;
+				Field<EmployeeCodeControl>(form, "employeeControl").Code = "0000001";
+				Field<Numeric2>(form, "moneyNumeric").Value = money;
+				MenuClickEventArgs insert = new MenuClickEventArgs();
+				insert.Id = "IN";
+				Call(form, "defaultMenu1_MenuClick", form, insert);
+				Assert.Equal(DetailResult.Inserted, form.Result);
+			}
+		}
+
+		[Fact]
+		public void CashPutInAndTakenOutOnTheRegisterCountInTheRegisterCheck()
+		{
+			// The POS option is paid in this test's own database only.
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'RAR', '', '', '1')";
+				command.Parameters.AddWithValue("@ShopCode", SHOP);
+				command.ExecuteNonQuery();
+			}
+			OptionDao.Create().SetOption();
+			Assert.True(ResourceManager.Option.IsPosAvailable());
+
+			OpenRegister(10000);
+			RecordInOut(true, 5000);
+			// A withdrawal is entered as a negative amount (the screen's range for it ends at 0).
+			RecordInOut(false, -2000);
+
+			using (RegisterCheckForm form = new RegisterCheckForm(null))
+			{
+				Assert.False(form.IsInitializeError());
+				Assert.Equal(5000m, Field<NumericLabel>(form, "inMoneyLabel").Value);
+				Assert.Equal(-2000m, Field<NumericLabel>(form, "outMoneyLabel").Value);
+				Assert.Equal(13000m, Field<NumericLabel>(form, "theoryMoneyLabel").Value);
+			}
+		}
+
+		[Fact]
+		public void TheRegisterCheckComparesTheCountedMoneyWithPrepareMoneyPlusCashSales()
+		{
+			OpenRegister(10000);
 
 			using (RegisterCheckForm form = new RegisterCheckForm(null))
 			{

@@ -306,11 +306,11 @@ namespace Cloud.SalonFactory.Main.Slips
 		}
 
 		/// <summary>
-		/// 理論有高（準備金＋現金売上＋入金－出金）と実有高の差額を表示する
+		/// 理論有高（準備金＋現金売上＋入金＋出金。出金は負の額で記録される）と実有高の差額を表示する
 		/// </summary>
 		private void ShowMoney()
 		{
-			decimal theory = registerCheck.PrepareMoney.Total + registerCheck.CashSalesMoney + registerCheck.RegisterInMoney - registerCheck.RegisterOutMoney;
+			decimal theory = registerCheck.PrepareMoney.Total + registerCheck.CashSalesMoney + registerCheck.RegisterInMoney + registerCheck.RegisterOutMoney;
 			decimal money = moneyControl.GetTotal();
 			theoryMoneyLabel.Value = theory;
 			registerMoneyLabel.Value = money;

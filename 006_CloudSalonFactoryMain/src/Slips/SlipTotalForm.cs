@@ -278,6 +278,7 @@ namespace Cloud.SalonFactory.Main.Slips
 			// 
 			this.totalKindControl.Location = new System.Drawing.Point(10, 10);
 			this.totalKindControl.Name = "totalKindControl";
+			this.totalKindControl.Size = new System.Drawing.Size(300, 24);
 			// 
 			// label1
 			// 

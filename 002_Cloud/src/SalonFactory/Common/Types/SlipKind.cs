@@ -8,7 +8,7 @@ namespace Cloud.SalonFactory.Common.Types {
 		private const string IN = "I";
 
 		/// <summary>会計済</summary>
-		private const string SLIP = "S";
+		private const string SLIP = "";
 
 		/// <summary>来店中</summary>
 		public static SlipKind In {
