@@ -54,6 +54,7 @@ namespace SalonFactory.Tests
 		public void Dispose()
 		{
 			ResourceManager.Option.IsPos = false;
+			ResourceManager.Option.IsPoint = false;
 			ResourceManager.CommunicationController.Disconnect();
 			server.Dispose();
 			Directory.Delete(directory, true);
@@ -113,6 +114,39 @@ namespace SalonFactory.Tests
 				Assert.Equal(5000m, Field<NumericLabel>(form, "beforeDiscountPriceLabel").Value);
 				Assert.Equal(-500m, Field<NumericLabel>(form, "discountPriceLabel").Value);
 				Assert.Equal(4500m, Field<NumericLabel>(form, "totalPriceLabel").Value);
+			}
+		}
+
+		private void PayOption(string optionId)
+		{
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, @OptionID, '', '', @OptionID)";
+				command.Parameters.AddWithValue("@ShopCode", SHOP);
+				command.Parameters.AddWithValue("@OptionID", optionId);
+				command.ExecuteNonQuery();
+			}
+			OptionDao.Create().SetOption();
+		}
+
+		[Fact]
+		public void WithThePointOptionTheSlipEarnsAPointForEachDiscountPointYenOfItsTotal()
+		{
+			// The point option is paid in this test's own database only.
+			PayOption("PNT");
+			Assert.True(ResourceManager.Option.IsPointAvailable());
+			// The shop earns by the total, one point per 100 yen, rounded down.
+			ResourceManager.Shop.PointModeKind = PointModeKind.None;
+			ResourceManager.Shop.DiscountPoint = 100;
+			ResourceManager.Shop.RoundKind = RoundKind.Down;
+			using (SlipForm form = new SlipForm(EntranceMode.MenuBar, new Slip()))
+			{
+				Assert.False(form.IsInitializeError());
+				Field<Slip>(form, "slip").Discount.Percent = 10;
+				Call(form, "SetDetailSpreads", MenuType.Service, new List<SlipMenu> { Line("M1", 3050, 1) }, true);
+
+				Assert.Equal(2745m, Field<NumericLabel>(form, "totalPriceLabel").Value);
+				Assert.Equal(27m, Field<System.Windows.Forms.NumericUpDown>(form, "getPointNumeric").Value);
 			}
 		}
 
@@ -218,13 +252,7 @@ namespace SalonFactory.Tests
 		public void CashPutInAndTakenOutOnTheRegisterCountInTheRegisterCheck()
 		{
 			// The POS option is paid in this test's own database only.
-			using (SqliteCommand command = server.Database.Connection.CreateCommand())
-			{
-				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'RAR', '', '', '1')";
-				command.Parameters.AddWithValue("@ShopCode", SHOP);
-				command.ExecuteNonQuery();
-			}
-			OptionDao.Create().SetOption();
+			PayOption("RAR");
 			Assert.True(ResourceManager.Option.IsPosAvailable());
 
 			OpenRegister(10000);
