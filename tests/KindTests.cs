@@ -42,11 +42,11 @@ namespace SalonFactory.Tests
 		{
 			GoodsDiscountKind unit = GoodsDiscountKind.Unit;
 			Assert.True(unit.IsNormal);
-			Assert.Equal(270m, unit.GetPrice(100m, 10m, 3m));
+			Assert.Equal(270m, unit.GetPrice(100m, -10m, 3m));
 
 			unit.Kind = "S";
 			Assert.False(unit.IsNormal);
-			Assert.Equal(290m, unit.GetPrice(100m, 10m, 3m));
+			Assert.Equal(290m, unit.GetPrice(100m, -10m, 3m));
 		}
 
 		[Fact]

@@ -107,13 +107,22 @@ namespace SalonFactory.Tests
 			{
 				Assert.False(form.IsInitializeError());
 				Field<Slip>(form, "slip").Discount.Percent = 10;
-				IList<SlipMenu> lines = new List<SlipMenu> { Line("M1", 3000, 1), Line("M2", 2000, 1) };
+				// A third line, outside tax, has 10% off its unit price (a discount is a negative amount).
+				SlipMenu discounted = Line("M3", 1000, 1);
+				discounted.TaxKind = TaxKind.Out;
+				discounted.Discount.Percent = 10;
+				IList<SlipMenu> lines = new List<SlipMenu> { Line("M1", 3000, 1), Line("M2", 2000, 1), discounted };
+				// As the menu choice (SlipMenuForm) hands them back.
+				Field<Slip>(form, "slip").MenuList = lines;
 				Call(form, "SetDetailSpreads", MenuType.Service, lines, true);
+				// The lines are priced again as on a change of the tax rate.
+				Call(form, "CalculateSpreadPrice", MenuType.Service, true);
 
-				Assert.Equal(5000m, Field<NumericLabel>(form, "menuPriceLabel").Value);
-				Assert.Equal(5000m, Field<NumericLabel>(form, "beforeDiscountPriceLabel").Value);
-				Assert.Equal(-500m, Field<NumericLabel>(form, "discountPriceLabel").Value);
-				Assert.Equal(4500m, Field<NumericLabel>(form, "totalPriceLabel").Value);
+				Assert.Equal(900m, discounted.Price);
+				Assert.Equal(5900m, Field<NumericLabel>(form, "menuPriceLabel").Value);
+				Assert.Equal(5900m, Field<NumericLabel>(form, "beforeDiscountPriceLabel").Value);
+				Assert.Equal(-590m, Field<NumericLabel>(form, "discountPriceLabel").Value);
+				Assert.Equal(5310m, Field<NumericLabel>(form, "totalPriceLabel").Value);
 			}
 		}
 
