@@ -803,9 +803,9 @@ namespace Cloud.SalonFactory.Main.Slips {
 			this.goodsPointPanel.Controls.Add(this.goodsPointLabel);
 			this.panel5.Controls.Add(this.subTotalTitleLabel);
 			this.panel5.Controls.Add(this.beforeDiscountPriceLabel);
+			this.panel5.Controls.Add(this.discountButton);
 			this.panel5.Controls.Add(this.label27);
 			this.panel5.Controls.Add(this.discountPriceLabel);
-			this.panel5.Controls.Add(this.discountButton);
 			this.panel5.Controls.Add(this.label40);
 			this.panel5.Controls.Add(this.tariffLabel);
 			this.panel5.Controls.Add(this.tariffNumeric);
