@@ -276,6 +276,12 @@ namespace SalonFactory.Tests
 				Assert.Equal(-2000m, Field<NumericLabel>(form, "outMoneyLabel").Value);
 				Assert.Equal(13000m, Field<NumericLabel>(form, "theoryMoneyLabel").Value);
 			}
+			// The in/out search (84) lists both for the day.
+			using (RegisterInOutSearchForm search = new RegisterInOutSearchForm())
+			{
+				Assert.False(search.IsInitializeError());
+				Assert.Equal(2, Field<FarPoint.Win.Spread.SheetView>(search, "listSpread_Sheet").RowCount);
+			}
 		}
 
 		[Fact]

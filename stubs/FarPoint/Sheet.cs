@@ -87,6 +87,7 @@ namespace FarPoint.Win.Spread
         internal readonly SheetLine DefaultRow, DefaultCol;
         internal readonly bool RowsUseHeaderStyle, ColsUseHeaderStyle;
         internal NamedStyle DefaultStyle;
+        private readonly Dictionary<Tuple<int, int>, Cell> Outside = new Dictionary<Tuple<int, int>, Cell>();
 
         internal SheetArea(SheetView sheet, List<SheetLine> rows, List<SheetLine> cols, SheetLine defaultRow, SheetLine defaultCol, bool rowsHeader, bool colsHeader)
         {
@@ -103,7 +104,11 @@ namespace FarPoint.Win.Spread
         {
             if (r < 0 || c < 0 || r >= Rows.Count || c >= Cols.Count)
             {
-                return new Cell(this, new SheetLine(), new SheetLine());
+                // A cell outside the sheet (a designer's sample data on rows it never made) is kept
+                // apart, so what is set on it reads back; it is never shown.
+                Cell outside;
+                if (!Outside.TryGetValue(Tuple.Create(r, c), out outside)) Outside[Tuple.Create(r, c)] = outside = new Cell(this, new SheetLine(), new SheetLine());
+                return outside;
             }
             Cell cell;
             if (!Rows[r].Cells.TryGetValue(Cols[c], out cell))

@@ -510,13 +510,13 @@ namespace Cloud.SalonFactory.Main.Slips.Controls {
 
 			// The selection is cleared before the words are added, so AddWord appends them in list
 			// order. If a row stayed selected, every word would be inserted after that row, and
-			// the list would end up reversed. template must not be null, because its Words are
-			// read at once.
+			// the list would end up reversed. A null template (the template list is being reset)
+			// leaves the preview empty.
 			selectedRows.Clear();
 			OnSelectedRowChanged();
 
 			this.template = template;
-			AddWords(template.Words);
+			if (template != null) AddWords(template.Words);
 
 		}
 
