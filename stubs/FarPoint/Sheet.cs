@@ -229,7 +229,22 @@ namespace FarPoint.Win.Spread
         public bool Visible { get { return Line.Visible; } set { foreach (SheetLine l in Lines) l.Visible = value; Changed(); } }
         public bool Resizable { get { return Line.Resizable; } set { foreach (SheetLine l in Lines) l.Resizable = value; } }
         public bool CanFocus { get { return Line.CanFocus; } set { foreach (SheetLine l in Lines) l.CanFocus = value; } }
-        public string Label { get { return Line.Label; } set { foreach (SheetLine l in Lines) l.Label = value; Changed(); } }
+        /// <summary>The text of the column header's last row: it replaces a value set there before.</summary>
+        public string Label
+        {
+            get { return Line.Label; }
+            set
+            {
+                SheetArea header = Area.Sheet.ColHeaderArea;
+                foreach (SheetLine l in Lines)
+                {
+                    l.Label = value;
+                    Cell cell = header.Cols == Area.Cols ? header.FindCell(header.Rows.Count - 1, header.Cols.IndexOf(l)) : null;
+                    if (cell != null) cell.Value = null;
+                }
+                Changed();
+            }
+        }
         public object Tag { get { return Line.Tag; } set { foreach (SheetLine l in Lines) l.Tag = value; } }
         public int Index { get { return Area.Cols.IndexOf(Line); } }
 
