@@ -224,30 +224,34 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			List<VirtualDataReader> readers = new List<VirtualDataReader>();
 			using (SqliteCommand command = CreateCommand(GetSql(sql.SqlID), GetValues(sql, shopCode), transaction))
 			using (SqliteDataReader reader = command.ExecuteReader()) {
-				List<string[]> rows = ReadRows(reader);
-				int max = rows.Count - 1;
-				int offset = Math.Min(request.Offset, max);
-				int count = request.Count > 0 ? Math.Min(request.Count, max - offset) : max - offset;
-				List<string[]> page = new List<string[]>();
-				page.Add(rows[0]);
-				page.AddRange(rows.GetRange(1 + offset, count));
-				readers.Add(new VirtualDataReader(page));
-				response.MaxCount = max;
-				response.Count = count;
+				readers.Add(Page(ReadRows(reader), request, response));
 			}
 			response.Data = new Result(readers.ToArray()).ToXml();
 		}
 
-		/// <summary>プロシージャ：番号のSQLを流し、結果セットを全部返す</summary>
+		/// <summary>見出し行＋データ行を Offset（0から）と Count（0は全件）で切り出す。MaxCountに全件数、Countに切り出した件数。</summary>
+		private static VirtualDataReader Page(List<string[]> rows, BinaryRequest request, BinaryResponse response) {
+			int max = rows.Count - 1;
+			int offset = Math.Max(0, Math.Min(request.Offset, max));
+			int count = request.Count > 0 ? Math.Min(request.Count, max - offset) : max - offset;
+			List<string[]> page = new List<string[]>();
+			page.Add(rows[0]);
+			page.AddRange(rows.GetRange(1 + offset, count));
+			response.MaxCount = max;
+			response.Count = count;
+			return new VirtualDataReader(page);
+		}
+
+		/// <summary>プロシージャ：番号のSQLを流し、結果セットを全部返す。結果セットが一つなら SELECT と同じく切り出す。</summary>
 		private void Procedure(BinaryRequest request, string shopCode, SqliteTransaction transaction, BinaryResponse response) {
 			Sql sql = request.Sqls[0];
-			List<VirtualDataReader> readers = new List<VirtualDataReader>();
+			List<List<string[]>> results = new List<List<string[]>>();
 			int affected;
 			using (SqliteCommand command = CreateCommand(GetSql("P" + request.No), GetValues(sql, shopCode), transaction))
 			using (SqliteDataReader reader = command.ExecuteReader()) {
 				do {
 					if (reader.FieldCount > 0) {
-						readers.Add(new VirtualDataReader(ReadRows(reader)));
+						results.Add(ReadRows(reader));
 					}
 				} while (reader.NextResult());
 				affected = reader.RecordsAffected;
@@ -255,8 +259,16 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			if (sql.Result > 0 && affected != sql.Result) {
 				throw new InvalidOperationException("P" + request.No + ": " + affected + " rows, " + sql.Result + " expected");
 			}
-			response.Count = readers.Count > 0 ? readers[0].Count : Math.Max(affected, 0);
-			response.MaxCount = response.Count;
+			List<VirtualDataReader> readers = new List<VirtualDataReader>();
+			if (results.Count == 1) {
+				readers.Add(Page(results[0], request, response));
+			} else {
+				foreach (List<string[]> rows in results) {
+					readers.Add(new VirtualDataReader(rows));
+				}
+				response.Count = readers.Count > 0 ? readers[0].Count : Math.Max(affected, 0);
+				response.MaxCount = response.Count;
+			}
 			response.Data = new Result(readers.ToArray()).ToXml();
 		}
 
