@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Net;
@@ -9,6 +12,7 @@ using Cloud.SalonFactory.Common.Data;
 using Cloud.SalonFactory.Common.Net.Data;
 using Cloud.SalonFactory.Common.Net.Protocol;
 using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Common.Util;
 using Cloud.SalonFactory.Stubs.CloudServer;
 using Xunit;
 
@@ -132,6 +136,19 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void ALoginWithTheStoredPasswordGetsASessionAndAWrongOneIsRefused()
+		{
+			CommunicationController controller = ResourceManager.CommunicationController;
+			string sessionId;
+			Assert.True(controller.Connect());
+
+			Assert.False(controller.Login(SHOP, "wrong", "", out sessionId));
+			Assert.Equal(CommunicationError.Authentication, controller.Error);
+			Assert.True(controller.Login(SHOP, PASSWORD, "", out sessionId));
+			Assert.False(string.IsNullOrEmpty(sessionId));
+		}
+
+		[Fact]
 		public void TheCustomerListTakesTheClientsConditionsAndOrder()
 		{
 			LogIn();
@@ -149,6 +166,62 @@ namespace SalonFactory.Tests
 			System.Collections.Generic.IList<Customer> found = dao.GetList(new[] { "CST.CustomerCode", "CONCAT(CST.NameS, CST.NameF) AS NameS" },
 				conditions, new[] { "CST.Remark DESC" }, new[] { "CustomerCode", "NameS" }, 0, 0);
 			Assert.Equal(new[] { "山田太郎", "山田花子" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(found, c => c.Name.Surname)));
+		}
+
+		[Fact]
+		public void AProcedureListIsPagedAndCountsEveryRow()
+		{
+			LogIn();
+			CustomerDao dao = CustomerDao.Create();
+			foreach (string remark in new[] { "A", "B", "C" })
+			{
+				Customer customer = new Customer();
+				customer.Name = new Name("山田", remark);
+				customer.Remark = remark;
+				Assert.True(dao.Insert(customer, true) >= 0);
+			}
+			HashtableList conditions = new HashtableList();
+			conditions.Add("WHERE", new List<string>());
+			conditions.Add("HAVING", new List<string>());
+
+			IList<Customer> page = dao.GetList(new[] { "CST.CustomerCode", "CST.Remark" }, conditions, new[] { "CST.Remark" }, new[] { "CustomerCode", "Remark" }, 1, 1);
+
+			Assert.Equal(new[] { "B" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(page, c => c.Remark)));
+			Assert.Equal(3, dao.MaxCount);
+		}
+
+		[Fact]
+		public void AnExportIsFetchedByFtpAndItsAccountEndsWhenTaken()
+		{
+			LogIn();
+			RegisterInOutDao dao = RegisterInOutDao.Create();
+			RegisterInOut row = new RegisterInOut();
+			row.RegisterCode = "1";
+			row.HistoryNumber = "1";
+			row.InOutKind.Kind = "I";
+			row.TargetDate = DateTime.Today;
+			row.TargetTime = new Time(10, 0);
+			row.OpenDate = DateTime.Today;
+			row.OpenTime = new Time(10, 0);
+			row.UserCode = "0000000";
+			row.Money = 500;
+			row.Remark = "釣銭";
+			Assert.True(dao.Insert(row));
+			string gz = Path.Combine(directory, "inout.csv.enc.gz");
+
+			ExportInfo info = dao.ExportDownload(new List<string> { "RIO.Money", "RIO.Remark" },
+				new IList<string>[] { new List<string> { "RIO.InOutKind = 'I'" }, new List<string>() }, new List<string> { "RIO.HistoryNumber" }, gz);
+
+			Assert.NotNull(info);
+			TextUtil.ReadFromGzipFile(gz, Path.Combine(directory, "inout.csv.enc"), FileMode.Append);
+			Assert.True(CryptoUtil.DecryptFile(Path.Combine(directory, "inout.csv.enc"), FileMode.Append));
+			Assert.Equal("500,釣銭\r\n", File.ReadAllText(Path.Combine(directory, "inout.csv"), Encoding.GetEncoding("shift_jis")));
+			Assert.True(dao.ExportUserDispose(info));
+			using (WebClient ftp = new WebClient())
+			{
+				ftp.Credentials = new NetworkCredential(info.FtpUser, info.FtpPass);
+				Assert.Throws<WebException>(() => ftp.DownloadData("ftp://127.0.0.1/" + info.FileTag + SHOP + "_" + info.FileKey + info.FileExtension));
+			}
 		}
 
 		[Fact]

@@ -18,6 +18,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 		private volatile bool stopping;
 		private readonly List<TcpClient> clients = new List<TcpClient>();
 		private readonly Random random = new Random();
+		private FtpServer ftpServer;
 
 		public DataServer(ServerSettings settings) {
 			this.settings = settings;
@@ -42,6 +43,21 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			acceptThread = new Thread(AcceptLoop);
 			acceptThread.IsBackground = true;
 			acceptThread.Start();
+			if (settings.FtpPort >= 0) {
+				ftpServer = new FtpServer(settings, database);
+				try {
+					ftpServer.Start();
+				} catch (SocketException ex) {
+					// Another program holds the port: the data server runs on, without file hand-over.
+					Console.Error.WriteLine("ftp: port " + settings.FtpPort + ": " + ex.Message);
+					ftpServer = null;
+				}
+			}
+		}
+
+		/// <summary>ファイル受け渡しのFTPサーバ（待ち受けていなければnull）</summary>
+		public FtpServer FtpServer {
+			get { return ftpServer; }
 		}
 
 		/// <summary>停止まで待つ</summary>
@@ -174,6 +190,9 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			stopping = true;
 			if (listener != null) {
 				listener.Stop();
+			}
+			if (ftpServer != null) {
+				ftpServer.Dispose();
 			}
 			lock (clients) {
 				foreach (TcpClient client in clients) {

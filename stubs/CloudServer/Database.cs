@@ -12,7 +12,7 @@ using Cloud.SalonFactory.Common.Net.Data;
 
 namespace Cloud.SalonFactory.Stubs.CloudServer {
 	/// <summary>SQLiteデータベースとSQL定義（sql.xml）</summary>
-	public sealed class Database : IDisposable {
+	public sealed partial class Database : IDisposable {
 		/// <summary>正常</summary>
 		public const int RETURN_OK = 0;
 		/// <summary>エラー</summary>
@@ -124,9 +124,11 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			doc.Load(path);
 			foreach (XmlElement element in doc.DocumentElement.SelectNodes("Sql")) {
 				sqls[element.GetAttribute("Id")] = element.InnerText;
+				LoadExport(element.GetAttribute("Id"), element);
 			}
 			foreach (XmlElement element in doc.DocumentElement.SelectNodes("Procedure")) {
 				sqls["P" + element.GetAttribute("No")] = element.InnerText;
+				LoadExport("P" + element.GetAttribute("No"), element);
 			}
 		}
 
@@ -224,7 +226,14 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			List<VirtualDataReader> readers = new List<VirtualDataReader>();
 			using (SqliteCommand command = CreateCommand(GetSql(sql.SqlID), GetValues(sql, shopCode), transaction))
 			using (SqliteDataReader reader = command.ExecuteReader()) {
-				readers.Add(Page(ReadRows(reader), request, response));
+				List<string[]> rows = ReadRows(reader);
+				if (exports.ContainsKey(sql.SqlID)) {
+					reader.Close();
+					readers.Add(Export(sql.SqlID, rows, GetValues(sql, shopCode), shopCode, transaction));
+					response.Count = response.MaxCount = 1;
+				} else {
+					readers.Add(Page(rows, request, response));
+				}
 			}
 			response.Data = new Result(readers.ToArray()).ToXml();
 		}
@@ -260,7 +269,10 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 				throw new InvalidOperationException("P" + request.No + ": " + affected + " rows, " + sql.Result + " expected");
 			}
 			List<VirtualDataReader> readers = new List<VirtualDataReader>();
-			if (results.Count == 1) {
+			if (exports.ContainsKey("P" + request.No)) {
+				readers.Add(Export("P" + request.No, results[0], GetValues(sql, shopCode), shopCode, transaction));
+				response.Count = response.MaxCount = 1;
+			} else if (results.Count == 1) {
 				readers.Add(Page(results[0], request, response));
 			} else {
 				foreach (List<string[]> rows in results) {
@@ -293,6 +305,9 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 
 		private string GetSql(string id) {
 			string text;
+			if (id != null && froms.TryGetValue(id, out text)) {
+				return GetSql(text);
+			}
 			if (id == null || !sqls.TryGetValue(id, out text)) {
 				throw new InvalidOperationException("no SQL for id " + id);
 			}

@@ -19,6 +19,10 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 		public string ShopCode = "0000000001";
 		/// <summary>パスワード</summary>
 		public string ShopPassword = "password";
+		/// <summary>書き出し・バックアップのファイルを渡すFTPのポート（クライアントは ftp://ホスト/ で取りに来るので21。0は空きポート、-1は待ち受けない）</summary>
+		public int FtpPort = 21;
+		/// <summary>FTPで渡すファイルの置き場所（相対パスはサーバの横）</summary>
+		public string FtpDirectory = "ftp";
 		/// <summary>schema.sql と sql.xml の置き場所</summary>
 		public string DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
 
@@ -36,6 +40,8 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			settings.Database = Read(root, "Database", settings.Database);
 			settings.ShopCode = Read(root, "ShopCode", settings.ShopCode);
 			settings.ShopPassword = Read(root, "ShopPassword", settings.ShopPassword);
+			settings.FtpPort = int.Parse(Read(root, "FtpPort", settings.FtpPort.ToString()));
+			settings.FtpDirectory = Read(root, "FtpDirectory", settings.FtpDirectory);
 			settings.DataDirectory = Path.GetDirectoryName(Path.GetFullPath(path));
 			return settings;
 		}
@@ -43,6 +49,11 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 		private static string Read(XmlElement root, string name, string defaultValue) {
 			XmlNode node = root.SelectSingleNode(name);
 			return node == null ? defaultValue : node.InnerText.Trim();
+		}
+
+		/// <summary>FTPで渡すファイルの置き場所の絶対パス</summary>
+		public string FtpPath {
+			get { return Path.Combine(DataDirectory, FtpDirectory); }
 		}
 
 		/// <summary>SQLiteファイルの絶対パス</summary>

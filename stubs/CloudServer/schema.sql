@@ -86,6 +86,8 @@ CREATE TABLE ReportMailSetting (ShopCode TEXT, ConditionNumber INTEGER, ActiveKi
 CREATE TABLE ReportMailDetail (ShopCode TEXT, ConditionNumber INTEGER, DetailNumber INTEGER, ReportFuncKind TEXT, ReportOperationKind TEXT);
 CREATE TABLE DMHistory (ShopCode TEXT, DMHistoryNumber INTEGER, SettingNumber INTEGER, DMKind TEXT, DMEmailKind TEXT, EmployeeCode TEXT, Remark TEXT, Overview TEXT, EmailSendStartDatetime TEXT, EmailSendEndDatetime TEXT, PrintDatetime TEXT, InsertDatetime TEXT, RowID TEXT, PRIMARY KEY (ShopCode, DMHistoryNumber));
 CREATE TABLE DMDetail (ShopCode TEXT, DMHistoryNumber INTEGER, CustomerCode TEXT, ReplyKind TEXT, Remark TEXT, Subject TEXT, Body TEXT, EmailSendStatus TEXT, EmailSendError TEXT, RowID TEXT);
+-- Files handed over by FTP (exports): each has its own one-time account, ended (DisposeDateTime) when the client reports the file taken.
+CREATE TABLE FtpFile (ShopCode TEXT, FileName TEXT, FileKey TEXT, HashValue TEXT, FtpUser TEXT PRIMARY KEY, FtpPass TEXT, InsertDateTime TEXT, DisposeDateTime TEXT);
 -- The sessions handed out at login; emptied at each start.
 CREATE TABLE Session (SessionId TEXT PRIMARY KEY, ShopCode TEXT, LoginDateTime TEXT);
 CREATE TABLE AnalyzeRange (ShopCode TEXT, AnalyzeRangeKind TEXT, Sequence INTEGER, RangeKind TEXT, StartTime TEXT, EndTime TEXT, StartValue INTEGER, EndValue INTEGER, RowID TEXT);
