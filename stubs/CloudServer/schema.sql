@@ -88,6 +88,11 @@ CREATE TABLE DMHistory (ShopCode TEXT, DMHistoryNumber INTEGER, SettingNumber IN
 CREATE TABLE DMDetail (ShopCode TEXT, DMHistoryNumber INTEGER, CustomerCode TEXT, ReplyKind TEXT, Remark TEXT, Subject TEXT, Body TEXT, EmailSendStatus TEXT, EmailSendError TEXT, RowID TEXT);
 -- Files handed over by FTP (exports): each has its own one-time account, ended (DisposeDateTime) when the client reports the file taken.
 CREATE TABLE FtpFile (ShopCode TEXT, FileName TEXT, FileKey TEXT, HashValue TEXT, FtpUser TEXT PRIMARY KEY, FtpPass TEXT, InsertDateTime TEXT, DisposeDateTime TEXT);
+-- Customer imports: the history of each, and its customers before they are registered.
+CREATE TABLE CustomerImpHistory (ShopCode TEXT, HistoryNumber INTEGER, StartDateTime TEXT, UploadStartDateTime TEXT, TempRegStartDateTime TEXT, CustomerRegStartDateTime TEXT, EndDateTime TEXT, ImportStatusKind TEXT, HashValue TEXT, FileKey TEXT, RegCount INTEGER, RowID TEXT, PRIMARY KEY (ShopCode, HistoryNumber));
+CREATE TABLE TempCustomer (ShopCode TEXT, HistoryNumber INTEGER, RowNumber INTEGER, CustomerCode TEXT, CustomerPassword TEXT, MemberCode TEXT, NameS TEXT, NameF TEXT, KanaNameS TEXT, KanaNameF TEXT, SexKind TEXT, BirthKind TEXT, BirthYear TEXT, BirthMonth TEXT, BirthDay TEXT, AddressNumberH TEXT, AddressNumberL TEXT, AddressKind TEXT, AddressName1 TEXT, AddressName2 TEXT, AddressName3 TEXT, AddressName4 TEXT, Tel1 TEXT, Tel2 TEXT, Tel3 TEXT, Cellular1 TEXT, Cellular2 TEXT, Cellular3 TEXT, EmailUser TEXT, EmailServer TEXT, Remark TEXT, MemberCodingKind TEXT, ErrorKind TEXT, RowID TEXT);
+-- Test report mails asked for (ReportMailDao.SendTestMail): this stand-in sends no report mail, it keeps the request.
+CREATE TABLE ReportMailTest (ShopCode TEXT, ReportMailKind TEXT, SlipDailyReportKind TEXT, ReportFuncOperationKinds TEXT, MailAddresses TEXT, InsertDateTime TEXT);
 -- The sessions handed out at login; emptied at each start.
 CREATE TABLE Session (SessionId TEXT PRIMARY KEY, ShopCode TEXT, LoginDateTime TEXT);
 CREATE TABLE AnalyzeRange (ShopCode TEXT, AnalyzeRangeKind TEXT, Sequence INTEGER, RangeKind TEXT, StartTime TEXT, EndTime TEXT, StartValue INTEGER, EndValue INTEGER, RowID TEXT);
