@@ -225,6 +225,39 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void AnImportTakesItsCustomersButNotAMemberCodeTheShopHolds()
+		{
+			LogIn();
+			Customer held = new Customer();
+			held.Name = new Name("山田", "花子");
+			held.MemberCode = "M1";
+			Assert.True(CustomerDao.Create().Insert(held, false) >= 0);
+			CustomerImpDao dao = CustomerImpDao.Create();
+			CustomerImpHistory history = dao.CreateNewCustomerImpHistory();
+			// The uploaded file's lines, as the import's upload step leaves them.
+			foreach (string[] line in new[] { new[] { "1", "C901", "M2", "佐藤" }, new[] { "2", "C902", "M1", "鈴木" } })
+			{
+				using (Mono.Data.Sqlite.SqliteCommand command = server.Database.Connection.CreateCommand())
+				{
+					command.CommandText = "INSERT INTO TempCustomer (ShopCode, HistoryNumber, RowNumber, CustomerCode, MemberCode, NameS, BirthYear, BirthMonth, BirthDay, RowID) VALUES (@ShopCode, @HistoryNumber, @RowNumber, @CustomerCode, @MemberCode, @NameS, 0, 0, 0, @RowNumber)";
+					command.Parameters.AddWithValue("@ShopCode", SHOP);
+					command.Parameters.AddWithValue("@HistoryNumber", history.HistoryNumber);
+					command.Parameters.AddWithValue("@RowNumber", line[0]);
+					command.Parameters.AddWithValue("@CustomerCode", line[1]);
+					command.Parameters.AddWithValue("@MemberCode", line[2]);
+					command.Parameters.AddWithValue("@NameS", line[3]);
+					command.ExecuteNonQuery();
+				}
+			}
+
+			IList<HashtableList> errors = (IList<HashtableList>)dao.CustomerImp(history.HistoryNumber, 10);
+
+			Assert.Equal("M1", Assert.Single(errors)["MemberCode"]);
+			Assert.Equal("佐藤", CustomerDao.Create().GetCustomer("C901", true).Name.Surname);
+			Assert.Null(CustomerDao.Create().GetCustomer("C902", true));
+		}
+
+		[Fact]
 		public void AnOperatorAddedThroughUserDaoIsReadBackThroughEmployeeDao()
 		{
 			LogIn();
