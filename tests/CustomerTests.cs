@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Controls;
+using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
@@ -44,6 +45,9 @@ namespace SalonFactory.Tests
 			local.Port = server.Port;
 			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
+			// What the program loads after login, and the operator it then starts with.
+			ResourceManager.Shop = ShopDao.Create().GetShop();
+			ResourceManager.CurrentUser = ResourceManager.Shop.Root;
 		}
 
 		public void Dispose()
@@ -97,24 +101,27 @@ namespace SalonFactory.Tests
 				{
 					names.Add(((Customer)sheet.RowHeader.Cells[row, 0].Tag).Name.ToString());
 				}
-				names.Sort();
 				Assert.Equal(2, names.Count);
-				Assert.Contains("山田", names[0]);
-				Assert.Contains("山本", names[1]);
+				Assert.Contains(names, n => n.StartsWith("山田"));
+				Assert.Contains(names, n => n.StartsWith("山本"));
 			}
 		}
 
 		[Fact]
-		public void ARegisterWithoutASexIsRefusedAndNothingIsSaved()
+		public void ARegisterWithoutAKanaNameIsRefusedAndNothingIsSaved()
 		{
 			using (CustomerDetailForm form = new CustomerDetailForm())
 			{
 				Call(form, "OnLoad", EventArgs.Empty);
 				Field<NameControl>(form, "nameControl").SetName(new Name("鈴木", "次郎"));
-				Field<KanaNameControl>(form, "kanaNameControl").SetName(new Name("スズキ", "ジロウ"));
-				Field<SexKind2Control>(form, "sexKindControl").SetKind(SexKind.None);
+				Field<SexKind2Control>(form, "sexKindControl").SetKind(SexKind.Male);
 				Call(form, "InsertCustomer");
 				Assert.Equal(DetailResult.Cancel, form.Result);
+			}
+			using (CustomerInfoForm list = new CustomerInfoForm())
+			{
+				Call(list, "Search");
+				Assert.Equal(0, Field<FarPoint.Win.Spread.SheetView>(list, "customerSpread_Sheet").RowCount);
 			}
 		}
 
