@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using Point = System.Drawing.Point;
 using System.Windows.Forms;
-using Point = System.Drawing.Point;
 
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
