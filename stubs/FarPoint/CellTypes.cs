@@ -105,6 +105,12 @@ namespace FarPoint.Win.Spread.CellType
     /// <summary>A push button showing the cell's text; it is never edited.</summary>
     public class ButtonCellType : BaseCellType { }
 
+    /// <summary>A date: a DateTime value is shown as year/month/day.</summary>
+    public class DateTimeCellType : BaseCellType
+    {
+        public override string Format(object value) { return value is DateTime ? ((DateTime)value).ToString("yyyy/MM/dd") : base.Format(value); }
+    }
+
     /// <summary>A check box: the value is true or false.</summary>
     public class CheckBoxCellType : BaseCellType
     {

@@ -375,8 +375,8 @@ namespace Cloud.SalonFactory.Main.Analyzes
 
                 title1.IsAvailable = ResourceManager.Option.IsAnalyzeAvailable();
 
-                // Resultが OK ならクロス集計を読み込み
-                if (regForm.Result == DetailResult.OK) {
+                // Resultが Inserted ならクロス集計を読み込み
+                if (regForm.Result == DetailResult.Inserted) {
                     loadedCrossFavorite = regForm.CrossFavorite;
                 }
 
@@ -404,8 +404,8 @@ namespace Cloud.SalonFactory.Main.Analyzes
 
                 title1.IsAvailable = ResourceManager.Option.IsAnalyzeAvailable();
 
-                // Resultが OK ならクロス集計を読み込み
-                if (regForm.Result == DetailResult.OK) {
+                // Resultが Inserted ならクロス集計を読み込み
+                if (regForm.Result == DetailResult.Inserted) {
                     loadedCrossFavorite = regForm.CrossFavorite;
                 }
 
@@ -1919,7 +1919,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 yearWeekRangeControl2.Visible = false;
                 dateYMDRangeControl2.Visible = true;
                 dateYMDRangeControl2.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.YEAR_MONTH;
-                ymwdCheckControl.Mode = yearCheck ? Analyzes.Controls.YMWDCheckControl.DateMode.Month : Analyzes.Controls.YMWDCheckControl.DateMode.None;
+                ymwdCheckControl.Mode = yearCheck ? Analyzes.Controls.YMWDCheckControl.DateMode.YearMonth : Analyzes.Controls.YMWDCheckControl.DateMode.None;
             }
             else if (verticalAnalyzeKind.Kind == "YW" || verticalAnalyzeKind.Kind == "WW" || horizonalAnalyzeKind.Kind == "YW" || horizonalAnalyzeKind.Kind == "WW") {
                 // When entering week mode from dates, the dates are converted to weeks under
@@ -1933,7 +1933,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 }
                 dateYMDRangeControl2.Visible = false;
                 yearWeekRangeControl2.Visible = true;
-                ymwdCheckControl.Mode = yearCheck ? Analyzes.Controls.YMWDCheckControl.DateMode.Week : Analyzes.Controls.YMWDCheckControl.DateMode.None;
+                ymwdCheckControl.Mode = yearCheck ? Analyzes.Controls.YMWDCheckControl.DateMode.YearWeek : Analyzes.Controls.YMWDCheckControl.DateMode.None;
             }
             else if (verticalAnalyzeKind.Kind == "YD" || verticalAnalyzeKind.Kind == "DD" || horizonalAnalyzeKind.Kind == "YD" || horizonalAnalyzeKind.Kind == "DD") {
                 if (yearWeekRangeControl2.Visible) {
@@ -1944,7 +1944,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 yearWeekRangeControl2.Visible = false;
                 dateYMDRangeControl2.Visible = true;
                 dateYMDRangeControl2.Mode = Cloud.SalonFactory.Client.Controls.DateYMD.DateMode.YEAR_MONTH_DAY;
-                ymwdCheckControl.Mode = yearCheck ? Analyzes.Controls.YMWDCheckControl.DateMode.Day : Analyzes.Controls.YMWDCheckControl.DateMode.None;
+                ymwdCheckControl.Mode = yearCheck ? Analyzes.Controls.YMWDCheckControl.DateMode.YearMonthWeekDay : Analyzes.Controls.YMWDCheckControl.DateMode.None;
             }
             else {
                 if (yearWeekRangeControl2.Visible) {

@@ -68,7 +68,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
 
             // Defaults to Cancel so that closing by the cancel button or the window frame reports
             // Cancel; only the OK handler sets OK.
-            this.DialogResult = DialogResult.Cancel;
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -94,7 +94,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
             // Until OK succeeds, MenuList still returns the list passed to the constructor.
             this.menuList = checkedItems;
 
-            this.DialogResult = DialogResult.OK;
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
 

@@ -49,6 +49,12 @@ namespace Cloud.SalonFactory.Main.Common
 			return cellType;
 		}
 
+		/// <summary>日付のセル型を取得します。</summary>
+		public static DateTimeCellType GetDateTimeCellType()
+		{
+			return new DateTimeCellType();
+		}
+
 		/// <summary>画像のセル型を取得します。</summary>
 		public static ImageCellType GetImageCellType()
 		{
