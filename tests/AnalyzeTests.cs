@@ -1,14 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main;
+using Cloud.SalonFactory.Main.Analyzes;
 using Cloud.SalonFactory.Main.Analyzes.Controls;
 using Cloud.SalonFactory.Stubs.CloudServer;
+using FarPoint.Win.Spread;
 using Xunit;
 
 namespace SalonFactory.Tests
@@ -52,12 +55,17 @@ namespace SalonFactory.Tests
 
 		private static void StoreSlip(DateTime date, string menuCode, decimal price, CustomerKind customerKind, NewKind newKind)
 		{
+			StoreSlip(date, menuCode, price, customerKind, newKind, new Time(10, 0));
+		}
+
+		private static void StoreSlip(DateTime date, string menuCode, decimal price, CustomerKind customerKind, NewKind newKind, Time inTime)
+		{
 			SlipDao dao = SlipDao.Create();
 			Slip slip = new Slip();
 			slip.SlipNumber = dao.GetNewSlipNumber().ForamtedLatestCodeNumber;
 			slip.InDate = date;
 			slip.InBusinessDate = date;
-			slip.InTime = new Time(10, 0);
+			slip.InTime = inTime;
 			slip.OutTime = new Time(11, 0);
 			slip.CustomerKind = customerKind;
 			slip.NewKind = newKind;
@@ -78,8 +86,7 @@ namespace SalonFactory.Tests
 			Assert.True(dao.Insert(slip, false));
 		}
 
-		[Fact]
-		public void TheSlipReportTotalsTheSlipsOfItsDaysOnly()
+		private static void LoginWithShopHours()
 		{
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
 			ShopPlanDao.Create().Initialize();
@@ -94,6 +101,12 @@ namespace SalonFactory.Tests
 			reserve.BRKind = BusinessReserveKind.Reserve;
 			Assert.True(ShopDao.Create().Update(null, new List<ShopTime> { business, reserve }, null, null, null));
 			ShopTimeDao.Create().Initialize();
+		}
+
+		[Fact]
+		public void TheSlipReportTotalsTheSlipsOfItsDaysOnly()
+		{
+			LoginWithShopHours();
 			DateTime day = DateTime.Today;
 			StoreSlip(day, "M1", 4000, CustomerKind.Fix, NewKind.New);
 			StoreSlip(day, "M2", 6000, CustomerKind.Free, NewKind.Normal);
@@ -109,6 +122,32 @@ namespace SalonFactory.Tests
 			Assert.Equal(1m, report.CustomerCount.MemberNewCount.Count);
 			Assert.Equal(1m, report.CustomerCount.FreeAgainCount.Count);
 			Assert.Equal(5000m, report.CustomerPurchase.Total);
+		}
+
+		[Fact]
+		public void TheSlipReportScreenCountsTodaysSlipsInTheirTimeBands()
+		{
+			LoginWithShopHours();
+			DateTime day = DateTime.Today;
+			StoreSlip(day, "M1", 4000, CustomerKind.Fix, NewKind.New, new Time(9, 30));
+			StoreSlip(day, "M2", 6000, CustomerKind.Free, NewKind.Normal, new Time(16, 30));
+			StoreSlip(day.AddDays(-1), "M3", 9000, CustomerKind.Fix, NewKind.Normal, new Time(13, 0));
+
+			// The screen opens on today's daily report and runs it at once.
+			using (SlipReportForm form = new SlipReportForm())
+			{
+				ReportTimeZoneSpread timeZoneSpread = (ReportTimeZoneSpread)typeof(SlipReportForm)
+					.GetField("timeZoneSpread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				SheetView sheet = timeZoneSpread.Spread.ActiveSheet;
+
+				// The default bands 9-12, 12-15, 15-18, 18-21, then the total row.
+				Assert.Equal(5, sheet.RowCount);
+				Assert.Equal(1, sheet.Cells[0, 1].Value);
+				Assert.Equal(0, sheet.Cells[1, 1].Value);
+				Assert.Equal(1, sheet.Cells[2, 1].Value);
+				Assert.Equal(0, sheet.Cells[3, 1].Value);
+				Assert.Equal(2m, sheet.Cells[4, 1].Value);
+			}
 		}
 
 		private static AnalyzeRange Range(AnalyzeRangeKind kind, NRangeKind rangeKind, decimal start, decimal end)

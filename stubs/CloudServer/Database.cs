@@ -43,6 +43,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			SqliteFunction.RegisterFunction(typeof(ConcatFunction));
 			SqliteFunction.RegisterFunction(typeof(IfFunction));
 			SqliteFunction.RegisterFunction(typeof(DateFormatFunction));
+			SqliteFunction.RegisterFunction(typeof(HourMinuteCollation));
 		}
 
 		/// <summary>CONCAT(a, b, ...)：クライアントのSQL片が使う（NULLがあればNULL）</summary>
@@ -80,6 +81,20 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 				}
 				return Convert.ToString(args[1]).Replace("%Y", date.ToString("yyyy")).Replace("%m", date.ToString("MM")).Replace("%d", date.ToString("dd"))
 					.Replace("%H", date.ToString("HH")).Replace("%i", date.ToString("mm")).Replace("%s", date.ToString("ss"));
+			}
+		}
+
+		/// <summary>COLLATE HOURMINUTE：時刻 "9:00" と "10:00" を時・分で比べる（分析の時間帯）</summary>
+		[SqliteFunction(Name = "HOURMINUTE", FuncType = FunctionType.Collation)]
+		private sealed class HourMinuteCollation : SqliteFunction {
+			public override int Compare(string x, string y) {
+				return Minutes(x).CompareTo(Minutes(y));
+			}
+
+			private static int Minutes(string time) {
+				string[] parts = (time ?? "").Split(':');
+				int hour, minute;
+				return int.TryParse(parts[0], out hour) ? hour * 60 + (parts.Length > 1 && int.TryParse(parts[1], out minute) ? minute : 0) : -1;
 			}
 		}
 
