@@ -34,6 +34,7 @@ namespace SalonFactory.Tests
 			ServerSettings settings = new ServerSettings();
 			settings.Port = 0;
 			settings.Database = Path.Combine(directory, "test.db");
+			settings.FtpDirectory = Path.Combine(directory, "ftp");
 			settings.ShopCode = SHOP;
 			settings.ShopPassword = PASSWORD;
 			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
