@@ -141,6 +141,8 @@ namespace Cloud.SalonFactory.Main.Main
                 {
                     //終了
                     case 1:
+                        // Mono drops WM_CLOSE on a disabled form, and BeginInitialize disabled it.
+                        Enabled = true;
                         Close();
                         break;
 
