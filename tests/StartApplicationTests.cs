@@ -3,6 +3,8 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
+using Cloud.SalonFactory.Client.Data.DAO;
+using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Net;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Main;
@@ -94,6 +96,17 @@ namespace SalonFactory.Tests
 			}
 		}
 
+		private void Execute(string sql)
+		{
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = sql;
+				command.Parameters.AddWithValue("@ShopCode", SHOP);
+				command.Parameters.AddWithValue("@Today", DateTime.Today.ToString("yyyy/MM/dd"));
+				command.ExecuteNonQuery();
+			}
+		}
+
 		/// <summary>Logs in and runs the loads of InitializeAfterAuthentication.</summary>
 		private ApplicationForm LoginAndLoad()
 		{
@@ -125,6 +138,26 @@ namespace SalonFactory.Tests
 			using (Answer<TrialExpirationForm>(DialogResult.Cancel))
 			{
 				Assert.False(Call(form, "IsUseStatusOK"));
+			}
+		}
+
+		[Fact]
+		public void TheMainWindowShowsTheDayFromTheServer()
+		{
+			LoginAndLoad();
+			Execute("INSERT INTO Reserve (ShopCode, ReserveNumber, ReserveDate, ReserveBusinessDate, StartTime, EndTime, InstateKind, CustomerKind, FreeCustomerNameS, FreeCustomerNameF, RowID) VALUES (@ShopCode, '0000000001', @Today, @Today, '17:00', '18:00', 'R', 'F', 'Sato', 'Keiko', '1')");
+			Execute("INSERT INTO Slip (ShopCode, InDate, SlipNumber, InBusinessDate, CustomerKind, FreeCustomerNameS, SlipKind, InTime, OutTime, Price, MenuPrice, GoodsPrice, RowID) VALUES (@ShopCode, @Today, '0001', @Today, 'F', 'Suzuki', 'S', '10:00', '11:00', 5500, 4000, 1500, '1')");
+			// TopForm is internal to the program: made and driven as ApplicationForm does.
+			Type type = typeof(ApplicationForm).Assembly.GetType("Cloud.SalonFactory.Main.Main.TopForm");
+			using (SalonFactoryFormBase top = (SalonFactoryFormBase)Activator.CreateInstance(type, new Root()))
+			{
+				Assert.False(top.IsInitializeError());
+				type.GetMethod("View", new Type[] { typeof(DateTime) }).Invoke(top, new object[] { DateTime.Today });
+				MainDao main = (MainDao)type.GetField("mainDao", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top);
+				Assert.Equal(1, main.ReserveCounts[DateTime.Today.Day - 1]);
+				Assert.Equal("Sato", Assert.Single(main.ReserveList).Customer.Name.Surname);
+				Assert.Equal("Suzuki", Assert.Single(main.SlipList).Customer.Name.Surname);
+				Assert.Equal("73%", main.Slips[4][1]);
 			}
 		}
 
