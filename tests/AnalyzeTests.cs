@@ -12,6 +12,7 @@ using Cloud.SalonFactory.Main.Analyzes;
 using Cloud.SalonFactory.Main.Analyzes.Controls;
 using Cloud.SalonFactory.Stubs.CloudServer;
 using FarPoint.Win.Spread;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace SalonFactory.Tests
@@ -147,6 +148,98 @@ namespace SalonFactory.Tests
 				Assert.Equal(1, sheet.Cells[2, 1].Value);
 				Assert.Equal(0, sheet.Cells[3, 1].Value);
 				Assert.Equal(2m, sheet.Cells[4, 1].Value);
+			}
+		}
+
+		private static void StoreStaffSlip(DateTime date, string employeeCode, MenuKind kind, decimal price)
+		{
+			SlipDao dao = SlipDao.Create();
+			Slip slip = new Slip();
+			slip.SlipNumber = dao.GetNewSlipNumber().ForamtedLatestCodeNumber;
+			slip.InDate = date;
+			slip.InBusinessDate = date;
+			slip.InTime = new Time(10, 0);
+			slip.OutTime = new Time(11, 0);
+			slip.CustomerKind = CustomerKind.Free;
+			SlipMenu menu = new SlipMenu();
+			menu.InDate = date;
+			menu.SlipNumber = slip.SlipNumber;
+			menu.DetailNumber = "1";
+			menu.MenuKind = kind;
+			menu.MenuCode = "M1";
+			menu.UnitPrice = price;
+			menu.MenuCount = 1;
+			menu.MenuPrice = price;
+			menu.Price = price;
+			SlipCharge charge = new SlipCharge();
+			charge.InDate = date;
+			charge.SlipNumber = slip.SlipNumber;
+			charge.ChargeKind = ChargeKind.Menu;
+			charge.DetailNumber = "1";
+			charge.EmployeeCode = employeeCode;
+			menu.Charges.Add(charge);
+			slip.MenuList.Add(menu);
+			slip.MenuPrice = price;
+			slip.Price = price;
+			slip.PayCash = price;
+			slip.ReceiptMoney = price;
+			Assert.True(dao.Insert(slip, false));
+		}
+
+		private static void SetPrivate(object form, string name, bool isChecked)
+		{
+			((CheckBox)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Checked = isChecked;
+		}
+
+		[Fact]
+		public void TheStaffAnalysisScreenTotalsEachStaffsMainChargeMenus()
+		{
+			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
+			// The analysis option is taken in this test's own database only.
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'ANA', '', '', '1')";
+				command.Parameters.AddWithValue("@ShopCode", SHOP);
+				command.ExecuteNonQuery();
+			}
+			OptionDao.Create().SetOption();
+			// The operator chosen after login.
+			ResourceManager.CurrentUser = new User();
+			foreach (string code in new string[] { "0000001", "0000002" })
+			{
+				Employee employee = new Employee();
+				employee.EmployeeCode = code;
+				employee.Name.Surname = "S" + code;
+				employee.WorkTime = new Time(9, 0);
+				employee.LeaveTime = new Time(18, 0);
+				Assert.Equal(1, EmployeeDao.Create().Insert(employee));
+			}
+			// The staff list is read again, as after the program's data load.
+			EmployeeDao.Create().Initialize();
+			DateTime day = DateTime.Today;
+			StoreStaffSlip(day, "0000001", MenuKind.Cut, 4000);
+			StoreStaffSlip(day, "0000001", MenuKind.Goods, 1500);
+			StoreStaffSlip(day.AddDays(-3), "0000002", MenuKind.Cut, 6000);
+
+			using (EmployeeAnalyzeForm form = new EmployeeAnalyzeForm())
+			{
+				// The whole data (the period panel starts off), takings and count, all menus.
+				SetPrivate(form, "totalPriceCheckBox", true);
+				SetPrivate(form, "totalCountCheckBox", true);
+				SetPrivate(form, "allMenuCheckBox", true);
+				SetPrivate(form, "goodsMenuCheckBox", true);
+				typeof(EmployeeAnalyzeForm).GetMethod("searchButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+				SheetView sheet = (SheetView)typeof(EmployeeAnalyzeForm).GetField("employeeAnalyzeSpread_Sheet1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+				// Per staff two rows (takings, count); after the five fixed columns, the all-menu
+				// and the goods columns of the whole term.
+				Assert.Equal(4, sheet.RowCount);
+				int first = "0000001".Equals(((Employee)((object[])sheet.Cells[0, 1].Tag)[0]).EmployeeCode) ? 0 : 2;
+				Assert.Equal("5500", sheet.Cells[first, 5].Value);
+				Assert.Equal("2", sheet.Cells[first + 1, 5].Value);
+				Assert.Equal("1500", sheet.Cells[first, 6].Value);
+				Assert.Equal("6000", sheet.Cells[2 - first, 5].Value);
+				Assert.Equal("0", sheet.Cells[2 - first, 6].Value);
 			}
 		}
 

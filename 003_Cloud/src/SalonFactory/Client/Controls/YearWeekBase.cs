@@ -76,10 +76,11 @@ namespace Cloud.SalonFactory.Client.Controls
 		}
 
 		/// <summary>
-		/// 週度を設定します。
+		/// 週度を設定します。年度の無い週度（画面設計の初期値 new YearWeek()）は今の値を残します。
 		/// </summary>
 		public void SetValue(YearWeek value)
 		{
+			if (value.Year <= 0) return;
 			this.changing = true;
 			this.year.Value = value.Year;
 			this.weekNumber.Value = value.WeekNumber;
