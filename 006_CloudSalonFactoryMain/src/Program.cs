@@ -14,6 +14,8 @@ namespace Cloud.SalonFactory.Main
 		[STAThread]
 		private static void Main()
 		{
+			// ログの設定（SalonFactory.exe.config の log4net）
+			log4net.Config.XmlConfigurator.Configure();
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(new ApplicationForm());
