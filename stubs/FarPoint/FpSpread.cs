@@ -134,7 +134,10 @@ namespace FarPoint.Win.Spread
             if (vbar.Visible != v) vbar.Visible = v;
             if (hbar.Visible != h) hbar.Visible = h;
             topRow = Math.Max(0, Math.Min(topRow, s.RowCount - 1));
-            leftColumn = Math.Max(0, Math.Min(leftColumn, s.ColumnCount - 1));
+            // As far right as the last columns still fill the view, no further (a left column past them shows nothing).
+            int maxLeft = s.ColumnCount - 1;
+            for (float tail = maxLeft >= 0 ? s.Data.Width(maxLeft) : 0; maxLeft > 0 && tail + s.Data.Width(maxLeft - 1) <= CellBounds.Width - RowHeaderWidth(s); ) tail += s.Data.Width(--maxLeft);
+            leftColumn = Math.Max(0, Math.Min(leftColumn, maxLeft));
             vbar.Minimum = 0; vbar.Maximum = Math.Max(0, s.RowCount - 1); vbar.LargeChange = 1; vbar.Value = topRow;
             hbar.Minimum = 0; hbar.Maximum = Math.Max(0, s.ColumnCount - 1); hbar.LargeChange = 1; hbar.Value = leftColumn;
         }

@@ -430,63 +430,63 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(10, 295);
+            this.label9.Location = new System.Drawing.Point(10, 331);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(95, 16);
             this.label9.Text = "電話番号";
             // 
             // telTextBox
             // 
-            this.telTextBox.Location = new System.Drawing.Point(110, 292);
+            this.telTextBox.Location = new System.Drawing.Point(110, 328);
             this.telTextBox.Name = "telTextBox";
             this.telTextBox.Size = new System.Drawing.Size(200, 22);
             this.telTextBox.TabIndex = 9;
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(10, 323);
+            this.label10.Location = new System.Drawing.Point(10, 359);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(95, 16);
             this.label10.Text = "携帯番号";
             // 
             // cellularTextBox
             // 
-            this.cellularTextBox.Location = new System.Drawing.Point(110, 320);
+            this.cellularTextBox.Location = new System.Drawing.Point(110, 356);
             this.cellularTextBox.Name = "cellularTextBox";
             this.cellularTextBox.Size = new System.Drawing.Size(200, 22);
             this.cellularTextBox.TabIndex = 10;
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(10, 351);
+            this.label11.Location = new System.Drawing.Point(10, 387);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(95, 16);
             this.label11.Text = "メール";
             // 
             // EmailTextBox
             // 
-            this.EmailTextBox.Location = new System.Drawing.Point(110, 348);
+            this.EmailTextBox.Location = new System.Drawing.Point(110, 384);
             this.EmailTextBox.Name = "EmailTextBox";
             this.EmailTextBox.Size = new System.Drawing.Size(340, 22);
             this.EmailTextBox.TabIndex = 11;
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(10, 379);
+            this.label12.Location = new System.Drawing.Point(10, 415);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(95, 16);
             this.label12.Text = "紹介者";
             // 
             // introducerDetailLabel
             // 
-            this.introducerDetailLabel.Location = new System.Drawing.Point(110, 376);
+            this.introducerDetailLabel.Location = new System.Drawing.Point(110, 412);
             this.introducerDetailLabel.Name = "introducerDetailLabel";
             this.introducerDetailLabel.Size = new System.Drawing.Size(250, 22);
             this.introducerDetailLabel.TabIndex = 12;
             // 
             // introducerSearchButtonS
             // 
-            this.introducerSearchButtonS.Location = new System.Drawing.Point(365, 376);
+            this.introducerSearchButtonS.Location = new System.Drawing.Point(365, 412);
             this.introducerSearchButtonS.Name = "introducerSearchButtonS";
             this.introducerSearchButtonS.Size = new System.Drawing.Size(60, 22);
             this.introducerSearchButtonS.TabIndex = 13;
@@ -495,14 +495,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(10, 407);
+            this.label13.Location = new System.Drawing.Point(10, 443);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(95, 16);
             this.label13.Text = "担当者";
             // 
             // employeeCodeControl
             // 
-            this.employeeCodeControl.Location = new System.Drawing.Point(110, 404);
+            this.employeeCodeControl.Location = new System.Drawing.Point(110, 440);
             this.employeeCodeControl.Name = "employeeCodeControl";
             this.employeeCodeControl.Size = new System.Drawing.Size(200, 22);
             this.employeeCodeControl.TabIndex = 14;

@@ -239,7 +239,7 @@ namespace Cloud.SalonFactory.Main.Customers
             this.customerITabControl.Controls.Add(this.searchTabPanel);
             this.customerITabControl.Location = new System.Drawing.Point(12, 120);
             this.customerITabControl.Name = "customerITabControl";
-            this.customerITabControl.Size = new System.Drawing.Size(976, 608);
+            this.customerITabControl.Size = new System.Drawing.Size(976, 662);
             this.customerITabControl.TabIndex = 10;
             this.customerITabControl.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.customerITabControl.PanelIndexChanging += new Cloud.SalonFactory.Client.Controls.PanelChangeEventHandler(this.customerITabControl_PanelIndexChanging);
@@ -287,7 +287,7 @@ namespace Cloud.SalonFactory.Main.Customers
             this.basicTabPanel.Controls.Add(this.addressName4TextBox);
             this.basicTabPanel.Location = new System.Drawing.Point(4, 34);
             this.basicTabPanel.Name = "basicTabPanel";
-            this.basicTabPanel.Size = new System.Drawing.Size(968, 570);
+            this.basicTabPanel.Size = new System.Drawing.Size(968, 624);
             this.basicTabPanel.TabIndex = 0;
             this.basicTabPanel.Text = "基本";
             // 
@@ -319,7 +319,7 @@ namespace Cloud.SalonFactory.Main.Customers
             this.detailTabPanel.Controls.Add(this.free5CheckedList);
             this.detailTabPanel.Location = new System.Drawing.Point(4, 34);
             this.detailTabPanel.Name = "detailTabPanel";
-            this.detailTabPanel.Size = new System.Drawing.Size(968, 570);
+            this.detailTabPanel.Size = new System.Drawing.Size(968, 624);
             this.detailTabPanel.TabIndex = 1;
             this.detailTabPanel.Text = "詳細";
             // 
@@ -341,7 +341,7 @@ namespace Cloud.SalonFactory.Main.Customers
             this.slipTabPanel.Controls.Add(this.remarkTextBox);
             this.slipTabPanel.Location = new System.Drawing.Point(4, 34);
             this.slipTabPanel.Name = "slipTabPanel";
-            this.slipTabPanel.Size = new System.Drawing.Size(968, 570);
+            this.slipTabPanel.Size = new System.Drawing.Size(968, 624);
             this.slipTabPanel.TabIndex = 2;
             this.slipTabPanel.Text = "来店";
             // 
@@ -352,7 +352,7 @@ namespace Cloud.SalonFactory.Main.Customers
             this.dmTabPanel.Controls.Add(this.dmPanel);
             this.dmTabPanel.Location = new System.Drawing.Point(4, 34);
             this.dmTabPanel.Name = "dmTabPanel";
-            this.dmTabPanel.Size = new System.Drawing.Size(968, 570);
+            this.dmTabPanel.Size = new System.Drawing.Size(968, 624);
             this.dmTabPanel.TabIndex = 3;
             this.dmTabPanel.Text = "配信";
             // 
@@ -363,7 +363,7 @@ namespace Cloud.SalonFactory.Main.Customers
             this.searchTabPanel.Controls.Add(this.seachFrame);
             this.searchTabPanel.Location = new System.Drawing.Point(4, 34);
             this.searchTabPanel.Name = "searchTabPanel";
-            this.searchTabPanel.Size = new System.Drawing.Size(968, 570);
+            this.searchTabPanel.Size = new System.Drawing.Size(968, 624);
             this.searchTabPanel.TabIndex = 4;
             this.searchTabPanel.Text = "検索";
             // 
@@ -419,14 +419,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(10, 36);
+            this.label2.Location = new System.Drawing.Point(10, 90);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(100, 16);
             this.label2.Text = "顧客番号";
             // 
             // customerCodeTextBox
             // 
-            this.customerCodeTextBox.Location = new System.Drawing.Point(115, 33);
+            this.customerCodeTextBox.Location = new System.Drawing.Point(115, 87);
             this.customerCodeTextBox.Name = "customerCodeTextBox";
             this.customerCodeTextBox.Size = new System.Drawing.Size(150, 22);
             this.customerCodeTextBox.TabIndex = 1;
@@ -434,14 +434,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(10, 63);
+            this.label3.Location = new System.Drawing.Point(10, 117);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(100, 16);
             this.label3.Text = "会員番号";
             // 
             // memberCodeTextBox
             // 
-            this.memberCodeTextBox.Location = new System.Drawing.Point(115, 60);
+            this.memberCodeTextBox.Location = new System.Drawing.Point(115, 114);
             this.memberCodeTextBox.Name = "memberCodeTextBox";
             this.memberCodeTextBox.Size = new System.Drawing.Size(150, 22);
             this.memberCodeTextBox.TabIndex = 2;
@@ -449,14 +449,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(10, 90);
+            this.label4.Location = new System.Drawing.Point(10, 144);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(100, 16);
             this.label4.Text = "フリガナ";
             // 
             // kanaNameControl
             // 
-            this.kanaNameControl.Location = new System.Drawing.Point(115, 87);
+            this.kanaNameControl.Location = new System.Drawing.Point(115, 141);
             this.kanaNameControl.Name = "kanaNameControl";
             this.kanaNameControl.Size = new System.Drawing.Size(300, 22);
             this.kanaNameControl.TabIndex = 3;
@@ -464,14 +464,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(10, 117);
+            this.label5.Location = new System.Drawing.Point(10, 171);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(100, 16);
             this.label5.Text = "お名前";
             // 
             // nameControl
             // 
-            this.nameControl.Location = new System.Drawing.Point(115, 114);
+            this.nameControl.Location = new System.Drawing.Point(115, 168);
             this.nameControl.Name = "nameControl";
             this.nameControl.Size = new System.Drawing.Size(300, 22);
             this.nameControl.TabIndex = 4;
@@ -479,14 +479,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(10, 144);
+            this.label6.Location = new System.Drawing.Point(10, 198);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(100, 16);
             this.label6.Text = "性別";
             // 
             // sexKindExControl
             // 
-            this.sexKindExControl.Location = new System.Drawing.Point(115, 141);
+            this.sexKindExControl.Location = new System.Drawing.Point(115, 195);
             this.sexKindExControl.Name = "sexKindExControl";
             this.sexKindExControl.Size = new System.Drawing.Size(250, 22);
             this.sexKindExControl.TabIndex = 5;
@@ -494,14 +494,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(10, 171);
+            this.label7.Location = new System.Drawing.Point(10, 225);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(100, 16);
             this.label7.Text = "生年月日";
             // 
             // birthMultiDateRangeControl
             // 
-            this.birthMultiDateRangeControl.Location = new System.Drawing.Point(115, 168);
+            this.birthMultiDateRangeControl.Location = new System.Drawing.Point(115, 222);
             this.birthMultiDateRangeControl.Name = "birthMultiDateRangeControl";
             this.birthMultiDateRangeControl.Size = new System.Drawing.Size(420, 22);
             this.birthMultiDateRangeControl.TabIndex = 6;
@@ -509,14 +509,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(10, 198);
+            this.label8.Location = new System.Drawing.Point(10, 252);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(100, 16);
             this.label8.Text = "電話番号";
             // 
             // telTextBox
             // 
-            this.telTextBox.Location = new System.Drawing.Point(115, 195);
+            this.telTextBox.Location = new System.Drawing.Point(115, 249);
             this.telTextBox.Name = "telTextBox";
             this.telTextBox.Size = new System.Drawing.Size(150, 22);
             this.telTextBox.TabIndex = 7;
@@ -524,14 +524,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(10, 225);
+            this.label9.Location = new System.Drawing.Point(10, 279);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(100, 16);
             this.label9.Text = "携帯番号";
             // 
             // cellularTextBox
             // 
-            this.cellularTextBox.Location = new System.Drawing.Point(115, 222);
+            this.cellularTextBox.Location = new System.Drawing.Point(115, 276);
             this.cellularTextBox.Name = "cellularTextBox";
             this.cellularTextBox.Size = new System.Drawing.Size(150, 22);
             this.cellularTextBox.TabIndex = 8;
@@ -539,14 +539,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(10, 252);
+            this.label10.Location = new System.Drawing.Point(10, 306);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(100, 16);
             this.label10.Text = "メール";
             // 
             // emailControl
             // 
-            this.emailControl.Location = new System.Drawing.Point(115, 249);
+            this.emailControl.Location = new System.Drawing.Point(115, 303);
             this.emailControl.Name = "emailControl";
             this.emailControl.Size = new System.Drawing.Size(300, 22);
             this.emailControl.TabIndex = 9;
@@ -554,14 +554,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(10, 279);
+            this.label11.Location = new System.Drawing.Point(10, 333);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(100, 16);
             this.label11.Text = "ＤＭ（メール）";
             // 
             // dmMailKindExControl
             // 
-            this.dmMailKindExControl.Location = new System.Drawing.Point(115, 276);
+            this.dmMailKindExControl.Location = new System.Drawing.Point(115, 330);
             this.dmMailKindExControl.Name = "dmMailKindExControl";
             this.dmMailKindExControl.Size = new System.Drawing.Size(250, 22);
             this.dmMailKindExControl.TabIndex = 10;
@@ -569,14 +569,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(10, 306);
+            this.label12.Location = new System.Drawing.Point(10, 360);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(100, 16);
             this.label12.Text = "ＤＭ（郵送）";
             // 
             // dmPostKindExControl
             // 
-            this.dmPostKindExControl.Location = new System.Drawing.Point(115, 303);
+            this.dmPostKindExControl.Location = new System.Drawing.Point(115, 357);
             this.dmPostKindExControl.Name = "dmPostKindExControl";
             this.dmPostKindExControl.Size = new System.Drawing.Size(250, 22);
             this.dmPostKindExControl.TabIndex = 11;
@@ -584,14 +584,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(10, 333);
+            this.label13.Location = new System.Drawing.Point(10, 387);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(100, 16);
             this.label13.Text = "紹介者フリガナ";
             // 
             // introducerKanaNameControl
             // 
-            this.introducerKanaNameControl.Location = new System.Drawing.Point(115, 330);
+            this.introducerKanaNameControl.Location = new System.Drawing.Point(115, 384);
             this.introducerKanaNameControl.Name = "introducerKanaNameControl";
             this.introducerKanaNameControl.Size = new System.Drawing.Size(300, 22);
             this.introducerKanaNameControl.TabIndex = 12;
@@ -599,14 +599,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(10, 360);
+            this.label14.Location = new System.Drawing.Point(10, 414);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(100, 16);
             this.label14.Text = "郵便番号";
             // 
             // addressNumberControl
             // 
-            this.addressNumberControl.Location = new System.Drawing.Point(115, 357);
+            this.addressNumberControl.Location = new System.Drawing.Point(115, 411);
             this.addressNumberControl.Name = "addressNumberControl";
             this.addressNumberControl.Size = new System.Drawing.Size(150, 22);
             this.addressNumberControl.TabIndex = 13;
@@ -614,14 +614,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(10, 387);
+            this.label15.Location = new System.Drawing.Point(10, 441);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(100, 16);
             this.label15.Text = "都道府県";
             // 
             // addressKindCheckedList
             // 
-            this.addressKindCheckedList.Location = new System.Drawing.Point(115, 384);
+            this.addressKindCheckedList.Location = new System.Drawing.Point(115, 438);
             this.addressKindCheckedList.Name = "addressKindCheckedList";
             this.addressKindCheckedList.Size = new System.Drawing.Size(200, 70);
             this.addressKindCheckedList.TabIndex = 14;
@@ -629,14 +629,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(10, 462);
+            this.label16.Location = new System.Drawing.Point(10, 516);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(100, 16);
             this.label16.Text = "市区町村";
             // 
             // addressName1TextBox
             // 
-            this.addressName1TextBox.Location = new System.Drawing.Point(115, 459);
+            this.addressName1TextBox.Location = new System.Drawing.Point(115, 513);
             this.addressName1TextBox.Name = "addressName1TextBox";
             this.addressName1TextBox.Size = new System.Drawing.Size(300, 22);
             this.addressName1TextBox.TabIndex = 15;
@@ -644,14 +644,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(10, 489);
+            this.label17.Location = new System.Drawing.Point(10, 543);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(100, 16);
             this.label17.Text = "町域";
             // 
             // addressName2TextBox
             // 
-            this.addressName2TextBox.Location = new System.Drawing.Point(115, 486);
+            this.addressName2TextBox.Location = new System.Drawing.Point(115, 540);
             this.addressName2TextBox.Name = "addressName2TextBox";
             this.addressName2TextBox.Size = new System.Drawing.Size(300, 22);
             this.addressName2TextBox.TabIndex = 16;
@@ -659,14 +659,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(10, 516);
+            this.label18.Location = new System.Drawing.Point(10, 570);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(100, 16);
             this.label18.Text = "番地";
             // 
             // addressName3TextBox
             // 
-            this.addressName3TextBox.Location = new System.Drawing.Point(115, 513);
+            this.addressName3TextBox.Location = new System.Drawing.Point(115, 567);
             this.addressName3TextBox.Name = "addressName3TextBox";
             this.addressName3TextBox.Size = new System.Drawing.Size(300, 22);
             this.addressName3TextBox.TabIndex = 17;
@@ -674,14 +674,14 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(10, 543);
+            this.label19.Location = new System.Drawing.Point(10, 597);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(100, 16);
             this.label19.Text = "建物名";
             // 
             // addressName4TextBox
             // 
-            this.addressName4TextBox.Location = new System.Drawing.Point(115, 540);
+            this.addressName4TextBox.Location = new System.Drawing.Point(115, 594);
             this.addressName4TextBox.Name = "addressName4TextBox";
             this.addressName4TextBox.Size = new System.Drawing.Size(300, 22);
             this.addressName4TextBox.TabIndex = 18;
@@ -1435,7 +1435,7 @@ namespace Cloud.SalonFactory.Main.Customers
             // 
             // CustomerInfoForm
             // 
-            this.ClientSize = new System.Drawing.Size(1000, 740);
+            this.ClientSize = new System.Drawing.Size(1000, 794);
             this.Name = "CustomerInfoForm";
             this.Load += new System.EventHandler(this.CustomerInfo_Load);
             this.Controls.Add(this.defaultMenu);
