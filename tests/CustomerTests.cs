@@ -108,6 +108,33 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void AnEditedPhoneIsSavedAndShownInTheList()
+		{
+			Register("山田", "花子", "ヤマダ", "ハナコ");
+			using (CustomerInfoForm list = new CustomerInfoForm())
+			{
+				Call(list, "Search");
+				list.GetType().GetField("selectedRow", ANY).SetValue(list, 0);
+				Customer found = (Customer)Call(list, "GetSelectedCustomer");
+				using (CustomerDetailForm form = new CustomerDetailForm(DetailMode.Update, found, EntranceMode.MenuBar))
+				{
+					Call(form, "OnLoad", EventArgs.Empty);
+					Field<TelControl>(form, "telTextBox").SetTel(new Tel("03", "1234", "5678"));
+					Call(form, "UpdateCustomer", true);
+					Assert.Equal(DetailResult.Updated, form.Result);
+				}
+				Call(list, "Search");
+				FarPoint.Win.Spread.SheetView sheet = Field<FarPoint.Win.Spread.SheetView>(list, "customerSpread_Sheet");
+				int tel = -1;
+				for (int c = 0; c < sheet.ColumnCount; c++)
+				{
+					if ("Tel".Equals(((object[])sheet.ColumnHeader.Cells[0, c].Tag)[1])) tel = c;
+				}
+				Assert.Equal("03-1234-5678", sheet.Cells[0, tel].Value);
+			}
+		}
+
+		[Fact]
 		public void ARegisterWithoutAKanaNameIsRefusedAndNothingIsSaved()
 		{
 			using (CustomerDetailForm form = new CustomerDetailForm())

@@ -257,10 +257,11 @@ namespace FarPoint.Win.Spread
             using (Pen p = new Pen(line.Color)) g.DrawLine(p, x1, y1, x2, y2);
         }
 
-        /// <summary>A header cell shows its value, else the row or column label, else the row number or column letter.</summary>
+        /// <summary>A header cell shows its value (an empty-type one as plain text, nothing without a value), else the row or column label, else the row number or column letter.</summary>
         private static string HeaderOrCellText(SheetView s, SheetArea area, Cell cell, int row, int column, bool header)
         {
-            if (!header || cell.Value != null || cell.CellType is EmptyCellType) return cell.Text;
+            if (header && cell.CellType is EmptyCellType) return Convert.ToString(cell.Value);
+            if (!header || cell.Value != null) return cell.Text;
             if (area == s.ColHeaderArea)
             {
                 if (row != area.Rows.Count - 1) return "";

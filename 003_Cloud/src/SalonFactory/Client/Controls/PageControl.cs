@@ -116,11 +116,11 @@ namespace Cloud.SalonFactory.Client.Controls
 		#endregion
 
 		/// <summary>
-		/// イベントを発生させずにページを選び、そのページ番号が見える範囲にします。
+		/// イベントを発生させずにページを選び、そのページ番号が見える範囲にします（0 は件がなく選ぶページのない状態）。
 		/// </summary>
 		public void SetSelectedPage(int page)
 		{
-			this.selectedPageNumber = Math.Max(1, page);
+			this.selectedPageNumber = Math.Max(0, page);
 			if (this.selectedPageNumber < this.startPage || this.selectedPageNumber >= this.startPage + PAGE_LINKS)
 			{
 				this.startPage = (this.selectedPageNumber - 1) / PAGE_LINKS * PAGE_LINKS + 1;
