@@ -329,7 +329,7 @@ namespace FarPoint.Win.Spread
         public int GetViewportTopRow(int rowViewportIndex) { return topRow; }
         public void SetViewportTopRow(int rowViewportIndex, int row) { topRow = Math.Max(0, row); Invalidate(); }
         public void SetViewportTopRow(int columnViewportIndex, int rowViewportIndex, int row) { SetViewportTopRow(rowViewportIndex, row); }
-        public void SetViewportLeftColumn(int rowViewportIndex, int columnViewportIndex, int column) { leftColumn = Math.Max(0, column); Invalidate(); }
+        public void SetViewportLeftColumn(int rowViewportIndex, int columnViewportIndex, int column) { leftColumn = Math.Max(0, ActiveSheet == null ? column : Math.Min(column, ActiveSheet.ColumnCount - 1)); Invalidate(); }
 
         /// <summary>Scrolls so the row is in the vertical centre of the view, or (Nearest) just into view.</summary>
         public void ShowRow(int rowViewportIndex, int row, VerticalPosition position)
