@@ -11,9 +11,12 @@ using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Client.Types;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main;
+using Cloud.SalonFactory.Main.Reserves;
+using Cloud.SalonFactory.Main.Reserves.Controls;
 using Cloud.SalonFactory.Main.Schedules;
 using Cloud.SalonFactory.Main.Schedules.Controls;
 using Cloud.SalonFactory.Stubs.CloudServer;
+using FarPoint.Win.Spread;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -57,17 +60,6 @@ namespace SalonFactory.Tests
 				command.Parameters.AddWithValue("@ShopCode", SHOP);
 				command.ExecuteNonQuery();
 			}
-			// The shop's base hours (week kind 0), as the shop screen stores them.
-			foreach (string brKind in new string[] { BusinessReserveKind.BUSINESS, BusinessReserveKind.RESERVE })
-			{
-				using (SqliteCommand command = server.Database.Connection.CreateCommand())
-				{
-					command.CommandText = "INSERT INTO ShopTime (ShopCode, WeekKind, BRKind, StartTime, EndTime, RowID) VALUES (@ShopCode, '0', @BRKind, '10:00', '19:00', '1')";
-					command.Parameters.AddWithValue("@ShopCode", SHOP);
-					command.Parameters.AddWithValue("@BRKind", brKind);
-					command.ExecuteNonQuery();
-				}
-			}
 			OptionDao.Create().SetOption();
 			ShopTimeDao.Create().Initialize();
 			ShopPlanDao.Create().Initialize();
@@ -76,6 +68,7 @@ namespace SalonFactory.Tests
 		public void Dispose()
 		{
 			ResourceManager.Option.IsSchedule = false;
+			ResourceManager.CurrentUser = null;
 			ResourceManager.CommunicationController.Disconnect();
 			server.Dispose();
 			Directory.Delete(directory, true);
@@ -86,12 +79,80 @@ namespace SalonFactory.Tests
 			return (T)target.GetType().GetField(name, ANY).GetValue(target);
 		}
 
+		private void Sql(string sql)
+		{
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = sql;
+				command.Parameters.AddWithValue("@ShopCode", SHOP);
+				command.ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>A customer, a stylist taking reservations and two reservation menus.</summary>
+		private void StoreCustomerStaffAndMenus()
+		{
+			Sql("INSERT INTO Customer (ShopCode, CustomerCode, MemberCode, CustomerRegKind, NameS, NameF, KanaNameS, KanaNameF, SexKind, BirthYear, BirthMonth, BirthDay, ActiveKind, Remark, RowID) VALUES (@ShopCode, '000000001', '1', '', '鈴木', '一郎', 'スズキ', 'イチロウ', '', '0', '0', '0', '', '', '1')");
+			Sql("INSERT INTO Employee (ShopCode, EmployeeCode, EmployeeKind, NameS, NameF, WorkTime, LeaveTime, DesignateKind, ReservePossibleNumber, ActiveKind, PaidHoliday, Pay, RowID) VALUES (@ShopCode, '0001', 'S', '山田', '花子', '10:00', '19:00', '', 2, '', 0, 0, '1')");
+			Sql("INSERT INTO ReserveMenu (ShopCode, ReserveMenuCode, Name, Symbol, Remark, EnforceMinute, ActiveKind, PanelColorNumber, PanelOrderNumber, RowID) VALUES (@ShopCode, '001', 'カット', 'C', '', 60, '', 1, 1, '1'), (@ShopCode, '002', 'パーマ', 'P', '', 90, '', 2, 2, '1')");
+			EmployeeDao.Create().Initialize();
+			ReserveMenuDao.Create().Initialize();
+		}
+
+		/// <summary>Books through the new reservation screen (menu 31) as a user fills it in.</summary>
+		private static DetailResult Book(Customer customer, string employeeCode, DateTime day, Time start, params int[] menus)
+		{
+			using (ReserveDetailForm form = new ReserveDetailForm(DetailMode.New, EntranceMode.MenuBar, new Reserve()))
+			{
+				form.Show();
+				Field<CustomerControl>(form, "customerControl1").SetValue(customer, false);
+				Field<EmployeeCodeControl>(form, "employeeCodeControl").Code = employeeCode;
+				Field<Date>(form, "reserveDateControl").SetValue(day);
+				ReserveMenuCheckedList list = Field<ReserveMenuCheckedList>(form, "reserveMenuCheckedList");
+				TimeRangeControl range = Field<TimeRangeControl>(form, "timeRangeControl1");
+				range.Start = start;
+				foreach (int menu in menus)
+				{
+					list.SetItemChecked(menu, true);
+				}
+				Click(form, DefaultMenu.MenuType.Insert);
+				return form.Result;
+			}
+		}
+
 		/// <summary>Clicks a menu of the screen's DefaultMenu.</summary>
 		private static void Click(object form, DefaultMenu.MenuType type)
 		{
 			MenuClickEventArgs e = new MenuClickEventArgs();
 			e.Id = DefaultMenu.GetMenuId(type);
-			form.GetType().GetMethod("defaultMenu_MenuClick", ANY).Invoke(form, new object[] { form, e });
+			MethodInfo click = form.GetType().GetMethod("defaultMenu_MenuClick", ANY) ?? form.GetType().GetMethod("defaultMenu1_MenuClick", ANY);
+			click.Invoke(form, new object[] { form, e });
+		}
+
+		[Fact]
+		public void TwoReservationsBookedOnTheScreenAreFoundByTheReservationSearch()
+		{
+			StoreCustomerStaffAndMenus();
+			Customer customer = CustomerDao.Create().GetCustomer("000000001");
+			DateTime day = DateTime.Today.AddDays(3);
+			Assert.Equal(DetailResult.Inserted, Book(customer, "0001", day, new Time(11, 0), 0));
+			Assert.Equal(DetailResult.Inserted, Book(customer, "0001", day, new Time(14, 0), 0, 1));
+
+			// The operator picked at the start (the administrator) opens the search.
+			ResourceManager.CurrentUser = new Root();
+			using (ReserveSearchForm form = new ReserveSearchForm())
+			{
+				form.Show();
+				Field<DateRangeControl>(form, "dateRangeControl").SetDate(day, day);
+				form.GetType().GetMethod("Search", ANY).Invoke(form, new object[] { true });
+				SheetView sheet = Field<SheetView>(form, "reserveListSpread_Sheet");
+				Assert.Equal(2, sheet.RowCount);
+				Reserve second = (Reserve)sheet.Rows[1].Tag;
+				Assert.Equal("鈴木", second.Customer.Name.Surname);
+				Assert.Equal("山田", second.EmployeeName.Surname);
+				// The two menus' 150 minutes set the end of the second booking.
+				Assert.Equal(new Time(16, 30).ToString(), second.EndTime.ToString());
+			}
 		}
 
 		[Fact]

@@ -8,6 +8,7 @@ CREATE TABLE Shop (ShopCode TEXT PRIMARY KEY, ShopPassword TEXT, RootPassword TE
  YearStartMonth INTEGER DEFAULT 1, ReceiptWSize INTEGER DEFAULT 0, RowID TEXT);
 INSERT INTO Shop (ShopCode, ShopPassword, UseStartDate, RowID) VALUES (@ShopCode, @ShopPassword, @Now, @RowID);
 CREATE TABLE ShopTime (ShopCode TEXT, WeekKind TEXT, BRKind TEXT, StartTime TEXT, EndTime TEXT, RowID TEXT);
+INSERT INTO ShopTime (ShopCode, WeekKind, BRKind, StartTime, EndTime, RowID) VALUES (@ShopCode, '0', 'B', '10:00', '20:00', @RowID), (@ShopCode, '0', 'R', '10:00', '19:00', @RowID);
 CREATE TABLE Employee (ShopCode TEXT, EmployeeCode TEXT, EmployeeKind TEXT, NameS TEXT, NameF TEXT, KanaNameS TEXT, KanaNameF TEXT, SexKind TEXT, Birthday TEXT,
  AddressNumberH TEXT, AddressNumberL TEXT, AddressKind TEXT, AddressName1 TEXT, AddressName2 TEXT, AddressName3 TEXT, AddressName4 TEXT, Tel1 TEXT, Tel2 TEXT, Tel3 TEXT,
  Cellular1 TEXT, Cellular2 TEXT, Cellular3 TEXT, EmailUser TEXT, EmailServer TEXT, Remark TEXT, EmployKind TEXT, EnterDate TEXT, RetireDate TEXT, RetireDetail TEXT,

@@ -227,7 +227,6 @@ namespace Cloud.SalonFactory.Client.Controls
 		private TimeHMControl startTime;
 		private LabelEx waveLabel;
 		private TimeHMControl endTime;
-		private TimeRange range = new TimeRange(0, 0, 23, 59);
 		private bool endTimeLate = false;
 		private bool changing;
 
@@ -281,12 +280,12 @@ namespace Cloud.SalonFactory.Client.Controls
 			get { return this.endTime; }
 		}
 
-		/// <summary>入力できる時間帯を取得、設定します。</summary>
+		/// <summary>開始時刻から終了時刻までの時間帯を取得、設定します。</summary>
 		[Browsable(false)]
 		public TimeRange Range
 		{
-			get { return this.range; }
-			set { this.range = value ?? new TimeRange(0, 0, 23, 59); this.Adjust(true); }
+			get { return new TimeRange(this.Start.Clone(), this.End.Clone()); }
+			set { if (value == null) return; this.Start = value.StartTime; this.End = value.EndTime; }
 		}
 
 		/// <summary>終了時刻を開始時刻より後に保つかを取得、設定します。</summary>
@@ -312,15 +311,15 @@ namespace Cloud.SalonFactory.Client.Controls
 		}
 
 		/// <summary>
-		/// 時刻を Range に収め、EndTimeLate のときは終了時刻を開始時刻以降にします。
+		/// EndTimeLate のときは終了時刻を開始時刻以降にします。
 		/// </summary>
 		/// <param name="startMoved">開始時刻が動いたか（終了時刻を合わせる側）</param>
 		private void Adjust(bool startMoved)
 		{
 			if (this.changing) return;
 			this.changing = true;
-			Time start = this.Clamp(this.startTime.Value);
-			Time end = this.Clamp(this.endTime.Value);
+			Time start = this.startTime.Value;
+			Time end = this.endTime.Value;
 			if (this.endTimeLate && end < start)
 			{
 				if (startMoved) end = start.Clone(); else start = end.Clone();
@@ -328,13 +327,6 @@ namespace Cloud.SalonFactory.Client.Controls
 			if (!Time.Same(start, this.startTime.Value)) this.startTime.Value = start;
 			if (!Time.Same(end, this.endTime.Value)) this.endTime.Value = end;
 			this.changing = false;
-		}
-
-		private Time Clamp(Time time)
-		{
-			if (this.range.StartTime != null && time < this.range.StartTime) return this.range.StartTime.Clone();
-			if (this.range.EndTime != null && time > this.range.EndTime) return this.range.EndTime.Clone();
-			return time;
 		}
 
 		private void startTime_ValueChanged(object sender, EventArgs e)
