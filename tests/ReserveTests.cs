@@ -18,6 +18,7 @@ using Cloud.SalonFactory.Main.Schedules.Controls;
 using Cloud.SalonFactory.Stubs.CloudServer;
 using FarPoint.Win.Spread;
 using Mono.Data.Sqlite;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SalonFactory.Tests
@@ -176,6 +177,57 @@ namespace SalonFactory.Tests
 			// The holiday leaves the day without business hours; the next day keeps the shop's.
 			Assert.Empty(logic.GetShopBusinessTimeRanges(day) ?? new List<TimeRange>());
 			Assert.Single(logic.GetShopBusinessTimeRanges(day.AddDays(1)));
+		}
+
+		[Fact]
+		public void StaffWorkPlanReplacesTheirWeeklyHoursWithinTheShopsReservationHours()
+		{
+			StoreCustomerStaffAndMenus();
+			ScheduleLogic logic = ScheduleLogic.Create();
+			logic.Initialize();
+			Employee stylist = EmployeeDao.Create().GetActiveEmployeeList()[0];
+			DateTime day = DateTime.Today.AddDays(5);
+			List<WorkPlanEmployee> employees = new List<WorkPlanEmployee> { new WorkPlanEmployee(stylist) };
+			using (ScheduleEmployeeForm form = new ScheduleEmployeeForm(DetailMode.New, new WorkPlan(day, day, employees), EntranceMode.OtherDetail))
+			{
+				form.Show();
+				Field<RadioButton>(Field<WorkPlanKindControl>(form, "workPlanKindControl"), "workRadio").Checked = true;
+				TimeRangeControl range = Field<TimeRangeControl>(form, "timeRangeControl");
+				range.Start = new Time(12, 0);
+				range.End = new Time(21, 0);
+				Click(form, DefaultMenu.MenuType.Insert);
+				Assert.Equal(DetailResult.Inserted, form.Result);
+			}
+
+			logic.InitializePlans();
+			// The plan's 12:00-21:00 is the stylist's work that day, and their reservable hours are
+			// that work cut to the shop's reservation hours (10:00-19:00); the next day keeps the
+			// stylist's weekly 10:00-19:00.
+			WorkDaySchedule planned = logic.ReNewOneDaySchedule(day).GetWorkDaySchedule(stylist.EmployeeCode);
+			WorkDaySchedule weekly = logic.ReNewOneDaySchedule(day.AddDays(1)).GetWorkDaySchedule(stylist.EmployeeCode);
+			Assert.Equal("12:00 ～ 21:00", string.Join(",", planned.WorkSchedule.TimeRanges));
+			Assert.Equal("12:00 ～ 19:00", string.Join(",", planned.ReserveSchedule.TimeRanges));
+			Assert.Equal("10:00 ～ 19:00", string.Join(",", weekly.ReserveSchedule.TimeRanges));
+		}
+
+		[Fact]
+		public void OverlappingShopHoursOfADayMergeIntoOneRange()
+		{
+			List<ShopTime> times = new List<ShopTime>();
+			foreach (int[] hours in new int[][] { new int[] { 10, 14 }, new int[] { 13, 19 }, new int[] { 10, 18 } })
+			{
+				ShopTime time = new ShopTime();
+				time.WeekKind = WeekKind.Base;
+				time.BRKind = times.Count < 2 ? BusinessReserveKind.Business : BusinessReserveKind.Reserve;
+				time.StartTime = new Time(hours[0], 0);
+				time.EndTime = new Time(hours[1], 0);
+				times.Add(time);
+			}
+			Assert.True(ShopDao.Create().Update(null, times, null, null, null));
+			ShopTimeDao.Create().Initialize();
+			ScheduleLogic logic = ScheduleLogic.Create();
+			logic.InitializeShopTimes();
+			Assert.Equal("10:00 ～ 19:00", string.Join(",", logic.GetShopBusinessTimeRanges(DateTime.Today.AddDays(2))));
 		}
 
 		[Fact]
