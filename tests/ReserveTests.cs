@@ -94,7 +94,7 @@ namespace SalonFactory.Tests
 		private void StoreCustomerStaffAndMenus()
 		{
 			Sql("INSERT INTO Customer (ShopCode, CustomerCode, MemberCode, CustomerRegKind, NameS, NameF, KanaNameS, KanaNameF, SexKind, BirthYear, BirthMonth, BirthDay, ActiveKind, Remark, RowID) VALUES (@ShopCode, '000000001', '1', '', '鈴木', '一郎', 'スズキ', 'イチロウ', '', '0', '0', '0', '', '', '1')");
-			Sql("INSERT INTO Employee (ShopCode, EmployeeCode, EmployeeKind, NameS, NameF, WorkTime, LeaveTime, DesignateKind, ReservePossibleNumber, ActiveKind, PaidHoliday, Pay, RowID) VALUES (@ShopCode, '0001', 'S', '山田', '花子', '10:00', '19:00', '', 2, '', 0, 0, '1')");
+			Sql("INSERT INTO Employee (ShopCode, EmployeeCode, EmployeeKind, NameS, NameF, WorkTime, LeaveTime, DesignateKind, ReservePossibleNumber, ActiveKind, PaidHoliday, Pay, RowID) VALUES (@ShopCode, '0000001', 'S', '山田', '花子', '10:00', '19:00', '', 2, '', 0, 0, '1')");
 			Sql("INSERT INTO ReserveMenu (ShopCode, ReserveMenuCode, Name, Symbol, Remark, EnforceMinute, ActiveKind, PanelColorNumber, PanelOrderNumber, RowID) VALUES (@ShopCode, '001', 'カット', 'C', '', 60, '', 1, 1, '1'), (@ShopCode, '002', 'パーマ', 'P', '', 90, '', 2, 2, '1')");
 			EmployeeDao.Create().Initialize();
 			ReserveMenuDao.Create().Initialize();
@@ -136,8 +136,8 @@ namespace SalonFactory.Tests
 			StoreCustomerStaffAndMenus();
 			Customer customer = CustomerDao.Create().GetCustomer("000000001");
 			DateTime day = DateTime.Today.AddDays(3);
-			Assert.Equal(DetailResult.Inserted, Book(customer, "0001", day, new Time(11, 0), 0));
-			Assert.Equal(DetailResult.Inserted, Book(customer, "0001", day, new Time(14, 0), 0, 1));
+			Assert.Equal(DetailResult.Inserted, Book(customer, "0000001", day, new Time(11, 0), 0));
+			Assert.Equal(DetailResult.Inserted, Book(customer, "0000001", day, new Time(14, 0), 0, 1));
 
 			// The operator picked at the start (the administrator) opens the search.
 			ResourceManager.CurrentUser = new Root();

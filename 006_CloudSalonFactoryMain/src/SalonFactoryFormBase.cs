@@ -145,7 +145,7 @@ namespace Cloud.SalonFactory.Main
 		public void EndCommunication()
 		{
 			Enabled = true;
-			Cursor = Cursors.Default;
+			Cursor = null;
 		}
 
 		/// <summary>
