@@ -14,6 +14,7 @@ using Cloud.SalonFactory.Main;
 using Cloud.SalonFactory.Main.Reserves;
 using Cloud.SalonFactory.Main.Reserves.Controls;
 using Cloud.SalonFactory.Main.Schedules;
+using Cloud.SalonFactory.Main.Slips;
 using Cloud.SalonFactory.Main.Schedules.Controls;
 using Cloud.SalonFactory.Stubs.CloudServer;
 using FarPoint.Win.Spread;
@@ -177,6 +178,28 @@ namespace SalonFactory.Tests
 			// The holiday leaves the day without business hours; the next day keeps the shop's.
 			Assert.Empty(logic.GetShopBusinessTimeRanges(day) ?? new List<TimeRange>());
 			Assert.Single(logic.GetShopBusinessTimeRanges(day.AddDays(1)));
+		}
+
+		[Fact]
+		public void ArrivalReceivedForABookingMarksItArrivedAndOpensItsSlip()
+		{
+			StoreCustomerStaffAndMenus();
+			DateTime day = DateTime.Today.AddDays(1);
+			Assert.Equal(DetailResult.Inserted, Book(CustomerDao.Create().GetCustomer("000000001"), "0000001", day, new Time(11, 0), 0));
+			ReserveDao reserveDao = ReserveDao.Create();
+			Reserve booked = reserveDao.GetReserveDetailDto(reserveDao.GetDateReserveList(day)[0]);
+
+			// The reservation's arrival, as the reservation screen's 来店 opens it.
+			using (ComingShopForm form = new ComingShopForm(booked.Clone(), ReserveMode.Reserve, EntranceMode.OtherDetail))
+			{
+				form.Show();
+				Click(form, DefaultMenu.MenuType.Insert);
+				Assert.Equal(DetailResult.Inserted, form.Result);
+			}
+
+			Reserve arrived = reserveDao.GetDateReserveList(day)[0];
+			Assert.True(arrived.InstateKind.IsIn());
+			Assert.Single(SlipDao.Create().GetDateSlipList(day));
 		}
 
 		[Fact]
