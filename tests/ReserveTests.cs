@@ -224,13 +224,13 @@ namespace SalonFactory.Tests
 
 			logic.InitializePlans();
 			// The plan's 12:00-21:00 is the stylist's work that day, and their reservable hours are
-			// that work cut to the shop's reservation hours (10:00-19:00); the next day keeps the
-			// stylist's weekly 10:00-19:00.
+			// that work cut to the shop's reservation hours (9:00-18:00); the next day the stylist's
+			// weekly 10:00-19:00 is cut the same way.
 			WorkDaySchedule planned = logic.ReNewOneDaySchedule(day).GetWorkDaySchedule(stylist.EmployeeCode);
 			WorkDaySchedule weekly = logic.ReNewOneDaySchedule(day.AddDays(1)).GetWorkDaySchedule(stylist.EmployeeCode);
 			Assert.Equal("12:00 ～ 21:00", string.Join(",", planned.WorkSchedule.TimeRanges));
-			Assert.Equal("12:00 ～ 19:00", string.Join(",", planned.ReserveSchedule.TimeRanges));
-			Assert.Equal("10:00 ～ 19:00", string.Join(",", weekly.ReserveSchedule.TimeRanges));
+			Assert.Equal("12:00 ～ 18:00", string.Join(",", planned.ReserveSchedule.TimeRanges));
+			Assert.Equal("10:00 ～ 18:00", string.Join(",", weekly.ReserveSchedule.TimeRanges));
 		}
 
 		[Fact]
