@@ -332,6 +332,8 @@ namespace Cloud.SalonFactory.Client.Controls
 
 		private Time Clamp(Time time)
 		{
+			// A range that ends where it starts (the designers' saved ranges) is the whole day.
+			if (this.range.StartTime != null && this.range.EndTime != null && Time.Same(this.range.StartTime, this.range.EndTime)) return time;
 			if (this.range.StartTime != null && time < this.range.StartTime) return this.range.StartTime.Clone();
 			if (this.range.EndTime != null && time > this.range.EndTime) return this.range.EndTime.Clone();
 			return time;

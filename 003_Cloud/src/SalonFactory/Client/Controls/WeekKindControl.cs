@@ -13,8 +13,13 @@ namespace Cloud.SalonFactory.Client.Controls
 	/// <summary>
 	/// 曜日（日～土、祝）を選ぶコントロールです。曜日をクリックすると WeekKindClick が発生し、取り消されなければ選択が入れ替わります。
 	/// </summary>
-	public class WeekKindControl : Control
+	public class WeekKindControl : Control, ISupportInitialize
 	{
+		/// <summary>デザイナの初期化の開始です（何もしません）。</summary>
+		public void BeginInit() { }
+		/// <summary>デザイナの初期化の終了です（何もしません）。</summary>
+		public void EndInit() { }
+
 		/// <summary>曜日の数（日～土と祝）です。</summary>
 		protected const int WEEK_COUNT = 8;
 
