@@ -93,13 +93,13 @@ namespace FarPoint.Win.Spread.CellType
         }
     }
 
-    /// <summary>Draws the cell's Image value; text is not shown.</summary>
+    /// <summary>Draws the cell's Image value; a value that is no image shows as text.</summary>
     public class ImageCellType : BaseCellType
     {
         public RenderStyle Style { get; set; }
         public Color TransparencyColor { get; set; }
         public int TransparencyTolerance { get; set; }
-        public override string Format(object value) { return ""; }
+        public override string Format(object value) { return value is Image ? "" : Convert.ToString(value); }
     }
 
     /// <summary>A push button showing the cell's text; it is never edited.</summary>
