@@ -12,7 +12,7 @@ using Cloud.SalonFactory.Common.Net.Data;
 
 namespace Cloud.SalonFactory.Stubs.CloudServer {
 	/// <summary>SQLiteデータベースとSQL定義（sql.xml）</summary>
-	public sealed class Database : IDisposable {
+	public sealed partial class Database : IDisposable {
 		/// <summary>正常</summary>
 		public const int RETURN_OK = 0;
 		/// <summary>エラー</summary>
@@ -43,6 +43,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			SqliteFunction.RegisterFunction(typeof(ConcatFunction));
 			SqliteFunction.RegisterFunction(typeof(IfFunction));
 			SqliteFunction.RegisterFunction(typeof(DateFormatFunction));
+			SqliteFunction.RegisterFunction(typeof(HourMinuteCollation));
 		}
 
 		/// <summary>CONCAT(a, b, ...)：クライアントのSQL片が使う（NULLがあればNULL）</summary>
@@ -80,6 +81,20 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 				}
 				return Convert.ToString(args[1]).Replace("%Y", date.ToString("yyyy")).Replace("%m", date.ToString("MM")).Replace("%d", date.ToString("dd"))
 					.Replace("%H", date.ToString("HH")).Replace("%i", date.ToString("mm")).Replace("%s", date.ToString("ss"));
+			}
+		}
+
+		/// <summary>COLLATE HOURMINUTE：時刻 "9:00" と "10:00" を時・分で比べる（分析の時間帯）</summary>
+		[SqliteFunction(Name = "HOURMINUTE", FuncType = FunctionType.Collation)]
+		private sealed class HourMinuteCollation : SqliteFunction {
+			public override int Compare(string x, string y) {
+				return Minutes(x).CompareTo(Minutes(y));
+			}
+
+			private static int Minutes(string time) {
+				string[] parts = (time ?? "").Split(':');
+				int hour, minute;
+				return int.TryParse(parts[0], out hour) ? hour * 60 + (parts.Length > 1 && int.TryParse(parts[1], out minute) ? minute : 0) : -1;
 			}
 		}
 
@@ -124,9 +139,11 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			doc.Load(path);
 			foreach (XmlElement element in doc.DocumentElement.SelectNodes("Sql")) {
 				sqls[element.GetAttribute("Id")] = element.InnerText;
+				LoadExport(element.GetAttribute("Id"), element);
 			}
 			foreach (XmlElement element in doc.DocumentElement.SelectNodes("Procedure")) {
 				sqls["P" + element.GetAttribute("No")] = element.InnerText;
+				LoadExport("P" + element.GetAttribute("No"), element);
 			}
 		}
 
@@ -225,29 +242,40 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			using (SqliteCommand command = CreateCommand(GetSql(sql.SqlID), GetValues(sql, shopCode), transaction))
 			using (SqliteDataReader reader = command.ExecuteReader()) {
 				List<string[]> rows = ReadRows(reader);
-				int max = rows.Count - 1;
-				int offset = Math.Min(request.Offset, max);
-				int count = request.Count > 0 ? Math.Min(request.Count, max - offset) : max - offset;
-				List<string[]> page = new List<string[]>();
-				page.Add(rows[0]);
-				page.AddRange(rows.GetRange(1 + offset, count));
-				readers.Add(new VirtualDataReader(page));
-				response.MaxCount = max;
-				response.Count = count;
+				if (exports.ContainsKey(sql.SqlID)) {
+					reader.Close();
+					readers.Add(Export(sql.SqlID, rows, GetValues(sql, shopCode), shopCode, transaction));
+					response.Count = response.MaxCount = 1;
+				} else {
+					readers.Add(Page(rows, request, response));
+				}
 			}
 			response.Data = new Result(readers.ToArray()).ToXml();
 		}
 
-		/// <summary>プロシージャ：番号のSQLを流し、結果セットを全部返す</summary>
+		/// <summary>見出し行＋データ行を Offset（0から）と Count（0は全件）で切り出す。MaxCountに全件数、Countに切り出した件数。</summary>
+		private static VirtualDataReader Page(List<string[]> rows, BinaryRequest request, BinaryResponse response) {
+			int max = rows.Count - 1;
+			int offset = Math.Max(0, Math.Min(request.Offset, max));
+			int count = request.Count > 0 ? Math.Min(request.Count, max - offset) : max - offset;
+			List<string[]> page = new List<string[]>();
+			page.Add(rows[0]);
+			page.AddRange(rows.GetRange(1 + offset, count));
+			response.MaxCount = max;
+			response.Count = count;
+			return new VirtualDataReader(page);
+		}
+
+		/// <summary>プロシージャ：番号のSQLを流し、結果セットを全部返す。結果セットが一つなら SELECT と同じく切り出す。</summary>
 		private void Procedure(BinaryRequest request, string shopCode, SqliteTransaction transaction, BinaryResponse response) {
 			Sql sql = request.Sqls[0];
-			List<VirtualDataReader> readers = new List<VirtualDataReader>();
+			List<List<string[]>> results = new List<List<string[]>>();
 			int affected;
 			using (SqliteCommand command = CreateCommand(GetSql("P" + request.No), GetValues(sql, shopCode), transaction))
 			using (SqliteDataReader reader = command.ExecuteReader()) {
 				do {
 					if (reader.FieldCount > 0) {
-						readers.Add(new VirtualDataReader(ReadRows(reader)));
+						results.Add(ReadRows(reader));
 					}
 				} while (reader.NextResult());
 				affected = reader.RecordsAffected;
@@ -255,8 +283,19 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			if (sql.Result > 0 && affected != sql.Result) {
 				throw new InvalidOperationException("P" + request.No + ": " + affected + " rows, " + sql.Result + " expected");
 			}
-			response.Count = readers.Count > 0 ? readers[0].Count : Math.Max(affected, 0);
-			response.MaxCount = response.Count;
+			List<VirtualDataReader> readers = new List<VirtualDataReader>();
+			if (exports.ContainsKey("P" + request.No)) {
+				readers.Add(Export("P" + request.No, results[0], GetValues(sql, shopCode), shopCode, transaction));
+				response.Count = response.MaxCount = 1;
+			} else if (results.Count == 1) {
+				readers.Add(Page(results[0], request, response));
+			} else {
+				foreach (List<string[]> rows in results) {
+					readers.Add(new VirtualDataReader(rows));
+				}
+				response.Count = readers.Count > 0 ? readers[0].Count : Math.Max(affected, 0);
+				response.MaxCount = response.Count;
+			}
 			response.Data = new Result(readers.ToArray()).ToXml();
 		}
 
@@ -281,6 +320,9 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 
 		private string GetSql(string id) {
 			string text;
+			if (id != null && froms.TryGetValue(id, out text)) {
+				return GetSql(text);
+			}
 			if (id == null || !sqls.TryGetValue(id, out text)) {
 				throw new InvalidOperationException("no SQL for id " + id);
 			}
