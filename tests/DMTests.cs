@@ -55,6 +55,7 @@ namespace SalonFactory.Tests
 			ResourceManager.Shop.Code = SHOP;
 			ResourceManager.Shop.ShopPassword = PASSWORD;
 			ResourceManager.Shop = ShopDao.Create().GetShop();
+			ResourceManager.CurrentUser = new Root();
 		}
 
 		public void Dispose()
@@ -139,6 +140,57 @@ namespace SalonFactory.Tests
 				text.Append(Encoding.GetEncoding("iso-2022-jp").GetString(Convert.FromBase64String(m.Groups[1].Value)));
 			}
 			return text.ToString();
+		}
+
+		/// <summary>Registers a customer with an e-mail address through the register screen's own insert.</summary>
+		private static void Register(string nameS, string kanaS, string user, DMSendKind dmMail)
+		{
+			using (Cloud.SalonFactory.Main.Customers.CustomerDetailForm form = new Cloud.SalonFactory.Main.Customers.CustomerDetailForm())
+			{
+				Call(form, "OnLoad", EventArgs.Empty);
+				Field<NameControl>(form, "nameControl").SetName(new Name(nameS, "花子"));
+				Field<KanaNameControl>(form, "kanaNameControl").SetName(new Name(kanaS, "ハナコ"));
+				Field<SexKind2Control>(form, "sexKindControl").SetKind(SexKind.Female);
+				Field<MailControl>(form, "EmailTextBox").SetMail(new Mail(user, "example.com"));
+				Field<Cloud.SalonFactory.Main.Customers.Controls.DMSendKindControl>(form, "dmMailKindControl").SetKind(dmMail);
+				Call(form, "InsertCustomer");
+				Assert.Equal(Cloud.SalonFactory.Main.DetailResult.Inserted, form.Result);
+			}
+		}
+
+		[Fact]
+		public void TargetSearchTakesTheCustomersTheConditionFindsIntoTheDMList()
+		{
+			Register("山田", "ヤマダ", "yamada", DMSendKind.Able);
+			Register("佐藤", "サトウ", "sato", DMSendKind.Able);
+			Register("鈴木", "スズキ", "suzuki", DMSendKind.Disable);
+
+			System.Collections.Generic.IList<Customer> chosen;
+			using (Cloud.SalonFactory.Main.Customers.CustomerInfoForm search = new Cloud.SalonFactory.Main.Customers.CustomerInfoForm(
+				Cloud.SalonFactory.Main.Customers.CustomerInfoForm.PanelMode.Easy, Cloud.SalonFactory.Main.Customers.CustomerInfoForm.FormMode.DMSelect, new System.Collections.Generic.List<Customer>()))
+			{
+				// Opening the search tab runs the search with the screen's default condition: DM mail allowed.
+				Call(search, "customerITabControl_PanelIndexChanging", search, new PanelChangeEventArgs { CurrentIndex = 0, NextIndex = 4 });
+				Assert.Equal(2, Field<FarPoint.Win.Spread.SheetView>(search, "customerSpread_Sheet").RowCount);
+				Call(search, "selectAllButton_Click", search, EventArgs.Empty);
+				Call(search, "chooseButton_Click", search, EventArgs.Empty);
+				Call(search, "selectButton_Click", search, EventArgs.Empty);
+				Assert.Equal(Cloud.SalonFactory.Main.DetailResult.Selected, search.Result);
+				chosen = search.CustomerList;
+			}
+
+			using (DMTargetSearchForm form = new DMTargetSearchForm(null))
+			{
+				Assert.False(form.IsInitializeError());
+				Call(form, "SetDMList", chosen);
+				System.Collections.Generic.List<string> mails = new System.Collections.Generic.List<string>();
+				foreach (Customer customer in (System.Collections.Generic.IList<Customer>)form.GetType().GetMethod("GetCustomerList", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null))
+				{
+					mails.Add(customer.Mail.ToString());
+				}
+				mails.Sort();
+				Assert.Equal(new[] { "sato@example.com", "yamada@example.com" }, mails);
+			}
 		}
 
 		[Fact]
