@@ -148,7 +148,7 @@ namespace Cloud.SalonFactory.Main.DM.Report
             {
                 g.PageUnit = GraphicsUnit.Inch;
 
-                size = g.MeasureString("Ｗ", GetFont(fontSize));
+                size = GraphicsUtil.GetStringSize("Ｗ", GetFont(fontSize), g.PageUnit);
             }
             // The width of one full-width "Ｗ" is scaled to 89%. GetAdjustFontSize takes this value
             // as charSize but does not use it.
@@ -173,20 +173,20 @@ namespace Cloud.SalonFactory.Main.DM.Report
                 {
                     // Keeps the string that measures widest at the starting font size. On a tie
                     // the earlier string wins.
-                    SizeF size = g.MeasureString(maxWidthText, font);
-                    if (size.Width < g.MeasureString(text, font).Width)
+                    SizeF size = GraphicsUtil.GetStringSize(maxWidthText, font, g.PageUnit);
+                    if (size.Width < GraphicsUtil.GetStringSize(text, font, g.PageUnit).Width)
                     {
                         maxWidthText = text;
                     }
                 }
 
-                var width = g.MeasureString(maxWidthText, font).Width;
+                var width = GraphicsUtil.GetStringSize(maxWidthText, font, g.PageUnit).Width;
 
                 while (width >= max && fontSize > 0.5F)
                 {
                     fontSize -= 0.5F;
                     font = GetFont(fontSize);
-                    width = g.MeasureString(maxWidthText, font).Width;
+                    width = GraphicsUtil.GetStringSize(maxWidthText, font, g.PageUnit).Width;
                 }
             }
 

@@ -279,7 +279,7 @@ namespace Cloud.SalonFactory.Main.DM.Report {
             // is set to Inch so results match report coordinates.
             using (var graphics = Graphics.FromImage(new Bitmap(1, 1))) {
                 graphics.PageUnit = GraphicsUnit.Inch;
-                size = graphics.MeasureString("Ｗ", GetFont(false, fontSize));
+                size = GraphicsUtil.GetStringSize("Ｗ", GetFont(false, fontSize), graphics.PageUnit);
             }
 
             // 文字の上下幅を1.1にしているので文字サイズも修正
@@ -318,8 +318,8 @@ namespace Cloud.SalonFactory.Main.DM.Report {
                     {
                         // In horizontal mode the longest string is chosen by measured width,
                         // because proportional glyphs make character count unreliable.
-                        var size1 = graphics.MeasureString(longestText, font);
-                        var size2 = graphics.MeasureString(text, font);
+                        var size1 = GraphicsUtil.GetStringSize(longestText, font, graphics.PageUnit);
+                        var size2 = GraphicsUtil.GetStringSize(text, font, graphics.PageUnit);
 
                         if (size1.Width < size2.Width)
                         {
@@ -333,7 +333,7 @@ namespace Cloud.SalonFactory.Main.DM.Report {
                 float width;
                 if (!isVertical)
                 {
-                    var size = graphics.MeasureString(longestText, font);
+                    var size = GraphicsUtil.GetStringSize(longestText, font, graphics.PageUnit);
                     width = size.Width;
                 }
                 else {
@@ -355,7 +355,7 @@ namespace Cloud.SalonFactory.Main.DM.Report {
                     else
                     {
                         font = GetFont(false, fontSize);
-                        width = graphics.MeasureString(longestText, font).Width;
+                        width = GraphicsUtil.GetStringSize(longestText, font, graphics.PageUnit).Width;
                     }
                     
                 }

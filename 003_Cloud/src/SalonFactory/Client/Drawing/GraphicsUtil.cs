@@ -160,11 +160,13 @@ namespace Cloud.SalonFactory.Client.Drawing
 		{
 			SizeF size = new SizeF();
 			// A 1x1 bitmap exists only to supply a Graphics for measuring; the result depends on
-			// the screen DPI and the given unit.
+			// the screen DPI and the given unit. It is measured in pixels and turned into the unit
+			// here, because Mono's GDI+ measures in pixels whatever the PageUnit.
 			using (Graphics g = Graphics.FromImage(new Bitmap(1, 1)))
 			{
-				g.PageUnit = unit;
 				size = g.MeasureString(text, font);
+				float perPixel = unit == GraphicsUnit.Inch ? 1F : unit == GraphicsUnit.Millimeter ? 25.4F : unit == GraphicsUnit.Point ? 72F : unit == GraphicsUnit.Document ? 300F : g.DpiX;
+				size = new SizeF(size.Width * perPixel / g.DpiX, size.Height * perPixel / g.DpiY);
 			}
 
 			return size;
