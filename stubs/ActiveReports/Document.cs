@@ -72,7 +72,28 @@ namespace DataDynamics.ActiveReports.Document
 			format.LineAlignment = vertical == VerticalTextAlignment.Middle ? StringAlignment.Center : vertical == VerticalTextAlignment.Bottom ? StringAlignment.Far : StringAlignment.Near;
 			if (verticalText)
 			{
-				format.FormatFlags |= StringFormatFlags.DirectionVertical | StringFormatFlags.DirectionRightToLeft;
+				// Mono's GDI+ draws no DirectionVertical text: each character is set below the one
+				// before, and the lines run from the right edge leftwards.
+				Add(c =>
+				{
+					using (var scaled = c.Scale(font))
+					{
+						var r = c.Rect(bounds);
+						float step = scaled.GetHeight(c.Graphics);
+						float x = r.Right - step;
+						foreach (var line in text.Replace("\r\n", "\n").Split('\n'))
+						{
+							float y = r.Top;
+							foreach (char ch in line)
+							{
+								c.Graphics.DrawString(ch.ToString(), scaled, Brushes.Black, x, y);
+								y += step;
+							}
+							x -= step;
+						}
+					}
+				});
+				return;
 			}
 			Add(c =>
 			{
