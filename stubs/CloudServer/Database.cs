@@ -266,7 +266,11 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			using (SqliteDataReader reader = command.ExecuteReader()) {
 				do {
 					if (reader.FieldCount > 0) {
-						results.Add(ReadRows(reader));
+						List<string[]> rows = ReadRows(reader);
+						// A procedure whose number of results follows its values leaves one out by a first column Omit of 1.
+						if (!(rows[0][0] == "Omit" && rows.Count > 1 && rows[1][0] == "1")) {
+							results.Add(rows);
+						}
 					}
 				} while (reader.NextResult());
 				affected = reader.RecordsAffected;
