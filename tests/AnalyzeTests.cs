@@ -221,25 +221,40 @@ namespace SalonFactory.Tests
 			StoreStaffSlip(day, "0000001", MenuKind.Goods, 1500);
 			StoreStaffSlip(day.AddDays(-3), "0000002", MenuKind.Cut, 6000);
 
-			using (EmployeeAnalyzeForm form = new EmployeeAnalyzeForm())
+			try
 			{
-				// The whole data (the period panel starts off), takings and count, all menus.
-				SetPrivate(form, "totalPriceCheckBox", true);
-				SetPrivate(form, "totalCountCheckBox", true);
-				SetPrivate(form, "allMenuCheckBox", true);
-				SetPrivate(form, "goodsMenuCheckBox", true);
-				typeof(EmployeeAnalyzeForm).GetMethod("searchButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-				SheetView sheet = (SheetView)typeof(EmployeeAnalyzeForm).GetField("employeeAnalyzeSpread_Sheet1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				using (EmployeeAnalyzeForm form = new EmployeeAnalyzeForm())
+				{
+					// The whole data (the period panel starts off), takings and count, all menus.
+					SetPrivate(form, "totalPriceCheckBox", true);
+					SetPrivate(form, "totalCountCheckBox", true);
+					SetPrivate(form, "allMenuCheckBox", true);
+					SetPrivate(form, "goodsMenuCheckBox", true);
+					typeof(EmployeeAnalyzeForm).GetMethod("searchButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+					SheetView sheet = (SheetView)typeof(EmployeeAnalyzeForm).GetField("employeeAnalyzeSpread_Sheet1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-				// Per staff two rows (takings, count); after the five fixed columns, the all-menu
-				// and the goods columns of the whole term.
-				Assert.Equal(4, sheet.RowCount);
-				int first = "0000001".Equals(((Employee)((object[])sheet.Cells[0, 1].Tag)[0]).EmployeeCode) ? 0 : 2;
-				Assert.Equal("5500", sheet.Cells[first, 5].Value);
-				Assert.Equal("2", sheet.Cells[first + 1, 5].Value);
-				Assert.Equal("1500", sheet.Cells[first, 6].Value);
-				Assert.Equal("6000", sheet.Cells[2 - first, 5].Value);
-				Assert.Equal("0", sheet.Cells[2 - first, 6].Value);
+					// Per staff two rows (takings, count); after the five fixed columns, the all-menu
+					// and the goods columns of the whole term.
+					Assert.Equal(4, sheet.RowCount);
+					int first = "0000001".Equals(((Employee)((object[])sheet.Cells[0, 1].Tag)[0]).EmployeeCode) ? 0 : 2;
+					// The staff's own total beside the name (the slip totals query).
+					Assert.Equal(5500d, ((object[])sheet.Cells[first, 1].Tag)[1]);
+					Assert.Equal("5500", sheet.Cells[first, 5].Value);
+					Assert.Equal("2", sheet.Cells[first + 1, 5].Value);
+					Assert.Equal("1500", sheet.Cells[first, 6].Value);
+					Assert.Equal("6000", sheet.Cells[2 - first, 5].Value);
+					Assert.Equal("0", sheet.Cells[2 - first, 6].Value);
+				}
+			}
+			finally
+			{
+				// The staff list is shared by the program's screens: the next tests start without these staff.
+				using (SqliteCommand command = server.Database.Connection.CreateCommand())
+				{
+					command.CommandText = "DELETE FROM Employee";
+					command.ExecuteNonQuery();
+				}
+				EmployeeDao.Create().Initialize();
 			}
 		}
 
