@@ -85,11 +85,11 @@ namespace Cloud.SalonFactory.Client.Controls
 			set { this.maxPageCount = Math.Max(0, value); this.CreateLinks(); }
 		}
 
-		/// <summary>選んでいるページ（1から）を取得、設定します。1 より前のページは受け付けません。設定すると PageChanged を起こします（SetSelectedPage は起こしません）。</summary>
+		/// <summary>選んでいるページ（1から）を取得、設定します。設定すると PageChanged を起こします（SetSelectedPage は起こしません）。</summary>
 		public int SelectedPageNumber
 		{
 			get { return this.selectedPageNumber; }
-			set { if (value < 1) return; this.SetSelectedPage(value); if (this.PageChanged != null) this.PageChanged(this, EventArgs.Empty); }
+			set { this.SetSelectedPage(value); if (this.PageChanged != null) this.PageChanged(this, EventArgs.Empty); }
 		}
 
 		/// <summary>表示しているページ番号の最初を取得、設定します。</summary>
