@@ -85,11 +85,11 @@ namespace Cloud.SalonFactory.Client.Controls
 			set { this.maxPageCount = Math.Max(0, value); this.CreateLinks(); }
 		}
 
-		/// <summary>選んでいるページ（1から）を取得、設定します。</summary>
+		/// <summary>選んでいるページ（1から）を取得、設定します。設定すると PageChanged を起こします（SetSelectedPage は起こしません）。</summary>
 		public int SelectedPageNumber
 		{
 			get { return this.selectedPageNumber; }
-			set { this.SetSelectedPage(value); }
+			set { this.SetSelectedPage(value); if (this.PageChanged != null) this.PageChanged(this, EventArgs.Empty); }
 		}
 
 		/// <summary>表示しているページ番号の最初を取得、設定します。</summary>
@@ -116,11 +116,11 @@ namespace Cloud.SalonFactory.Client.Controls
 		#endregion
 
 		/// <summary>
-		/// イベントを発生させずにページを選び、そのページ番号が見える範囲にします。
+		/// イベントを発生させずにページを選び、そのページ番号が見える範囲にします（0 は件がなく選ぶページのない状態）。
 		/// </summary>
 		public void SetSelectedPage(int page)
 		{
-			this.selectedPageNumber = Math.Max(1, page);
+			this.selectedPageNumber = Math.Max(0, page);
 			if (this.selectedPageNumber < this.startPage || this.selectedPageNumber >= this.startPage + PAGE_LINKS)
 			{
 				this.startPage = (this.selectedPageNumber - 1) / PAGE_LINKS * PAGE_LINKS + 1;
