@@ -158,14 +158,9 @@ namespace SalonFactory.Tests
 			}
 		}
 
-		[Fact]
-		public void TargetSearchTakesTheCustomersTheConditionFindsIntoTheDMList()
+		/// <summary>Picks every customer the DM target search's customer selection finds with its default condition (DM mail allowed).</summary>
+		private static System.Collections.Generic.IList<Customer> ChooseByTheDefaultCondition()
 		{
-			Register("山田", "ヤマダ", "yamada", DMSendKind.Able);
-			Register("佐藤", "サトウ", "sato", DMSendKind.Able);
-			Register("鈴木", "スズキ", "suzuki", DMSendKind.Disable);
-
-			System.Collections.Generic.IList<Customer> chosen;
 			using (Cloud.SalonFactory.Main.Customers.CustomerInfoForm search = new Cloud.SalonFactory.Main.Customers.CustomerInfoForm(
 				Cloud.SalonFactory.Main.Customers.CustomerInfoForm.PanelMode.Easy, Cloud.SalonFactory.Main.Customers.CustomerInfoForm.FormMode.DMSelect, new System.Collections.Generic.List<Customer>()))
 			{
@@ -176,8 +171,18 @@ namespace SalonFactory.Tests
 				Call(search, "chooseButton_Click", search, EventArgs.Empty);
 				Call(search, "selectButton_Click", search, EventArgs.Empty);
 				Assert.Equal(Cloud.SalonFactory.Main.DetailResult.Selected, search.Result);
-				chosen = search.CustomerList;
+				return search.CustomerList;
 			}
+		}
+
+		[Fact]
+		public void TargetSearchTakesTheCustomersTheConditionFindsIntoTheDMList()
+		{
+			Register("山田", "ヤマダ", "yamada", DMSendKind.Able);
+			Register("佐藤", "サトウ", "sato", DMSendKind.Able);
+			Register("鈴木", "スズキ", "suzuki", DMSendKind.Disable);
+
+			System.Collections.Generic.IList<Customer> chosen = ChooseByTheDefaultCondition();
 
 			using (DMTargetSearchForm form = new DMTargetSearchForm(null))
 			{
