@@ -216,6 +216,8 @@ namespace SalonFactory.Tests
 				Assert.Equal("サロンファクトリー販促メール送信テスト", Decode(subject));
 
 				Call(form, "defaultMenu1_MenuClick", form, new MenuClickEventArgs { Id = "IN" });
+				// The mail send screen enables its test mail only when this screen reports a save.
+				Assert.Equal(Cloud.SalonFactory.Main.DetailResult.Inserted, form.Result);
 			}
 			DMMailServerSetting saved = DMMailServerSettingDao.Create().GetDMMailServerSetting();
 			Assert.Equal("127.0.0.1", saved.SMTPServerName);

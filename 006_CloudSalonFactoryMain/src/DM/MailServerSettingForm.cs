@@ -411,6 +411,7 @@ namespace Cloud.SalonFactory.Main.DM
 					if (UpdateError(this.dmMailServerSettingDao)) return;
 
 					messageType = MessageType.Updated;
+					this.Result = DetailResult.Updated;
 				}
 				else
 				{
@@ -418,6 +419,7 @@ namespace Cloud.SalonFactory.Main.DM
 					if (InsertError(this.dmMailServerSettingDao)) return;
 
 					messageType = MessageType.Inserted;
+					this.Result = DetailResult.Inserted;
 
 					// After the first insert the form switches to Update mode, so later saves on
 					// this screen take the update path.
