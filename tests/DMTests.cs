@@ -236,6 +236,28 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void HistoryScreenListsASavedLabelPrint()
+		{
+			DMHistoryDao dao = DMHistoryDao.Create();
+			DMHistory history = new DMHistory();
+			history.DMHistoryNumber = dao.GetNewHistoryNumber();
+			history.DMKind = DMKind.Label;
+			history.Overview = "春のご案内";
+			DMHistory.Detail detail = new DMHistory.Detail();
+			detail.Customer.CustomerCode = "0000001";
+			detail.ReplyKind = ReplyKind.None;
+			history.Details.Add(detail);
+			Assert.True(dao.Insert(history));
+
+			using (DMHistorySearchForm form = new DMHistorySearchForm(DMHistorySearchForm.DMKindType.All))
+			{
+				Assert.False(form.IsInitializeError());
+				Call(form, "Search", true);
+				Assert.Equal(1, Field<FarPoint.Win.Spread.SheetView>(form, "spread_Sheet").RowCount);
+			}
+		}
+
+		[Fact]
 		public void HistoryDetailReadsTheAddresseesBackAndSavesTheirReplies()
 		{
 			DMHistoryDao dao = DMHistoryDao.Create();
