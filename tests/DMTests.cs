@@ -158,14 +158,9 @@ namespace SalonFactory.Tests
 			}
 		}
 
-		[Fact]
-		public void TargetSearchTakesTheCustomersTheConditionFindsIntoTheDMList()
+		/// <summary>Picks every customer the DM target search's customer selection finds with its default condition (DM mail allowed).</summary>
+		private static System.Collections.Generic.IList<Customer> ChooseByTheDefaultCondition()
 		{
-			Register("山田", "ヤマダ", "yamada", DMSendKind.Able);
-			Register("佐藤", "サトウ", "sato", DMSendKind.Able);
-			Register("鈴木", "スズキ", "suzuki", DMSendKind.Disable);
-
-			System.Collections.Generic.IList<Customer> chosen;
 			using (Cloud.SalonFactory.Main.Customers.CustomerInfoForm search = new Cloud.SalonFactory.Main.Customers.CustomerInfoForm(
 				Cloud.SalonFactory.Main.Customers.CustomerInfoForm.PanelMode.Easy, Cloud.SalonFactory.Main.Customers.CustomerInfoForm.FormMode.DMSelect, new System.Collections.Generic.List<Customer>()))
 			{
@@ -176,8 +171,18 @@ namespace SalonFactory.Tests
 				Call(search, "chooseButton_Click", search, EventArgs.Empty);
 				Call(search, "selectButton_Click", search, EventArgs.Empty);
 				Assert.Equal(Cloud.SalonFactory.Main.DetailResult.Selected, search.Result);
-				chosen = search.CustomerList;
+				return search.CustomerList;
 			}
+		}
+
+		[Fact]
+		public void TargetSearchTakesTheCustomersTheConditionFindsIntoTheDMList()
+		{
+			Register("山田", "ヤマダ", "yamada", DMSendKind.Able);
+			Register("佐藤", "サトウ", "sato", DMSendKind.Able);
+			Register("鈴木", "スズキ", "suzuki", DMSendKind.Disable);
+
+			System.Collections.Generic.IList<Customer> chosen = ChooseByTheDefaultCondition();
 
 			using (DMTargetSearchForm form = new DMTargetSearchForm(null))
 			{
@@ -211,6 +216,8 @@ namespace SalonFactory.Tests
 				Assert.Equal("サロンファクトリー販促メール送信テスト", Decode(subject));
 
 				Call(form, "defaultMenu1_MenuClick", form, new MenuClickEventArgs { Id = "IN" });
+				// The mail send screen enables its test mail only when this screen reports a save.
+				Assert.Equal(Cloud.SalonFactory.Main.DetailResult.Inserted, form.Result);
 			}
 			DMMailServerSetting saved = DMMailServerSettingDao.Create().GetDMMailServerSetting();
 			Assert.Equal("127.0.0.1", saved.SMTPServerName);
@@ -225,6 +232,28 @@ namespace SalonFactory.Tests
 			{
 				Assert.ThrowsAny<SmtpException>(() => Call(form, "settingTestButton_Click", form, EventArgs.Empty));
 				Assert.NotEqual("送信しました", Field<MessageKindLabel>(form, "messageKindLabel1").Text);
+			}
+		}
+
+		[Fact]
+		public void HistoryScreenListsASavedLabelPrint()
+		{
+			DMHistoryDao dao = DMHistoryDao.Create();
+			DMHistory history = new DMHistory();
+			history.DMHistoryNumber = dao.GetNewHistoryNumber();
+			history.DMKind = DMKind.Label;
+			history.Overview = "春のご案内";
+			DMHistory.Detail detail = new DMHistory.Detail();
+			detail.Customer.CustomerCode = "0000001";
+			detail.ReplyKind = ReplyKind.None;
+			history.Details.Add(detail);
+			Assert.True(dao.Insert(history));
+
+			using (DMHistorySearchForm form = new DMHistorySearchForm(DMHistorySearchForm.DMKindType.All))
+			{
+				Assert.False(form.IsInitializeError());
+				Call(form, "Search", true);
+				Assert.Equal(1, Field<FarPoint.Win.Spread.SheetView>(form, "spread_Sheet").RowCount);
 			}
 		}
 
