@@ -49,6 +49,8 @@ namespace SalonFactory.Tests
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
 			// The operator chosen after login (the register screens fill their staff from it).
 			ResourceManager.CurrentUser = new User();
+			// No device is attached here: a main window opened by an earlier test left its OPOS manager, whose drawer warning would wait for a click.
+			ResourceManager.OPOSManager = null;
 		}
 
 		public void Dispose()
