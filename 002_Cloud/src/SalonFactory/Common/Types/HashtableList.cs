@@ -57,10 +57,17 @@ namespace Cloud.SalonFactory.Common.Types {
 		}
 
 		/// <summary>
+		/// 追加順で index 番目の項目（キーと値）を取得する
+		/// </summary>
+		public new DictionaryEntry this[int index] {
+			get { return new DictionaryEntry(Keys[index], base[index]); }
+		}
+
+		/// <summary>
 		/// 追加順で index 番目の値を取得する
 		/// </summary>
 		public object GetValue(int index) {
-			return this[index];
+			return base[index];
 		}
 
 		/// <summary>
