@@ -448,7 +448,7 @@ namespace Cloud.SalonFactory.Main.Exports
             // ExportForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(932, 585);
             this.Controls.Add(this.exportedPanel);
             this.Controls.Add(this.exportingPanel);
