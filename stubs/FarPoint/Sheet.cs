@@ -224,7 +224,8 @@ namespace FarPoint.Win.Spread
         public bool Visible { get { return Line.Visible; } set { foreach (SheetLine l in Lines) l.Visible = value; Changed(); } }
         public bool Resizable { get { return Line.Resizable; } set { foreach (SheetLine l in Lines) l.Resizable = value; } }
         public bool CanFocus { get { return Line.CanFocus; } set { foreach (SheetLine l in Lines) l.CanFocus = value; } }
-        public string Label { get { return Line.Label; } set { foreach (SheetLine l in Lines) l.Label = value; Changed(); } }
+        /// <summary>The column header's caption: it replaces a value set before in the header's last row (the last one set shows).</summary>
+        public string Label { get { return Line.Label; } set { List<SheetLine> h = Area.Sheet.ColHeaderArea.Rows; foreach (SheetLine l in Lines) { l.Label = value; if (Area.Cols == Area.Sheet.ColHeaderArea.Cols && h.Count > 0 && h[h.Count - 1].Cells.TryGetValue(l, out Cell c)) c.Value = null; } Changed(); } }
         public object Tag { get { return Line.Tag; } set { foreach (SheetLine l in Lines) l.Tag = value; } }
         public int Index { get { return Area.Cols.IndexOf(Line); } }
 
