@@ -8,6 +8,7 @@ using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Net;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Main;
+using Cloud.SalonFactory.Main.Main.Controls;
 using Cloud.SalonFactory.Main.Options;
 using Cloud.SalonFactory.Stubs.CloudServer;
 using Mono.Data.Sqlite;
@@ -158,6 +159,64 @@ namespace SalonFactory.Tests
 				Assert.Equal("Sato", Assert.Single(main.ReserveList).Customer.Name.Surname);
 				Assert.Equal("Suzuki", Assert.Single(main.SlipList).Customer.Name.Surname);
 				Assert.Equal("73%", main.Slips[4][1]);
+			}
+		}
+
+		[Fact]
+		public void ExitFromTheMenuAsksAndClosesTheMainWindow()
+		{
+			LoginAndLoad();
+			Type type = typeof(ApplicationForm).Assembly.GetType("Cloud.SalonFactory.Main.Main.TopForm");
+			using (SalonFactoryFormBase top = (SalonFactoryFormBase)Activator.CreateInstance(type, new Root()))
+			{
+				// Menu 0, entry 1: id 1, the exit.
+				object menu = type.GetField("topMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top);
+				menu.GetType().GetField("menuID").SetValue(menu, 0);
+				menu.GetType().GetField("subMenuID").SetValue(menu, 1);
+				int ticks = 0;
+				int asked = 0;
+				using (Timer click = new Timer())
+				using (Timer answer = new Timer())
+				{
+					answer.Interval = 200;
+					answer.Tick += (sender, e) =>
+					{
+						foreach (Form form in Application.OpenForms)
+						{
+							if (form is CloseMessageForm && form.Modal)
+							{
+								asked++;
+								form.DialogResult = DialogResult.Yes;
+								return;
+							}
+						}
+					};
+					click.Interval = 200;
+					click.Tick += (sender, e) =>
+					{
+						// The start's loads pump messages too: nothing is clicked before the window shows.
+						if (!top.Visible)
+						{
+							return;
+						}
+						ticks++;
+						if (ticks == 2)
+						{
+							type.GetMethod("MenuClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(top, null);
+						}
+						else if (ticks == 30)
+						{
+							// The exit did not close it: closed here without the question.
+							type.GetField("isForceClose", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(top, true);
+							top.DialogResult = DialogResult.Abort;
+						}
+					};
+					answer.Start();
+					click.Start();
+					type.GetMethod("ShowDialog", new Type[] { typeof(IWin32Window), typeof(DateTime) }).Invoke(top, new object[] { null, DateTime.Today });
+				}
+				Assert.Equal(1, asked);
+				Assert.True(ticks < 30);
 			}
 		}
 
