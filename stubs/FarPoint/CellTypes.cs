@@ -93,17 +93,23 @@ namespace FarPoint.Win.Spread.CellType
         }
     }
 
-    /// <summary>Draws the cell's Image value; text is not shown.</summary>
+    /// <summary>Draws the cell's Image value; a value that is no image shows as text.</summary>
     public class ImageCellType : BaseCellType
     {
         public RenderStyle Style { get; set; }
         public Color TransparencyColor { get; set; }
         public int TransparencyTolerance { get; set; }
-        public override string Format(object value) { return ""; }
+        public override string Format(object value) { return value is Image ? "" : Convert.ToString(value); }
     }
 
     /// <summary>A push button showing the cell's text; it is never edited.</summary>
     public class ButtonCellType : BaseCellType { }
+
+    /// <summary>A date: a DateTime value is shown as year/month/day.</summary>
+    public class DateTimeCellType : BaseCellType
+    {
+        public override string Format(object value) { return value is DateTime ? ((DateTime)value).ToString("yyyy/MM/dd") : base.Format(value); }
+    }
 
     /// <summary>A check box: the value is true or false.</summary>
     public class CheckBoxCellType : BaseCellType
