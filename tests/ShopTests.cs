@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Reflection;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Client.ComponentModel;
@@ -9,9 +11,15 @@ using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main;
+using Cloud.SalonFactory.Common.Util;
+using Cloud.SalonFactory.Main.Common;
+using Cloud.SalonFactory.Main.Employees;
 using Cloud.SalonFactory.Main.Environments;
+using Cloud.SalonFactory.Main.Exports;
 using Cloud.SalonFactory.Main.Menus;
 using Cloud.SalonFactory.Main.Shops;
+using Cloud.SalonFactory.Main.Slips;
+using Mono.Data.Sqlite;
 using Cloud.SalonFactory.Stubs.CloudServer;
 using Xunit;
 
@@ -39,9 +47,15 @@ namespace SalonFactory.Tests
 			settings.Database = Path.Combine(directory, "test.db");
 			settings.ShopCode = SHOP;
 			settings.ShopPassword = PASSWORD;
+			settings.FtpDirectory = Path.Combine(directory, "ftp");
 			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
 			server = new DataServer(settings);
 			server.Start();
+			// The shop's base hours (week kind 0), which the shop screen's schedules start from.
+			foreach (string brKind in new string[] { BusinessReserveKind.BUSINESS, BusinessReserveKind.RESERVE })
+			{
+				Sql("INSERT INTO ShopTime (ShopCode, WeekKind, BRKind, StartTime, EndTime, RowID) VALUES (@ShopCode, '0', '" + brKind + "', '10:00', '19:00', '1')");
+			}
 			ClientConfigs._Server local = new ClientConfigs._Server();
 			local.Host = "127.0.0.1";
 			local.Port = server.Port;
@@ -59,6 +73,118 @@ namespace SalonFactory.Tests
 		private static T Field<T>(object target, string name)
 		{
 			return (T)target.GetType().GetField(name, ANY).GetValue(target);
+		}
+
+		private void Sql(string text)
+		{
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = text;
+				command.Parameters.AddWithValue("@ShopCode", SHOP);
+				command.ExecuteNonQuery();
+			}
+		}
+
+		private static void Click(object form, string handler, string id)
+		{
+			form.GetType().GetMethod(handler, ANY).Invoke(form, new object[] { form, new MenuClickEventArgs { Id = id } });
+		}
+
+		private static void FillEmployee(EmployeeDetailForm form, Name name, Name kana)
+		{
+			Field<Cloud.SalonFactory.Client.Controls.NameControl>(form, "nameControl").SetName(name);
+			Field<Cloud.SalonFactory.Client.Controls.KanaNameControl>(form, "kanaNameControl").SetName(kana);
+		}
+
+		[Fact]
+		public void TwoEmployeesAddedOnTheirScreenAreStoredUnderTheirOwnCodes()
+		{
+			using (EmployeeDetailForm form = new EmployeeDetailForm())
+			{
+				FillEmployee(form, new Name("田中", "太郎"), new Name("タナカ", "タロウ"));
+				Click(form, "defaultMenu_MenuClick", "IN");
+				FillEmployee(form, new Name("鈴木", "花子"), new Name("スズキ", "ハナコ"));
+				Click(form, "defaultMenu_MenuClick", "IN");
+			}
+
+			EmployeeDao dao = EmployeeDao.Create();
+			dao.Initialize();
+			IList<Employee> employees = dao.GetActiveEmployeeList();
+			Assert.Equal(new[] { "田中", "鈴木" }, employees.Select(e => e.Name.Surname).ToArray());
+			Assert.Equal("花子", employees[1].Name.Firstname);
+			Assert.NotEqual(employees[0].EmployeeCode, employees[1].EmployeeCode);
+		}
+
+		[Fact]
+		public void AnEmployeeWithoutANameIsRefusedWithTheScreensWarning()
+		{
+			using (EmployeeDetailForm form = new EmployeeDetailForm())
+			{
+				FillEmployee(form, new Name("", ""), new Name("タナカ", "タロウ"));
+				Click(form, "defaultMenu_MenuClick", "IN");
+				Cloud.SalonFactory.Client.Controls.NameControl name = Field<Cloud.SalonFactory.Client.Controls.NameControl>(form, "nameControl");
+				Assert.Equal("未入力エラー", Field<ToolTip>(name, "toolTip").ToolTipTitle);
+			}
+
+			EmployeeDao dao = EmployeeDao.Create();
+			dao.Initialize();
+			Assert.Empty(dao.GetActiveEmployeeList());
+		}
+
+		[Fact]
+		public void AnOperatorWithAPasswordGetsOnlyTheMenusItsRightsAllow()
+		{
+			using (UserDetailForm form = new UserDetailForm(DetailMode.New, null, EntranceMode.MenuBar))
+			{
+				Field<TextBox>(form, "userNameTextBox").Text = "Uketsuke";
+				Field<TextBox>(form, "newPasswordTextBox").Text = "abc123";
+				Field<TextBox>(form, "confirmPasswordTextBox").Text = "abc123";
+				Click(form, "defaultMenu_MenuClick", "IN");
+			}
+			// The rights screen: the operator may register customers (menu 11), nothing else; the top
+			// menu asks IsRightMenu for its entries by these ids (customer register 11, employee register 61).
+			using (AuthorizeForm form = new AuthorizeForm())
+			{
+				IList<ImageField> fields = Field<IList<ImageField>>(form, "fields");
+				FarPoint.Win.Spread.SheetView sheet = Field<FarPoint.Win.Spread.SheetView>(form, "authorizeSpread_Sheet1");
+				for (int r = 0; r < fields.Count; r++)
+				{
+					sheet.Cells[r, 1].Value = fields[r].FieldType == ImageField.FieldTypes.Authorize && fields[r].Key == "11";
+				}
+				form.GetType().GetMethod("okButton_Click", ANY).Invoke(form, new object[] { form, EventArgs.Empty });
+				Assert.Equal(DetailResult.Updated, form.Result);
+			}
+
+			UserDao dao = UserDao.Create();
+			dao.Initialize();
+			User saved = dao.GetUserList().OfType<User>().Single(u => u.UserName == "Uketsuke");
+			Assert.Equal("abc123", saved.UserPassword);
+			try
+			{
+				ResourceManager.CurrentUser = saved;
+				Assert.True(ResourceManager.IsRightMenu(11));
+				Assert.False(ResourceManager.IsRightMenu(61));
+			}
+			finally
+			{
+				ResourceManager.CurrentUser = null;
+			}
+		}
+
+		[Fact]
+		public void TheShopsNewNameIsStoredAndTakenForTheTitle()
+		{
+			using (ShopForm form = new ShopForm())
+			{
+				form.Show();
+				Field<Cloud.SalonFactory.Client.Controls.KanaControl>(form, "shopKanaControl").Text = "サロンアオバ";
+				Field<TextBox>(form, "shopNameTextBox").Text = "サロン青葉";
+				Click(form, "defaultMenu1_MenuClick", "UP");
+				form.Close();
+			}
+
+			Assert.Equal("サロン青葉", ShopDao.Create().GetShop().Name);
+			Assert.Equal("サロン青葉", ResourceManager.Shop.Name);
 		}
 
 		[Fact]
@@ -127,6 +253,91 @@ namespace SalonFactory.Tests
 			Assert.Equal("カット（ロング）", saved.ShortName);
 			Assert.Equal(4500, saved.UnitPrice);
 			Assert.Equal(group.NameCode, saved.GroupCode);
+		}
+
+		[Fact]
+		public void AGoodsItemAddedOnTheGoodsScreenIsOfferedInSlipEntry()
+		{
+			using (MenuDetailForm form = new MenuDetailForm(MenuDetailForm.MenuTypeMode.Goods))
+			{
+				form.NewGroup(MenuKind.Goods);
+				Field<TextBox>(form, "longNameTextBox").Text = "ヘアケア";
+				Assert.True(form.Save());
+				form.NewMenu(MenuKind.Goods, Field<CommonName>(form, "editGroup"));
+				Field<TextBox>(form, "longNameTextBox").Text = "シャンプー";
+				Field<NumericUpDown>(form, "priceNumeric").Value = 2800;
+				Assert.True(form.Save());
+			}
+			MenuDao.Create().Initialize();
+			CommonNameDao.Create().Initialize();
+
+			using (SlipMenuForm form = new SlipMenuForm(MenuType.Goods, new CalculateSetting(), new Discount(), new List<SlipMenu>(), 0))
+			{
+				FarPoint.Win.Spread.SheetView sheet = Field<FarPoint.Win.Spread.SheetView>(form, "menuListSpread_Sheet1");
+				string[] shown = Enumerable.Range(0, sheet.RowCount).Select(r => sheet.Cells[r, 0].Text.Trim()).ToArray();
+				Assert.Equal(new[] { "商品", "ヘアケア", "シャンプー" }, shown);
+			}
+		}
+
+		[Fact]
+		public void ABackupTakenOnTheBackupScreenRestoresTheShopsData()
+		{
+			// The export option (which backup needs) is taken in this test's own database only.
+			Sql("INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'EXP', '', '', '1')");
+			OptionDao.Create().SetOption();
+			CommonName hobby = new CommonName();
+			hobby.NameKind = new CommonNameKind(CommonNameKind.HOBBY);
+			hobby.NameCode = "01";
+			hobby.LongName = hobby.ShortName = "ゴルフ";
+			CommonNameDao names = CommonNameDao.Create();
+			names.Insert(hobby);
+			// The client fetches the file from port 21 of the server's host; another program there would
+			// leave the screen's failure message open.
+			Assert.NotNull(server.FtpServer);
+			string folder = Path.Combine(directory, "backup");
+			Directory.CreateDirectory(folder);
+			try
+			{
+				using (BackupForm form = new BackupForm(BackupForm.FormMode.Nomal))
+				{
+					Field<TextBox>(form, "backupFolderPathTextBox").Text = folder;
+					form.GetType().GetMethod("backupButton_Click", ANY).Invoke(form, new object[] { form, EventArgs.Empty });
+					Assert.StartsWith("salonfactory_data_", Field<Label>(form, "fileNameLabel").Text);
+				}
+			}
+			finally
+			{
+				ResourceManager.Option.IsExport = false;
+			}
+			// The screen joins folder and name with a backslash: a separator where MONO_IOMAP is set, part
+			// of the name beside the folder where it is not.
+			string file = Assert.Single(Directory.GetFiles(directory, "*salonfactory_data_*", SearchOption.AllDirectories));
+
+			Sql("DELETE FROM CommonName WHERE ShopCode = @ShopCode");
+			string hash = CryptoUtil.GetMD5Hash(File.ReadAllText(file, Encoding.GetEncoding("shift_jis")));
+			BackupRestoreDao dao = BackupRestoreDao.Create();
+			Assert.NotNull(dao.RestoreUpload(file, "restore1", hash));
+			Assert.False(dao.IsError());
+
+			names.Initialize();
+			Assert.Equal("ゴルフ", Assert.Single(names.GetSubCommonNameList(new CommonNameKind(CommonNameKind.HOBBY))).LongName);
+		}
+
+		[Fact]
+		public void ARestoreOfAFileWhoseHashDiffersChangesNothing()
+		{
+			string file = Path.Combine(directory, "other.sfd");
+			File.WriteAllText(file, "not a backup");
+			Sql("INSERT INTO CommonName (ShopCode, NameKind, NameCode, LongName, ShortName, ActiveKind, RowID) VALUES (@ShopCode, 'HO', '01', 'ゴルフ', 'ゴルフ', '', '1')");
+
+			Assert.NotNull(server.FtpServer);
+			BackupRestoreDao dao = BackupRestoreDao.Create();
+			dao.RestoreUpload(file, "restore2", "0123456789abcdef0123456789abcdef");
+
+			Assert.True(dao.IsError());
+			CommonNameDao names = CommonNameDao.Create();
+			names.Initialize();
+			Assert.Single(names.GetSubCommonNameList(new CommonNameKind(CommonNameKind.HOBBY)));
 		}
 	}
 }

@@ -144,7 +144,8 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 					} else {
 						reply.Response = Telegram.RESPONSE_OK;
 						reply.SessionId = sessionId;
-						response = database.Execute(BinaryRequest.Create(request.DataBuffer), shopCode);
+						BinaryRequest query = BinaryRequest.Create(request.DataBuffer);
+						response = database.Backup(query, shopCode) ?? database.Execute(query, shopCode);
 					}
 					reply.DataBuffer = response.ToArray();
 					break;
