@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Cloud.SalonFactory.Client.ComponentModel;
+using Cloud.SalonFactory.Client.Controls;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
@@ -10,6 +12,7 @@ using Cloud.SalonFactory.Main;
 using Cloud.SalonFactory.Main.Slips;
 using Cloud.SalonFactory.Main.Slips.Controls;
 using Cloud.SalonFactory.Stubs.CloudServer;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace SalonFactory.Tests
@@ -50,6 +53,8 @@ namespace SalonFactory.Tests
 
 		public void Dispose()
 		{
+			ResourceManager.Option.IsPos = false;
+			ResourceManager.Option.IsPoint = false;
 			ResourceManager.CommunicationController.Disconnect();
 			server.Dispose();
 			Directory.Delete(directory, true);
@@ -102,13 +107,55 @@ namespace SalonFactory.Tests
 			{
 				Assert.False(form.IsInitializeError());
 				Field<Slip>(form, "slip").Discount.Percent = 10;
-				IList<SlipMenu> lines = new List<SlipMenu> { Line("M1", 3000, 1), Line("M2", 2000, 1) };
+				// A third line, outside tax, has 10% off its unit price (a discount is a negative amount).
+				SlipMenu discounted = Line("M3", 1000, 1);
+				discounted.TaxKind = TaxKind.Out;
+				discounted.Discount.Percent = 10;
+				IList<SlipMenu> lines = new List<SlipMenu> { Line("M1", 3000, 1), Line("M2", 2000, 1), discounted };
+				// As the menu choice (SlipMenuForm) hands them back.
+				Field<Slip>(form, "slip").MenuList = lines;
 				Call(form, "SetDetailSpreads", MenuType.Service, lines, true);
+				// The lines are priced again as on a change of the tax rate.
+				Call(form, "CalculateSpreadPrice", MenuType.Service, true);
 
-				Assert.Equal(5000m, Field<NumericLabel>(form, "menuPriceLabel").Value);
-				Assert.Equal(5000m, Field<NumericLabel>(form, "beforeDiscountPriceLabel").Value);
-				Assert.Equal(-500m, Field<NumericLabel>(form, "discountPriceLabel").Value);
-				Assert.Equal(4500m, Field<NumericLabel>(form, "totalPriceLabel").Value);
+				Assert.Equal(900m, discounted.Price);
+				Assert.Equal(5900m, Field<NumericLabel>(form, "menuPriceLabel").Value);
+				Assert.Equal(5900m, Field<NumericLabel>(form, "beforeDiscountPriceLabel").Value);
+				Assert.Equal(-590m, Field<NumericLabel>(form, "discountPriceLabel").Value);
+				Assert.Equal(5310m, Field<NumericLabel>(form, "totalPriceLabel").Value);
+			}
+		}
+
+		private void PayOption(string optionId)
+		{
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, @OptionID, '', '', @OptionID)";
+				command.Parameters.AddWithValue("@ShopCode", SHOP);
+				command.Parameters.AddWithValue("@OptionID", optionId);
+				command.ExecuteNonQuery();
+			}
+			OptionDao.Create().SetOption();
+		}
+
+		[Fact]
+		public void WithThePointOptionTheSlipEarnsAPointForEachDiscountPointYenOfItsTotal()
+		{
+			// The point option is paid in this test's own database only.
+			PayOption("PNT");
+			Assert.True(ResourceManager.Option.IsPointAvailable());
+			// The shop earns by the total, one point per 100 yen, rounded down.
+			ResourceManager.Shop.PointModeKind = PointModeKind.None;
+			ResourceManager.Shop.DiscountPoint = 100;
+			ResourceManager.Shop.RoundKind = RoundKind.Down;
+			using (SlipForm form = new SlipForm(EntranceMode.MenuBar, new Slip()))
+			{
+				Assert.False(form.IsInitializeError());
+				Field<Slip>(form, "slip").Discount.Percent = 10;
+				Call(form, "SetDetailSpreads", MenuType.Service, new List<SlipMenu> { Line("M1", 3050, 1) }, true);
+
+				Assert.Equal(2745m, Field<NumericLabel>(form, "totalPriceLabel").Value);
+				Assert.Equal(27m, Field<System.Windows.Forms.NumericUpDown>(form, "getPointNumeric").Value);
 			}
 		}
 
@@ -136,6 +183,18 @@ namespace SalonFactory.Tests
 			Assert.Equal(4000m, found.Price);
 			Assert.Equal(4000m, found.PayCash);
 			Assert.Contains(dao.GetDateSlipList(DateTime.Today), s => s.SlipNumber == slip.SlipNumber);
+
+			// The slip search (42) finds it for the day.
+			using (SlipSearchForm search = new SlipSearchForm(DateTime.Today))
+			{
+				Assert.False(search.IsInitializeError());
+				Call(search, "Search", true);
+				FarPoint.Win.Spread.SheetView list = Field<FarPoint.Win.Spread.SheetView>(search, "slipListSpread_Sheet1");
+				Assert.Equal(1, list.RowCount);
+				Assert.Equal(slip.SlipNumber, ((Slip)list.Rows[0].Tag).SlipNumber);
+				// A slip saved at the register is listed as paid (会計済).
+				Assert.True(((Slip)list.Rows[0].Tag).SlipKind.IsSlip());
+			}
 		}
 
 		[Fact]
@@ -166,8 +225,8 @@ namespace SalonFactory.Tests
 			Assert.Equal("M1", Assert.Single(dao.GetSlipMenuList(saved).MenuList).MenuCode);
 		}
 
-		[Fact]
-		public void TheRegisterCheckComparesTheCountedMoneyWithPrepareMoneyPlusCashSales()
+		/// <summary>The register opened today at 0:00 with the given change fund.</summary>
+		private static void OpenRegister(decimal prepareMoney)
 		{
 			RegisterCheckDao checkDao = RegisterCheckDao.Create();
 			RegisterCheck prepare = new RegisterCheck();
@@ -177,9 +236,52 @@ namespace SalonFactory.Tests
 			prepare.PrepareDate = DateTime.Today;
 			prepare.PrepareTime = new Time(0, 0);
 			prepare.PrepareMoney = new Money(InputMoneyKind.MoneyOnly);
-			prepare.PrepareMoney.Total = 10000;
+			prepare.PrepareMoney.Total = prepareMoney;
 			Assert.True(checkDao.Insert(prepare, null));
 			Assert.False(checkDao.IsChecked());
+		}
+
+		/// <summary>A cash in or out entered on the cash in/out screen (83) and saved with its Insert item.</summary>
+		private static void RecordInOut(bool isIn, decimal money)
+		{
+			using (RegisterInOutForm form = new RegisterInOutForm())
+			{
+				Assert.False(form.IsInitializeError());
+				Field<System.Windows.Forms.RadioButton>(form, isIn ? "inRadio" : "outRadio").Checked = true;
+				Field<EmployeeCodeControl>(form, "employeeControl").Code = "0000001";
+				Field<Numeric2>(form, "moneyNumeric").Value = money;
+				MenuClickEventArgs insert = new MenuClickEventArgs();
+				insert.Id = "IN";
+				Call(form, "defaultMenu1_MenuClick", form, insert);
+				Assert.Equal(DetailResult.Inserted, form.Result);
+			}
+		}
+
+		[Fact]
+		public void CashPutInAndTakenOutOnTheRegisterCountInTheRegisterCheck()
+		{
+			// The POS option is paid in this test's own database only.
+			PayOption("RAR");
+			Assert.True(ResourceManager.Option.IsPosAvailable());
+
+			OpenRegister(10000);
+			RecordInOut(true, 5000);
+			// A withdrawal is entered as a negative amount (the screen's range for it ends at 0).
+			RecordInOut(false, -2000);
+
+			using (RegisterCheckForm form = new RegisterCheckForm(null))
+			{
+				Assert.False(form.IsInitializeError());
+				Assert.Equal(5000m, Field<NumericLabel>(form, "inMoneyLabel").Value);
+				Assert.Equal(-2000m, Field<NumericLabel>(form, "outMoneyLabel").Value);
+				Assert.Equal(13000m, Field<NumericLabel>(form, "theoryMoneyLabel").Value);
+			}
+		}
+
+		[Fact]
+		public void TheRegisterCheckComparesTheCountedMoneyWithPrepareMoneyPlusCashSales()
+		{
+			OpenRegister(10000);
 
 			using (RegisterCheckForm form = new RegisterCheckForm(null))
 			{
