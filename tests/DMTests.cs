@@ -198,6 +198,85 @@ namespace SalonFactory.Tests
 			}
 		}
 
+		/// <summary>While a modal form of type T is open, hands it to the action (once per form).</summary>
+		private static System.Windows.Forms.Timer WhenOpen<T>(Action<T> action) where T : System.Windows.Forms.Form
+		{
+			System.Collections.Generic.List<System.Windows.Forms.Form> done = new System.Collections.Generic.List<System.Windows.Forms.Form>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 200;
+			timer.Tick += (sender, e) =>
+			{
+				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+				{
+					if (form is T && form.Modal && !done.Contains(form))
+					{
+						done.Add(form);
+						action((T)form);
+						return;
+					}
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
+		[Fact]
+		public void MailToTheTwoCustomersIsAcceptedAndTheSentListAndHistoryReadItBack()
+		{
+			// The DM option is taken in this test's own database only.
+			using (Mono.Data.Sqlite.SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'DMA', '', '', '1');"
+					+ "INSERT INTO Employee (ShopCode, EmployeeCode, NameS, NameF, ActiveKind, RowID) VALUES (@ShopCode, '0000001', '佐藤', '美紀', '', '1')";
+				command.Parameters.AddWithValue("@ShopCode", SHOP);
+				command.ExecuteNonQuery();
+			}
+			OptionDao.Create().SetOption();
+			EmployeeDao.Create().Initialize();
+			try
+			{
+				Register("山田", "ヤマダ", "yamada", DMSendKind.Able);
+				Register("佐藤", "サトウ", "sato", DMSendKind.Able);
+				System.Collections.Generic.IList<Customer> customers = ChooseByTheDefaultCondition();
+
+				bool closed = false;
+				using (MailSendForm form = new MailSendForm((DMMailSetting)null, customers))
+				// The confirm screen's send, then its "accepted" message; the send closes the confirm screen itself.
+				using (WhenOpen<MailSendConfirmForm>(confirm => confirm.BeginInvoke(new Action(() =>
+				{
+					Call(confirm, "insertButton_Click", confirm, EventArgs.Empty);
+					closed = !confirm.Visible;
+					if (!closed) confirm.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+				}))))
+				using (WhenOpen<MessageForm>(message => message.DialogResult = System.Windows.Forms.DialogResult.OK))
+				{
+					Assert.False(form.IsInitializeError());
+					Field<EmployeeCodeControl>(form, "employeeCode").Code = "1";
+					Field<Cloud.SalonFactory.Main.DM.Controls.MailMessageControl>(form, "mailMessageControl1").Subject = "春のご案内";
+					Field<Cloud.SalonFactory.Main.DM.Controls.MailMessageControl>(form, "mailMessageControl1").Body = "新メニューのご案内です。";
+					Call(form, "confirmButton_Click", form, EventArgs.Empty);
+					Assert.Equal(Cloud.SalonFactory.Main.DetailResult.Inserted, form.Result);
+					Assert.True(closed);
+				}
+			}
+			finally
+			{
+				ResourceManager.Option.IsDM = false;
+			}
+
+			// The accepted mail is the sent list's setting, and the history holds the two addressees.
+			Assert.Equal("春のご案内", Assert.Single(DMMailSettingDao.Create().GetList()).Subject);
+			using (DMHistorySearchForm history = new DMHistorySearchForm(DMHistorySearchForm.DMKindType.All))
+			{
+				Call(history, "Search", true);
+				Assert.Equal(1, Field<FarPoint.Win.Spread.SheetView>(history, "spread_Sheet").RowCount);
+			}
+			DMHistoryDao dao = DMHistoryDao.Create();
+			DMHistory read = dao.GetDMHistory(1);
+			dao.SetDMHistoryDetails(read);
+			Assert.Equal(2, read.Details.Count);
+		}
+
 		[Fact]
 		public void MailServerScreenSendsItsTestMailOverSmtpAndSavesTheServer()
 		{
@@ -232,28 +311,6 @@ namespace SalonFactory.Tests
 			{
 				Assert.ThrowsAny<SmtpException>(() => Call(form, "settingTestButton_Click", form, EventArgs.Empty));
 				Assert.NotEqual("送信しました", Field<MessageKindLabel>(form, "messageKindLabel1").Text);
-			}
-		}
-
-		[Fact]
-		public void HistoryScreenListsASavedLabelPrint()
-		{
-			DMHistoryDao dao = DMHistoryDao.Create();
-			DMHistory history = new DMHistory();
-			history.DMHistoryNumber = dao.GetNewHistoryNumber();
-			history.DMKind = DMKind.Label;
-			history.Overview = "春のご案内";
-			DMHistory.Detail detail = new DMHistory.Detail();
-			detail.Customer.CustomerCode = "0000001";
-			detail.ReplyKind = ReplyKind.None;
-			history.Details.Add(detail);
-			Assert.True(dao.Insert(history));
-
-			using (DMHistorySearchForm form = new DMHistorySearchForm(DMHistorySearchForm.DMKindType.All))
-			{
-				Assert.False(form.IsInitializeError());
-				Call(form, "Search", true);
-				Assert.Equal(1, Field<FarPoint.Win.Spread.SheetView>(form, "spread_Sheet").RowCount);
 			}
 		}
 

@@ -149,6 +149,15 @@ namespace Cloud.SalonFactory.Main
 		}
 
 		/// <summary>
+		/// 画面を閉じます。通信中（画面操作不可）に閉じても閉じるよう、先に操作可にします（Mono は操作不可の画面を閉じません）。
+		/// </summary>
+		public new void Close()
+		{
+			Enabled = true;
+			base.Close();
+		}
+
+		/// <summary>
 		/// 初期化（子画面の表示など）を開始します（画面操作不可）。
 		/// </summary>
 		public void BeginInitialize()
