@@ -1,14 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Data.DTO;
 using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Main;
+using Cloud.SalonFactory.Main.Analyzes;
 using Cloud.SalonFactory.Main.Analyzes.Controls;
 using Cloud.SalonFactory.Stubs.CloudServer;
+using FarPoint.Win.Spread;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace SalonFactory.Tests
@@ -52,12 +56,17 @@ namespace SalonFactory.Tests
 
 		private static void StoreSlip(DateTime date, string menuCode, decimal price, CustomerKind customerKind, NewKind newKind)
 		{
+			StoreSlip(date, menuCode, price, customerKind, newKind, new Time(10, 0));
+		}
+
+		private static void StoreSlip(DateTime date, string menuCode, decimal price, CustomerKind customerKind, NewKind newKind, Time inTime)
+		{
 			SlipDao dao = SlipDao.Create();
 			Slip slip = new Slip();
 			slip.SlipNumber = dao.GetNewSlipNumber().ForamtedLatestCodeNumber;
 			slip.InDate = date;
 			slip.InBusinessDate = date;
-			slip.InTime = new Time(10, 0);
+			slip.InTime = inTime;
 			slip.OutTime = new Time(11, 0);
 			slip.CustomerKind = customerKind;
 			slip.NewKind = newKind;
@@ -78,8 +87,7 @@ namespace SalonFactory.Tests
 			Assert.True(dao.Insert(slip, false));
 		}
 
-		[Fact]
-		public void TheSlipReportTotalsTheSlipsOfItsDaysOnly()
+		private static void LoginWithShopHours()
 		{
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
 			ShopPlanDao.Create().Initialize();
@@ -94,6 +102,12 @@ namespace SalonFactory.Tests
 			reserve.BRKind = BusinessReserveKind.Reserve;
 			Assert.True(ShopDao.Create().Update(null, new List<ShopTime> { business, reserve }, null, null, null));
 			ShopTimeDao.Create().Initialize();
+		}
+
+		[Fact]
+		public void TheSlipReportTotalsTheSlipsOfItsDaysOnly()
+		{
+			LoginWithShopHours();
 			DateTime day = DateTime.Today;
 			StoreSlip(day, "M1", 4000, CustomerKind.Fix, NewKind.New);
 			StoreSlip(day, "M2", 6000, CustomerKind.Free, NewKind.Normal);
@@ -109,6 +123,139 @@ namespace SalonFactory.Tests
 			Assert.Equal(1m, report.CustomerCount.MemberNewCount.Count);
 			Assert.Equal(1m, report.CustomerCount.FreeAgainCount.Count);
 			Assert.Equal(5000m, report.CustomerPurchase.Total);
+		}
+
+		[Fact]
+		public void TheSlipReportScreenCountsTodaysSlipsInTheirTimeBands()
+		{
+			LoginWithShopHours();
+			DateTime day = DateTime.Today;
+			StoreSlip(day, "M1", 4000, CustomerKind.Fix, NewKind.New, new Time(9, 30));
+			StoreSlip(day, "M2", 6000, CustomerKind.Free, NewKind.Normal, new Time(16, 30));
+			StoreSlip(day.AddDays(-1), "M3", 9000, CustomerKind.Fix, NewKind.Normal, new Time(13, 0));
+
+			// The screen opens on today's daily report and runs it at once.
+			using (SlipReportForm form = new SlipReportForm())
+			{
+				ReportTimeZoneSpread timeZoneSpread = (ReportTimeZoneSpread)typeof(SlipReportForm)
+					.GetField("timeZoneSpread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				SheetView sheet = timeZoneSpread.Spread.ActiveSheet;
+
+				// The default bands 9-12, 12-15, 15-18, 18-21, then the total row.
+				Assert.Equal(5, sheet.RowCount);
+				Assert.Equal(1, sheet.Cells[0, 1].Value);
+				Assert.Equal(0, sheet.Cells[1, 1].Value);
+				Assert.Equal(1, sheet.Cells[2, 1].Value);
+				Assert.Equal(0, sheet.Cells[3, 1].Value);
+				Assert.Equal(2m, sheet.Cells[4, 1].Value);
+			}
+		}
+
+		private static void StoreStaffSlip(DateTime date, string employeeCode, MenuKind kind, decimal price)
+		{
+			SlipDao dao = SlipDao.Create();
+			Slip slip = new Slip();
+			slip.SlipNumber = dao.GetNewSlipNumber().ForamtedLatestCodeNumber;
+			slip.InDate = date;
+			slip.InBusinessDate = date;
+			slip.InTime = new Time(10, 0);
+			slip.OutTime = new Time(11, 0);
+			slip.CustomerKind = CustomerKind.Free;
+			SlipMenu menu = new SlipMenu();
+			menu.InDate = date;
+			menu.SlipNumber = slip.SlipNumber;
+			menu.DetailNumber = "1";
+			menu.MenuKind = kind;
+			menu.MenuCode = "M1";
+			menu.UnitPrice = price;
+			menu.MenuCount = 1;
+			menu.MenuPrice = price;
+			menu.Price = price;
+			SlipCharge charge = new SlipCharge();
+			charge.InDate = date;
+			charge.SlipNumber = slip.SlipNumber;
+			charge.ChargeKind = ChargeKind.Menu;
+			charge.DetailNumber = "1";
+			charge.EmployeeCode = employeeCode;
+			menu.Charges.Add(charge);
+			slip.MenuList.Add(menu);
+			slip.MenuPrice = price;
+			slip.Price = price;
+			slip.PayCash = price;
+			slip.ReceiptMoney = price;
+			Assert.True(dao.Insert(slip, false));
+		}
+
+		private static void SetPrivate(object form, string name, bool isChecked)
+		{
+			((CheckBox)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Checked = isChecked;
+		}
+
+		[Fact]
+		public void TheStaffAnalysisScreenTotalsEachStaffsMainChargeMenus()
+		{
+			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
+			// The analysis option is taken in this test's own database only.
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'ANA', '', '', '1')";
+				command.Parameters.AddWithValue("@ShopCode", SHOP);
+				command.ExecuteNonQuery();
+			}
+			OptionDao.Create().SetOption();
+			// The operator chosen after login.
+			ResourceManager.CurrentUser = new User();
+			foreach (string code in new string[] { "0000001", "0000002" })
+			{
+				Employee employee = new Employee();
+				employee.EmployeeCode = code;
+				employee.Name.Surname = "S" + code;
+				employee.WorkTime = new Time(9, 0);
+				employee.LeaveTime = new Time(18, 0);
+				Assert.Equal(1, EmployeeDao.Create().Insert(employee));
+			}
+			// The staff list is read again, as after the program's data load.
+			EmployeeDao.Create().Initialize();
+			DateTime day = DateTime.Today;
+			StoreStaffSlip(day, "0000001", MenuKind.Cut, 4000);
+			StoreStaffSlip(day, "0000001", MenuKind.Goods, 1500);
+			StoreStaffSlip(day.AddDays(-3), "0000002", MenuKind.Cut, 6000);
+
+			try
+			{
+				using (EmployeeAnalyzeForm form = new EmployeeAnalyzeForm())
+				{
+					// The whole data (the period panel starts off), takings and count, all menus.
+					SetPrivate(form, "totalPriceCheckBox", true);
+					SetPrivate(form, "totalCountCheckBox", true);
+					SetPrivate(form, "allMenuCheckBox", true);
+					SetPrivate(form, "goodsMenuCheckBox", true);
+					typeof(EmployeeAnalyzeForm).GetMethod("searchButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+					SheetView sheet = (SheetView)typeof(EmployeeAnalyzeForm).GetField("employeeAnalyzeSpread_Sheet1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+					// Per staff two rows (takings, count); after the five fixed columns, the all-menu
+					// and the goods columns of the whole term.
+					Assert.Equal(4, sheet.RowCount);
+					int first = "0000001".Equals(((Employee)((object[])sheet.Cells[0, 1].Tag)[0]).EmployeeCode) ? 0 : 2;
+					// The staff's own total beside the name (the slip totals query).
+					Assert.Equal(5500d, ((object[])sheet.Cells[first, 1].Tag)[1]);
+					Assert.Equal("5500", sheet.Cells[first, 5].Value);
+					Assert.Equal("2", sheet.Cells[first + 1, 5].Value);
+					Assert.Equal("1500", sheet.Cells[first, 6].Value);
+					Assert.Equal("6000", sheet.Cells[2 - first, 5].Value);
+					Assert.Equal("0", sheet.Cells[2 - first, 6].Value);
+				}
+			}
+			finally
+			{
+				// The staff list is shared by the program's screens: the next tests start without these staff.
+				using (SqliteCommand command = server.Database.Connection.CreateCommand())
+				{
+					command.CommandText = "DELETE FROM Employee";
+					command.ExecuteNonQuery();
+				}
+				EmployeeDao.Create().Initialize();
+			}
 		}
 
 		private static AnalyzeRange Range(AnalyzeRangeKind kind, NRangeKind rangeKind, decimal start, decimal end)

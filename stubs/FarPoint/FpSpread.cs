@@ -134,7 +134,10 @@ namespace FarPoint.Win.Spread
             if (vbar.Visible != v) vbar.Visible = v;
             if (hbar.Visible != h) hbar.Visible = h;
             topRow = Math.Max(0, Math.Min(topRow, s.RowCount - 1));
-            leftColumn = Math.Max(0, Math.Min(leftColumn, s.ColumnCount - 1));
+            // As far right as the last columns still fill the view, no further (a left column past them shows nothing).
+            int maxLeft = s.ColumnCount - 1;
+            for (float tail = maxLeft >= 0 ? s.Data.Width(maxLeft) : 0; maxLeft > 0 && tail + s.Data.Width(maxLeft - 1) <= CellBounds.Width - RowHeaderWidth(s); ) tail += s.Data.Width(--maxLeft);
+            leftColumn = Math.Max(0, Math.Min(leftColumn, maxLeft));
             vbar.Minimum = 0; vbar.Maximum = Math.Max(0, s.RowCount - 1); vbar.LargeChange = 1; vbar.Value = topRow;
             hbar.Minimum = 0; hbar.Maximum = Math.Max(0, s.ColumnCount - 1); hbar.LargeChange = 1; hbar.Value = leftColumn;
         }
@@ -254,10 +257,11 @@ namespace FarPoint.Win.Spread
             using (Pen p = new Pen(line.Color)) g.DrawLine(p, x1, y1, x2, y2);
         }
 
-        /// <summary>A header cell shows its value, else the row or column label, else the row number or column letter.</summary>
+        /// <summary>A header cell shows its value (an empty-type one as plain text, nothing without a value), else the row or column label, else the row number or column letter.</summary>
         private static string HeaderOrCellText(SheetView s, SheetArea area, Cell cell, int row, int column, bool header)
         {
-            if (!header || cell.Value != null || cell.CellType is EmptyCellType) return cell.Text;
+            if (header && cell.CellType is EmptyCellType) return Convert.ToString(cell.Value);
+            if (!header || cell.Value != null) return cell.Text;
             if (area == s.ColHeaderArea)
             {
                 if (row != area.Rows.Count - 1) return "";
@@ -325,7 +329,7 @@ namespace FarPoint.Win.Spread
         public int GetViewportTopRow(int rowViewportIndex) { return topRow; }
         public void SetViewportTopRow(int rowViewportIndex, int row) { topRow = Math.Max(0, row); Invalidate(); }
         public void SetViewportTopRow(int columnViewportIndex, int rowViewportIndex, int row) { SetViewportTopRow(rowViewportIndex, row); }
-        public void SetViewportLeftColumn(int rowViewportIndex, int columnViewportIndex, int column) { leftColumn = Math.Max(0, column); Invalidate(); }
+        public void SetViewportLeftColumn(int rowViewportIndex, int columnViewportIndex, int column) { leftColumn = Math.Max(0, ActiveSheet == null ? column : Math.Min(column, ActiveSheet.ColumnCount - 1)); Invalidate(); }
 
         /// <summary>Scrolls so the row is in the vertical centre of the view, or (Nearest) just into view.</summary>
         public void ShowRow(int rowViewportIndex, int row, VerticalPosition position)
