@@ -51,11 +51,6 @@ namespace SalonFactory.Tests
 			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
 			server = new DataServer(settings);
 			server.Start();
-			// The shop's base hours (week kind 0), which the shop screen's schedules start from.
-			foreach (string brKind in new string[] { BusinessReserveKind.BUSINESS, BusinessReserveKind.RESERVE })
-			{
-				Sql("INSERT INTO ShopTime (ShopCode, WeekKind, BRKind, StartTime, EndTime, RowID) VALUES (@ShopCode, '0', '" + brKind + "', '10:00', '19:00', '1')");
-			}
 			ClientConfigs._Server local = new ClientConfigs._Server();
 			local.Host = "127.0.0.1";
 			local.Port = server.Port;
