@@ -147,16 +147,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 				file.Write(body, 0, body.Length);
 			}
 			string hashValue = GetFileHash(path);
-			Dictionary<string, string> account = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-			account["ShopCode"] = shopCode;
-			account["FileName"] = fileName;
-			account["FileKey"] = fileKey;
-			account["HashValue"] = hashValue;
-			account["FtpUser"] = ftpUser;
-			account["FtpPass"] = ftpPass;
-			using (SqliteCommand command = CreateCommand("INSERT INTO FtpFile (ShopCode, FileName, FileKey, HashValue, FtpUser, FtpPass, InsertDateTime) VALUES (@ShopCode, @FileName, @FileKey, @HashValue, @FtpUser, @FtpPass, datetime('now', 'localtime'))", account, transaction)) {
-				command.ExecuteNonQuery();
-			}
+			InsertFtpFile(shopCode, fileName, fileKey, hashValue, ftpUser, ftpPass, transaction);
 			List<string[]> result = new List<string[]>();
 			result.Add(new string[] { "DatabaseVersion", "DatabaseDateTime", "FileKey", "HashValue", "FtpUser", "FtpPass" });
 			result.Add(new string[] { BACKUP_DATABASE_VERSION.ToString(), DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), fileKey, hashValue, ftpUser, ftpPass });

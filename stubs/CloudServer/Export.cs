@@ -77,6 +77,15 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			using (StreamReader reader = new StreamReader(path, FILE_ENCODING)) {
 				hashValue = CryptoUtil.GetMD5Hash(reader.ReadToEnd());
 			}
+			InsertFtpFile(shopCode, fileName, fileKey, hashValue, ftpUser, ftpPass, transaction);
+			List<string[]> result = new List<string[]>();
+			result.Add(new string[] { "FileKey", "HashValue", "FtpUser", "FtpPass" });
+			result.Add(new string[] { fileKey, hashValue, ftpUser, ftpPass });
+			return new VirtualDataReader(result);
+		}
+
+		/// <summary>FtpPath に置いたファイルを、そのファイルだけのFTPアカウントで渡せるようにする</summary>
+		private void InsertFtpFile(string shopCode, string fileName, string fileKey, string hashValue, string ftpUser, string ftpPass, SqliteTransaction transaction) {
 			Dictionary<string, string> account = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 			account["ShopCode"] = shopCode;
 			account["FileName"] = fileName;
@@ -87,10 +96,6 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			using (SqliteCommand command = CreateCommand("INSERT INTO FtpFile (ShopCode, FileName, FileKey, HashValue, FtpUser, FtpPass, InsertDateTime) VALUES (@ShopCode, @FileName, @FileKey, @HashValue, @FtpUser, @FtpPass, datetime('now', 'localtime'))", account, transaction)) {
 				command.ExecuteNonQuery();
 			}
-			List<string[]> result = new List<string[]>();
-			result.Add(new string[] { "FileKey", "HashValue", "FtpUser", "FtpPass" });
-			result.Add(new string[] { fileKey, hashValue, ftpUser, ftpPass });
-			return new VirtualDataReader(result);
 		}
 
 		/// <summary>FTPアカウントが受け渡すファイル名（受け取り済みのもの、無いものはnull）</summary>
