@@ -220,8 +220,8 @@ namespace SalonFactory.Tests
 			return timer;
 		}
 
-		[Fact]
-		public void MailToTheTwoCustomersIsAcceptedAndTheSentListAndHistoryReadItBack()
+		/// <summary>Registers two customers and sends them a mail through the mail send screen and its confirm screen, with the DM option marked paid.</summary>
+		private void AcceptMailing()
 		{
 			// The DM option is taken in this test's own database only.
 			using (Mono.Data.Sqlite.SqliteCommand command = server.Database.Connection.CreateCommand())
@@ -263,6 +263,12 @@ namespace SalonFactory.Tests
 			{
 				ResourceManager.Option.IsDM = false;
 			}
+		}
+
+		[Fact]
+		public void MailToTheTwoCustomersIsAcceptedAndTheSentListAndHistoryReadItBack()
+		{
+			AcceptMailing();
 
 			// The accepted mail is the sent list's setting, and the history holds the two addressees.
 			Assert.Equal("春のご案内", Assert.Single(DMMailSettingDao.Create().GetList()).Subject);
@@ -275,6 +281,51 @@ namespace SalonFactory.Tests
 			DMHistory read = dao.GetDMHistory(1);
 			dao.SetDMHistoryDetails(read);
 			Assert.Equal(2, read.Details.Count);
+		}
+
+		[Fact]
+		public void TheServerSendsTheAcceptedMailingToTheTwoCustomersAndTheHistoryShowsThemSent()
+		{
+			int port = FreePort();
+			string maildir = StartSmtp(port);
+			using (MailServerSettingForm form = ServerSettingForm(port))
+			{
+				Call(form, "defaultMenu1_MenuClick", form, new MenuClickEventArgs { Id = "IN" });
+			}
+			AcceptMailing();
+
+			string[] mails = new string[0];
+			for (int i = 0; i < 150 && mails.Length < 2; i++)
+			{
+				Thread.Sleep(100);
+				mails = Directory.Exists(Path.Combine(maildir, "new")) ? Directory.GetFiles(Path.Combine(maildir, "new")) : mails;
+			}
+			System.Collections.Generic.List<string> to = new System.Collections.Generic.List<string>();
+			foreach (string file in mails)
+			{
+				string mail = File.ReadAllText(file);
+				to.Add(Regex.Match(mail, @"<?([\w.]+@example\.com)", RegexOptions.Multiline).Groups[1].Value);
+				Assert.Contains("shop@salon.example", Regex.Match(mail, "^From:.*$", RegexOptions.Multiline).Value);
+				Assert.Equal("春のご案内", Decode(Regex.Match(mail, @"^Subject:(.*(\r?\n[ \t].*)*)", RegexOptions.Multiline).Groups[1].Value));
+			}
+			to.Sort();
+			Assert.Equal(new[] { "sato@example.com", "yamada@example.com" }, to);
+
+			DMHistoryDao dao = DMHistoryDao.Create();
+			DMHistory read = null;
+			for (int i = 0; i < 50 && (read == null || read.EmailSendEndDatetime == DateTime.MinValue); i++)
+			{
+				Thread.Sleep(100);
+				read = dao.GetDMHistory(1);
+			}
+			Assert.NotEqual(DateTime.MinValue, read.EmailSendStartDatetime);
+			dao.SetDMHistoryDetails(read);
+			Assert.Equal(2, read.Details.Count);
+			foreach (DMHistory.Detail detail in read.Details)
+			{
+				Assert.Equal("送信済", detail.EmailSendStatus.Name);
+				Assert.Equal("春のご案内", detail.Subject);
+			}
 		}
 
 		[Fact]

@@ -43,6 +43,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			acceptThread = new Thread(AcceptLoop);
 			acceptThread.IsBackground = true;
 			acceptThread.Start();
+			new DMMailSender(database).Start();
 			if (settings.FtpPort >= 0) {
 				ftpServer = new FtpServer(settings, database);
 				try {
