@@ -8,6 +8,7 @@ using System.Net;
 using System.Net.Mail;
 using System.Threading;
 using Mono.Data.Sqlite;
+using Cloud.SalonFactory.Common.Types;
 using Cloud.SalonFactory.Common.Util;
 
 namespace Cloud.SalonFactory.Stubs.CloudServer {
@@ -110,7 +111,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 			get { return connection != null; }
 		}
 
-		/// <summary>送信日時の来た、まだ送っていない有効なメールの履歴</summary>
+		/// <summary>送信日時の来た、まだ送っていない有効な販促メール（即時・日時指定）の履歴</summary>
 		public List<DMMailing> GetDueDMMailings(DateTime now) {
 			List<DMMailing> mailings = new List<DMMailing>();
 			lock (sync) {
@@ -120,8 +121,10 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 				using (SqliteCommand command = connection.CreateCommand()) {
 					command.CommandText = "SELECT H.ShopCode, H.DMHistoryNumber, H.SettingNumber, S.SendDate, S.SendTime, S.Subject, S.Body FROM DMHistory H"
 						+ " JOIN DMMailSetting S ON S.ShopCode = H.ShopCode AND S.SettingNumber = H.SettingNumber"
-						+ " WHERE H.DMKind = @DMKind AND H.EmailSendEndDatetime IS NULL AND COALESCE(S.ActiveKind, '') = @ActiveKind";
+						+ " WHERE H.DMKind = @DMKind AND H.EmailSendEndDatetime IS NULL AND COALESCE(S.ActiveKind, '') = @ActiveKind AND S.DMEmailKind IN (@Just, @Datetime)";
 					command.Parameters.AddWithValue("@DMKind", "E");
+					command.Parameters.AddWithValue("@Just", DMEmailKind.JUST);
+					command.Parameters.AddWithValue("@Datetime", DMEmailKind.DATETIME);
 					command.Parameters.AddWithValue("@ActiveKind", "");
 					using (SqliteDataReader reader = command.ExecuteReader()) {
 						while (reader.Read()) {
