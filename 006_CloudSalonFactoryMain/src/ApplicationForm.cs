@@ -289,6 +289,13 @@ namespace Cloud.SalonFactory.Main
 		/// <param name="e">イベント</param>
 		private void communicationController_CommunicationStatusChange(object sender, EventArgs e)
 		{
+			// The socket raises this on its own thread; under Mono the tray icon is drawn through GDI+, which crashes
+			// when touched from there, so the change is handed to the form's thread.
+			if (InvokeRequired)
+			{
+				BeginInvoke(new EventHandler(communicationController_CommunicationStatusChange), sender, e);
+				return;
+			}
 			switch (ResourceManager.CommunicationController.Status)
 			{
 				case CommunicationStatus.None:
