@@ -185,15 +185,7 @@ namespace SalonFactory.Tests
 		public ClientDaoTests()
 		{
 			directory = Path.Combine(Path.GetTempPath(), "clientdao-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(directory);
-			ServerSettings settings = new ServerSettings();
-			settings.Port = 0;
-			settings.Database = Path.Combine(directory, "test.db");
-			settings.ShopCode = SHOP;
-			settings.ShopPassword = PASSWORD;
-			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
-			server = new DataServer(settings);
-			server.Start();
+			server = TestServer.Start(directory, SHOP, PASSWORD);
 			ResourceManager.LoadClientConfig();
 			ResourceManager.LoadClientConfigs();
 			ResourceManager.ClientConfigs.NewworkSettings.MainServers[0].Port = server.Port;
@@ -201,9 +193,7 @@ namespace SalonFactory.Tests
 
 		public void Dispose()
 		{
-			ResourceManager.CommunicationController.Disconnect();
-			server.Dispose();
-			Directory.Delete(directory, true);
+			TestServer.Stop(server, directory);
 		}
 
 		/// <summary>

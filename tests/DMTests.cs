@@ -37,15 +37,7 @@ namespace SalonFactory.Tests
 		public DMTests()
 		{
 			directory = Path.Combine(Path.GetTempPath(), "dm-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(directory);
-			ServerSettings settings = new ServerSettings();
-			settings.Port = 0;
-			settings.Database = Path.Combine(directory, "test.db");
-			settings.ShopCode = SHOP;
-			settings.ShopPassword = PASSWORD;
-			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
-			server = new DataServer(settings);
-			server.Start();
+			server = TestServer.Start(directory, SHOP, PASSWORD);
 			ResourceManager.LoadClientConfig();
 			ResourceManager.LoadClientConfigs();
 			ResourceManager.ClientConfigs.NewworkSettings.MainServers[0].Port = server.Port;
@@ -65,9 +57,7 @@ namespace SalonFactory.Tests
 				smtp.Kill();
 				smtp.WaitForExit(5000);
 			}
-			ResourceManager.CommunicationController.Disconnect();
-			server.Dispose();
-			Directory.Delete(directory, true);
+			TestServer.Stop(server, directory);
 		}
 
 		private static int FreePort()

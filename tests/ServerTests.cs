@@ -30,25 +30,14 @@ namespace SalonFactory.Tests
 		public ServerTests()
 		{
 			directory = Path.Combine(Path.GetTempPath(), "cloudserver-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(directory);
-			ServerSettings settings = new ServerSettings();
-			settings.Port = 0;
-			settings.Database = Path.Combine(directory, "test.db");
-			settings.FtpDirectory = Path.Combine(directory, "ftp");
-			settings.ShopCode = SHOP;
-			settings.ShopPassword = PASSWORD;
-			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
-			server = new DataServer(settings);
-			server.Start();
+			server = TestServer.Start(directory, SHOP, PASSWORD, Path.Combine(directory, "ftp"));
 			ResourceManager.LoadClientConfigs();
 			ResourceManager.ClientConfigs.NewworkSettings.MainServers[0].Port = server.Port;
 		}
 
 		public void Dispose()
 		{
-			ResourceManager.CommunicationController.Disconnect();
-			server.Dispose();
-			Directory.Delete(directory, true);
+			TestServer.Stop(server, directory);
 		}
 
 		/// <summary>One connection to the server: sends a Telegram and reads the reply.</summary>

@@ -41,28 +41,14 @@ namespace SalonFactory.Tests
 		public ShopTests()
 		{
 			directory = Path.Combine(Path.GetTempPath(), "shoptests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(directory);
-			ServerSettings settings = new ServerSettings();
-			settings.Port = 0;
-			settings.Database = Path.Combine(directory, "test.db");
-			settings.ShopCode = SHOP;
-			settings.ShopPassword = PASSWORD;
-			settings.FtpDirectory = Path.Combine(directory, "ftp");
-			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
-			server = new DataServer(settings);
-			server.Start();
-			ClientConfigs._Server local = new ClientConfigs._Server();
-			local.Host = "127.0.0.1";
-			local.Port = server.Port;
-			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
+			server = TestServer.Start(directory, SHOP, PASSWORD, Path.Combine(directory, "ftp"));
+			TestServer.UseOnly(server);
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
 		}
 
 		public void Dispose()
 		{
-			ResourceManager.CommunicationController.Disconnect();
-			server.Dispose();
-			Directory.Delete(directory, true);
+			TestServer.Stop(server, directory);
 		}
 
 		private static T Field<T>(object target, string name)

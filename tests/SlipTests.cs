@@ -33,19 +33,8 @@ namespace SalonFactory.Tests
 		public SlipTests()
 		{
 			directory = Path.Combine(Path.GetTempPath(), "sliptests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(directory);
-			ServerSettings settings = new ServerSettings();
-			settings.Port = 0;
-			settings.Database = Path.Combine(directory, "test.db");
-			settings.ShopCode = SHOP;
-			settings.ShopPassword = PASSWORD;
-			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
-			server = new DataServer(settings);
-			server.Start();
-			ClientConfigs._Server local = new ClientConfigs._Server();
-			local.Host = "127.0.0.1";
-			local.Port = server.Port;
-			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
+			server = TestServer.Start(directory, SHOP, PASSWORD);
+			TestServer.UseOnly(server);
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
 			// The operator chosen after login (the register screens fill their staff from it).
 			ResourceManager.CurrentUser = new User();
@@ -57,9 +46,7 @@ namespace SalonFactory.Tests
 		{
 			ResourceManager.Option.IsPos = false;
 			ResourceManager.Option.IsPoint = false;
-			ResourceManager.CommunicationController.Disconnect();
-			server.Dispose();
-			Directory.Delete(directory, true);
+			TestServer.Stop(server, directory);
 		}
 
 		private static T Field<T>(object target, string name)

@@ -31,26 +31,13 @@ namespace SalonFactory.Tests
 		public StartApplicationTests()
 		{
 			directory = Path.Combine(Path.GetTempPath(), "startapptests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(directory);
-			ServerSettings settings = new ServerSettings();
-			settings.Port = 0;
-			settings.Database = Path.Combine(directory, "test.db");
-			settings.ShopCode = SHOP;
-			settings.ShopPassword = PASSWORD;
-			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
-			server = new DataServer(settings);
-			server.Start();
-			ClientConfigs._Server local = new ClientConfigs._Server();
-			local.Host = "127.0.0.1";
-			local.Port = server.Port;
-			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
+			server = TestServer.Start(directory, SHOP, PASSWORD);
+			TestServer.UseOnly(server);
 		}
 
 		public void Dispose()
 		{
-			ResourceManager.CommunicationController.Disconnect();
-			server.Dispose();
-			Directory.Delete(directory, true);
+			TestServer.Stop(server, directory);
 		}
 
 		/// <summary>While a dialog of type T is open, answers it with the given result.</summary>

@@ -24,27 +24,14 @@ namespace SalonFactory.Tests
 		public StartTests()
 		{
 			directory = Path.Combine(Path.GetTempPath(), "starttests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(directory);
-			ServerSettings settings = new ServerSettings();
-			settings.Port = 0;
-			settings.Database = Path.Combine(directory, "test.db");
-			settings.ShopCode = SHOP;
-			settings.ShopPassword = PASSWORD;
-			settings.DataDirectory = AppDomain.CurrentDomain.BaseDirectory;
-			server = new DataServer(settings);
-			server.Start();
-			ClientConfigs._Server local = new ClientConfigs._Server();
-			local.Host = "127.0.0.1";
-			local.Port = server.Port;
-			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
+			server = TestServer.Start(directory, SHOP, PASSWORD);
+			TestServer.UseOnly(server);
 			ResourceManager.Shop = null;
 		}
 
 		public void Dispose()
 		{
-			ResourceManager.CommunicationController.Disconnect();
-			server.Dispose();
-			Directory.Delete(directory, true);
+			TestServer.Stop(server, directory);
 		}
 
 		/// <summary>How many dialogs Answer has closed.</summary>
