@@ -261,6 +261,28 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void TheReportMailScreensUpdateStoresTheAddressAndItsCloseClosesIt()
+		{
+			Sql("INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'RML', '', '', '1')");
+			OptionDao.Create().SetOption();
+			try
+			{
+				ReportMailForm form = new ReportMailForm();
+				form.Show();
+				IList<Cloud.SalonFactory.Main.Shops.Controls.MailControl> rows = Field<IList<Cloud.SalonFactory.Main.Shops.Controls.MailControl>>(Field<object>(form, "mailListControl"), "rows");
+				rows[rows.Count - 1].SetReportMailAddress(new ReportMailAddress { Mail = new Mail("owner", "example.com"), ActiveKind = ActiveKind.Active });
+				Click(form, "defaultMenu1_MenuClick", Cloud.SalonFactory.Client.Controls.DefaultMenu.GetMenuId(Cloud.SalonFactory.Client.Controls.DefaultMenu.MenuType.Update));
+				Click(form, "defaultMenu1_MenuClick", Cloud.SalonFactory.Client.Controls.DefaultMenu.GetMenuId(Cloud.SalonFactory.Client.Controls.DefaultMenu.MenuType.Close));
+				Assert.True(form.IsDisposed);
+			}
+			finally
+			{
+				ResourceManager.Option.IsReportMail = false;
+			}
+			Assert.Equal("owner@example.com", Assert.Single(ReportMailDao.Create().GetReportMailAddressList()).Mail.ToString());
+		}
+
+		[Fact]
 		public void ABackupTakenOnTheBackupScreenRestoresTheShopsData()
 		{
 			// The export option (which backup needs) is taken in this test's own database only.

@@ -105,11 +105,11 @@ namespace Cloud.SalonFactory.Main.Shops {
 
     private void defaultMenu1_MenuClick(object sender, Client.ComponentModel.MenuClickEventArgs e) {
       //閉じる
-      if (e.Id == DefaultMenu.MenuType.Close.ToString()) {
+      if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Close)) {
         this.Close();
       }
       //更新
-      else if (e.Id == DefaultMenu.MenuType.Update.ToString()) {
+      else if (e.Id == DefaultMenu.GetMenuId(DefaultMenu.MenuType.Update)) {
         this.UpdateData();
       }
     }
