@@ -186,39 +186,6 @@ namespace Cloud.SalonFactory.Client.Controls
 	}
 
 	/// <summary>
-	/// 年・月・日の一部だけでも指定できる期間（誕生日の範囲など）を入力するコントロールです。
-	/// </summary>
-	public class MultiDateRangeControl : DateYMDRangeControl
-	{
-		/// <summary>開始の日付を取得します。</summary>
-		[Browsable(false)]
-		public MultiDate Date1
-		{
-			get { return this.MultiDate1; }
-		}
-
-		/// <summary>終了の日付を取得します。</summary>
-		[Browsable(false)]
-		public MultiDate Date2
-		{
-			get { return this.MultiDate2; }
-		}
-
-		/// <summary>選んでいる範囲の区分（DRangeKind の Kind）を取得します。</summary>
-		[Browsable(false)]
-		public string RangeKind
-		{
-			get { return this.SelectedDRangeKind == null ? "" : this.SelectedDRangeKind.Kind; }
-		}
-
-		/// <summary>日付を指定なし（MultiDate.None）にします。</summary>
-		public void SetEmpty()
-		{
-			this.SetMultiDateRange(new MultiDateRange(MultiDate.None, MultiDate.None, this.SelectedDRangeKind ?? DRangeKind.Between));
-		}
-	}
-
-	/// <summary>
 	/// 時間帯（開始時刻～終了時刻）を入力するコントロールです。時刻は Range の中に収めます。
 	/// </summary>
 	[DefaultEvent("ValueChanged")]
