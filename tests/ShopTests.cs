@@ -153,6 +153,43 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void OperatorsWithoutAStaffMemberAreAllSavedButAStaffMemberGetsOnlyOne()
+		{
+			using (EmployeeDetailForm form = new EmployeeDetailForm())
+			{
+				FillEmployee(form, new Name("田中", "太郎"), new Name("タナカ", "タロウ"));
+				Click(form, "defaultMenu_MenuClick", "IN");
+			}
+			EmployeeDao.Create().Initialize();
+			int warned = 0;
+			using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 })
+			using (UserDetailForm form = new UserDetailForm(DetailMode.New, null, EntranceMode.MenuBar))
+			{
+				answer.Tick += (sender, e) =>
+				{
+					foreach (Form open in Application.OpenForms)
+						if (open is Cloud.SalonFactory.Client.Controls.MessageForm && open.Modal) { warned++; open.DialogResult = DialogResult.OK; return; }
+				};
+				answer.Start();
+				form.Show();
+				// opA and opB without a staff member, then two operators for the same staff member.
+				foreach (string name in new[] { "opA", "opB", "opC", "opD" })
+				{
+					bool staff = name == "opC" || name == "opD";
+					Field<RadioButton>(form, "employeeTypeRadioButton").Checked = staff;
+					if (staff) Field<Cloud.SalonFactory.Client.Controls.EmployeeCodeControl>(form, "employeeCodeControl").Code = "0000001";
+					Field<TextBox>(form, "userNameTextBox").Text = name;
+					Click(form, "defaultMenu_MenuClick", "IN");
+				}
+			}
+
+			UserDao dao = UserDao.Create();
+			dao.Initialize();
+			Assert.Equal(new[] { "opA", "opB", "opC" }, dao.GetUserList().OfType<User>().Select(u => u.UserName).Where(n => n.StartsWith("op")).ToArray());
+			Assert.Equal(1, warned);
+		}
+
+		[Fact]
 		public void TheShopsNewNameIsStoredAndTakenForTheTitle()
 		{
 			using (ShopForm form = new ShopForm())
