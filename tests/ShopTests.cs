@@ -82,6 +82,10 @@ namespace SalonFactory.Tests
 		{
 			using (EmployeeDetailForm form = new EmployeeDetailForm())
 			{
+				// Shown as menu 61 shows it; Enter typed on the staff kind (WM_CHAR) leaves it as shown.
+				form.Show();
+				ComboBox kind = Field<ComboBox>(form, "employeeKindComboBox");
+				kind.GetType().GetMethod("WndProc", ANY).Invoke(kind, new object[] { Message.Create(kind.Handle, 0x102, (IntPtr)'\r', IntPtr.Zero) });
 				FillEmployee(form, new Name("田中", "太郎"), new Name("タナカ", "タロウ"));
 				Click(form, "defaultMenu_MenuClick", "IN");
 				FillEmployee(form, new Name("鈴木", "花子"), new Name("スズキ", "ハナコ"));
@@ -94,6 +98,7 @@ namespace SalonFactory.Tests
 			Assert.Equal(new[] { "田中", "鈴木" }, employees.Select(e => e.Name.Surname).ToArray());
 			Assert.Equal("花子", employees[1].Name.Firstname);
 			Assert.NotEqual(employees[0].EmployeeCode, employees[1].EmployeeCode);
+			Assert.Equal(new[] { "A", "A" }, employees.Select(e => e.EmployeeKind.Kind).ToArray());
 		}
 
 		[Fact]

@@ -396,6 +396,7 @@ namespace Cloud.SalonFactory.Main.Employees
 			// employeeKindComboBox
 			// 
 			this.employeeKindComboBox.DisplayMember = "Name";
+			this.employeeKindComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.employeeKindComboBox.FormattingEnabled = true;
 			this.employeeKindComboBox.Location = new System.Drawing.Point(127, 89);
 			this.employeeKindComboBox.Name = "employeeKindComboBox";
