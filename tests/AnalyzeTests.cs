@@ -183,13 +183,7 @@ namespace SalonFactory.Tests
 		{
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
 			// The analysis option is taken in this test's own database only.
-			using (SqliteCommand command = server.Database.Connection.CreateCommand())
-			{
-				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'ANA', '', '', '1')";
-				command.Parameters.AddWithValue("@ShopCode", SHOP);
-				command.ExecuteNonQuery();
-			}
-			OptionDao.Create().SetOption();
+			TestServer.PayOption(server, SHOP, "ANA");
 			// The operator chosen after login.
 			ResourceManager.CurrentUser = new User();
 			foreach (string code in new string[] { "0000001", "0000002" })

@@ -216,12 +216,11 @@ namespace SalonFactory.Tests
 			// The DM option is taken in this test's own database only.
 			using (Mono.Data.Sqlite.SqliteCommand command = server.Database.Connection.CreateCommand())
 			{
-				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'DMA', '', '', '1');"
-					+ "INSERT INTO Employee (ShopCode, EmployeeCode, NameS, NameF, ActiveKind, RowID) VALUES (@ShopCode, '0000001', '佐藤', '美紀', '', '1')";
+				command.CommandText = "INSERT INTO Employee (ShopCode, EmployeeCode, NameS, NameF, ActiveKind, RowID) VALUES (@ShopCode, '0000001', '佐藤', '美紀', '', '1')";
 				command.Parameters.AddWithValue("@ShopCode", SHOP);
 				command.ExecuteNonQuery();
 			}
-			OptionDao.Create().SetOption();
+			TestServer.PayOption(server, SHOP, "DMA");
 			EmployeeDao.Create().Initialize();
 			try
 			{

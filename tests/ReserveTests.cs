@@ -45,13 +45,7 @@ namespace SalonFactory.Tests
 			TestServer.UseOnly(server);
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
 			// The schedule option is taken in this test's own database only.
-			using (SqliteCommand command = server.Database.Connection.CreateCommand())
-			{
-				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'SCH', '', '', '1')";
-				command.Parameters.AddWithValue("@ShopCode", SHOP);
-				command.ExecuteNonQuery();
-			}
-			OptionDao.Create().SetOption();
+			TestServer.PayOption(server, SHOP, "SCH");
 			ShopTimeDao.Create().Initialize();
 			ShopPlanDao.Create().Initialize();
 		}

@@ -305,8 +305,7 @@ namespace SalonFactory.Tests
 		[Fact]
 		public void TheReportMailScreensUpdateStoresTheAddressAndItsCloseClosesIt()
 		{
-			Sql("INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'RML', '', '', '1')");
-			OptionDao.Create().SetOption();
+			TestServer.PayOption(server, SHOP, "RML");
 			try
 			{
 				ReportMailForm form = new ReportMailForm();
@@ -328,8 +327,7 @@ namespace SalonFactory.Tests
 		public void ABackupTakenOnTheBackupScreenRestoresTheShopsData()
 		{
 			// The export option (which backup needs) is taken in this test's own database only.
-			Sql("INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, 'EXP', '', '', '1')");
-			OptionDao.Create().SetOption();
+			TestServer.PayOption(server, SHOP, "EXP");
 			CommonName hobby = new CommonName();
 			hobby.NameKind = new CommonNameKind(CommonNameKind.HOBBY);
 			hobby.NameCode = "01";

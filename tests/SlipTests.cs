@@ -115,23 +115,11 @@ namespace SalonFactory.Tests
 			}
 		}
 
-		private void PayOption(string optionId)
-		{
-			using (SqliteCommand command = server.Database.Connection.CreateCommand())
-			{
-				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, @OptionID, '', '', @OptionID)";
-				command.Parameters.AddWithValue("@ShopCode", SHOP);
-				command.Parameters.AddWithValue("@OptionID", optionId);
-				command.ExecuteNonQuery();
-			}
-			OptionDao.Create().SetOption();
-		}
-
 		[Fact]
 		public void WithThePointOptionTheSlipEarnsAPointForEachDiscountPointYenOfItsTotal()
 		{
 			// The point option is paid in this test's own database only.
-			PayOption("PNT");
+			TestServer.PayOption(server, SHOP, "PNT");
 			Assert.True(ResourceManager.Option.IsPointAvailable());
 			// The shop earns by the total, one point per 100 yen, rounded down.
 			ResourceManager.Shop.PointModeKind = PointModeKind.None;
@@ -250,7 +238,7 @@ namespace SalonFactory.Tests
 		public void CashPutInAndTakenOutOnTheRegisterCountInTheRegisterCheck()
 		{
 			// The POS option is paid in this test's own database only.
-			PayOption("RAR");
+			TestServer.PayOption(server, SHOP, "RAR");
 			Assert.True(ResourceManager.Option.IsPosAvailable());
 
 			OpenRegister(10000);

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 
+using Cloud.SalonFactory.Client.Data.DAO;
 using Cloud.SalonFactory.Client.Sys;
+using Mono.Data.Sqlite;
 using Cloud.SalonFactory.Stubs.CloudServer;
 
 namespace SalonFactory.Tests
@@ -35,6 +37,19 @@ namespace SalonFactory.Tests
 			local.Host = "127.0.0.1";
 			local.Port = server.Port;
 			ResourceManager.ClientConfigs.NewworkSettings.MainServers = new ClientConfigs._Server[] { local };
+		}
+
+		/// <summary>Marks a paid option in the server's own database and has the client read its options again.</summary>
+		public static void PayOption(DataServer server, string shop, string optionId)
+		{
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = "INSERT INTO OptionUse (ShopCode, OptionID, ApplicationDate, License, RowID) VALUES (@ShopCode, @OptionID, '', '', @OptionID)";
+				command.Parameters.AddWithValue("@ShopCode", shop);
+				command.Parameters.AddWithValue("@OptionID", optionId);
+				command.ExecuteNonQuery();
+			}
+			OptionDao.Create().SetOption();
 		}
 
 		/// <summary>Ends the client's connection, stops the server and deletes its directory.</summary>
