@@ -26,9 +26,8 @@ namespace Cloud.Commons.DateTimes
 			// Only the date parts are kept so two times on the same day compare as equal.
 			DateTime start = new DateTime(dt1.Year, dt1.Month, dt1.Day, 0 , 0, 0);
 			DateTime finish = new DateTime(dt2.Year, dt2.Month, dt2.Day, 0 , 0, 0);
-			// The comparison is reversed: the result is 1 when dt2 is later than dt1 and -1 when
-			// it is earlier.
-			return finish.CompareTo(start);
+			// The result is -1 when dt1 is earlier than dt2 and 1 when it is later.
+			return start.CompareTo(finish);
 		}
 
 
