@@ -114,9 +114,9 @@ namespace Cloud.Commons.Drawing
 
 		public static Bitmap CreateBitmapFromForm(System.Windows.Forms.Form form)
 		{
-			// The form's outer size is used, but the DC from CreateGraphics covers only the client
+			// The form's client size is used, since the DC from CreateGraphics covers only the client
 			// area.
-			return CreateBitmapFromForm(form, new Rectangle(0, 0, form.Width, form.Height));
+			return CreateBitmapFromForm(form, new Rectangle(0, 0, form.ClientSize.Width, form.ClientSize.Height));
 		}
 	}
 }
