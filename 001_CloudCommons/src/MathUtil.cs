@@ -22,8 +22,14 @@ namespace Cloud.Commons
 			// from zero.
 			double dCoef = System.Math.Pow(10, iDigits);
 
-			return dValue > 0 ? System.Math.Ceiling(dValue * dCoef) / dCoef :
-				System.Math.Floor(dValue * dCoef) / dCoef;
+			double dScaled = dValue * dCoef;
+			if (dValue > 0)
+			{
+				double dLower = System.Math.Floor(dScaled);
+				return dLower / dCoef == dValue ? dLower / dCoef : System.Math.Ceiling(dScaled) / dCoef;
+			}
+			double dUpper = System.Math.Ceiling(dScaled);
+			return dUpper / dCoef == dValue ? dUpper / dCoef : System.Math.Floor(dScaled) / dCoef;
 		}
 
 		/// <summary>
