@@ -184,9 +184,11 @@ namespace Cloud.SalonFactory.Common.Net.Data {
         public override XmlSerializer XmlSerializer {
             get {
                 // VirtualDataParameter is listed as an extra type so the serializer can handle the
-                // parameters nested in each Sql. A new serializer is built on each read.
-                return new XmlSerializer(GetType(), new System.Type[] { typeof(VirtualDataParameter) });
+                // parameters nested in each Sql. One serializer is built once and shared.
+                return xmlSerializer.Value;
             }
         }
+        private static readonly Lazy<XmlSerializer> xmlSerializer = new Lazy<XmlSerializer>(
+            () => new XmlSerializer(typeof(XmlRequest), new System.Type[] { typeof(VirtualDataParameter) }));
     }
 }
