@@ -287,7 +287,7 @@ namespace Cloud.SalonFactory.Common.Net.Protocol {
 
 		/// <summary>データ部</summary>
 		public String Data	{
-			set { this.dataBuffer = SalonFactoryCommon.DefaultEncoding.GetBytes(value); }
+			set { this.DataBuffer = SalonFactoryCommon.DefaultEncoding.GetBytes(value); }
 			get { return SalonFactoryCommon.DefaultEncoding.GetString(this.DataBuffer); }
 		}
 
