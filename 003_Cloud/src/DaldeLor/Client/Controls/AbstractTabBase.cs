@@ -76,6 +76,7 @@ namespace Cloud.SalonFactory.Client.Controls {
 					if (e.Cancel) return;
 
 					// インデックス切替
+					if (activeIndex < panels.Length) panels[activeIndex].Visible = false;
 					activeIndex = i;
 					// Redraw happens before PanelIndexChanged so handlers see the new tab already
 					// drawn.
