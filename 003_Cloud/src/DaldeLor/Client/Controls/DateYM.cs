@@ -114,7 +114,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			// The same guard as in month_ValueChanged keeps the clamp below from re-entering.
 			if (this.startEvent) return;
 			this.startEvent = true;
-			if (this.maxDate.Year <= this.year.Value)
+			if (this.maxDate.Year < this.year.Value)
 			{
 				this.year.Value = this.maxDate.Year;
 				this.startEvent = false;
