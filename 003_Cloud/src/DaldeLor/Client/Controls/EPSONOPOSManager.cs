@@ -1534,9 +1534,7 @@ namespace Cloud.SalonFactory.Client.Controls
                     case DeviceType.CashDrawer:
                         try
                         {
-                            // StatusCode is set only for the cash drawer here. For the printer and
-                            // line display it keeps the event args' default, whatever status is
-                            // passed.
+                            // StatusCode is set for every device type here.
                             e.StatusCode = status;
                             e.ResultCode = axOPOSCashDrawer1.ResultCode;
                             e.ResultCodeExtended = axOPOSCashDrawer1.ResultCodeExtended;
@@ -1547,6 +1545,7 @@ namespace Cloud.SalonFactory.Client.Controls
                     case DeviceType.LineDisplay:
                         try
                         {
+                            e.StatusCode = status;
                             e.ResultCode = axOPOSLineDisplay1.ResultCode;
                             e.ResultCodeExtended = axOPOSLineDisplay1.ResultCodeExtended;
                         }catch(Exception ex) {
@@ -1556,6 +1555,7 @@ namespace Cloud.SalonFactory.Client.Controls
                     case DeviceType.Printer:
                         try
                         {
+                            e.StatusCode = status;
                             e.ResultCode = axOPOSPOSPrinter1.ResultCode;
                             e.ResultCodeExtended = axOPOSPOSPrinter1.ResultCodeExtended;
                         }catch(Exception ex) {
