@@ -12,6 +12,10 @@ public class Frame : Panel, ISupportInitialize {
     /// A panel whose background bitmap is rebuilt from backImage whenever its size changes.
     /// </summary>
     private readonly Image backImage;
+    /// <summary>
+    /// The background bitmap most recently created by this panel.
+    /// </summary>
+    private Bitmap createdBitmap;
     #endregion
     /// <summary>
     /// Frameクラスの新しいインスタンスを指定された背景イメージで初期化します。
@@ -32,8 +36,12 @@ public class Frame : Panel, ISupportInitialize {
     /// <param name="e">イベントデータを格納しているEventArgsです。</param>
     protected override void OnSizeChanged(EventArgs e) {
         base.OnSizeChanged(e);
-        // The old BackgroundImage is replaced but not disposed here.
-        this.BackgroundImage = CreateBitmap();
+        // The old BackgroundImage is replaced and disposed if this panel created it.
+        Bitmap bitmap = CreateBitmap();
+        Image old = this.BackgroundImage;
+        this.BackgroundImage = bitmap;
+        if (old != null && old == createdBitmap) old.Dispose();
+        createdBitmap = bitmap;
     }
     /// <summary>
     /// 背景となるビットマップを描画します。
