@@ -145,6 +145,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			downButton.Size = new System.Drawing.Size(26, 18);
 			downButton.TabIndex = 19;
 			downButton.TabStop = false;
+			downButton.Click += new System.EventHandler(downButton_Click);
 			//
 			// down2Button
 			//
@@ -156,6 +157,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			down2Button.Size = new System.Drawing.Size(26, 18);
 			down2Button.TabIndex = 18;
 			down2Button.TabStop = false;
+			down2Button.Click += new System.EventHandler(down2Button_Click);
 			//
 			// upButton
 			//
@@ -167,6 +169,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			upButton.Size = new System.Drawing.Size(26, 18);
 			upButton.TabIndex = 17;
 			upButton.TabStop = false;
+			upButton.Click += new System.EventHandler(upButton_Click);
 			//
 			// up2Button
 			//
@@ -178,6 +181,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			up2Button.Size = new System.Drawing.Size(26, 18);
 			up2Button.TabIndex = 16;
 			up2Button.TabStop = false;
+			up2Button.Click += new System.EventHandler(up2Button_Click);
 			//
 			// yearSelecter
 			//
@@ -222,6 +226,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			dateYMD.Name = "dateYMD";
 			dateYMD.Size = new System.Drawing.Size(196, 19);
 			dateYMD.TabIndex = 12;
+			dateYMD.ValueChanged += new System.EventHandler(date_ValueChanged);
 			//
 			// label2
 			//
