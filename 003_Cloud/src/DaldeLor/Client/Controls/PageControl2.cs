@@ -125,7 +125,7 @@ namespace Cloud.SalonFactory.Client.Controls
             this.upUpButton.Text = "≫";
             this.upUpButton.Click += new System.EventHandler(this.upUpButton_Click);
 
-            // Every label starts as "1". Text is read back with int.Parse, so it must stay a plain
+            // Labels start as 1 to 9. Text is read back with int.Parse, so it must stay a plain
             // decimal number.
             for (int i = 0; i < 9; i++)
             {
@@ -137,7 +137,7 @@ namespace Cloud.SalonFactory.Client.Controls
                 label.Location = new System.Drawing.Point(0, 0);
                 // TabIndex 2 to 10 falls between ＜ (1) and ＞ (11).
                 label.TabIndex = 2 + i;
-                label.Text = "1";
+                label.Text = (i + 1).ToString();
                 label.Click += new System.EventHandler(this.pageNumber_Click);
             }
             // Page 1 is selected before MaxPage is set or any label is clicked.
@@ -286,6 +286,7 @@ namespace Cloud.SalonFactory.Client.Controls
                 item.ForeColor = isSelect ? Color.Red : Color.Black;
                 if (isSelect)
                 {
+                    this.pastPage = this.selectedPage;
                     this.selectedPage = int.Parse(item.Text);
                 }
             }
@@ -317,6 +318,7 @@ namespace Cloud.SalonFactory.Client.Controls
                 // Bolds whichever label now shows the selected page. The selected page itself does
                 // not change.
                 item.Font = GetFont(item.Font, item.Text == this.selectedPage.ToString());
+                item.ForeColor = item.Text == this.selectedPage.ToString() ? Color.Red : Color.Black;
                 nextNum++;
             }
 
@@ -343,6 +345,7 @@ namespace Cloud.SalonFactory.Client.Controls
                 i = int.Parse(item.Text);
                 item.Text = (i - 1).ToString();
                 item.Font = GetFont(item.Font, item.Text == this.selectedPage.ToString());
+                item.ForeColor = item.Text == this.selectedPage.ToString() ? Color.Red : Color.Black;
             }
 
             //▼===============================2016/06/08 Add for No166==================================
@@ -358,7 +361,7 @@ namespace Cloud.SalonFactory.Client.Controls
         /// </summary>
         private void upButton_Click(object sender, EventArgs e)
         {
-            if (this.pageLabels[this.pageLabels.Length - 1].Text == this.maxPage.ToString())
+            if (int.Parse(this.pageLabels[this.pageLabels.Length - 1].Text) >= this.maxPage)
                 return;
 
             int i;
@@ -367,6 +370,7 @@ namespace Cloud.SalonFactory.Client.Controls
                 i = int.Parse(item.Text);
                 item.Text = (i + 1).ToString();
                 item.Font = GetFont(item.Font, item.Text == this.selectedPage.ToString());
+                item.ForeColor = item.Text == this.selectedPage.ToString() ? Color.Red : Color.Black;
             }
 
             //▼===============================2016/06/08 Add for No166==================================
@@ -379,7 +383,7 @@ namespace Cloud.SalonFactory.Client.Controls
 
         /// <summary>
         /// Fills from the last label backwards. The last label shows the smaller of its number plus
-        /// nine and MaxPage, and the others count down from it. With MaxPage 20, a last label of 9
+        /// nine and MaxPage, but never less than nine, and the others count down from it. With MaxPage 20, a last label of 9
         /// gives 10 to 18, and 15 gives 12 to 20.
         /// </summary>
         private void upUpButton_Click(object sender, EventArgs e)
@@ -389,11 +393,13 @@ namespace Cloud.SalonFactory.Client.Controls
 
             var newValue = int.Parse(this.pageLabels[this.pageLabels.Length - 1].Text) + incAndDecValue;
             var num = newValue > this.maxPage ? this.maxPage : newValue;
+            num = Math.Max(num, this.pageLabels.Length);
             for (int i = this.pageLabels.Length - 1; i >= 0; i--)
             {
                 var item = this.pageLabels[i];
                 item.Text = (num).ToString();
                 item.Font = GetFont(item.Font, item.Text == this.selectedPage.ToString());
+                item.ForeColor = item.Text == this.selectedPage.ToString() ? Color.Red : Color.Black;
                 num--;
             }
 
