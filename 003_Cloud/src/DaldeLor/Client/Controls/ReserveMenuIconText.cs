@@ -138,15 +138,14 @@ namespace Cloud.SalonFactory.Client.Controls
 			// against a tall icon, or against the font height.
 			if ((h >= th) && (h >= ich))
 			{
-				// All branches build a canvas font.Height + 2 high, so a taller icon is clipped at
-				// the bottom.
-				displayImage = new Bitmap(width, th);
+				// This branch keeps the previous canvas height, which already holds the icon.
+				displayImage = new Bitmap(width, h);
 				imageDrawPoint = new Point(0, (h - ich) / 2);
 				titleDrawPoint = new Point(icw, (h - font.Height) / 2);
 			}
 			else if (ich >= th)
 			{
-				displayImage = new Bitmap(width, th);
+				displayImage = new Bitmap(width, ich);
 				imageDrawPoint = new Point(0, 0);
 				titleDrawPoint = new Point(icw, (ich - font.Height) / 2);
 			}
