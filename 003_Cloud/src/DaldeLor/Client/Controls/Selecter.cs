@@ -91,6 +91,10 @@ namespace Cloud.SalonFactory.Client.Controls
 		{
 			//クリックされた座標から選択インデックスを割り出し
 			selectIndex = PointToClient(MousePosition).Y / itemHeight;
+			if (selectIndex >= items.Count)
+			{
+				selectIndex = items.Count - 1;
+			}
 			Draw();
 			base.OnClick(e);
 		}
