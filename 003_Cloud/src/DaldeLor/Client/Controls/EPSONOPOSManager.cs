@@ -1182,6 +1182,9 @@ namespace Cloud.SalonFactory.Client.Controls
             {
                 // Same open, claim and enable order as ConnectPrinter, without the character set
                 // step. ClaimDevice's return is ignored and Claimed decides.
+                normalWindowNo = -1;
+                marqueeWindowNo = -1;
+                goukeiWindowNo = -1;
                 int result = axOPOSLineDisplay1.Open(name);
                 StatusUpdatedEvent(-1, "ラインディスプレイへの接続・・・　" + GetLineDisplayResultCodeText(), DeviceType.LineDisplay);
                 logger.Debug("ラインディスプレイへの接続・・・　");

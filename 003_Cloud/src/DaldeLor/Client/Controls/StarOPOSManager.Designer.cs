@@ -1187,6 +1187,9 @@ namespace Cloud.SalonFactory.Client.Controls
         {
             try
             {
+                normalWindowNo = -1;
+                marqueeWindowNo = -1;
+                goukeiWindowNo = -1;
                 var result = axOPOSLineDisplay1.Open(name);
                 StatusUpdatedEvent(-1, "ラインディスプレイへの接続・・・　" + GetLineDisplayResultCodeText(), ComponentModel.DeviceType.LineDisplay);
                 logger.Debug("ラインディスプレイへの接続・・・　");
@@ -1588,6 +1591,7 @@ namespace Cloud.SalonFactory.Client.Controls
                 case ComponentModel.DeviceType.LineDisplay:
                     try
                     {
+                        e.StatusCode = statusCode;
                         e.ResultCode = axOPOSLineDisplay1.ResultCode;
                         e.ResultCodeExtended = axOPOSLineDisplay1.ResultCodeExtended;
                     }
@@ -1599,6 +1603,7 @@ namespace Cloud.SalonFactory.Client.Controls
                 case ComponentModel.DeviceType.Printer:
                     try
                     {
+                        e.StatusCode = statusCode;
                         e.ResultCode = axOPOSPOSPrinter1.ResultCode;
                         e.ResultCodeExtended = axOPOSPOSPrinter1.ResultCodeExtended;
                     }
