@@ -57,12 +57,13 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// </summary>
 		private void ButtonClick(object sender, EventArgs e)
 		{
-			TimeForm timeForm = new TimeForm(this.Value, this.MinuteIncrement);
-
-			// Value changes only when the dialog returns OK. Cancelling leaves it as it was.
-			if (timeForm.ShowDialog() == DialogResult.OK)
+			using (TimeForm timeForm = new TimeForm(this.Value, this.MinuteIncrement))
 			{
-				this.Value = timeForm.Time;
+				// Value changes only when the dialog returns OK. Cancelling leaves it as it was.
+				if (timeForm.ShowDialog() == DialogResult.OK)
+				{
+					this.Value = timeForm.Time;
+				}
 			}
 		}
 	}
