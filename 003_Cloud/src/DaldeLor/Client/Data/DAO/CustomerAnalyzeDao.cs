@@ -413,6 +413,9 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 return false;
             }
 
+            // リーダークローズ
+            reader.Close();
+
             return true;
         }
     }
