@@ -132,8 +132,8 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             entity.TermInstateCountRange.Numeric1 = (decimal)Convert.ToInt32(GetString(reader, "TermInstateCountS"));
             entity.TermInstateCountRange.Numeric2 = (decimal)Convert.ToInt32(GetString(reader, "TermInstateCountE"));
             entity.TermAveragePriceRange.RangeKind.Kind = GetString(reader, "TermAveragePriceRangeKind");
-            entity.TermAveragePriceRange.Numeric1 = (decimal)Convert.ToInt32(GetString(reader, "TermAveragePriceS"));
-            entity.TermAveragePriceRange.Numeric2 = (decimal)Convert.ToInt32(GetString(reader, "TermAveragePriceE"));
+            entity.TermAveragePriceRange.Numeric1 = Convert.ToDecimal(GetString(reader, "TermAveragePriceS"));
+            entity.TermAveragePriceRange.Numeric2 = Convert.ToDecimal(GetString(reader, "TermAveragePriceE"));
             entity.TermTotalPriceRange.RangeKind.Kind = GetString(reader, "TermTotalPriceRangeKind");
             entity.TermTotalPriceRange.Numeric1 = (decimal)Convert.ToInt32(GetString(reader, "TermTotalPriceS"));
             entity.TermTotalPriceRange.Numeric2 = (decimal)Convert.ToInt32(GetString(reader, "TermTotalPriceE"));
@@ -256,7 +256,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             AddParameter("?LastInDateE", customerSearch.LastInDateRange.Date2);
             AddParameter("?InstateCountRangeKind", customerSearch.InstateCountRange.RangeKind.Kind);
             // Decimal bounds are written with ToString, for example 1200m gives "1200". GetDto
-            // later parses them back with Convert.ToInt32.
+            // later parses them back with Convert.ToInt32, the average price with Convert.ToDecimal.
             AddParameter("?InstateCountS", customerSearch.InstateCountRange.Numeric1.ToString());
             AddParameter("?InstateCountE", customerSearch.InstateCountRange.Numeric2.ToString());
             AddParameter("?TotalPriceRangeKind", customerSearch.TotalPriceRange.RangeKind.Kind);
