@@ -77,10 +77,13 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             {
                 return null;
             }
-            for (; reader.Read(); )
+            using (reader)
             {
-                Holiday h = GetHolidayDto(reader);
-                AddCache(h);
+                for (; reader.Read(); )
+                {
+                    Holiday h = GetHolidayDto(reader);
+                    AddCache(h);
+                }
             }
 
             holiday = (Holiday)GetDto(Holiday.CreateKey(year.ToString()));
