@@ -393,6 +393,11 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 		/// <returns>区分別の全商品物販情報。</returns>
 		public IDictionary<string, IDictionary<string, IList<Menu>>> GetAllMenus()
 		{
+			if (cacheList == null)
+			{
+				Initialize();
+			}
+
 			IDictionary<string, IDictionary<string, IList<Menu>>> result = new Dictionary<string, IDictionary<string, IList<Menu>>>();
 
 			// 商品物販情報を区分別に加工する
