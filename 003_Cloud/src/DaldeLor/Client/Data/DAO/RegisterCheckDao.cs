@@ -129,6 +129,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                     newHistoryNumber = tmpHistoryNumber + 1;
                 }
             }
+            reader.Close();
             
             return newHistoryNumber.ToString();
         }
@@ -152,10 +153,13 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             //データが取得できなかった場合は空のRegisterCheckクラスを返す。
             else if (reader.Read())
             {
-                return GetDto(reader);
+                RegisterCheck dto = GetDto(reader);
+                reader.Close();
+                return dto;
             }
             else
             {
+                reader.Close();
                 return new RegisterCheck();
             }
         }
@@ -191,6 +195,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                }
            }
 
+           reader.Close();
            return newSequence.ToString();
         }
 
@@ -211,9 +216,12 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 return null;
             }
 
-            if (reader.Read())
+            bool hasRow = reader.Read();
+            string checkStatusKind = hasRow ? GetString(reader, "CheckStatusKind") : null;
+            reader.Close();
+            if (hasRow)
             {
-                if (GetString(reader, "CheckStatusKind") == "C")
+                if (checkStatusKind == "C")
                 {
                     return CheckStatusKind.Checked;
                 }
@@ -508,6 +516,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 return false;
             }
 
+            reader.Close();
             return true;
         }
 
@@ -625,10 +634,13 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             //データが取得できなかった場合は空のRegisterCheckクラスを返す。
             else if (reader.Read())
             {
-                return GetDto(reader);
+                RegisterCheck dto = GetDto(reader);
+                reader.Close();
+                return dto;
             }
             else
             {
+                reader.Close();
                 return new RegisterCheck();
             }
         }
@@ -751,10 +763,12 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 money.NoteMoney = GetInteger(reader, "NoteMoney");
                 money.Remark = GetString(reader, "Remark");
 
+                reader.Close();
                 return money;
             }
             else
             {
+                reader.Close();
                 return null;
             }
         }
@@ -783,6 +797,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             {
                 result = GetString(reader, "Count");
             }
+            reader.Close();
 
             return "変更回数：" + result + "回";
         }
