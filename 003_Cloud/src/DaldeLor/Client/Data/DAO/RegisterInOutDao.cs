@@ -127,6 +127,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 }
             }
 
+            reader.Close();
             return result.ToString();
         }
 
@@ -165,8 +166,10 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 returnVal[0] = inTotal;
                 returnVal[1] = outTotal;
 
+                reader.Close();
                 return returnVal;
             }
+            reader.Close();
             return new decimal[2];
         }
 
@@ -318,6 +321,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             {
                 return false;
             }
+            reader.Close();
             return true;
         }
 
