@@ -518,7 +518,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 
 			// RowID is bound after the passed shop's current value and before it is replaced, like
 			// the other updates.
-			AddParameter("RowID", shop.RowID);
+			AddParameter("?RowID", shop.RowID);
 			AddParameter("?ReceiptWSize", shop.ReceiptWSize.ToString());
 			// 行IDに新しい行IDを採番
 			shop.RowID = GetNewRowID();
