@@ -213,8 +213,8 @@ namespace Cloud.SalonFactory.Client.Data.DAO
         /// <returns></returns>
         private IDictionary<String, IList<ShopPlan>> CreateBusinessDatePlanRange(DateTime startDate, DateTime endDate,ShopPlanKind shopPlanKind)
         {
-            // Only when every day in the range is already in gotDateList is the result built from
-            // cache. Otherwise the database is queried for the whole range.
+            // Days missing from gotDateList are first queried from the database. Days cached
+            // before that query are then added from the cache.
             DateTime endTmpDate = endDate;
             bool existAllDate = DateUtil.ExistAllDate(gotDateList, startDate, endTmpDate);
             IDictionary<String, IList<ShopPlan>> shopPlanInBuiVList = new Dictionary<string, IList<ShopPlan>>();
@@ -225,7 +225,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 //　その業務日に取込み済みの予定単位（リンクキー単位）の情報を取得するメソッド
                 shopPlanInBuiVList = GetShopPlansList(startDate, endTmpDate,shopPlanKind);
             }
-            else
+            if (shopPlanInBuiVList != null)
             {
                 // リンクリストからサブ情報を作成する
                 for (DateTime tmpDate = startDate; tmpDate <= endTmpDate; tmpDate = tmpDate.AddDays(1))
@@ -233,7 +233,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                     // Only link keys of the requested kind are looked up. Days with no valid plan
                     // produce no entry here, while the database path adds an empty list for them.
                     String linkKey = ShopPlan.CreateLinkKey(tmpDate, shopPlanKind);
-                    if (linkListCollection.ContainsKey(linkKey))
+                    if (!shopPlanInBuiVList.ContainsKey(linkKey) && linkListCollection.ContainsKey(linkKey))
                     {
                         IList<string> linkList = linkListCollection[linkKey];
                         foreach (String key in linkList)
@@ -887,6 +887,8 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 
                 wkDic[wkShopPlanKind].Add(wkShopPlan);
             }
+
+            reader.Close();
 
             return wkDic;
 
