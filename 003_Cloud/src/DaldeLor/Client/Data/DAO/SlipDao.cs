@@ -211,7 +211,17 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             // 顧客情報を登録
             if (customerInsert)
             {
-                slip.Customer = CustomerInsert(slip.Customer, list);
+                Customer insertedCustomer = CustomerInsert(slip.Customer, list);
+                if (insertedCustomer == null)
+                {
+                    // 採番したIDを元に戻す
+                    foreach (LatestNumber r in list)
+                    {
+                        internalLatestNumberDao.ReturnNewCodeNumber(r);
+                    }
+                    return false;
+                }
+                slip.Customer = insertedCustomer;
                 dataCount++;
             }
 
@@ -344,7 +354,17 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             // 顧客情報を登録
             if (customerInsert)
             {
-                slip.Customer = CustomerInsert(slip.Customer, list);
+                Customer insertedCustomer = CustomerInsert(slip.Customer, list);
+                if (insertedCustomer == null)
+                {
+                    // 採番したIDを元に戻す
+                    foreach (LatestNumber r in list)
+                    {
+                        internalLatestNumberDao.ReturnNewCodeNumber(r);
+                    }
+                    return false;
+                }
+                slip.Customer = insertedCustomer;
                 dataCount++;
             }
 
@@ -714,7 +734,17 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             // 顧客情報を登録
             if (customer != null)
             {
-                slip.Customer = CustomerInsert(customer, list);
+                Customer insertedCustomer = CustomerInsert(customer, list);
+                if (insertedCustomer == null)
+                {
+                    // 採番したIDを元に戻す
+                    foreach (LatestNumber r in list)
+                    {
+                        internalLatestNumberDao.ReturnNewCodeNumber(r);
+                    }
+                    return false;
+                }
+                slip.Customer = insertedCustomer;
                 dataCount++;
             }
 
