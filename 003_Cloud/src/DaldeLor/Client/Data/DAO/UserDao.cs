@@ -320,12 +320,12 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 		/// </summary>
 		/// <param name="user">ユーザーレコードオブジェクト</param>
 		/// <param name="password">パスワード</param>
-		/// <returns>パスワード判定結果　（常に成功:true）</returns>
+		/// <returns>パスワード判定結果　（一致:true／不一致:false）</returns>
 		public bool PasswordCheck(User user, string password)
 		{
 			this.InitializeParameter();
 
-			return true;
+			return user.UserPassword == password;
 		}
 
 		/// <summary>
