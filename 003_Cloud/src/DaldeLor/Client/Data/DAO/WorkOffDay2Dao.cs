@@ -66,11 +66,14 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             if (reader == null) return null;
 
             WorkOffDay dto = new WorkOffDay();
-            if (reader.Read())
+            using (reader)
             {
-                // Only the first row is read. Year and employee are expected to identify at most
-                // one record.
-                dto = this.GetWorkOffDayDto(reader);
+                if (reader.Read())
+                {
+                    // Only the first row is read. Year and employee are expected to identify at most
+                    // one record.
+                    dto = this.GetWorkOffDayDto(reader);
+                }
             }
 
             return dto;
@@ -96,12 +99,15 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 
             IDictionary<string, WorkOffDay> workOffDayList = new Dictionary<string, WorkOffDay>();
 
-            while (reader.Read())
+            using (reader)
             {
-                WorkOffDay dto = this.GetWorkOffDayDto(reader);
-                // Dictionary.Add throws if two rows share an EmployeeCode. The list therefore
-                // assumes at most one row per employee for the year.
-                workOffDayList.Add(dto.EmployeeCode, dto);
+                while (reader.Read())
+                {
+                    WorkOffDay dto = this.GetWorkOffDayDto(reader);
+                    // Dictionary.Add throws if two rows share an EmployeeCode. The list therefore
+                    // assumes at most one row per employee for the year.
+                    workOffDayList.Add(dto.EmployeeCode, dto);
+                }
             }
 
             return workOffDayList;
