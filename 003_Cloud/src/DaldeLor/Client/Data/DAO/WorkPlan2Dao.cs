@@ -100,6 +100,11 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 
             // プロパティキー
             string key = dto.SubKey;
+            // 取得済日付の場合はキャッシュへ追加しない
+            if (gotDateList.Contains(dto.TargetDate.Date))
+            {
+                return dto;
+            }
             // キーなしの場合
             if (!subListCollection.ContainsKey(key))
             {
@@ -271,7 +276,8 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             WorkReserveKind wrKind)
         {
             // The returned dictionary is separate from the cache; filtering by employee and kind
-            // applies only to it, while GetCacheDto still files every row into the cache.
+            // applies only to it, while GetCacheDto files every row of a date not loaded before
+            // into the cache.
             IDictionary<string, IList<WorkPlan2>> result = new Dictionary<string, IList<WorkPlan2>>();
 
             // 初期化
