@@ -245,6 +245,10 @@ namespace Cloud.SalonFactory.Client.Data.DAO
         {
             // This only warms the cache. A null employee and a null kind make every employee and
             // every kind get linked.
+            if (subCollection == null)
+            {
+                Initialize();
+            }
             DateTime targetEndDate = endDate.AddDays(1);
             bool bAllDateExist = DateUtil.ExistAllDate(gotDateList, startDate, targetEndDate);
             if (bAllDateExist == false)
@@ -283,7 +287,8 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 for (DateTime wkDate = wkStartDate; wkDate <= wkEndDate; wkDate = wkDate.AddDays(1.0))
                 {
                     // 週の決められた曜日の時刻指定自由に対応するために毎日の計画編集が必要
-                    if (!gotDateList.Contains(wkDate)) {
+                    bool isNewDate = !gotDateList.Contains(wkDate);
+                    {
                         // IncludeTargetDay decides whether this calendar day is one of the plan's
                         // days, such as the chosen weekdays or week interval. Every day in the
                         // clipped term is still walked.
@@ -306,7 +311,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                                 }
 
                                 // 計画日に該当する場合は、従業員リンクに登録する
-                                if (isTarget) {
+                                if (isTarget && isNewDate) {
                                     linkListCollection[linkKey].Add(key);
                                 }
 
@@ -565,6 +570,10 @@ namespace Cloud.SalonFactory.Client.Data.DAO
         /// <returns>公休計画</returns>
         public IDictionary<string, VirtualWorkOffDay> GetVirtualWorkOffDays(int year, IDictionary<int, IDictionary<string, WorkOffDay>> workOffDaysList, VirtualHoliday virtualHoliday)
         {
+            if (subCollection == null)
+            {
+                Initialize();
+            }
             DateTime startTargetYearDate = new DateTime(year, 1, 1);
             DateTime endTargetYearDate = new DateTime(year, 12, 31);
 
