@@ -223,9 +223,9 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 
 			// The result is the start of the same week number in the target year, shifted to the
 			// weekday that date falls on. Example: WeekIndex 0 and a Wednesday date give week
-			// start + (0 − 3) = 3 days before the week start. This relies on WeekIndex and
+			// start + (3 − 0) = 3 days after the week start. This relies on WeekIndex and
 			// DayOfWeek using the same numbering.
-			return this.GetWeekStartDate(year, yearWeek.WeekNumber).AddDays(weekStartDayKind.WeekIndex - dayOfWeekIndex);
+			return this.GetWeekStartDate(year, yearWeek.WeekNumber).AddDays((dayOfWeekIndex - weekStartDayKind.WeekIndex + 7) % 7);
 		}
 	}
 }
