@@ -673,9 +673,9 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 			dto.Name = this.name == null ? null : this.name.Clone();
 			dto.KanaName = this.kanaName == null ? null : this.kanaName.Clone();
 			dto.SexKind = this.sexKind == null ? null : this.sexKind.Clone();
-			// Birthday is assigned by reference, not cloned. The copy and the original therefore
-			// share one MultiDate instance.
-			dto.Birthday = this.birthday;
+			// Birthday is cloned, so the copy and the original each hold their own MultiDate
+			// instance.
+			dto.Birthday = this.birthday == null ? null : this.birthday.Clone();
 			dto.Address = this.address == null ? null : this.address.Clone();
 			dto.Tel = this.tel == null ? null : this.tel.Clone();
 			dto.Cellular = this.cellular == null ? null : this.cellular.Clone();
