@@ -15,7 +15,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
         private string reason = "";
         private decimal targetPrice;
         private decimal unitPrice;
-        private decimal count;
+        private decimal count = 1;
 
         public decimal Price
         {
