@@ -48,6 +48,10 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
             // 270 degrees is 12 o'clock in GDI+ angles, so the slices start at the top and run
             // clockwise.
             float angle = 270;
+			if (this.Width <= 0 || this.Height <= 0)
+			{
+				return;
+			}
 			Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
 			
             
