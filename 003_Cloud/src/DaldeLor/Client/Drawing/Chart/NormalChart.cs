@@ -141,17 +141,11 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
                 
                 if (datas.ChartDataList.Count > 0 && scales != null)
                 { 
-                    // Bars are drawn here for every chart type. The Bar case below therefore draws
-                    // them a second time, and Line draws its lines over the bars.
-                    DrawBarChart(g);
-
                     //描画判断
                     switch (chartType)
                     {
                         case ChartType.PilingBar :
-                            break;
                         case ChartType.BarAndLine :
-                            break;
                         case ChartType.Bar :
                             DrawBarChart(g);
                             break;
@@ -448,7 +442,10 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
 
                 }
                 //線描写
-                g.DrawLines(new Pen(color, 2.0f), linePoints.ToArray());
+                if (linePoints.Count > 1)
+                {
+                    g.DrawLines(new Pen(color, 2.0f), linePoints.ToArray());
+                }
                 idx++;
             }
         }
@@ -477,8 +474,8 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
                 foreach (PointF point in barPoints)
                 {
                     
-                    float start = (isVertical ? point.X - (barWidth - onceBarWidth / 2) / 2 + onceBarWidth * idx :
-                        point.Y + (barWidth - onceBarWidth / 2) / 2 - onceBarWidth * (idx + 1));
+                    float start = (isVertical ? point.X - (barWidth - hozMargin) / 2 + onceBarWidth * idx :
+                        point.Y + (barWidth - hozMargin) / 2 - onceBarWidth * (idx + 1));
                     
                     float x;
                     float y;
