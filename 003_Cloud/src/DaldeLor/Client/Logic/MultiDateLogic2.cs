@@ -149,10 +149,10 @@ namespace Cloud.SalonFactory.Client.Logic {
             if (befYearStr != "" && yearStr != "" && aftYearStr != "") {
                 // Full-date rows on April 1 of year N are excluded here. Instead, they are
                 // assigned to the school year starting a year earlier by the next clause.
-                condSQL += "(" + GetKindCond("YearMonth") + " AND (" + this.field + "Year IN (" + yearStr + ") AND " + this.field + "Month >=  4"
+                condSQL += "(" + GetKindCond("YearMonth") + " AND ((" + this.field + "Year IN (" + yearStr + ") AND " + this.field + "Month >=  4"
                                                    + ") OR (" + this.field + "Year IN (" + aftYearStr + ") AND " + this.field + "Month <= 3"
-                                                   + ") OR (" + GetKindCond("YearMonthDay") + " AND " + this.field + "Year IN (" + yearStr + ") AND !(" + this.field + "Month = 4 AND " + this.field + "Day = 1))) OR ";
-                condSQL += "(" + GetKindCond("YearMonthDay") + " AND " + this.field + "Year IN (" + befYearStr + ") AND (" + this.field + "Month = 4 AND " + this.field + "Day = 1)) OR ";
+                                                   + ") OR (" + GetKindCond("YearMonthDay") + " AND " + this.field + "Year IN (" + yearStr + ") AND !(" + this.field + "Month = 4 AND " + this.field + "Day = 1)))) OR ";
+                condSQL += "(" + GetKindCond("YearMonthDay") + " AND " + this.field + "Year IN (" + aftYearStr + ") AND (" + this.field + "Month = 4 AND " + this.field + "Day = 1)) OR ";
             }
             if (solidYearStr != "") {
                 condSQL += "(" + GetKindCond("Year") + " AND " + this.field + "Year IN (" + solidYearStr + ")) OR ";
