@@ -83,8 +83,9 @@ namespace Cloud.SalonFactory.Client.Logic
             // 勤務時間
             if (isAll || type == InitType.WorkTime)
             {
-                // Unlike the other branches, workTimeDao is not initialised here before its error
+                // As in the other branches, workTimeDao is initialised here before its error
                 // check.
+                workTimeDao.Initialize();
                 if (CheckError(workTimeDao)) { return; }
                 CreateWorkWeekTimeRangesList();
             }
