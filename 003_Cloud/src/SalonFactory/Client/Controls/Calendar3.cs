@@ -624,12 +624,12 @@ namespace Cloud.SalonFactory.Client.Controls
                 int point = this.GetPoint(this.holidays[i]);
                 if (point < 0)
                 {
-                    return;
+                    continue;
                 }
                 int row = point / 7;
                 if (row > this.rowCount)
                 {
-                    return;
+                    continue;
                 }
                 int col = point % 7;
 
@@ -815,8 +815,12 @@ namespace Cloud.SalonFactory.Client.Controls
             int selectX;
             int selectY;
 
-            // The column is found from the 29-pixel cell width.
-            selectX = e.X / 29;
+            // The column is found from the 28-pixel cell step used when drawing.
+            selectX = e.X / 28;
+            if (selectX > 6)
+            {
+                return;
+            }
             // The title area is two font rows high and includes the weekday header. Clicking it
             // toggles the whole column, but only in multi-select mode. Otherwise the click is
             // dropped without raising ValueChanged.
@@ -839,7 +843,12 @@ namespace Cloud.SalonFactory.Client.Controls
             }
             else
             {
-                SetDate(selectX, (e.Y - titleHeight) / DAY_HEIGHT);
+                selectY = (e.Y - titleHeight) / 15;
+                if (selectY >= this.rowCount)
+                {
+                    return;
+                }
+                SetDate(selectX, selectY);
             }
             this.Draw();
             if (this.ValueChanged != null)
@@ -864,7 +873,7 @@ namespace Cloud.SalonFactory.Client.Controls
             base.OnMouseMove(e);
             // The hovered cell is kept as {column, row} in the same grid coordinates _Draw
             // compares against to pick the hover image.
-            this.focus = new int[] { e.X / 29, (e.Y - titleHeight) / DAY_HEIGHT };
+            this.focus = new int[] { e.X / 28, (e.Y - titleHeight) / 15 };
             this.Draw();
         }
 
