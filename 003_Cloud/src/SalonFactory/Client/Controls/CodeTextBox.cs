@@ -279,7 +279,7 @@ namespace Cloud.SalonFactory.Client.Controls
 		[Browsable(false),ReadOnly(true)]
 		public new string Text
 		{
-			get { return base.Text; }
+			get { return this.textBox.Text; }
 		}
 
 
