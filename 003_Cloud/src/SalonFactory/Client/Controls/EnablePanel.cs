@@ -98,7 +98,7 @@ namespace Cloud.SalonFactory.Client.Controls {
         }
 
         /// <summary>使用状態です。</summary>
-        [Category("表示"), Description("使用状態です。"), DefaultValue(typeof(bool), "false")]
+        [Category("表示"), Description("使用状態です。"), DefaultValue(typeof(bool), "true")]
         public bool Checked {
             get { return checkBox.Checked; }
             set {
