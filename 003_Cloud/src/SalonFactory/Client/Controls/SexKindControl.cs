@@ -165,6 +165,10 @@ namespace Cloud.SalonFactory.Client.Controls
             // None.
             this.femaleRadio.Checked = sexKind.IsFemale();
             this.maleRadio.Checked = sexKind.IsMale();
+            if (!this.femaleRadio.Checked && !this.maleRadio.Checked)
+            {
+                this.pastRadio = null;
+            }
         }
         #endregion
     }
