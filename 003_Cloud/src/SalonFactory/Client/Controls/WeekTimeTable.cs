@@ -142,7 +142,7 @@ namespace Cloud.SalonFactory.Client.Controls
         // 行ヘッダーの変更を、それぞれの最初の行に反映
         for (int i = 2; i < 16; i += 2)
         {
-          if (this.followBase[i - 1])
+          if (this.followBase[i - 2 + row])
           {
             this.SetCell(row + i, col, value);
           }
