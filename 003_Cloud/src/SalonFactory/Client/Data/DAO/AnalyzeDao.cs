@@ -370,6 +370,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 result.Add(GetEmployeeSlipChargeAnalyze(reader));
             }
 
+            reader.Close();
             return result;
         }
 
@@ -411,6 +412,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 result[employeeCode].Add(employeeSlipChargeAnalyze);
             }
 
+            reader.Close();
             return result;
         }
 
@@ -503,6 +505,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 result.Add(GetMenuSlipChargeAnalyze(reader));
             }
 
+            reader.Close();
             return result;
         }
 
@@ -545,6 +548,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 result[key].Add(menuSlipChargeAnalyze);
             }
 
+            reader.Close();
             return result;
         }
 
@@ -604,6 +608,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 result.Add(GetCustomerSlipChargeAnalyze(reader));
             }
 
+            reader.Close();
             return result;
         }
 
@@ -649,6 +654,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 result = GetTotalSlipChargeAnalyze(reader);
             }
 
+            reader.Close();
             return result;
         }
 
