@@ -29,6 +29,14 @@ namespace Cloud.SalonFactory.Client.Data.DAO
         public void AddTransaction(AnalyzeRange dto, string sqlID)
         {
             base.InitializeParameter();
+            base.AddParameter("AnalyzeRangeKind", dto.AnalyzeRangeKind.Kind);
+            base.AddParameter("RangeKind", dto.AnalyzeRangeKind.IsSameKind(AnalyzeRangeKind.Time) ? dto.DRangeKind.Kind : dto.NRangeKind.Kind);
+            base.AddParameter("StartTime", dto.StartTime.ToString("24:00"));
+            base.AddParameter("EndTime", dto.EndTime.ToString("24:00"));
+            base.AddParameter("StartValue", dto.StartValue.ToString());
+            base.AddParameter("EndValue", dto.EndValue.ToString());
+            base.AddParameter("Sequence", dto.Sequence);
+            base.AddParameter("RowID", dto.RowID);
             base.TransactionAdd(sqlID, 1);
         }
 
