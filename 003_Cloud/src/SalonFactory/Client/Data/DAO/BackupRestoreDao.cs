@@ -146,6 +146,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 				info.FtpUser = reader["FtpUser"].ToString(); 
 				info.FtpPass = reader["FtpPass"].ToString();
 			}
+			reader.Close();
 
 			//Middleサーバへファイル送信
 			try 
