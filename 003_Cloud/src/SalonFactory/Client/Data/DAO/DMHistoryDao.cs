@@ -339,6 +339,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             dmHistory.RowID = this.GetNewRowID();
             this.AddParameter("?NewRowID", dmHistory.RowID);
             this.TransactionAdd("DMHU056002");
+            executeCount++;
 
             foreach (DMHistory.Detail detail in list)
             {
