@@ -494,8 +494,8 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 if (newDefaultTemplate.ReceiptTemplateNumber != item.ReceiptTemplateNumber)
                 {
                     // A clone is updated so that cache entries keep their old DefaultKind and
-                    // RowID; the cache still shows the previous default until Initialize runs
-                    // again.
+                    // RowID while the updates are built; the cache is read again once they
+                    // succeed.
                     ReceiptTemplate template = item.Clone();
                     base.InitializeParameter();
 
@@ -514,7 +514,9 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             }
 
             // Example: a kind with 3 cached templates expects 1 + 2 = 3 updated rows.
-            return result == this.TransactionExecute();
+            bool succeeded = result == this.TransactionExecute();
+            if (succeeded) this.Initialize();
+            return succeeded;
         }
 
         /// <summary>
