@@ -71,6 +71,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                     newNumber = maxNumber + 1;
                 }
             }
+            reader.Close();
 
             // Register codes are four digits wide, so after 9999 no new code can be issued; for
             // example, MaxCode "41" gives "0042".
@@ -179,9 +180,12 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 int cash = GetInteger(reader, "RC_COUNT");
 
                 // A register counts as used when any slip, in-out or cash row refers to it.
-                return (slip + inout + cash) > 0;
+                bool used = (slip + inout + cash) > 0;
+                reader.Close();
+                return used;
             }
 
+            reader.Close();
             return false;
         }
 
