@@ -94,13 +94,22 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 
 			// 読み込んだShopPlanDtoをキャッシュテーブルへ格納する
 			string subKey = dto.SubKey;
-			// Rows that are read again are appended and not replaced, so a day fetched twice holds
-			// duplicate entries in its sublist.
+			// Rows that are read again replace the entry with the same RowID, so a day fetched twice
+			// holds each row once in its sublist.
 			if (!this.subListCollection.ContainsKey(subKey))
 			{
 				this.subListCollection.Add(subKey, new List<ShopPlan2>());
 			}
-			this.subListCollection[subKey].Add(dto);
+			IList<ShopPlan2> subList = this.subListCollection[subKey];
+			for (int i = 0; i < subList.Count; i++)
+			{
+				if (string.Equals(subList[i].RowID, dto.RowID))
+				{
+					subList[i] = dto;
+					return dto;
+				}
+			}
+			subList.Add(dto);
 			return dto;
 		}
 
