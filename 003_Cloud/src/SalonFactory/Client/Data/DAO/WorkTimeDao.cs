@@ -254,8 +254,9 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             IList<TimeRange> rangeList = new List<TimeRange>();///戻り値の時間帯
 
             TimeRange range;
-            // If every fallback also finds nothing, list is still null here, and the foreach
-            // throws.
+            // If every fallback also finds nothing, list is still null here, and the empty
+            // range list is returned.
+            if ( list != null )
             foreach ( WorkTime wot in list )
             {
                 range = new TimeRange( wot.StartTime, wot.EndTime );
