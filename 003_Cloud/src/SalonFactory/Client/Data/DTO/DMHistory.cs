@@ -158,6 +158,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 			dto.Details = CloneDetails();
 			dto.SettingNumber = this.settingNumber;
 			dto.Overview = this.overview;
+			dto.Count = this.count;
 			return dto;
 		}
 
