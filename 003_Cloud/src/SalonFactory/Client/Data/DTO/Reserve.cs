@@ -357,6 +357,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
             clone.WishEndTime = this.WishEndTime;
 			clone.ReceptionTime = this.receptionTime;
 			clone.ReserveSymbols = this.reserveSymbols;
+			clone.SlipKind = this.slipKind == null ? null : this.slipKind.Clone();
 			// Detail lines are copied one by one, so edits to the clone's lines do not reach the
 			// original reservation.
 			clone.Details = this.DetailsClone();
