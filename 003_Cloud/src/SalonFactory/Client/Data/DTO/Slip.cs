@@ -1123,6 +1123,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
             slip.ReceiptMoney = this.receiptMoney;
             slip.ChangeMoney = this.changeMoney;
             slip.InBusinessDate = this.inBusinessDate;
+            slip.ReserveSymbols = this.reserveSymbols;
             // RowID is copied from the base class field so the clone keeps pointing at the same
             // stored row.
             slip.RowID = this.rowId;
@@ -1336,6 +1337,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
             slip.ReceiptMoney = this.receiptMoney;
             slip.ChangeMoney = this.changeMoney;
             slip.InBusinessDate = this.inBusinessDate;
+            slip.ReserveSymbols = this.reserveSymbols;
             // RowID is copied too, so the target slip takes on this slip's row identity.
             slip.RowID = this.rowId;
             slip.PointModeKind = this.pointModeKind;
