@@ -292,9 +292,8 @@ namespace Cloud.SalonFactory.Client.Data.DTO
             // before rounding.
             if (taxKind.Kind == TaxKind.Out.Kind)
             {
-                // int.Parse needs 100 + tariff to be a whole number. A fractional rate such as 8.5
-                // gives "108.5" and throws FormatException.
-                return roundKind.ToRound(double.Parse(menuPrice.ToString()) * int.Parse((100 + tariff).ToString()) / 100
+                // 100 + tariff is parsed as a double, so a fractional rate such as 8.5 gives 108.5.
+                return roundKind.ToRound(double.Parse(menuPrice.ToString()) * double.Parse((100 + tariff).ToString()) / 100
                     );
             }
             // Tax-included lines, and any other tax kind, return the stored unit price unchanged.
