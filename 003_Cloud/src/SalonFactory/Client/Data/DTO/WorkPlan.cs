@@ -260,7 +260,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 			clone.Sequence = this.sequence;
 			// A new list means adding or removing employees on the clone leaves the original list
 			// unchanged. The employee objects inside are shared.
-			clone.WorkPlanEmployeeList = new List<WorkPlanEmployee>(this.workPlanEmployeeList);
+			clone.WorkPlanEmployeeList = this.workPlanEmployeeList == null ? null : new List<WorkPlanEmployee>(this.workPlanEmployeeList);
 			// A null member stays null in the clone. Otherwise it is copied, so editing the
 			// clone's values leaves the source untouched.
 			clone.PlanTermKind = this.planTermKind == null ? null : this.planTermKind.Clone();
