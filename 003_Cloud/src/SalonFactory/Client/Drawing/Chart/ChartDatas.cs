@@ -67,13 +67,16 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
 		/// </summary>
 		public decimal GetMax()
 		{
+			this.maxValue = -1;
+			bool found = false;
 			foreach (ChartData chartData in chartDatas)
 			{
 				foreach (decimal data in chartData.Values)
 				{
-					if ((this.maxValue == -1) || (data > this.maxValue))
+					if (!found || (data > this.maxValue))
 					{
 						this.maxValue = data;
+						found = true;
 					}
 				}
 			}
@@ -97,13 +100,16 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
 		/// </summary>
 		public decimal GetMin()
 		{
+			this.minValue = -1;
+			bool found = false;
 			foreach (ChartData chartData in chartDatas)
 			{
 				foreach (decimal data in chartData.Values)
 				{
-					if ((this.minValue == -1) || (data < this.minValue))
+					if (!found || (data < this.minValue))
 					{
 						this.minValue = data;
+						found = true;
 					}
 				}
 			}
