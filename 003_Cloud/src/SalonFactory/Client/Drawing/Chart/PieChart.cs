@@ -39,7 +39,7 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
             //描画用のイメージ
             Image dcLarge = new Bitmap(Width, Height);
             // The slice angles divide by sum as decimals. If the list is empty nothing is drawn,
-            // but if the values total zero this division throws DivideByZeroException.
+            // and if the values total zero every slice gets an angle of zero.
             using (Graphics gLarge = Graphics.FromImage(dcLarge))
             {
                 foreach (ChartData data in datas.ChartDataList)
@@ -48,7 +48,7 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
                     // 40, so the slices are 270 and 90 degrees.
                     decimal value = data.Values[0];
                     //一つあたりの角度
-                    float angle = (float)(360 * value / sum);
+                    float angle = sum == 0 ? 0 : (float)(360 * value / sum);
 
                     //グラフを書く
                     gLarge.FillPie(new SolidBrush(System.Drawing.Color.Red), chartAreaRect.X, chartAreaRect.Y, chartAreaRect.Width, chartAreaRect.Height, start, angle);
