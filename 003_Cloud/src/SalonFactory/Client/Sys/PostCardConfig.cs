@@ -356,6 +356,10 @@ namespace Cloud.SalonFactory.Client.Sys
 			conf.FromNameFontSize = this.fromNameFontSize;
 			conf.TopMargin = this.topMargin;
 			conf.LeftMargin = this.leftMargin;
+			conf.ToAddressLineCharsV = this.toAddressLineCharsV;
+			conf.ToAddressLineCharsH = this.toAddressLineCharsH;
+			conf.FromAddressLineCharsV = this.fromAddressLineCharsV;
+			conf.FromAddressLineCharsH = this.fromAddressLineCharsH;
 			return conf;
 		}
 		/// <summary>
