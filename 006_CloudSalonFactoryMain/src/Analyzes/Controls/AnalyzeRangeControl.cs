@@ -294,6 +294,7 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls {
 
 		public void SetAnalyzeRange(AnalyzeRange range) {
 			this.analyzeRange = range;
+			this.isEvent = false;
 
 			bool isTime = this.analyzeRange.AnalyzeRangeKind.IsSameKind(AnalyzeRangeKind.Time);
 
@@ -329,7 +330,7 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls {
                     break;
 			}
 
-			this.SetValue(true);
+			this.SetValue(false);
 		
 		}
 		
