@@ -110,9 +110,13 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls {
 
                 panel.Height -= 29;
 
-                if ( ctrl == selected && SelectedRowChanged != null )
+                if ( ctrl == selected )
                 {
-                    SelectedRowChanged ( this, EventArgs.Empty );
+                    selected = null;
+                    if ( SelectedRowChanged != null )
+                    {
+                        SelectedRowChanged ( this, EventArgs.Empty );
+                    }
                 }
             };
             panel.Controls.Add ( ctrl ) ;
