@@ -227,8 +227,14 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls
 			IList<CustomerAnalyzeForm.ConditionValue> list = new List<CustomerAnalyzeForm.ConditionValue>();
 			for (int i = 0; i < this.spread_Sheet.RowCount; i++)
 			{
-				CustomerAnalyzeForm.ConditionValue value = this.spread_Sheet.Rows[i].Tag as CustomerAnalyzeForm.ConditionValue;
-				list.Add(value);
+				for (int j = 0; j < 3; j++)
+				{
+					CustomerAnalyzeForm.ConditionValue value = this.spread_Sheet.Cells[i, j * 7].Tag as CustomerAnalyzeForm.ConditionValue;
+					if (value != null)
+					{
+						list.Add(value);
+					}
+				}
 			}
 			return list;
 		}
