@@ -607,7 +607,7 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls
 			int sortCount = 1;
 			foreach (_CustomerSearch._Sort sort in sortList)
 			{
-				for (int colIndex = 1; colIndex < spread_Sheet.ColumnCount - 1; colIndex++)
+				for (int colIndex = 0; colIndex < spread_Sheet.ColumnCount - 1; colIndex++)
 				{
 					// Header row 1 is hidden and serves as scratch space. Each matching sort entry
 					// appends its rank and a comma, so a column that is third in the sort list
@@ -628,7 +628,7 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls
 					spread_Sheet.ColumnHeader.Cells[0, colIndex].Tag = val;
 				}
 			}
-			for (int colIndex = 1; colIndex < spread_Sheet.ColumnCount - 1; colIndex++)
+			for (int colIndex = 0; colIndex < spread_Sheet.ColumnCount - 1; colIndex++)
 			{
 				object[] val = (object[])spread_Sheet.ColumnHeader.Cells[0, colIndex].Tag;
 				// Columns with nothing in row 1 keep their plain caption.
