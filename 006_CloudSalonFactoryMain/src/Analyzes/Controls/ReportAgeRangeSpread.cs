@@ -94,12 +94,9 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls
                 for (int column = 0; column < genders.Length; columnIndex++, column++)
                 {
                     String gender = genders[column];
-                    // A band missing any of the three gender keys stops the whole fill here: no
-                    // later bands and no total row are written, and this row keeps blanks in its
-                    // remaining count cells.
-                    if (!genderInfo.ContainsKey(gender)) { return; }
-
-                    int nCount = genderInfo[gender];
+                    // A band missing any of the three gender keys counts as zero for that gender,
+                    // so later bands and the total row are still written.
+                    int nCount = genderInfo.ContainsKey(gender) ? genderInfo[gender] : 0;
                     spread_Sheet.Cells[rowIndex, columnIndex].Value = nCount;
                     nRowTotal += nCount;
 
