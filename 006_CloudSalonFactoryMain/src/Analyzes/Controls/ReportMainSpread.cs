@@ -764,9 +764,9 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls
 
 			// Example: 1/3 gives 33.333…, which is cut to 33.33. Adding 0.05 gives 33.38, and
 			// cutting to one decimal gives "33.3%".
-			percentValue = double.Parse(percentValue.ToString().Substring(0, index + 3));
-			percentValue += 0.05;
-			return percentValue.ToString().Substring(0, index + 2) + "%";
+			decimal roundedValue = decimal.Parse(percentValue.ToString().Substring(0, index + 3));
+			roundedValue += 0.05m;
+			return (Math.Truncate(roundedValue * 10) / 10).ToString("0.0") + "%";
 		}
 
 		private void spread_CellClick(object sender, CellClickEventArgs e)
@@ -789,8 +789,8 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls
 					for(int i = (tree.TopIndex + 1); i < (tree.TopIndex + 1 + tree.ChildNodeCount); i++)
 					{
 						MenuKind kind = this.GetTagMenuKind(i);
-                        spread_Sheet.Rows[i].Visible = kind != null && 
-							!this.notShowMenuKindList.Contains(kind.Kind) && 
+                        spread_Sheet.Rows[i].Visible = (kind == null || 
+							!this.notShowMenuKindList.Contains(kind.Kind)) && 
 							tree.IsExpand;
 					}
 
