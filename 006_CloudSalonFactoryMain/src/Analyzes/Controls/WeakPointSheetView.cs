@@ -103,9 +103,8 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls {
             
             for (int ix = 0; ix < this.RowCount; ix++) {
                 // This compares the tag of column 0 on every row, including the inner rows of a
-                // spanned block. A tag that is null on any row visited before a match throws on
-                // Equals.
-                if (this.Cells[ix, 0].Tag.Equals(value)) {
+                // spanned block. A row whose tag is null is skipped.
+                if (this.Cells[ix, 0].Tag != null && this.Cells[ix, 0].Tag.Equals(value)) {
                     SetSelectedRow(ix);
                     this.SetActiveCell(ix, 0);
                     return;
@@ -128,7 +127,7 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls {
                 ClearSelectBorder(this.selectedRow);
             }
             
-            if (row < 0) {
+            if (row < 0 || RowCount == 0) {
                 selectedRow = -1;
                 selectedValue = null;
                 return;
