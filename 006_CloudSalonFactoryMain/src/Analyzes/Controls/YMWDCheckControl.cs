@@ -191,8 +191,9 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls
             int x = 0;
             foreach (RadioButton radio in radios)
             {
-                radio.Visible = indices.Contains(i);
-                if (radio.Visible)
+                bool shown = indices.Contains(i);
+                radio.Visible = shown;
+                if (shown)
                 {
                     radio.Left = x;
                     x += radio.Width + 6;
@@ -221,19 +222,20 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls
         /// </summary>
         private void ReCheck()
         {
-            if (dayRadio.Visible)
+            IList<int> indices = GetModeIndices();
+            if (indices.Contains(4))
             {
                 dayRadio.Checked = true;
             }
-            else if (weekRadio.Visible)
+            else if (indices.Contains(3))
             {
                 weekRadio.Checked = true;
             }
-            else if (monthRadio.Visible)
+            else if (indices.Contains(2))
             {
                 monthRadio.Checked = true;
             }
-            else if (yearRadio.Visible)
+            else if (indices.Contains(1))
             {
                 yearRadio.Checked = true;
             }
