@@ -803,6 +803,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                                 subjectRows += 1;
                             }
                             foreach (DictionaryEntry rowEntry in rowKindList.Items) {
+                                Array.Clear(prePastData, 0, prePastData.Length);
                                 crossAnalyzeSpread_Sheet1.RowCount += subjectRows;
 
                                 crossAnalyzeSpread_Sheet1.RowHeader.Cells[rowCount, 0].RowSpan = subjectRows;
