@@ -245,7 +245,8 @@ namespace Cloud.SalonFactory.Main.Analyzes
             // page, page 3, MaxCount 40: 20 * 2 = 40 >= 40), step back one page and stop. The page
             // change is expected to raise ValueChanged and search again, so the list and counts
             // are not updated from this empty result.
-            if (this.customerSpread.DisplayCount * (this.customerSpread.SelectedPageNumber - 1) >= this.customerAnalyzeDao.MaxCount)
+            if (this.customerSpread.SelectedPageNumber > 1
+                && this.customerSpread.DisplayCount * (this.customerSpread.SelectedPageNumber - 1) >= this.customerAnalyzeDao.MaxCount)
             {
                 this.customerSpread.SelectedPageNumber = this.customerSpread.SelectedPageNumber - 1;
                 return;
@@ -421,6 +422,10 @@ namespace Cloud.SalonFactory.Main.Analyzes
 			else if (name == this.againCheckBox2.Name || name == this.periodPanel.Name)
 			{
 				//再来店チェックボックス
+				if (name == this.againCheckBox2.Name)
+				{
+					this.notComingCheckBox.Checked = false;
+				}
 				this.againCheckBox2.Checked = false;
 			}
 			else if (name == this.totalPriceRange.Name)
@@ -497,6 +502,9 @@ namespace Cloud.SalonFactory.Main.Analyzes
 			{
 				this.periodDate.SetValue(endDate);
 			}
+
+			// Rebuilds the re-visit and not-come-back conditions from the new end date.
+			this.againCheckBox_CheckedChanged(this.againCheckBox2, EventArgs.Empty);
 
 			// Kind "S" gives no end date to measure from, so every re-visit and lost-customer
 			// option is reset and its frame disabled. Clearing the check boxes first removes their
