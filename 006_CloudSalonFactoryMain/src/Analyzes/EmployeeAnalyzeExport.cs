@@ -71,7 +71,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
             int rowHeaderColCount = 0;
             int colHeaderRowCount = sheet.ColumnHeader.RowCount;
             // Default column count when every column from index 6 onward is a sort marker.
-            int big_col = 5;
+            int big_col = 6;
 
             // Scans right to left and stops at the last column whose second header row is not a
             // SortOrder; columns past it are not exported. Example: 10 columns with indexes 8 and
