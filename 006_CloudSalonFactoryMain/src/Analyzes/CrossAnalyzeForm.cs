@@ -592,12 +592,13 @@ namespace Cloud.SalonFactory.Main.Analyzes
                     HashtableList subjectList1 = new HashtableList();
 
                     // Levels are fetched even when hidden if a ratio needs them. Level 1 is
-                    // fetched for 前比 alone. Level 2 is fetched for 前々, or for 前比 together with 前.
+                    // fetched for 前比 alone, and for 前々 so that the levels stay in step with
+                    // generateSubjectFlag. Level 2 is fetched for 前々, or for 前比 together with 前.
                     // Level 3 is fetched for 前比 together with 前々. Keys end in _0.._3 and name the
                     // PastShowLevel values that the matching below expects.
                     subjectList1.Add(kindName + "_0", "実績");
                     {
-                        if (pastCheck || pastCheck1) {
+                        if (pastCheck || pastCheck1 || pastCheck2) {
                             subject1 = "前" + name;
                             subjectList1.Add(kindName + "_1", subject1);
                         }

@@ -1114,7 +1114,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 				//タテの比較キー一覧
 				Cloud.SalonFactory.Common.Types.HashtableList newAllCalsKeyList1 = new Cloud.SalonFactory.Common.Types.HashtableList();
 				newAllCalsKeyList1.Add(ymwdPrefixCcode+"_0", "実績");
-				if(isPastPercentShowKind || isPastShowKind1) {
+				if(isPastPercentShowKind || isPastShowKind1 || isPastShowKind2) {
 					oneDateKey = "前"+ymwdLabel;
 					newAllCalsKeyList1.Add(ymwdPrefixCcode+"_1", oneDateKey);
 				}
@@ -1724,8 +1724,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 				int rank2 = 0;
 				decimal chk2 = 0;
 				for(int i = 0; i < appRow; i++) {
-					// Column 0 must hold a numeric total on every row. Parsing fails if a row in a
-					// block was never written, e.g. when showFlags hides a level.
+					// Column 0 must hold a numeric total on every row.
 					decimal dec = Decimal.Parse(this.employeeAnalyzeSpread_Sheet1.Cells[i, 0].Value.ToString());
 					// Same dense ranking as above, but applied per row, so all rows of one staff
 					// block get the same rank. Ranks 1 to 3 show an icon and the numeric rank is
