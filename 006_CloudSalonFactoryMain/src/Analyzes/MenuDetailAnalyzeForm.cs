@@ -696,8 +696,8 @@ namespace Cloud.SalonFactory.Main.Analyzes
             DateTime date2 = dateRange.Date2;
             // The loop steps from Date1 to Date2 inclusive. For example, 2023/11/15 to 2024/02/10
             // with "M" yields the keys 2023-11, 2023-12, 2024-01 and 2024-02. Each step adds to
-            // the date itself, so a Date1 in the middle of a month carries its day into every
-            // later month.
+            // the date itself, except that a monthly step restarts from the first of the month,
+            // so every month up to Date2's month is reached.
             while (date1 <= date2)
             {
                 switch (ymwdtKind.Kind)
@@ -708,7 +708,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                         break;
                     case "M":
                         days.Add(date1.ToString("yyyy-MM"), date1.ToString("yyyy年MM月"));
-                        date1 = date1.AddMonths(1);
+                        date1 = new DateTime(date1.Year, date1.Month, 1).AddMonths(1);
                         break;
                     // The week key comes from the analyze setting's year-week rule, not from the
                     // calendar. Stepping 7 days hits each week exactly once only while the setting
@@ -923,7 +923,10 @@ namespace Cloud.SalonFactory.Main.Analyzes
             this.slipChargeSpread_Sheet.Cells[i, 4].Value = totalEmployeeSlipChargeAnalyze.MainCount.ToString();
             // Column 5 exists only if at least one technique column was added. With five columns,
             // setting index 5 here would be out of range.
-            this.slipChargeSpread_Sheet.Cells[i, 5].Value = totalEmployeeSlipChargeAnalyze.ServiceCount.ToString();
+            if (this.slipChargeSpread_Sheet.ColumnCount > 5)
+            {
+                this.slipChargeSpread_Sheet.Cells[i, 5].Value = totalEmployeeSlipChargeAnalyze.ServiceCount.ToString();
+            }
             // The total is appended to the sales list after ranking is done, so it does not affect
             // the ranks.
             mainSlipChargeAnalyzeList.Add(totalEmployeeSlipChargeAnalyze);
@@ -944,9 +947,8 @@ namespace Cloud.SalonFactory.Main.Analyzes
                     this.slipChargeSpread_Sheet.Cells[i, 3].Value = MathUtil.ToRoundDown((double)price * 100 / (double)total, -1) + "%";
                 }
                 // Empty technique cells are filled with 0. The non-empty counts are summed per
-                // column, but that sum also includes the total row, which at this point holds only
-                // blanks.
-                for (int j = 5; j < columnCount; j++)
+                // column. The total row is left out of the sum and is filled below.
+                for (int j = 5; j < columnCount && i < rowCount - 1; j++)
                 {
                     object obj = this.slipChargeSpread_Sheet.Cells[i, j].Value;
                     if (obj == null || obj.ToString() == "")

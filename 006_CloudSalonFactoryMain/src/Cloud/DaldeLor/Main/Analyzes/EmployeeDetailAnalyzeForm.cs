@@ -1927,7 +1927,10 @@ namespace Cloud.SalonFactory.Main.Analyzes
             this.menuSlipChargeSpread_Sheet1.Cells[i, 5].Value = total.MainCount.ToString();
             // Column 6 exists only if at least one charge category column was added, since the
             // sheet was reset to 6 columns above.
-            this.menuSlipChargeSpread_Sheet1.Cells[i, 6].Value = total.ServiceCount.ToString();
+            if (this.menuSlipChargeSpread_Sheet1.ColumnCount > 6)
+            {
+                this.menuSlipChargeSpread_Sheet1.Cells[i, 6].Value = total.ServiceCount.ToString();
+            }
             // The list is used only to gather the totals for the row, so adding the total here has
             // no effect on the grid.
             menuSlipChargeList.Add(total);
