@@ -98,7 +98,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 
             this.mainSpread.SetColumnBlockVisible(this.reportKindControl.GetSlipReportType());
 
-            BeginCommunication();
+            BeginInitialize();
             try {
                 DateRange dr = new DateRange();
                 dr.Date1 = this.reportKindControl.GetStartDate();
