@@ -1061,7 +1061,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 // A column is created on demand for a charge code that is not in the common-name
                 // list, labelled with the deleted-marker text. The column is looked up through the
                 // header cell's Tag, which AddColumn sets to the code.
-                if (!commonNameTableList.ContainsKey(nameCode) || this.slipChargeSpread_Sheet.ColumnHeader.Cells[nameCode] == null)
+                if (!commonNameTableList.ContainsKey(nameCode) && this.slipChargeSpread_Sheet.ColumnHeader.Cells[nameCode] == null)
                 {
                     AddColumn(nameCode, DeletedText(nameCode));
                 }

@@ -1953,9 +1953,9 @@ namespace Cloud.SalonFactory.Main.Analyzes
                     this.menuSlipChargeSpread_Sheet1.Cells[row, 4].Value = (MathUtil.ToRoundDown((((double)price) * 100) / ((double)totalPrice), -1)).ToString() + "%";
                 }
 
-                // Empty charge cells become 0. The total row's own cells are added here too, but
-                // the loop below overwrites them.
-                for (int col = 6; col < cols; col++)
+                // Empty charge cells become 0. The total row is skipped here, and the loop below
+                // fills its cells.
+                for (int col = 6; col < cols && row < rows - 1; col++)
                 {
                     object val = this.menuSlipChargeSpread_Sheet1.Cells[row, col].Value;
                     if (val == null || val.ToString() == "")
@@ -2046,7 +2046,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 string chargeCode = slipCharge.ChargeCode;
                 // A charge code missing from the category list gets its own column captioned as
                 // deleted, so its counts still show.
-                if (!commonNameTableList.ContainsKey(chargeCode) || this.menuSlipChargeSpread_Sheet1.ColumnHeader.Cells[chargeCode] == null)
+                if (!commonNameTableList.ContainsKey(chargeCode) && this.menuSlipChargeSpread_Sheet1.ColumnHeader.Cells[chargeCode] == null)
                 {
                     this.AddColumn(chargeCode, this.DeletedText(chargeCode));
                 }
