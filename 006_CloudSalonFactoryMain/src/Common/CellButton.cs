@@ -174,7 +174,7 @@ namespace Cloud.SalonFactory.Main.Common
             // Nothing happens for an id that has not been registered.
             if (GetCellImageTable().ContainsKey(id))
             {
-                this.SetButton(row, column, id, CellImage.ImageType.Disabled);
+                this.SetButton(row, column, id, enabled ? CellImage.ImageType.Default : CellImage.ImageType.Disabled);
             }
         }
 
