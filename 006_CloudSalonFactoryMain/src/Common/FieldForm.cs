@@ -529,6 +529,7 @@ namespace Cloud.SalonFactory.Main.Common
 			this.choiceSpread_Sheet1.RowCount = 0;
 			this.candidateSelectedRows.Clear();
 			this.choiceSelectedRows.Clear();
+			SetUpDownButtonEnabled( -1 );
 			// The field table is rebuilt on every load, which is also how the reset button throws
 			// away unsaved changes.
 			this.fieldList.InitializeFieldTableList();
