@@ -77,7 +77,7 @@ namespace Cloud.SalonFactory.Main.Common
         /// <returns></returns>
         public static string GetButtonId(ButtonType type)
         {
-            // Only Delete and Discount are mapped, and every other type falls through to the
+            // Every type is mapped, and only an unknown value falls through to the
             // return below.
             switch (type)
             {
@@ -85,6 +85,28 @@ namespace Cloud.SalonFactory.Main.Common
                     return ID_DELETE;
                 case ButtonType.Discount:
                     return ID_DISCOUNT;
+                case ButtonType.DayTotal:
+                    return ID_DAYTOTAL;
+                case ButtonType.Slip:
+                    return ID_SLIP;
+                case ButtonType.EmployeeTotal:
+                    return ID_EMPLOYEE_TOTAL;
+                case ButtonType.Edit:
+                    return ID_EDIT;
+                case ButtonType.CustomerDetail:
+                    return ID_CUSTOMER_DETAIL;
+                case ButtonType.DetailV1:
+                    return ID_DETAILV1;
+                case ButtonType.DetailV2:
+                    return ID_DETAILV2;
+                case ButtonType.DetailV3:
+                    return ID_DETAILV3;
+                case ButtonType.DetailV4:
+                    return ID_DETAILV4;
+                case ButtonType.DetailV6:
+                    return ID_DETAILV6;
+                case ButtonType.DetailV9:
+                    return ID_DETAILV9;
             }
             return "";
         }
@@ -233,7 +255,7 @@ namespace Cloud.SalonFactory.Main.Common
         /// <param name="enabled"></param>
         public void SetButtonEnabled(int row, int column, ButtonType type, bool enabled)
         {
-            // The id comes from GetButtonId, which maps only Delete and Discount.
+            // The id comes from GetButtonId, which maps every button type.
             this.SetButtonEnabled(row, column, GetButtonId(type), enabled);
         }
     }
