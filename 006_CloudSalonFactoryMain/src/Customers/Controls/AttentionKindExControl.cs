@@ -98,7 +98,7 @@ namespace Cloud.SalonFactory.Main.Customers.Controls
 
 			// Auto layout -------------------------------------------------------
 
-			this.Size = new Size(left - 6, this.radios[0].Height);
+			base.Size = new Size(left - 6, this.radios[0].Height);
 		}
 
 		// Property to show --------------------------------------------------
