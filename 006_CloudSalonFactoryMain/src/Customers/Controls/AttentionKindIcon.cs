@@ -10,6 +10,8 @@ namespace Cloud.SalonFactory.Main.Customers.Controls
     /// </summary>
     public class AttentionKindIcon : PictureBox
     {
+        private static readonly Bitmap attentionImage = Resources.Attention;
+
         /// <summary>
         /// インスタンスを初期化します。
         /// </summary>
@@ -27,7 +29,7 @@ namespace Cloud.SalonFactory.Main.Customers.Controls
         {
             // Compares by reference to the image set in SetKind, so any other image assigned to
             // Image reads back as Normal.
-            if (this.Image == Resources.Attention)
+            if (this.Image == attentionImage)
                 return AttentionKind.Attention;
             else
                 return AttentionKind.Normal;
@@ -40,7 +42,7 @@ namespace Cloud.SalonFactory.Main.Customers.Controls
         public void SetKind(AttentionKind attentionKind)
         {
             if (attentionKind.IsAttention())
-                this.Image = Resources.Attention;
+                this.Image = attentionImage;
             else
                 this.Image = null;
         }
