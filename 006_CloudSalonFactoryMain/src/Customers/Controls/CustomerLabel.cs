@@ -67,7 +67,7 @@ namespace Cloud.SalonFactory.Main.Customers.Controls {
             f.ShowDialog();
             if (f.Result != DetailResult.Cancel) {
                 // Any result other than Cancel replaces the held customer with the form's.
-                customer = f.Customer;
+                SetCustomer(f.Customer);
             }
         }
     }
