@@ -187,6 +187,7 @@ namespace Cloud.SalonFactory.Main.Customers {
 			sf.ShowDialog();
 			if (sf.Result == DetailResult.Selected) {
 				introducerDetailLabel.SetCustomer(sf.Customer);
+				control_ValueChanged(introducerDetailLabel, EventArgs.Empty);
 			}
 		}
 
