@@ -143,7 +143,7 @@ namespace Cloud.SalonFactory.Main.Customers
 				return false;
 			}
 
-			TextUtil.ReadFromGzipFile(temp, tempEncodeFileName, FileMode.Append);
+			TextUtil.ReadFromGzipFile(temp, tempEncodeFileName, FileMode.Create);
 			logger.Debug("ファイルを解凍しました。");
 
 			File.Delete(temp);
