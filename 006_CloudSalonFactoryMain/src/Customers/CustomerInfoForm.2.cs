@@ -128,7 +128,7 @@ namespace Cloud.SalonFactory.Main.Customers
             // ガイダンス
             this.customerRegKindExControl.SetKind(CustomerRegKindEx.Normal);
             this.customerCodeTextBox.LimitType = LimitType.HalfSizeOnly;
-            this.memberCodeTextBox.LimitType = LimitType.FullKatakanaOnly;
+            this.memberCodeTextBox.LimitType = LimitType.HalfSizeOnly;
             this.telTextBox.LimitType = LimitType.HalfSizeOnly;
             this.cellularTextBox.LimitType = LimitType.HalfSizeOnly;
             this.addressName1TextBox.LimitType = LimitType.FullWidthOnly;
