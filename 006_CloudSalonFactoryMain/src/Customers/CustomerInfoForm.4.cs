@@ -397,6 +397,7 @@ namespace Cloud.SalonFactory.Main.Customers {
                 // overwrite.
                 form.InsertCustomerSearch(loadedCustomerSearch);
 
+                form.ShowDialog();
                 conditionSaveButton.IsAvailable = ResourceManager.Option.IsDMAvailable();
                 conditionOverwriteButton.IsAvailable = ResourceManager.Option.IsDMAvailable();
                 conditionLoadButton.IsAvailable = ResourceManager.Option.IsDMAvailable();
