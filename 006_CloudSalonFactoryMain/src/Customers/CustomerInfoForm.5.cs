@@ -406,7 +406,8 @@ namespace Cloud.SalonFactory.Main.Customers {
                     remarkTextBox.Focus();
                     break;
                 case ("birthMonthCheckControl"):
-                    birthMonthCheckControl.SetKindNone();
+                    customerITabControl.ActiveIndex = 3;
+                    birthMonthCheckControl.Focus();
                     break;
                 // Focus the first age-year input whose panel is enabled, in this order. If none is
                 // enabled, focus the entrance year.
