@@ -126,8 +126,12 @@ namespace Cloud.SalonFactory.Main.DM.Controls
 												break;
 								}
 
-								// Unlike the PostCardType setter, this draws even when hiritu is
-								// 0. DrawPostCard then returns early only if Width or Height is 0.
+								// Like the PostCardType setter, this only stores the config while
+								// hiritu is still 0, and drawing waits for the resize.
+								if (this.hiritu == 0)
+								{
+										return;
+								}
 								this.DrawPostCard();
 						}
 				}
