@@ -535,7 +535,12 @@ namespace Cloud.SalonFactory.Main.Customers {
                 pastOrderList = new List<string>(orderList);
 
                 // 取得した顧客
-                IList<string> configColList = new CustomerFieldList().GetConfigCols();
+                CustomerFieldList customerFieldList = new CustomerFieldList();
+                customerFieldList.InitializeFieldTableList();
+                IList<string> configColList = new List<string>();
+                foreach (string col in customerFieldList.GetConfigCols()) {
+                    if (customerFieldList.FieldTableList.ContainsKey(col)) configColList.Add(col);
+                }
                 int row = 0;
                 int i;
                 foreach (Customer customer in customerList) {

@@ -225,7 +225,12 @@ namespace Cloud.SalonFactory.Main.DM {
 			int colMemberHeaderIdx = spread_Sheet.RowCount;
 
 			int colIndex = colMemberHeaderIdx;
-			IList<string> allColNameList = ( new DMHistoryFieldList() ).GetConfigCols();
+			DMHistoryFieldList fieldList = new DMHistoryFieldList();
+			fieldList.InitializeFieldTableList();
+			IList<string> allColNameList = new List<string>();
+			foreach( string col__ in fieldList.GetConfigCols() ) {
+				if( fieldList.FieldTableList.ContainsKey( col__ ) ) allColNameList.Add( col__ );
+			}
 
 			spread.SuspendLayout();
 
@@ -246,9 +251,8 @@ namespace Cloud.SalonFactory.Main.DM {
 						continue;
 					}
 
-					// The cell index j follows allColNameList, not the filtered column order built
-					// in SetSpreadCols, so the two only line up when every configured name exists
-					// in the field table.
+					// The cell index j follows allColNameList, which is filtered by the field table
+					// in the same way as the column order built in SetSpreadCols.
 					switch( allColNameList[ j ].ToString() ) {
 						case "HistroyNumber":
 							colValue = slip.DMHistoryNumber;

@@ -407,7 +407,13 @@ namespace Cloud.SalonFactory.Main.Slips
 			int c = slipListSpread_Sheet1.RowCount;
 			int r = c;
 
-			IList<string> configCols = (new SlipFieldList()).GetConfigCols();
+			SlipFieldList fieldList = new SlipFieldList();
+			fieldList.InitializeFieldTableList();
+			IList<string> configCols = new List<string>();
+			foreach (string col in fieldList.GetConfigCols())
+			{
+				if (fieldList.FieldTableList.ContainsKey(col)) configCols.Add(col);
+			}
 
 			slipListSpread.SuspendLayout();
 			foreach (Slip slip in list)
