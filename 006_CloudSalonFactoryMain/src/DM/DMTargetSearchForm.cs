@@ -324,8 +324,8 @@ namespace Cloud.SalonFactory.Main.DM
                 {
                     //ソート
                     var asc = ((spread_Sheet.Cells[0, e.Column]).Tag == null || !(bool)(spread_Sheet.Cells[0, e.Column]).Tag);
-                    // The sort covers every sheet row, padding rows included.
-                    spread_Sheet.SortRows(0, spread_Sheet.RowCount, new FarPoint.Win.Spread.SortInfo[] { new FarPoint.Win.Spread.SortInfo(e.Column, asc) });
+                    // The sort covers only the data rows; padding rows stay below them.
+                    spread_Sheet.SortRows(0, spreadLayout.DataRowCount, new FarPoint.Win.Spread.SortInfo[] { new FarPoint.Win.Spread.SortInfo(e.Column, asc) });
                     spread_Sheet.Cells[0, e.Column].Tag = asc;
                 }
             }
