@@ -477,7 +477,10 @@ namespace Cloud.SalonFactory.Main.DM
                 report.Run(true);
 
                 // 印刷ダイアログ
-                report.Document.Print(true, true, true);
+                if (!report.Document.Print(true, true, true))
+                {
+                    return;
+                }
                 
                 if (isDMHistory)
                 {

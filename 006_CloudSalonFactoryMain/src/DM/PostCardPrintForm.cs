@@ -363,7 +363,9 @@ namespace Cloud.SalonFactory.Main.DM {
                 report.Run();
                 // Printing happens before any history is written, so a later failure in numbering
                 // or inserting the history leaves the postcards printed but unrecorded.
-                report.Document.Print(true, true, true);
+                if (!report.Document.Print(true, true, true)) {
+                    return;
+                }
 
                 if(isHistory) {
                     DMHistoryDao daoHistory = DMHistoryDao.Create();
