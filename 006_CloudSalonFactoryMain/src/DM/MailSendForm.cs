@@ -887,9 +887,9 @@ namespace Cloud.SalonFactory.Main.DM
             }
             finally
             {
-                // The dialog is opened inside BeginInitialize, but this finally block calls
-                // EndCommunication.
-                EndCommunication();
+                // The dialog is opened inside BeginInitialize, and this finally block calls
+                // EndInitialize.
+                EndInitialize();
             }
         }
 
