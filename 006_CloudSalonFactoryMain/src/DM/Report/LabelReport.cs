@@ -224,7 +224,7 @@ namespace Cloud.SalonFactory.Main.DM.Report
             // dummyDataCount - 1 leading blanks, equals the list size. Example: dummyDataCount 3,
             // 5 customers means 2 blanks and then EOF when dataCounter reaches 7. A null list ends
             // at once, and dummyDataCount of 0 or 1 skips no labels.
-            if (customerList == null || customerList.Count == this.dataCounter - (dummyDataCount - 1))
+            if (customerList == null || customerList.Count == this.dataCounter - Math.Max(dummyDataCount - 1, 0))
             {
                 eArgs.EOF = true;
                 return;
@@ -252,7 +252,7 @@ namespace Cloud.SalonFactory.Main.DM.Report
             else
             {
                 // データを詰める
-                var customer = customerList[dataCounter - (dummyDataCount - 1)];
+                var customer = customerList[dataCounter - Math.Max(dummyDataCount - 1, 0)];
 
                 var addressCharSize = GetReportCharSize(ResourceManager.LabelConfig.Label.ToAddressFontSize);
                 var nameCharSize = GetReportCharSize(ResourceManager.LabelConfig.Label.ToNameFontSize);
