@@ -504,9 +504,8 @@ namespace Cloud.SalonFactory.Main.DM.Report {
                         h));
 
                 y += h;
-                // The first-name box height is based on the surname length, not the first-name
-                // length, so a first name longer than the surname may be clipped or wrapped.
-                h = toNameFontSize.Height * customer.Name.Surname.Length;
+                // The first-name box height is based on the first-name length.
+                h = toNameFontSize.Height * customer.Name.Firstname.Length;
                 this.Document.Pages[pageIndex].DrawText(
                     customer.Name.Firstname,
                     new RectangleF(
