@@ -620,6 +620,8 @@ namespace Cloud.SalonFactory.Main.Employees
 
 				//表示項目のデータを取得する
 				EmployeeFieldList fieldList = new EmployeeFieldList();
+				fieldList.InitializeFieldTableList();
+				HashtableList fieldTableList = fieldList.FieldTableList;
 				IList<String> configCols = fieldList.GetConfigCols();
 
 				//取得したスタッフ情報をスプレッドに表示する
@@ -639,9 +641,16 @@ namespace Cloud.SalonFactory.Main.Employees
 					//表示項目
 					foreach (String col in configCols)
 					{
-						employeeSpread_Sheet.Cells[row, column].Value = GetEmployeeValue(col, employee);
-						column++;
+						if (fieldTableList.ContainsKey(col))
+						{
+							employeeSpread_Sheet.Cells[row, column].Value = GetEmployeeValue(col, employee);
+							column++;
+						}
 					}
+
+					//常に表示
+					//使用状況
+					employeeSpread_Sheet.Cells[row, column].Value = GetEmployeeValue("Act", employee);
 
 					row++;
 				}
