@@ -587,7 +587,9 @@ namespace Cloud.SalonFactory.Main.Employees {
             newUser.UserName = this.userNameTextBox.Text;
 
             // 変更後パスワードを利用者情報にセットする
-            newUser.UserPassword = this.newPasswordTextBox.Text;
+            if (this.mode != DetailMode.Update || this.newPasswordTextBox.Text != "") {
+                newUser.UserPassword = this.newPasswordTextBox.Text;
+            }
 
             if (this.employeeTypeRadioButton.Visible && this.employeeTypeRadioButton.Checked) {
                 newUser.EmployeeCode = this.employeeCodeControl.Code;
