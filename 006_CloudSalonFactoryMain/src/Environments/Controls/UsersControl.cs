@@ -28,6 +28,7 @@ namespace Cloud.SalonFactory.Main.Environments.Controls
         public void SetUsers()
         {
             // Clears the items before binding, and reloads the DAO so the list is fetched again.
+            this.DataSource = null;
             this.Items.Clear();
             userDao.Initialize();
             IList<IDto> userLists = userDao.GetUserList();
@@ -37,8 +38,10 @@ namespace Cloud.SalonFactory.Main.Environments.Controls
                 User user = (User)dto;
                 dicList.Add(new DictionaryEntry(user.UserCode, user.UserName));
             }
-            // Binding through DataSource replaces the list; the Key and Value members set in the
-            // constructor read the entry.
+            // Binding through DataSource replaces the list; the Key and Value members set here
+            // read the entry.
+            this.DisplayMember = "Value";
+            this.ValueMember = "Key";
             this.DataSource = dicList;
         }
     }
