@@ -382,10 +382,16 @@ namespace Cloud.SalonFactory.Main.Exports{
         logger.Error(message, ie);
         MessageForm.ShowWarning(message + "\r\n\r\n別のプロセスで使用している場合は、\r\n一旦閉じてから 再度行ってください。");
         isSuccess = false;
+      } catch(UnauthorizedAccessException ue) {
+        progressBar.Stop();
+        string message = "ファイルを書き込めませんでした。";
+        logger.Error(message, ue);
+        MessageForm.ShowWarning(message);
+        isSuccess = false;
       }
 
-      // Runs on both success and a caught IOException, so the temporary file never outlives this
-      // call; any other exception skips this delete and propagates.
+      // Runs on success and on a caught IOException or access error, so the temporary file never
+      // outlives this call; any other exception skips this delete and propagates.
       File.Delete(TEMP_BAK_FILE_NAME);
       logger.Debug("テンプレートファイルを削除しました。");
 
