@@ -151,6 +151,13 @@ namespace Cloud.SalonFactory.Main.Exports
                     MessageForm.ShowWarning(errMessage + "\r\n\r\n別のプロセスで使用している場合は、\r\n一旦閉じてから 再度行ってください。");
                     res = false;
                 }
+                catch (UnauthorizedAccessException ex)
+                {
+                    string errMessage = "ファイルを書き込めませんでした。";
+                    logger.Error(errMessage, ex);
+                    MessageForm.ShowWarning(errMessage);
+                    res = false;
+                }
 
                 // The work file is deleted whether or not the copy succeeded, so a failed copy
                 // needs a fresh Export before TempMove can be retried.
@@ -281,10 +288,10 @@ namespace Cloud.SalonFactory.Main.Exports
 
             protected string GetRemark(string remark)
             {
-                // A remark containing a line feed is wrapped in double quotes so the line break
-                // stays inside one CSV field. Quotes already inside the remark are left as they
-                // are.
-                return NullEsc("(CASE WHEN " + remark + " LIKE '%\n%' THEN CONCAT('\"', " + remark + ", '\"') ELSE " + remark + " END)");
+                // A remark containing a line feed, a double quote or the delimiter is wrapped in
+                // double quotes so it stays inside one CSV field. Quotes already inside the remark
+                // are doubled.
+                return NullEsc("(CASE WHEN " + remark + " LIKE '%\n%' OR " + remark + " LIKE '%\"%' OR " + remark + " LIKE '%" + punctuationChar + "%' THEN CONCAT('\"', REPLACE(" + remark + ", '\"', '\"\"'), '\"') ELSE " + remark + " END)");
             }
 
             protected string GetDate(string date)
