@@ -28,11 +28,11 @@ namespace Cloud.SalonFactory.Main.Main.Controls
         }
 
         /// <summary>
-        /// Always draws ActiveImage, whatever the highlight state.
+        /// Draws ActiveImage while actived, otherwise DefaultImage.
         /// </summary>
         public override Image GetImage()
         {
-            return ActiveImage;
+            return actived ? ActiveImage : DefaultImage;
         }
 
         public override void OnClick(EventArgs e)
