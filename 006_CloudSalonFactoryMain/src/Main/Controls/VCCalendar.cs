@@ -809,16 +809,18 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
             HolidayDao holidayDao = HolidayDao.Create();
             Holiday holiday = holidayDao.GetHoliday(this.Date.Year, false);
-            // With no holiday data for the year, return before rebuilding. The schedule table and
-            // holiday flags keep their previous contents, or stay null on the first call.
-            if (holiday == null)
-            {
-                return;
-            }
-
             this.mainScheduleTable = new Dictionary<int, IList<MainSchedule>>();
             // Size 32 so the index can be the day of month (1..31) directly. Slot 0 is unused.
             this.isHoliday = new bool[32];
+
+            // With no holiday data for the year, return before rebuilding. The schedule table and
+            // holiday flags stay empty for this month.
+            if (holiday == null)
+            {
+                this.image = null;
+                return;
+            }
+
             ScheduleLogic scheduleLogic = ScheduleLogic.Create();
 
             IDictionary<DateTime, OneDaySchedule> oneDayScheduleRange = scheduleLogic.GetOneDayScheduleRange(this.Date.Year, this.Date.Month);
