@@ -139,6 +139,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls {
                     TopForm.Instance.DrawString(g, TitleString, 25, 41, 14);
                 }
             }
+            bmp1.Dispose();
             return bmp2;
         }
         public override void OnMouseMove(MouseEventArgs e) {
