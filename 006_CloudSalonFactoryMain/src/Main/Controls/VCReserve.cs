@@ -1708,10 +1708,9 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                         enforceMinute = 1435;
                     }
 
-                    // The left bound X1 includes the 100 px staff-name column. A drop there gives
-                    // a negative offset in GetStartTime, which moves the start earlier than the
-                    // window start.
-                    if (mousePoint.X > X1 && mousePoint.X < X1 + 100 + timeWidth && mousePoint.Y > Y1 && mousePoint.Y < Y1 + rows * 31)
+                    // The left bound starts after the 100 px staff-name column, so the offset in
+                    // GetStartTime never moves the start earlier than the window start.
+                    if (mousePoint.X > X1 + 100 && mousePoint.X < X1 + 100 + timeWidth && mousePoint.Y > Y1 && mousePoint.Y < Y1 + rows * 31)
                     {
                         TopForm.Instance.BeginCommunication();
                         try
