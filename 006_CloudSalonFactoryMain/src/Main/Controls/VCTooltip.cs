@@ -80,9 +80,9 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                 g.DrawImage(img, new Rectangle(20, rectangle.Height - 20, rectangle.Width - 40, 20), 29, 38, 1, 20, GraphicsUnit.Pixel); 
                 g.DrawImage(img, new Rectangle(rectangle.Width - 20, rectangle.Height - 20, 20, 20), 38, 38, 20, 20, GraphicsUnit.Pixel);
 
-                // The paint handlers receive the full rectangle, including its offset, but draw on
-                // a bitmap whose origin is at 0,0.
-                PaintEventArgs e = new PaintEventArgs(g, rectangle);
+                // The paint handlers receive the rectangle's size at origin 0,0, matching the
+                // bitmap they draw on.
+                PaintEventArgs e = new PaintEventArgs(g, new Rectangle(0, 0, rectangle.Width, rectangle.Height));
                 //サブクラスでOverrideできるように
                 this.OnPaint(e);
             }
