@@ -807,6 +807,9 @@ namespace Cloud.SalonFactory.Main.Main.Controls
             }
             else if (this.mousePoint.X > 680)
             {
+                int lastTiID = this.tiID;
+                this.tiID = -1;
+
                 if (this.mousePoint.Y > 7 && this.mousePoint.Y < 30)
                 {
                     if (this.mousePoint.X > 818 && this.mousePoint.X < 846)
@@ -818,7 +821,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                             if (this.tiID != 0)
                             {
                                 this.tiID = 0;
-                                this.ShowToolTip("ヘルプ");
+                                if (lastTiID != 0) this.ShowToolTip("ヘルプ");
                             }
                         }
                         else
@@ -830,25 +833,25 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                     if (this.mousePoint.X > 847 && this.mousePoint.X < 870 && this.tiID != 1)
                     {
                         this.tiID = 1;
-                        this.ShowToolTip("警告");
+                        if (lastTiID != 1) this.ShowToolTip("警告");
                     }
 
                     if (this.mousePoint.X > 874 && this.mousePoint.X < 897 && this.tiID != 2)
                     {
                         this.tiID = 2;
-                        this.ShowToolTip("お知らせ");
+                        if (lastTiID != 2) this.ShowToolTip("お知らせ");
                     }
 
                     if (this.mousePoint.X > 900 && this.mousePoint.X < 923 && this.tiID != 3)
                     {
                         this.tiID = 3;
-                        this.ShowToolTip("再度読み込み");
+                        if (lastTiID != 3) this.ShowToolTip("再度読み込み");
                     }
 
                     if (this.mousePoint.X > 927 && this.mousePoint.X < 950 && this.tiID != 4)
                     {
                         this.tiID = 4;
-                        this.ShowToolTip("パネル整列");
+                        if (lastTiID != 4) this.ShowToolTip("パネル整列");
                     }
                 }
 
@@ -865,7 +868,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                     if (this.mousePoint.X > 884 && this.mousePoint.X < 950 && this.tiID != 6)
                     {
                         this.tiID = 6;
-                        this.ShowToolTip("準備中です...");
+                        if (lastTiID != 6) this.ShowToolTip("準備中です...");
                     }
                }
 
