@@ -877,9 +877,9 @@ namespace Cloud.SalonFactory.Main.Main
 
             this.ResumeLayout();
 
-            // The timer starts before topMenu exists. Its first tick comes after 1000 ms, which
-            // this constructor is expected to beat.
-            timer = new System.Threading.Timer(new TimerCallback(TimerCallback), null, 1000, 1000);
+            // The timer is created before topMenu exists and is started at the end of this
+            // constructor.
+            timer = new System.Threading.Timer(new TimerCallback(TimerCallback), null, Timeout.Infinite, Timeout.Infinite);
 
             userConfig = ResourceManager.UserConfig;
             mainConfig = userConfig.Main;
@@ -938,6 +938,8 @@ namespace Cloud.SalonFactory.Main.Main
             }
 
             this.SetTitle();
+
+            timer.Change(1000, 1000);
         }
 
         // ロードイベント
