@@ -146,7 +146,7 @@ namespace Cloud.SalonFactory.Main.Menus.Controls {
             IDictionary<String, IList<Menu>> children = null;
             CommonNameDao commonNameDao = CommonNameDao.Create();
 
-            // Only group and menu cells are entered in this table, and Select looks keys up here.
+            // Kind, group and menu cells are entered in this table, and Select looks keys up here.
             // A new table is made on every SetMenu, so cells from an earlier build are no longer
             // reachable.
             this.menuCellTable = new Dictionary<String, MenuCell>();
@@ -170,6 +170,7 @@ namespace Cloud.SalonFactory.Main.Menus.Controls {
                 // A kind counts as having children whenever GetAllMenus returned any menus for its
                 // kind code, grouped or not.
                 k.IsChild = allMenus.ContainsKey(menuKind.Kind);
+                this.menuCellTable.Add(menuKind.Kind, k);
                 this.SetCell(k);
 
                 if (k.IsChild) {
@@ -231,14 +232,16 @@ namespace Cloud.SalonFactory.Main.Menus.Controls {
                 }
 
                 // 分類なし
-                if (children != null) {
+                if (children != null && children.Count > 0) {
                     g = new MenuCell();
                     g.Type = MenuCellType.GROUP;
                     g.Kind = menuKind;
                     g.IsEnable = true;
+                    g.IsChild = true;
                     CommonName nashi = new CommonName();
                     nashi.ShortName = "※分類なし";
                     g.Group = nashi;
+                    k.ChildCells.Add(this.SetCell(g));
                     // The remaining entries are menus with no matching group. Each becomes a MENU
                     // row appended after all of this kind's groups. It is keyed with the same kind
                     // + "M" + menu code form, so SelectMenu finds it too.
@@ -252,6 +255,9 @@ namespace Cloud.SalonFactory.Main.Menus.Controls {
                             t.Menu = menu;
                             this.menuCellTable.Add(key, t);
                             cell = this.SetCell(t);
+
+                            k.ChildCells.Add(cell);
+                            g.ChildCells.Add(cell);
                         }
                     }
                 }
