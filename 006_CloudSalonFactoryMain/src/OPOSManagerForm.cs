@@ -758,15 +758,19 @@ namespace Cloud.SalonFactory.Main {
 
             #region drawerOpenButton_Click ドロワの正常をチェック
         private void drawerOpenButton_Click(object sender, System.EventArgs e) {
-            // This handler has no try/catch, unlike the other buttons, so an exception from
-            // DrawerCheckHealth propagates out of the click.
-            if (!ResourceManager.OPOSManager.IsCashDrawerConnect) {
-                MessageForm.ShowWarning("ドロワが使用できません。再度接続してください");
-                return;
+            try {
+                // The health check is refused unless the drawer is connected. It uses the same
+                // level argument and success rule as the printer check.
+                if (!ResourceManager.OPOSManager.IsCashDrawerConnect) {
+                    MessageForm.ShowWarning("ドロワが使用できません。再度接続してください");
+                    return;
+                }
+                string result = (ResourceManager.OPOSManager.DrawerCheckHealth(
+                                3) == OPOSConst.OPOS_SUCCESS) ? "成功" : "失敗";
+                MessageForm.ShowInfo(result);
+            } catch (Exception exp) {
+                MessageForm.ShowWarning(exp.Message);
             }
-            string result = (ResourceManager.OPOSManager.DrawerCheckHealth(
-                            3) == OPOSConst.OPOS_SUCCESS) ? "成功" : "失敗";
-            MessageForm.ShowInfo(result);
         }
         #endregion
 
