@@ -129,6 +129,7 @@ namespace Cloud.SalonFactory.Main.Operations
             // Each row is drawn into an image of the list box's full width and item height, then
             // copied in one call.
             Image img = new Bitmap(lb.Width, lb.ItemHeight);
+            Brush fore = new SolidBrush(SalonFactoryCommon.FORE_COLOR);
 
             using (Graphics g = Graphics.FromImage(img))
             {
@@ -137,17 +138,20 @@ namespace Cloud.SalonFactory.Main.Operations
                 // item's ToString().
                 if (lb == warningListBox)
                 {
-                    g.DrawString(((WarningKind)lb.Items[e.Index]).Message, this.Font, new SolidBrush(SalonFactoryCommon.FORE_COLOR), new Rectangle(3, 0, lb.Width, lb.ItemHeight), format);
+                    g.DrawString(((WarningKind)lb.Items[e.Index]).Message, this.Font, fore, new Rectangle(3, 0, lb.Width, lb.ItemHeight), format);
                 }
                 else
                 {
-                    g.DrawString(lb.Items[e.Index].ToString(), this.Font, new SolidBrush(SalonFactoryCommon.FORE_COLOR), new Rectangle(3, 0, lb.Width, lb.ItemHeight), format);
+                    g.DrawString(lb.Items[e.Index].ToString(), this.Font, fore, new Rectangle(3, 0, lb.Width, lb.ItemHeight), format);
                 }
             }
 
             // The image is centred vertically in the row; with ItemHeight 18 and a row of 18, the
             // offset is (18-18)/2 = 0.
             e.Graphics.DrawImage(img, 0, e.Bounds.Y + (e.Bounds.Height - img.Height) / 2);
+            fore.Dispose();
+            back.Dispose();
+            img.Dispose();
         }
 
         /// <summary>
