@@ -72,8 +72,8 @@ namespace Cloud.SalonFactory.Main.Options.Controls {
 
                     // Each radio fires CheckedChanged twice on a move, once for the old button
                     // unchecking and once for the new one checking, so postRadio filters the
-                    // second call. After SetKind(None), postRadio still holds the last button, so
-                    // picking that same button again raises no event.
+                    // second call. SetKind(None) resets postRadio, so picking the same button
+                    // again raises the event.
                     if(radioButton != postRadio) {
                         OnCheckedChanged(e);
 
@@ -163,6 +163,11 @@ namespace Cloud.SalonFactory.Main.Options.Controls {
             // are set in turn, an unmatched kind leaves neither checked.
             corporationRadio.Checked = corpFormKind.IsCorporation();
             personalRadio.Checked = corpFormKind.IsPersonal();
+
+            if(!corporationRadio.Checked && !personalRadio.Checked && postRadio != null) {
+                postRadio = null;
+                OnCheckedChanged(EventArgs.Empty);
+            }
         }
 
         /// <summary>
