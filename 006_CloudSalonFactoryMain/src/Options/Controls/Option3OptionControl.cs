@@ -157,6 +157,9 @@ namespace Cloud.SalonFactory.Main.Options.Controls
                 return;
             }
 
+            this.monthSpread_Sheet.RowCount = 0;
+            this.yearSpread_Sheet.RowCount = 0;
+
             for (int i = 0; i < list.Count; i++)
             {
                 InternalOption drFree = list[i] as InternalOption;
@@ -174,6 +177,7 @@ namespace Cloud.SalonFactory.Main.Options.Controls
                         sheet = this.monthSpread_Sheet;
                     }
 
+                    row = sheet.RowCount;
                     sheet.RowCount = row + 1;
                     // The leading space pads the name off the cell's left edge.
                     sheet.Cells.Get(row, 0).Text = " " + drFree.OptionName;
@@ -199,6 +203,7 @@ namespace Cloud.SalonFactory.Main.Options.Controls
 
                 if (sheet != null)
                 {
+                    row = sheet.RowCount;
                     sheet.RowCount = row + 1;
                     sheet.Cells.Get(row, 0).Text = " " + table[i].OptionName;
                     sheet.Cells.Get(row, 0).Locked = true;
