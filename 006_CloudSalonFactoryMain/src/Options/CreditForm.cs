@@ -91,15 +91,15 @@ namespace Cloud.SalonFactory.Main.Options
 			postData += "&User1="+creditInfo.OkUrl;
 			postData += "&User2="+creditInfo.ErrorUrl;
 			postData += "&InvoiceId="+ accountCode+invoiceID;
-			postData += "&LastNameJ=" + payment.Name.Surname + "&FirstNameJ=" + payment.Name.Firstname;
-			postData += "&LastNameK=" + payment.KanaName.Surname;
-			postData += "&FirstNameK=" + payment.KanaName.Firstname;
-			postData += "&Zip=" + payment.Address.Number;
-			postData += "&Prefecture=" + payment.Address.Kind.Name;
-			postData += "&City=" + payment.Address.Name1 + payment.Address.Name2 + payment.Address.Name3;
-			postData += "&Street=" + payment.Address.Name4;
-			postData += "&Phone=" + payment.Tel;
-			postData += "&Email=" + payment.EMail;
+			postData += "&LastNameJ=" + EncodeValue(payment.Name.Surname) + "&FirstNameJ=" + EncodeValue(payment.Name.Firstname);
+			postData += "&LastNameK=" + EncodeValue(payment.KanaName.Surname);
+			postData += "&FirstNameK=" + EncodeValue(payment.KanaName.Firstname);
+			postData += "&Zip=" + EncodeValue(payment.Address.Number);
+			postData += "&Prefecture=" + EncodeValue(payment.Address.Kind.Name);
+			postData += "&City=" + EncodeValue(payment.Address.Name1 + payment.Address.Name2 + payment.Address.Name3);
+			postData += "&Street=" + EncodeValue(payment.Address.Name4);
+			postData += "&Phone=" + EncodeValue(payment.Tel);
+			postData += "&Email=" + EncodeValue(payment.EMail);
 
 			int num = 1;
 			if (option.IsServerTypeChange())
@@ -138,6 +138,25 @@ namespace Cloud.SalonFactory.Main.Options
 			detail += "&RecurringDelay::"+index+"=1";
 			detail += "&RecurringDelayType::"+index+"=M";
 			return  detail;
+		}
+
+		private static string EncodeValue(object value)
+		{
+			if (value == null) return "";
+			byte[] bytes = SalonFactoryCommon.DefaultEncoding.GetBytes(value.ToString());
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			foreach (byte b in bytes)
+			{
+				if ((b >= 'a' && b <= 'z') || (b >= 'A' && b <= 'Z') || (b >= '0' && b <= '9') || b == '-' || b == '_' || b == '.' || b == '*')
+				{
+					sb.Append((char)b);
+				}
+				else
+				{
+					sb.AppendFormat("%{0:X2}", b);
+				}
+			}
+			return sb.ToString();
 		}
 
 
