@@ -147,6 +147,7 @@ namespace Cloud.SalonFactory.Main.Options
 
 		private int step;
 		private int startStep;
+		private string initialServerType;
 
 		#region Dispose処理
 		/// <summary>
@@ -1928,6 +1929,7 @@ namespace Cloud.SalonFactory.Main.Options
 			{
 				return;
 			}
+			this.initialServerType = this.option3.ChangeOptionInfo.ServerType;
 
 			// 手続きのステップを初期化する
 			if (this.startStep == 0)
@@ -2196,6 +2198,8 @@ namespace Cloud.SalonFactory.Main.Options
 					this.title.Text = "お申込み手続きが完了しました。";
 					this.step5Panel.Show();
 					this.step4Panel.Hide();
+					this.nextButton.Hide();
+					this.prevButton.Hide();
 					this.Width = 470;
 					this.Height = 350;
 					break;
@@ -2264,10 +2268,11 @@ namespace Cloud.SalonFactory.Main.Options
 			switch (this.step)
 			{
 				case 1:
+					// If neither box is checked, ServerType returns to its initial value, so
+					// unchecking a box after an earlier pass clears the earlier choice.
+					this.option3.ChangeOptionInfo.ServerType = this.initialServerType;
 					if (this.serverPTypeCheck.Checked)
 					{
-						// If neither box is checked, ServerType keeps whatever value it already
-						// has. Unchecking a box after an earlier pass does not reset it here.
 						this.option3.ChangeOptionInfo.ServerType = "SVP";
 					}
 					if (this.serverSPTypeCheck.Checked)
@@ -2638,6 +2643,8 @@ namespace Cloud.SalonFactory.Main.Options
 
 			// 行のカウント数
 			int rowCount = 0;
+			this.monthSpread_Sheet.RowCount = 0;
+			this.yearSpread_Sheet.RowCount = 0;
 			for (int i = 0; i < internalOptions.Count; i++)
 			{
 				internalOption = internalOptions[i] as InternalOption;
@@ -2652,11 +2659,9 @@ namespace Cloud.SalonFactory.Main.Options
 					{
 						sheet = this.monthSpread_Sheet;
 					}
-					// rowCount is shared by the month and year sheets, so it only grows. Each
-					// sheet's RowCount is set to one past the global index, and the rows before
-					// that index in the other sheet's range stay empty with no Tag. For example,
-					// if month, year and month options arrive in that order, the year sheet gets
-					// RowCount 2 and its row 0 has no Tag.
+					// The row index is taken from the chosen sheet's own RowCount, so each sheet
+					// gets its rows appended without gaps and every row carries a Tag.
+					rowCount = sheet.RowCount;
 					sheet.RowCount = rowCount + 1;
 
 					// イメージのセルタイプを保存する
