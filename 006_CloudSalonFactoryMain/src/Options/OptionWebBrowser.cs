@@ -3,6 +3,7 @@ using Cloud.SalonFactory.Common.Sys;
 using System;
 using System.ComponentModel;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Cloud.SalonFactory.Main.Options
@@ -104,8 +105,8 @@ namespace Cloud.SalonFactory.Main.Options
         private void Redirect(string addCartOption)
         {
 
-            String postData = "shopCode=" + ResourceManager.Shop.Code +
-                              "&password=" + ResourceManager.Shop.ShopPassword +
+            String postData = "shopCode=" + EncodeFormValue(ResourceManager.Shop.Code) +
+                              "&password=" + EncodeFormValue(ResourceManager.Shop.ShopPassword) +
                               "&applicationProcess=login";
 
             // The option ID and the addCart function are sent only when an option was passed; null
@@ -117,14 +118,29 @@ namespace Cloud.SalonFactory.Main.Options
 
             // The password is masked before the post data is logged, so the shop password does not
             // reach the log.
-            logger.Debug(postData.Replace("&password=" + ResourceManager.Shop.ShopPassword, "&password=***"));
+            logger.Debug(postData.Replace("&password=" + EncodeFormValue(ResourceManager.Shop.ShopPassword), "&password=***"));
 
             //Web認証
             byte[] postDataBytes = SalonFactoryCommon.DefaultEncoding.GetBytes(postData);
-            // The body is form-urlencoded but the values are concatenated as they are, so a value
-            // containing '&' or '=' would split into extra fields.
+            // The body is form-urlencoded and the shop code and password are percent-encoded, so
+            // '&' or '=' in them does not split into extra fields.
             browser.Navigate(ResourceManager.ClientConfigs.Urls.Option, "", postDataBytes, "Content-Type: application/x-www-form-urlencoded\n\r");
 
+        }
+
+        private static string EncodeFormValue(string value)
+        {
+            if (value == null) return "";
+            StringBuilder sb = new StringBuilder();
+            foreach (byte b in SalonFactoryCommon.DefaultEncoding.GetBytes(value))
+            {
+                char c = (char)b;
+                if ((c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || (c >= '0' && c <= '9') || c == '-' || c == '_' || c == '.' || c == '*')
+                    sb.Append(c);
+                else
+                    sb.AppendFormat("%{0:X2}", b);
+            }
+            return sb.ToString();
         }
 
 
