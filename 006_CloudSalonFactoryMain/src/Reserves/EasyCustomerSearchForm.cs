@@ -275,6 +275,8 @@ namespace Cloud.SalonFactory.Main.Reserves {
     private void ShowSpread(IList<Customer> customerList){
       // Rows from any earlier search are cleared before the new list is filled.
       this.customerListSpread_Sheet1.RowCount = 0;
+      this.selectedRowIndex = -1;
+      this.decideButton.Visible = true;
       this.c2Title.ForeColor = Color.Red;
       foreach(Customer customer in customerList){
         this.customerListSpread_Sheet1.RowCount++;
