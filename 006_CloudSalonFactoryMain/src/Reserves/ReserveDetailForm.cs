@@ -894,9 +894,13 @@ namespace Cloud.SalonFactory.Main.Reserves
                 messageKindLabel.SetMessage(msg);
 
 
-                defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
+                // 未保存の入力がある場合は更新ボタンと変更状態をそのまま残す
+                if (!base.valueChanged)
+                {
+                    defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Update, false);
 
-                base.valueChanged = false;
+                    base.valueChanged = false;
+                }
             }
             finally
             {
