@@ -184,10 +184,12 @@ namespace Cloud.SalonFactory.Main.Reserves
 				return false;
 			}
 
+			// 前回の実行で残ったエンコードファイルを消す
+			File.Delete(tempEncodeFileName);
 			// 実行フォルダに exp_rsv.csv.enc.gz を解凍して、実行フォルダに exp_rsv.csv.enc
 			TextUtil.ReadFromGzipFile(tempDownloadFileName, tempEncodeFileName, FileMode.Append);
-			// The file is unpacked in Append mode, so anything left in the .enc file from an
-			// earlier run would be added to.
+			// The file is unpacked in Append mode, so any .enc file left from an earlier run is
+			// deleted beforehand.
 			logger.Debug("ファイルを解凍しました。");
 			// The title is written to a new file before decrypting, because the decrypted rows are
 			// appended after it.
