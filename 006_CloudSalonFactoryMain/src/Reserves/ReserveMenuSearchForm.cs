@@ -314,8 +314,8 @@ namespace Cloud.SalonFactory.Main.Reserves
             }
 
             // ボタンコントロールを有効にする
-            copyButton.Enabled = true;
-            updateButton.Enabled = true;
+            copyButton.Enabled = selectedRow >= 0;
+            updateButton.Enabled = selectedRow >= 0;
         }
 
         /// <summary>
