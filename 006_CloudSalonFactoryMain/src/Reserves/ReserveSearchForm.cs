@@ -597,14 +597,17 @@ namespace Cloud.SalonFactory.Main.Reserves
                 FieldForm form = new FieldForm(new ReserveFieldList());
                 form.ShowDialog();
 
-                // The columns are rebuilt only after a search has run. Otherwise the next search
-                // uses the columns built in Initialize.
-                if (form.Result == DetailResult.Updated && this.searched)
+                // The columns are always rebuilt after an update. The data is fetched again only
+                // after a search has run.
+                if (form.Result == DetailResult.Updated)
                 {
                     // スプレッドカラム設定しなおし 
                     SetSpreadCols();
                     // データを取得する
-                    Search(false);
+                    if (this.searched)
+                    {
+                        Search(false);
+                    }
                 }
             }
             finally

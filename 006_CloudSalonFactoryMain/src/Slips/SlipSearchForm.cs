@@ -361,7 +361,7 @@ namespace Cloud.SalonFactory.Main.Slips
 				// If the requested page starts at or past the total count (e.g. 100 per page, page
 				// 3, only 150 rows: 100*2=200 >= 150), step back one page and stop without
 				// redrawing; the page change fires another search.
-				if (pageControl2.SelectedPageNumber > 1 && pageControl2.DisplayCount * (pageControl2.SelectedPageNumber - 1) >= slipDao.MaxCount)
+				if (pageControl2.DisplayCount * (pageControl2.SelectedPageNumber - 1) >= slipDao.MaxCount)
 				{
 					pageControl2.SelectedPageNumber -= 1;
 					return;
@@ -569,12 +569,15 @@ namespace Cloud.SalonFactory.Main.Slips
 			{
 				FieldForm form = new FieldForm(new SlipFieldList());
 				form.ShowDialog();
-				// Columns are rebuilt only after a search has run; before that the next search
-				// picks up the new layout anyway.
-				if (form.Result == DetailResult.Updated && searched)
+				// The columns are always rebuilt after an update. The data is fetched again only
+				// after a search has run.
+				if (form.Result == DetailResult.Updated)
 				{
 					SetSpreadCols();
-					Search(false);
+					if (searched)
+					{
+						Search(false);
+					}
 				}
 			}
 			finally
