@@ -146,10 +146,10 @@ namespace Cloud.SalonFactory.Main.Schedules.Controls {
         /// </summary>
         public void SetPlanMode(PlanModes planMode) {
             this.planMode = planMode;
-            this.businessLabel.Enabled = this.businessRadio.Enabled = true;
-            this.holidayLabel.Enabled = this.holidayRadio.Enabled = this.temporaryHolidayRadio.Enabled = true;
-            this.freePlanLabel.Enabled = this.freePlanRadio.Enabled = true;
-            this.freePlanNameTextBox.Enabled = this.freePlanRadio.Checked;
+            this.businessLabel.Enabled = this.businessRadio.Enabled = (planMode == PlanModes.None) || (planMode == PlanModes.Business);
+            this.holidayLabel.Enabled = this.holidayRadio.Enabled = this.temporaryHolidayRadio.Enabled = (planMode == PlanModes.None) || (planMode == PlanModes.Holiday);
+            this.freePlanLabel.Enabled = this.freePlanRadio.Enabled = (planMode == PlanModes.None) || (planMode == PlanModes.FreePlan);
+            this.freePlanNameTextBox.Enabled = this.freePlanRadio.Enabled && this.freePlanRadio.Checked;
         }
 
         /// <summary>

@@ -210,9 +210,9 @@ namespace Cloud.SalonFactory.Main.Schedules.Controls {
             this.planMode = planMode;
             // Enabling the Work group also enables the reason label and check boxes whatever
             // workRadio's state. Only the next workRadio change ties them back to it.
-            this.ChangeEnabled(PlanModes.Work, true);
-            this.ChangeEnabled(PlanModes.Vacation, true);
-            this.ChangeEnabled(PlanModes.FreePlan, true);
+            this.ChangeEnabled(PlanModes.Work, (planMode == PlanModes.None) || (planMode == PlanModes.Work));
+            this.ChangeEnabled(PlanModes.Vacation, (planMode == PlanModes.None) || (planMode == PlanModes.Vacation));
+            this.ChangeEnabled(PlanModes.FreePlan, (planMode == PlanModes.None) || (planMode == PlanModes.FreePlan));
         }
 
         /// <summary>
