@@ -385,6 +385,8 @@ namespace Cloud.SalonFactory.Main.Schedules
                 this.timePanel.Visible = true;
                 this.timeLabel.Text = "勤務時間";
                 this.alldayCheckBox.Visible = false;
+                this.alldayCheckBox.Checked = false;
+                this.timeRangeControl.Enabled = true;
             }
             else if (workPlanKind.IsVacation())
             {

@@ -365,6 +365,8 @@ namespace Cloud.SalonFactory.Main.Schedules {
                     this.timePanel.Visible = true;
                     this.timeLabel.Text = "営業時間";
                     this.alldayCheckBox.Visible = false;
+                    this.alldayCheckBox.Checked = false;
+                    this.timeRangeControl.Enabled = true;
                     this.planPriorityCheckBox.Visible = true;
                     break;
                 case "H":
