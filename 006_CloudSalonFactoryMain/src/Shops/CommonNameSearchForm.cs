@@ -577,8 +577,8 @@ namespace Cloud.SalonFactory.Main.Shops
                 ShowCommonNameDetailForm(DetailMode.Update);
             }
 
-            copyInsertButton.Enabled = true;
-            updateButton.Enabled = true;
+            copyInsertButton.Enabled = GetSelectedRow() >= 0;
+            updateButton.Enabled = GetSelectedRow() >= 0;
         }
 
         /// <summary>
