@@ -287,7 +287,8 @@ namespace Cloud.SalonFactory.Main.Shops.Controls
             if (e.Cancel)
             {
                 // 変更をキャンセル
-                selected.Focus();
+                if (selected != null)
+                    selected.Focus();
                 return;
             }
 
