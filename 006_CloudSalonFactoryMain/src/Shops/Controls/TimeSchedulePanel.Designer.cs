@@ -298,6 +298,11 @@ namespace Cloud.SalonFactory.Main.Shops.Controls
         public void SetTimeSchedule(IDictionary<Cloud.SalonFactory.Common.Types.TimeRange, IList<Cloud.SalonFactory.Common.Types.WeekKind>> timeRangeCollection)
         {
             this.panel1.Controls.Clear();
+            for (int i = 0; i < this.enables.Length; i++)
+            {
+                this.enables[i] = true;
+                this.selectRows[i] = -1;
+            }
 
             foreach (var key in timeRangeCollection.Keys)
             {
