@@ -173,13 +173,14 @@ namespace Cloud.SalonFactory.Main.Shops
             BeginCommunication();
             try
             {
-                holiday = holidayDao.GetHoliday(Year, false);
+                Holiday loaded = holidayDao.GetHoliday(Year, false);
                 // When GetHoliday returns null, the calendar, the update menu and the flag keep
                 // their previous state.
-                if (holiday == null)
+                if (loaded == null)
                 {
                     return;
                 }
+                holiday = loaded;
                 holidayControl.ClearHoliday();
                 holidayControl.SetYear(Year);
                 holidayControl.SetHoliday(holiday);
