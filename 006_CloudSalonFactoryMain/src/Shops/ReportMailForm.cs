@@ -370,6 +370,9 @@ namespace Cloud.SalonFactory.Main.Shops {
 
           if (dto != null) {
             this.reportMailDao.SendTestMail(dto, this.mailListControl.GetMailList());
+            if (UpdateError(this.reportMailDao)) {
+              return;
+            }
           }
         }
         this.messageKindLabel1.Text = "送信しました";
