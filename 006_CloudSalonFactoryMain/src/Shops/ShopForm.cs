@@ -1064,7 +1064,7 @@ namespace Cloud.SalonFactory.Main.Shops
         /// <param name="e"></param>
         private void returnButton_Click(object sender, EventArgs e)
         {
-            this.BeginInitialize();
+            this.BeginCommunication();
             try
             {
                 /*カレンダー初期値*/
