@@ -125,7 +125,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 		public decimal GetInTaxPrice(decimal value) {
 			// The value is multiplied by (100 + tariff)/100 and then rounded. For example, a value
 			// of 1000 with tariff 8 gives 1080.
-			return this.roundKind.ToRound(double.Parse(value.ToString()) * int.Parse((new decimal(100) + this.tariff).ToString()) / 100d);
+			return this.roundKind.ToRound(double.Parse(value.ToString()) * double.Parse((new decimal(100) + this.tariff).ToString()) / 100d);
 		}
 		#endregion
 
