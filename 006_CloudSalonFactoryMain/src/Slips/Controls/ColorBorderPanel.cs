@@ -58,7 +58,7 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
             {
                 // A new pen is created from the new colour and the current width, so the width set
                 // earlier is kept.
-                pen = new Pen(value, pen.Width);
+                pen = new Pen(value, pen.Width) { DashStyle = pen.DashStyle };
                 DrawBorder();
             }
         }
@@ -77,7 +77,7 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
                 // The stroke is centred on the rectangle edge, so the drawing is inset by half the
                 // width. For example, width 4 on a 100x50 panel draws at (2,2) with size 96x46,
                 // which keeps the whole line inside the bitmap.
-                pen = new Pen(pen.Color, value);
+                pen = new Pen(pen.Color, value) { DashStyle = pen.DashStyle };
                 DrawBorder();
             }
         }
@@ -99,6 +99,9 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
         /// </summary>
         private void DrawBorder()
         {
+            if (Width <= 0 || Height <= 0)
+                return;
+
             // Create the background image in memory
             Image image = new Bitmap(Width, Height);
 
