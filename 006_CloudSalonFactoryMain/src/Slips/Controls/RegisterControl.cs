@@ -218,13 +218,13 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
 			}
 			else if (e.X > 150)
 			{
-				// The checks run top to bottom, so a disabled Receipt at y<46 can still fall
-				// through to ReReceipt when that key is enabled.
+				// The checks run top to bottom, and each key is bounded by its own row, so a
+				// disabled key maps to None.
 				if (e.Y < 46 && this.EnableReceipt)
 				{
 					button = RegisterClickEventArgs.REGISTER_BUTTON.Receipt;
 				}
-				else if (e.Y < 92 && this.EnableReReceipt)
+				else if (e.Y >= 46 && e.Y < 92 && this.EnableReReceipt)
 				{
 					button = RegisterClickEventArgs.REGISTER_BUTTON.ReReceipt;
 				}
