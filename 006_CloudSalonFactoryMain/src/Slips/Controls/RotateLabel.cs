@@ -69,6 +69,10 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
         /// </summary>
         private void DrawImage()
         {
+            // A bitmap needs both dimensions above zero
+            if (Width <= 0 || Height <= 0)
+                return;
+
             // Create the new image with converted height/width
             Image image = new Bitmap(Height, Width);
 
