@@ -354,8 +354,9 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
                     PanelControlsEnter(this.addressPanel);
                     break;
                 case "SRE":
-                    // Only one box is set to true here. Its handler clears whichever staff box was
-                    // checked before, so loaded and prior state never combine.
+                    // One box is set to true here and its handler clears whichever staff box was
+                    // checked before; a word with no option clears all three, so loaded and prior
+                    // state never combine.
                     if (word.ContainsContentsSList("C"))
                     {
                         this.cashStaffCodeOnlyCheckBox.Checked = true;
@@ -367,6 +368,12 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
                     else if (word.ContainsContentsSList("H"))
                     {
                         this.cashFamilyNameOnlyKanaCheckBox.Checked = true;
+                    }
+                    else
+                    {
+                        this.cashStaffCodeOnlyCheckBox.Checked = false;
+                        this.cashFamilyNameOnlyKanjiCheckBox.Checked = false;
+                        this.cashFamilyNameOnlyKanaCheckBox.Checked = false;
                     }
                     PanelControlsEnter(this.cashChargePanel);
                     break;
@@ -382,6 +389,12 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
                     else if (word.ContainsContentsSList("H"))
                     {
                         this.leaderFamilyNameOnlyKanaCheckBox.Checked = true;
+                    }
+                    else
+                    {
+                        this.leaderStaffCodeOnlyCheckBox.Checked = false;
+                        this.leaderFamilyNameOnlyKanjiCheckBox.Checked = false;
+                        this.leaderFamilyNameOnlyKanaCheckBox.Checked = false;
                     }
                     PanelControlsEnter(this.leaderChargePanel);
                     break;
@@ -550,8 +563,8 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
             ofd.FileName = ".bmp";
             ofd.InitialDirectory = this.imagePathTextBox.Text;
             ofd.Filter =
-                "256色ビットマップ（*.bmp;*.dib）|16色ビットマップ（*.bmp;*.dib）|"
-                + "モノクロ ビットマップ（*.bmp;*.dib）|";
+                "256色ビットマップ（*.bmp;*.dib）|*.bmp;*.dib|16色ビットマップ（*.bmp;*.dib）|*.bmp;*.dib|"
+                + "モノクロ ビットマップ（*.bmp;*.dib）|*.bmp;*.dib";
             // FilterIndex is 1-based.
             ofd.FilterIndex = 2;
             ofd.Title = "画像ファイルを選択してください";
