@@ -74,7 +74,7 @@ namespace Cloud.SalonFactory.Main.Slips.Controls {
                 rb.Left = point;
                 point += rb.Width + 3;
             }
-            this.Size = new Size(point - 3, this.radios[0].Height);
+            base.Size = new Size(point - 3, this.radios[0].Height);
         }
 
         /// <summary>
