@@ -1065,9 +1065,11 @@ namespace Cloud.SalonFactory.Main.Slips {
                 return;
             }
             if (pointChange != null) {
-                // The adjustment total is read only when shop totals were returned. The labels
-                // below still read from pointChange.
+                // The adjustment total is read only when shop totals were returned. Without them
+                // the labels below read an empty PointChange and show zero.
                 pointChange.AdjustPoint = pointDao.GetAdjustPointTotal();
+            } else {
+                pointChange = new PointChange();
             }
 
             this.payPointLabel.Text = GetPointString(pointChange.GetPaidTotalPoint());
