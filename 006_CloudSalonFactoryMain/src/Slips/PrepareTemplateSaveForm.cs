@@ -390,6 +390,12 @@ namespace Cloud.SalonFactory.Main.Slips
                 detailMode = DetailMode.Update;
             }
 
+            // 上書き対象が無いときは新規として登録する
+            if ((detailMode == DetailMode.Update) && (selectedRowIndex < 0) && (sameNameDto == null))
+            {
+                detailMode = DetailMode.New;
+            }
+
             // The duplicate check and mode switch run before this empty-name check. The Save
             // button is only enabled when the text box holds at least one character, so this check
             // mostly covers text cleared by other means.
@@ -438,13 +444,12 @@ namespace Cloud.SalonFactory.Main.Slips
                     }
                     else
                     {
-                        // A template clicked in the list wins over the same-name match from the
-                        // loop above, so a clicked row decides which record is overwritten even if
-                        // the typed name matches another template. If no row is selected and no
-                        // name matched, beforeDTO is null here.
-                        PrepareMoneyDto beforeDTO = selectedRowIndex >= 0
-                            ? templateListSpread_Sheet1.Rows[selectedRowIndex].Tag as PrepareMoneyDto
-                            : sameNameDto;
+                        // The same-name match from the loop above wins over a template clicked in
+                        // the list, so the confirmed template is the one overwritten. Without a
+                        // name match, the clicked row decides which record is overwritten.
+                        PrepareMoneyDto beforeDTO = sameNameDto != null
+                            ? sameNameDto
+                            : templateListSpread_Sheet1.Rows[selectedRowIndex].Tag as PrepareMoneyDto;
                         
 
                         targetDTO.PrepareNumber = beforeDTO.PrepareNumber;
