@@ -106,9 +106,8 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 logger.Debug("顧客分析CSVファイル出力に失敗しました。");
                 return false;                
             }
-            // Appends to the encrypted work file, so the file must be empty or absent before the
-            // call.
-            TextUtil.ReadFromGzipFile(tempGzipFileName, tempEncodeFileName, FileMode.Append);
+            // Creates the encrypted work file anew, so nothing left from an earlier run stays in it.
+            TextUtil.ReadFromGzipFile(tempGzipFileName, tempEncodeFileName, FileMode.Create);
             logger.Debug("ファイルを解凍しました。");
             File.Delete(tempGzipFileName);
 

@@ -137,9 +137,9 @@ namespace Cloud.SalonFactory.Main.Slips
 				return false;
 			}
 
-			// The gzip file is expanded into the encoded file in Append mode, and the gzip file is
+			// The gzip file is expanded into a new encoded file in Create mode, and the gzip file is
 			// then removed.
-			TextUtil.ReadFromGzipFile(tempGzipFileName, this.tempEncodeFileName, FileMode.Append);
+			TextUtil.ReadFromGzipFile(tempGzipFileName, this.tempEncodeFileName, FileMode.Create);
 			logger.Debug("ファイルを解凍しました。");
 			File.Delete(tempGzipFileName);
 

@@ -144,7 +144,7 @@ namespace Cloud.SalonFactory.Main.Slips
                 return false;
             }
             // 解凍ファイルに展開する。     
-            TextUtil.ReadFromGzipFile(tempGzFileName, tempEncodeFileName, System.IO.FileMode.Append);
+            TextUtil.ReadFromGzipFile(tempGzFileName, tempEncodeFileName, System.IO.FileMode.Create);
             // From here the order matters: the gz file is deleted once unpacked, then the title
             // line is written to the temp file, and only then is the decrypted data added with
             // FileMode.Append, so the title stays the first line.
