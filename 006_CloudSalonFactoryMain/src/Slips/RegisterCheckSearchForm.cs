@@ -765,6 +765,10 @@ namespace Cloud.SalonFactory.Main.Slips {
 			// 検索条件の初期化
 			IList<string>[] conditionsList = this.GetConditionsList();
 			IList<string> orderList = this.GetOrderList();
+			if (isPageNumberReset) {
+				this.pageControl2.SetSelectedPage(1);
+				this.pageControl1.SetSelectedPage(1);
+			}
 			BeginCommunication();
 			try {
 				// Offset and page size always come from pageControl2, so pageControl2 drives
