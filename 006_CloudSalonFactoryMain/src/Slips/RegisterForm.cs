@@ -1009,9 +1009,9 @@ namespace Cloud.SalonFactory.Main.Slips
                                         break;
                                     }
                                 }
-                                // The drawer history records the cash part of the original slip,
-                                // not the PayCash just edited on this screen.
-                                regInOut.Money = slip.PayCash;
+                                // The drawer history records the cash part as entered on this
+                                // screen.
+                                regInOut.Money = updated.PayCash;
                                 regInOut.Remark = "";
                                 regDao.Insert(regInOut);
                                 if (InsertError(regDao))
@@ -1171,6 +1171,8 @@ namespace Cloud.SalonFactory.Main.Slips
                 this.slip.RowID = updated.RowID;
                 this.slip.ReceiptPrintNumber = updated.ReceiptPrintNumber;
                 this.slip.ReceiptPrintDateTime = updated.ReceiptPrintDateTime;
+                this.slip.PrintNumber = updated.PrintNumber;
+                this.slip.PrintDateTime = updated.PrintDateTime;
                 this.slip.RegisterCode = updated.RegisterCode;
                 if (this.reserve != null)
                 {
