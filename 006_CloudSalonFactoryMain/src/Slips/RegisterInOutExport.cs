@@ -168,6 +168,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             // The order matters. The gzip download is unpacked by appending to the encrypted temp
             // file. The CSV is then started fresh with the title line, and the decrypted rows are
             // appended after it, so the title stays the first line.
+            File.Delete(tempEncodeFileName);
             TextUtil.ReadFromGzipFile(encodeFileName, tempEncodeFileName, FileMode.Append);
             logger.Debug("ファイルを解凍しました。");
             File.Delete(encodeFileName);
