@@ -252,6 +252,12 @@ namespace Cloud.SalonFactory.Main.Slips
         /// </summary>
         private void Search(bool isPageNumberReset)
         {
+            if (isPageNumberReset)
+            {
+                this.pageControl1.SetSelectedPage(1);
+                this.pageControl2.SetSelectedPage(1);
+            }
+
             IList<string>[] conditionsList = GetConditionsList(true);
             IList<string> orderList = GetOrderList();
 
