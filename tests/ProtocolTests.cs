@@ -64,6 +64,17 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void CompressedTelegramCarriesTextDataWhole()
+		{
+			Telegram telegram = new Telegram();
+			telegram.Kind = Telegram.KIND_COMPRESS;
+			telegram.Data = "<Data>予約</Data>";
+
+			Assert.Equal("<Data>予約</Data>", telegram.Data);
+			Assert.Equal("<Data>予約</Data>", ReadBack(telegram.GetSendData()).Data);
+		}
+
+		[Fact]
 		public void TransactionRequestKeepsEverySqlInOrder()
 		{
 			BinaryRequest request = new BinaryRequest(Request.RequestType.TRANSACTION, 1);
