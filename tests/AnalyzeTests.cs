@@ -138,6 +138,20 @@ namespace SalonFactory.Tests
 			}
 		}
 
+		[Fact]
+		public void TheSlipReportsWeeklyYearCompareIsTheSameWeekdayOfTheSameWeekAYearBefore()
+		{
+			// The default setting compares by week, weeks starting on Sunday; 2031/03/12 is a
+			// Wednesday, and the report asks for the day a year before as SlipReportForm does.
+			AnalyzeSetting setting = new AnalyzeSetting();
+			DateTime day = new DateTime(2031, 3, 12);
+			DateTime compare = setting.GetCompareDate(day, -1);
+
+			Assert.Equal(2030, compare.Year);
+			Assert.Equal(DayOfWeek.Wednesday, compare.DayOfWeek);
+			Assert.Equal(setting.GetYearWeek(day).WeekNumber, setting.GetYearWeek(compare).WeekNumber);
+		}
+
 		private static void StoreStaffSlip(DateTime date, string employeeCode, MenuKind kind, decimal price)
 		{
 			SlipDao dao = SlipDao.Create();

@@ -215,6 +215,21 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void StaffDayScheduleReadDayAfterDayHoldsEachSlotOnce()
+		{
+			DateTime day = DateTime.Today.AddDays(5);
+			Sql("INSERT INTO WorkSchedule (ShopCode, TargetDate, EmployeeCode, WRKind, StartTime, EndTime, RowID, UpdateDateTime) VALUES (@ShopCode, '"
+				+ day.AddDays(1).ToString("yyyy/MM/dd") + " 00:00:00', '0000001', 'W', '12:00', '21:00', '1', '2000/01/01 00:00:00')");
+
+			// As the time schedule caches the days it shows one after another: each day's read also
+			// loads the next day, so the second read meets its own day loaded already.
+			WorkPlan2Dao dao = WorkPlan2Dao.Create();
+			dao.CreateWorkPlanCache(day, day);
+			dao.CreateWorkPlanCache(day.AddDays(1), day.AddDays(1));
+			Assert.Single(dao.GetSubList(day.AddDays(1), "0000001", WorkReserveKind.Work));
+		}
+
+		[Fact]
 		public void OverlappingShopHoursOfADayMergeIntoOneRange()
 		{
 			List<ShopTime> times = new List<ShopTime>();
