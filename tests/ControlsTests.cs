@@ -144,6 +144,59 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void CalendarClickSelectsTheDayDrawnUnderThePointer()
+		{
+			TestCalendar calendar = new TestCalendar();
+			calendar.Size = new System.Drawing.Size(198, 128);
+			calendar.SetYearMonth(2024, 6);   // June 1st is a Saturday, so row 0 ends on it
+			int title = 2 * ((int)calendar.Font.GetHeight() + 5);
+			int changed = 0;
+			calendar.ValueChanged += delegate { changed++; };
+
+			// Cells are drawn 28 pixels apart and 15 high: row 4, column 6 is Saturday June 29.
+			calendar.Click(28 * 6 + 2, title + 15 * 4 + 2);
+			Assert.True(calendar.GetSelect(new DateTime(2024, 6, 29)));
+			Assert.False(calendar.GetSelect(new DateTime(2024, 6, 20)));
+			Assert.Equal(1, changed);
+
+			// The pixel right of the last column holds no day.
+			calendar.Click(28 * 7 + 1, title + 2);
+			Assert.Equal(1, changed);
+		}
+
+		[Fact]
+		public void WeekTableCopiesABaseBusinessEditToTheDaysWhoseBusinessHoursFollowIt()
+		{
+			WeekTimeTable table = new WeekTimeTable();
+			table.Size = new System.Drawing.Size(800, 450);
+			for (int row = 0; row < 16; row++)
+			{
+				table.AddRowHeader(new[] { row.ToString() }, System.Drawing.Color.White);
+				// Every day opens 10:00-19:00; day 1 alone takes bookings to 17:00, not 18:00.
+				table.SetTimeRanges(row, new List<TimeRange> { new TimeRange(new Time(10, 0), new Time(row % 2 == 0 ? 19 : row == 3 ? 17 : 18, 0)) });
+			}
+			MouseEvents(table, "OnMouseUp", 0, 0);
+
+			// A click on the base business row at 0:10 (the third 5-minute cell) turns it on.
+			MouseEvents(table, "OnMouseDown", 100 + 8 * 2 + 1, 20 + 5);
+			Assert.True(table.GetCell(0, 2));
+			Assert.True(table.GetCell(2, 2));
+			Assert.True(table.GetCell(14, 2));
+			Assert.False(table.GetCell(3, 2));
+		}
+
+		private static void MouseEvents(System.Windows.Forms.Control control, string name, int x, int y)
+		{
+			control.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(control, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, x, y, 0) });
+		}
+
+		private class TestCalendar : Calendar3
+		{
+			public void Click(int x, int y) { OnMouseClick(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, x, y, 0)); }
+		}
+
+		[Fact]
 		public void PageControlCountsPagesAndTheRowsOfTheSelectedPage()
 		{
 			PageControl page = new PageControl();
