@@ -152,6 +152,29 @@ namespace SalonFactory.Tests
 			Assert.Equal(setting.GetYearWeek(day).WeekNumber, setting.GetYearWeek(compare).WeekNumber);
 		}
 
+		[Fact]
+		public void TheSlipReportScreenShowsAKindsShareThatRoundsUpToTheNextPercent()
+		{
+			LoginWithShopHours();
+			DateTime day = DateTime.Today;
+			// Cut takes 12.95% of today's service takings, which rounds up to 13.0%.
+			StoreStaffSlip(day, "0000001", MenuKind.Cut, 1295);
+			StoreStaffSlip(day, "0000001", MenuKind.Permanent, 8705);
+
+			// The screen opens on today's daily report and runs it at once.
+			using (SlipReportForm form = new SlipReportForm())
+			{
+				ReportMainSpread mainSpread = (ReportMainSpread)typeof(SlipReportForm)
+					.GetField("mainSpread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+				SheetView sheet = mainSpread.Spread.ActiveSheet;
+
+				// Row 0 is the service total, row 1 the cut; each column block is takings, count, share.
+				Assert.Equal(10000m, sheet.Cells[0, 0].Value);
+				Assert.Equal(1295m, sheet.Cells[1, 0].Value);
+				Assert.Equal("13.0%", sheet.Cells[1, 2].Value);
+			}
+		}
+
 		private static void StoreStaffSlip(DateTime date, string employeeCode, MenuKind kind, decimal price)
 		{
 			SlipDao dao = SlipDao.Create();
@@ -286,6 +309,37 @@ namespace SalonFactory.Tests
 				Assert.Equal("1", ranges[1].Sequence);
 				Assert.True(ranges[1].NRangeKind.IsSameKind(NRangeKind.Over));
 				Assert.Equal("AG1", ranges[1].Key);
+			}
+		}
+
+		[Fact]
+		public void TheRangeListForgetsASelectedRowItsDeleteButtonRemoved()
+		{
+			using (Form form = new Form())
+			{
+				AnalyzeRangeList list = new AnalyzeRangeList();
+				list.AnalyzeRangeKind = AnalyzeRangeKind.Age;
+				form.Controls.Add(list);
+				form.Show();
+				list.SetList(new List<AnalyzeRange> {
+					Range(AnalyzeRangeKind.Age, NRangeKind.Between, 20, 29),
+					Range(AnalyzeRangeKind.Age, NRangeKind.Between, 30, 39),
+					Range(AnalyzeRangeKind.Age, NRangeKind.Over, 40, 0) });
+				Panel panel = (Panel)typeof(AnalyzeRangeList).GetField("panel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+				AnalyzeRangeControl second = (AnalyzeRangeControl)panel.Controls[1];
+
+				// The user clicks the second row, then its delete button.
+				typeof(AnalyzeRangeControl).GetMethod("cotrol_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(second, new object[] { second, EventArgs.Empty });
+				Assert.Equal(1, list.SelectedIndex);
+				typeof(AnalyzeRangeControl).GetMethod("deleteButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(second, new object[] { null, EventArgs.Empty });
+
+				Assert.Equal(-1, list.SelectedIndex);
+				// The up button the setting screen leaves enabled for a selected row moves nothing.
+				list.MoveRow(true);
+				IList<AnalyzeRange> ranges = list.GetAnalyzeRangeList();
+				Assert.Equal(2, ranges.Count);
+				Assert.Equal(20m, ranges[0].StartValue);
+				Assert.Equal(40m, ranges[1].StartValue);
 			}
 		}
 
