@@ -158,6 +158,40 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void AnOperatorRenamedWithoutANewPasswordKeepsItsPassword()
+		{
+			using (UserDetailForm form = new UserDetailForm(DetailMode.New, null, EntranceMode.MenuBar))
+			{
+				Field<TextBox>(form, "userNameTextBox").Text = "Uketsuke";
+				Field<TextBox>(form, "newPasswordTextBox").Text = "abc123";
+				Field<TextBox>(form, "confirmPasswordTextBox").Text = "abc123";
+				Click(form, "defaultMenu_MenuClick", "IN");
+			}
+			UserDao dao = UserDao.Create();
+			dao.Initialize();
+			User saved = dao.GetUserList().OfType<User>().Single(u => u.UserName == "Uketsuke");
+			try
+			{
+				// The operator edits its own entry (menu 63): old password given, new password left empty.
+				ResourceManager.CurrentUser = saved;
+				using (UserDetailForm form = new UserDetailForm(DetailMode.Update, saved, EntranceMode.MenuBar))
+				{
+					Field<TextBox>(form, "userNameTextBox").Text = "Uketsuke2";
+					Field<TextBox>(form, "postPasswordTextBox").Text = "abc123";
+					Click(form, "defaultMenu_MenuClick", "UP");
+					Assert.Equal(DetailResult.Updated, form.Result);
+				}
+			}
+			finally
+			{
+				ResourceManager.CurrentUser = null;
+			}
+
+			dao.Initialize();
+			Assert.Equal("abc123", dao.GetUserList().OfType<User>().Single(u => u.UserName == "Uketsuke2").UserPassword);
+		}
+
+		[Fact]
 		public void OperatorsWithoutAStaffMemberAreAllSavedButAStaffMemberGetsOnlyOne()
 		{
 			using (EmployeeDetailForm form = new EmployeeDetailForm())
