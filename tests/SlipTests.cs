@@ -202,6 +202,21 @@ namespace SalonFactory.Tests
 			Assert.Equal("M1", Assert.Single(dao.GetSlipMenuList(saved).MenuList).MenuCode);
 		}
 
+		[Fact]
+		public void TheDailyTotalsKindChoiceLeavesTheDateFieldFree()
+		{
+			// The slip totals (43): the row of total kinds is sized to its radios, so it does not lie
+			// over the period's first date field below it.
+			using (SlipTotalForm form = new SlipTotalForm())
+			{
+				form.Show();
+				TotalKindControl kind = Field<TotalKindControl>(form, "totalKindControl");
+				System.Windows.Forms.Control date = Field<System.Windows.Forms.Control>(form, "firstDateControl");
+				Assert.Same(kind.Parent, date.Parent);
+				Assert.False(kind.Bounds.IntersectsWith(date.Bounds), kind.Bounds + " covers " + date.Bounds);
+			}
+		}
+
 		/// <summary>The register opened today at 0:00 with the given change fund.</summary>
 		private static void OpenRegister(decimal prepareMoney)
 		{
@@ -258,6 +273,88 @@ namespace SalonFactory.Tests
 			{
 				Assert.False(search.IsInitializeError());
 				Assert.Equal(2, Field<FarPoint.Win.Spread.SheetView>(search, "listSpread_Sheet").RowCount);
+			}
+		}
+
+		[Fact]
+		public void ANewInOutSearchShowsTheFirstPageAgain()
+		{
+			TestServer.PayOption(server, SHOP, "RAR");
+			OpenRegister(10000);
+			RecordInOut(true, 5000);
+			RecordInOut(true, 3000);
+
+			using (RegisterInOutSearchForm search = new RegisterInOutSearchForm())
+			{
+				search.Show();
+				FarPoint.Win.Spread.SheetView list = Field<FarPoint.Win.Spread.SheetView>(search, "listSpread_Sheet");
+				// One row a page; the second page is chosen below the list.
+				Field<PageControl>(search, "pageControl1").DisplayCount = 1;
+				PageControl pages = Field<PageControl>(search, "pageControl2");
+				pages.DisplayCount = 1;
+				Call(search, "Search", false);
+				Assert.Equal(1, list.RowCount);
+				decimal first = ((RegisterInOut)list.Rows[0].Tag).Money;
+				pages.SelectedPageNumber = 2;
+				Assert.NotEqual(first, ((RegisterInOut)list.Rows[0].Tag).Money);
+
+				// 検索 starts again from the first page.
+				Call(search, "searchButton_Click", search, EventArgs.Empty);
+				Assert.Equal(1, pages.SelectedPageNumber);
+				Assert.Equal(first, ((RegisterInOut)list.Rows[0].Tag).Money);
+			}
+		}
+
+		/// <summary>While a modal dialog of type T is open, answers it with the given result.</summary>
+		private static System.Windows.Forms.Timer Answer<T>(System.Windows.Forms.DialogResult answer) where T : System.Windows.Forms.Form
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 200;
+			timer.Tick += (sender, e) =>
+			{
+				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+				{
+					if (form is T && form.Modal)
+					{
+						form.DialogResult = answer;
+						return;
+					}
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
+		[Fact]
+		public void AChangeFundTemplateSavedUnderAnotherTemplatesNameOverwritesThatTemplate()
+		{
+			PrepareMoneyDao dao = PrepareMoneyDao.Create();
+			dao.Initialize();
+			foreach (string name in new string[] { "A", "B" })
+			{
+				PrepareMoneyDto template = new PrepareMoneyDto();
+				template.PrepareNumber = dao.GetNextPrepareNumber();
+				template.Name = name;
+				dao.Insert(template);
+			}
+			dao.Initialize();
+
+			PrepareMoneyDto money = new PrepareMoneyDto();
+			money.Money.Total = 30000;
+			using (PrepareTemplateSaveForm form = new PrepareTemplateSaveForm(DetailMode.New, money))
+			using (Answer<MessageForm>(System.Windows.Forms.DialogResult.Yes))
+			{
+				form.Show();
+				// Template A clicked in the list, then the name of template B typed and saving
+				// confirmed: B is the one overwritten.
+				Call(form, "templateListSpread_CellClick", form, new FarPoint.Win.Spread.CellClickEventArgs(null, 0, 0, 0, 0, System.Windows.Forms.MouseButtons.Left, false, false));
+				System.Windows.Forms.TextBox name = Field<System.Windows.Forms.TextBox>(form, "templateNameTextBox");
+				Assert.Equal("A", name.Text);
+				name.Text = "B";
+				Call(form, "saveButton_Click", form, EventArgs.Empty);
+				dao.Initialize();
+				Assert.Equal(new string[] { "A", "B" }, new List<PrepareMoneyDto>(dao.GetTemplateList()).ConvertAll(t => t.Name).ToArray());
+				Assert.Equal(30000m, new List<PrepareMoneyDto>(dao.GetTemplateList()).Find(t => t.Name == "B").Money.Total);
 			}
 		}
 
