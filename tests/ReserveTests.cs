@@ -184,6 +184,29 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void EditsMadeBeforeCancellingAndRestoringABookingCanStillBeSaved()
+		{
+			StoreCustomerStaffAndMenus();
+			DateTime day = DateTime.Today.AddDays(2);
+			Assert.Equal(DetailResult.Inserted, Book(CustomerDao.Create().GetCustomer("000000001"), "0000001", day, new Time(11, 0), 0));
+			ReserveDao reserveDao = ReserveDao.Create();
+			Reserve booked = reserveDao.GetReserveDetailDto(reserveDao.GetDateReserveList(day)[0]);
+
+			using (ReserveDetailForm form = new ReserveDetailForm(DetailMode.Update, EntranceMode.MenuBar, booked))
+			{
+				form.Show();
+				Field<TextBox>(form, "reserveRemarkTextBox").Text = "カラー希望";
+				Click(form, DefaultMenu.MenuType.ReserveCancel);
+				Click(form, DefaultMenu.MenuType.ReserveReturn);
+				// The remark typed before the cancel is still unsaved, so the update stays offered.
+				Assert.True(Field<DefaultMenu>(form, "defaultMenu").GetMenuEnabled(DefaultMenu.MenuType.Update));
+				Click(form, DefaultMenu.MenuType.Update);
+			}
+
+			Assert.Equal("カラー希望", reserveDao.GetReserveDetailDto(reserveDao.GetDateReserveList(day)[0]).Remark);
+		}
+
+		[Fact]
 		public void StaffWorkPlanReplacesTheirWeeklyHoursWithinTheShopsReservationHours()
 		{
 			StoreCustomerStaffAndMenus();
