@@ -214,11 +214,6 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 Customer insertedCustomer = CustomerInsert(slip.Customer, list);
                 if (insertedCustomer == null)
                 {
-                    // 採番したIDを元に戻す
-                    foreach (LatestNumber r in list)
-                    {
-                        internalLatestNumberDao.ReturnNewCodeNumber(r);
-                    }
                     return false;
                 }
                 slip.Customer = insertedCustomer;
@@ -357,11 +352,6 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 Customer insertedCustomer = CustomerInsert(slip.Customer, list);
                 if (insertedCustomer == null)
                 {
-                    // 採番したIDを元に戻す
-                    foreach (LatestNumber r in list)
-                    {
-                        internalLatestNumberDao.ReturnNewCodeNumber(r);
-                    }
                     return false;
                 }
                 slip.Customer = insertedCustomer;
@@ -737,11 +727,6 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                 Customer insertedCustomer = CustomerInsert(customer, list);
                 if (insertedCustomer == null)
                 {
-                    // 採番したIDを元に戻す
-                    foreach (LatestNumber r in list)
-                    {
-                        internalLatestNumberDao.ReturnNewCodeNumber(r);
-                    }
                     return false;
                 }
                 slip.Customer = insertedCustomer;
@@ -2135,6 +2120,11 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                     if (string.IsNullOrEmpty(customer.MemberCode))
                     {
                         errorCode = -1;
+                        // 採番したIDを元に戻す
+                        foreach (LatestNumber r in latestNumbers)
+                        {
+                            internalLatestNumberDao.ReturnNewCodeNumber(r);
+                        }
                         return null;
                     }
                 }
