@@ -286,18 +286,25 @@ namespace SalonFactory.Tests
 			return range;
 		}
 
+		/// <summary>An age range list shown on the form and filled with the ranges, as the analysis settings show it.</summary>
+		private static AnalyzeRangeList ShowAgeRangeList(Form form, params AnalyzeRange[] ranges)
+		{
+			AnalyzeRangeList list = new AnalyzeRangeList();
+			list.AnalyzeRangeKind = AnalyzeRangeKind.Age;
+			form.Controls.Add(list);
+			form.Show();
+			list.SetList(new List<AnalyzeRange>(ranges));
+			return list;
+		}
+
 		[Fact]
 		public void TheRangeListGivesBackItsRowsNumberedInOrderWithoutTheBlankRow()
 		{
 			using (Form form = new Form())
 			{
-				AnalyzeRangeList list = new AnalyzeRangeList();
-				list.AnalyzeRangeKind = AnalyzeRangeKind.Age;
-				form.Controls.Add(list);
-				form.Show();
-				list.SetList(new List<AnalyzeRange> {
+				AnalyzeRangeList list = ShowAgeRangeList(form,
 					Range(AnalyzeRangeKind.Age, NRangeKind.Between, 20, 29),
-					Range(AnalyzeRangeKind.Age, NRangeKind.Over, 30, 0) });
+					Range(AnalyzeRangeKind.Age, NRangeKind.Over, 30, 0));
 
 				Assert.Equal(2, list.GetRowCount());
 				IList<AnalyzeRange> ranges = list.GetAnalyzeRangeList();
@@ -317,14 +324,10 @@ namespace SalonFactory.Tests
 		{
 			using (Form form = new Form())
 			{
-				AnalyzeRangeList list = new AnalyzeRangeList();
-				list.AnalyzeRangeKind = AnalyzeRangeKind.Age;
-				form.Controls.Add(list);
-				form.Show();
-				list.SetList(new List<AnalyzeRange> {
+				AnalyzeRangeList list = ShowAgeRangeList(form,
 					Range(AnalyzeRangeKind.Age, NRangeKind.Between, 20, 29),
 					Range(AnalyzeRangeKind.Age, NRangeKind.Between, 30, 39),
-					Range(AnalyzeRangeKind.Age, NRangeKind.Over, 40, 0) });
+					Range(AnalyzeRangeKind.Age, NRangeKind.Over, 40, 0));
 				Panel panel = (Panel)typeof(AnalyzeRangeList).GetField("panel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
 				AnalyzeRangeControl second = (AnalyzeRangeControl)panel.Controls[1];
 

@@ -117,16 +117,22 @@ namespace SalonFactory.Tests
 			Assert.Empty(dao.GetActiveEmployeeList());
 		}
 
-		[Fact]
-		public void AnOperatorWithAPasswordGetsOnlyTheMenusItsRightsAllow()
+		/// <summary>Registers an operator with a password on the operator screen (menu 63).</summary>
+		private static void AddOperator(string name, string password)
 		{
 			using (UserDetailForm form = new UserDetailForm(DetailMode.New, null, EntranceMode.MenuBar))
 			{
-				Field<TextBox>(form, "userNameTextBox").Text = "Uketsuke";
-				Field<TextBox>(form, "newPasswordTextBox").Text = "abc123";
-				Field<TextBox>(form, "confirmPasswordTextBox").Text = "abc123";
+				Field<TextBox>(form, "userNameTextBox").Text = name;
+				Field<TextBox>(form, "newPasswordTextBox").Text = password;
+				Field<TextBox>(form, "confirmPasswordTextBox").Text = password;
 				Click(form, "defaultMenu_MenuClick", "IN");
 			}
+		}
+
+		[Fact]
+		public void AnOperatorWithAPasswordGetsOnlyTheMenusItsRightsAllow()
+		{
+			AddOperator("Uketsuke", "abc123");
 			// The rights screen: the operator may register customers (menu 11), nothing else; the top
 			// menu asks IsRightMenu for its entries by these ids (customer register 11, employee register 61).
 			using (AuthorizeForm form = new AuthorizeForm())
@@ -160,13 +166,7 @@ namespace SalonFactory.Tests
 		[Fact]
 		public void AnOperatorRenamedWithoutANewPasswordKeepsItsPassword()
 		{
-			using (UserDetailForm form = new UserDetailForm(DetailMode.New, null, EntranceMode.MenuBar))
-			{
-				Field<TextBox>(form, "userNameTextBox").Text = "Uketsuke";
-				Field<TextBox>(form, "newPasswordTextBox").Text = "abc123";
-				Field<TextBox>(form, "confirmPasswordTextBox").Text = "abc123";
-				Click(form, "defaultMenu_MenuClick", "IN");
-			}
+			AddOperator("Uketsuke", "abc123");
 			UserDao dao = UserDao.Create();
 			dao.Initialize();
 			User saved = dao.GetUserList().OfType<User>().Single(u => u.UserName == "Uketsuke");

@@ -305,26 +305,6 @@ namespace SalonFactory.Tests
 			}
 		}
 
-		/// <summary>While a modal dialog of type T is open, answers it with the given result.</summary>
-		private static System.Windows.Forms.Timer Answer<T>(System.Windows.Forms.DialogResult answer) where T : System.Windows.Forms.Form
-		{
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 200;
-			timer.Tick += (sender, e) =>
-			{
-				foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
-				{
-					if (form is T && form.Modal)
-					{
-						form.DialogResult = answer;
-						return;
-					}
-				}
-			};
-			timer.Start();
-			return timer;
-		}
-
 		[Fact]
 		public void AChangeFundTemplateSavedUnderAnotherTemplatesNameOverwritesThatTemplate()
 		{
@@ -342,7 +322,7 @@ namespace SalonFactory.Tests
 			PrepareMoneyDto money = new PrepareMoneyDto();
 			money.Money.Total = 30000;
 			using (PrepareTemplateSaveForm form = new PrepareTemplateSaveForm(DetailMode.New, money))
-			using (Answer<MessageForm>(System.Windows.Forms.DialogResult.Yes))
+			using (StartApplicationTests.Answer<MessageForm>(System.Windows.Forms.DialogResult.Yes))
 			{
 				form.Show();
 				// Template A clicked in the list, then the name of template B typed and saving

@@ -41,7 +41,7 @@ namespace SalonFactory.Tests
 		}
 
 		/// <summary>While a dialog of type T is open, answers it with the given result.</summary>
-		private static Timer Answer<T>(DialogResult answer) where T : Form
+		internal static Timer Answer<T>(DialogResult answer) where T : Form
 		{
 			Timer timer = new Timer();
 			timer.Interval = 200;
