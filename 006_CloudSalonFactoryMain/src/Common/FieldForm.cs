@@ -394,6 +394,20 @@ namespace Cloud.SalonFactory.Main.Common
 			HashtableList GetDefaultList();
 		}
 
+		/// <summary>
+		/// The saved columns that the field table holds, in their saved order: the columns a list
+		/// builds, so that a row's values line up with them.
+		/// </summary>
+		public static IList<string> GetListedConfigCols( IFieldList fieldList )
+		{
+			fieldList.InitializeFieldTableList();
+			IList<string> cols = new List<string>();
+			foreach( string col in fieldList.GetConfigCols() ) {
+				if( fieldList.FieldTableList.ContainsKey( col ) ) cols.Add( col );
+			}
+			return cols;
+		}
+
 		IFieldList fieldList = null;
 		List<int> candidateSelectedRows;
 		List<int> choiceSelectedRows;

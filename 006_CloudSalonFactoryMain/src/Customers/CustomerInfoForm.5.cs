@@ -12,6 +12,7 @@ using Cloud.SalonFactory.Client.Sys;
 using Cloud.SalonFactory.Common.Sys;
 using Cloud.SalonFactory.Common.Data;
 using Cloud.SalonFactory.Common.Types;
+using Cloud.SalonFactory.Main.Common;
 
 
 namespace Cloud.SalonFactory.Main.Customers {
@@ -535,12 +536,7 @@ namespace Cloud.SalonFactory.Main.Customers {
                 pastOrderList = new List<string>(orderList);
 
                 // 取得した顧客
-                CustomerFieldList customerFieldList = new CustomerFieldList();
-                customerFieldList.InitializeFieldTableList();
-                IList<string> configColList = new List<string>();
-                foreach (string col in customerFieldList.GetConfigCols()) {
-                    if (customerFieldList.FieldTableList.ContainsKey(col)) configColList.Add(col);
-                }
+                IList<string> configColList = FieldForm.GetListedConfigCols(new CustomerFieldList());
                 int row = 0;
                 int i;
                 foreach (Customer customer in customerList) {

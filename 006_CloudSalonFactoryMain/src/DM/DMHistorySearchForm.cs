@@ -225,12 +225,7 @@ namespace Cloud.SalonFactory.Main.DM {
 			int colMemberHeaderIdx = spread_Sheet.RowCount;
 
 			int colIndex = colMemberHeaderIdx;
-			DMHistoryFieldList fieldList = new DMHistoryFieldList();
-			fieldList.InitializeFieldTableList();
-			IList<string> allColNameList = new List<string>();
-			foreach( string col__ in fieldList.GetConfigCols() ) {
-				if( fieldList.FieldTableList.ContainsKey( col__ ) ) allColNameList.Add( col__ );
-			}
+			IList<string> allColNameList = FieldForm.GetListedConfigCols( new DMHistoryFieldList() );
 
 			spread.SuspendLayout();
 

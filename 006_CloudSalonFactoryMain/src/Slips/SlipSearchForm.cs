@@ -407,13 +407,7 @@ namespace Cloud.SalonFactory.Main.Slips
 			int c = slipListSpread_Sheet1.RowCount;
 			int r = c;
 
-			SlipFieldList fieldList = new SlipFieldList();
-			fieldList.InitializeFieldTableList();
-			IList<string> configCols = new List<string>();
-			foreach (string col in fieldList.GetConfigCols())
-			{
-				if (fieldList.FieldTableList.ContainsKey(col)) configCols.Add(col);
-			}
+			IList<string> configCols = FieldForm.GetListedConfigCols(new SlipFieldList());
 
 			slipListSpread.SuspendLayout();
 			foreach (Slip slip in list)
