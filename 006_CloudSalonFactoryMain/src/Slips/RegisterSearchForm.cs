@@ -332,7 +332,7 @@ namespace Cloud.SalonFactory.Main.Slips
         Result = DetailResult.Inserted;
       } finally {
         // Pairs with BeginInitialize above, including on the early returns.
-        EndCommunication();
+        EndInitialize();
       }
     }
 
