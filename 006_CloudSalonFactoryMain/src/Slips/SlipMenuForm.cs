@@ -209,7 +209,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 
             this.discountTotalLabel.Value = this.slipDiscount.Price;
             this.discountTotalLabel.Text = this.slipDiscount.GetPriceText(false);
-            this.totalPriceLabel.Value = this.slipDiscount.TargetPrice;
+            this.totalPriceLabel.Value = this.slipDiscount.TargetPrice + this.slipDiscount.Price;
 
             // デフォルトのタブの選択
             this.r2Tab1.ActiveIndex = 0;
@@ -878,6 +878,9 @@ namespace Cloud.SalonFactory.Main.Slips {
 
             // スプレッドの表示
             this.ShowSelectedMenuList(this.menuType);
+            this.discountTotalLabel.Value = this.totalDiscount.Price;
+            this.discountTotalLabel.Text = this.totalDiscount.GetPriceText(false);
+            this.totalPriceLabel.Value = this.totalDiscount.TargetPrice + this.totalDiscount.Price;
             // After restoring, the window is back to the caller's state, so confirming is turned
             // off again.
             this.valueChanged = false;
@@ -1128,6 +1131,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             Int32 topIndex = this.menuListSpread_Sheet1.RowCount - 1;
 
             if(groupList == null || groupList.Count == 0) {
+                this.menuListSpread_Sheet1.RowCount--;
                 return;
             }
 
