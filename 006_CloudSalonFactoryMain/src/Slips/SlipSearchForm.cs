@@ -483,7 +483,7 @@ namespace Cloud.SalonFactory.Main.Slips
 			// Date2.
 			DateTime tempDate = lcrButton == dayLCRButton
 				? ((lcrButton != dayLCRButton || dateRangeControl.RangeKind == "D") 
-					? ((lcrButton.Tag == null) ? DateTime.Today : DateTime.Parse(lcrButton.Tag.ToString()))
+					? ((lcrButton.Tag == null) ? dateRangeControl.Date2 : DateTime.Parse(lcrButton.Tag.ToString()))
 					: dateRangeControl.Date2)
 				: dateRangeControl.Date2;
 
