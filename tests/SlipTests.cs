@@ -171,6 +171,33 @@ namespace SalonFactory.Tests
 				Assert.Equal(slip.SlipNumber, ((Slip)list.Rows[0].Tag).SlipNumber);
 				// A slip saved at the register is listed as paid (会計済).
 				Assert.True(((Slip)list.Rows[0].Tag).SlipKind.IsSlip());
+
+				// After a search of past dates the day button's arrow steps on from the last searched day.
+				DateRangeControl2 range = Field<DateRangeControl2>(search, "dateRangeControl");
+				range.SetDate(new DateTime(2020, 5, 1), new DateTime(2020, 5, 10));
+				range.SetRangeKind(DRangeKind.Between);
+				Call(search, "searchButton_Click", search, EventArgs.Empty);
+				LCRButton day = Field<LCRButton>(search, "dayLCRButton");
+				Call(search, "lcrButton_LCRClick", day, new LCRClickEventArgs { LCR = LCRClickEventArgs.LCRType.Right });
+				Assert.Equal(new DateTime(2020, 5, 11), range.Date1);
+			}
+		}
+
+		[Fact]
+		public void TheMenuChoiceShowsTheTotalLessTheSlipsDiscountOnOpeningAndAfterARestore()
+		{
+			Discount discount = new Discount();
+			discount.TargetPrice = 5000;
+			discount.Price = -500;
+			using (SlipMenuForm form = new SlipMenuForm(MenuType.Service, new CalculateSetting(), discount, new List<SlipMenu> { Line("M1", 5000, 1) }, 0))
+			{
+				form.Show();
+				Assert.Equal(4500m, Field<NumericLabel>(form, "totalPriceLabel").Value);
+				// The lines are cleared, then the caller's lines and discount are restored.
+				Call(form, "menuClearButton_Click", form, EventArgs.Empty);
+				Call(form, "reserveButton_Click", form, EventArgs.Empty);
+				Assert.Equal(-500m, Field<NumericLabel>(form, "discountTotalLabel").Value);
+				Assert.Equal(4500m, Field<NumericLabel>(form, "totalPriceLabel").Value);
 			}
 		}
 
