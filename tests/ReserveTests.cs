@@ -83,6 +83,15 @@ namespace SalonFactory.Tests
 		}
 
 		/// <summary>Books through the new reservation screen (menu 31) as a user fills it in.</summary>
+		/// <summary>Stores the customer, staff and menus, books the customer at 11:00 on the day and reads the booking back.</summary>
+		private Reserve BookFirstCustomer(DateTime day)
+		{
+			StoreCustomerStaffAndMenus();
+			Assert.Equal(DetailResult.Inserted, Book(CustomerDao.Create().GetCustomer("000000001"), "0000001", day, new Time(11, 0), 0));
+			ReserveDao reserveDao = ReserveDao.Create();
+			return reserveDao.GetReserveDetailDto(reserveDao.GetDateReserveList(day)[0]);
+		}
+
 		private static DetailResult Book(Customer customer, string employeeCode, DateTime day, Time start, params int[] menus)
 		{
 			using (ReserveDetailForm form = new ReserveDetailForm(DetailMode.New, EntranceMode.MenuBar, new Reserve()))
@@ -164,11 +173,9 @@ namespace SalonFactory.Tests
 		[Fact]
 		public void ArrivalReceivedForABookingMarksItArrivedAndOpensItsSlip()
 		{
-			StoreCustomerStaffAndMenus();
 			DateTime day = DateTime.Today.AddDays(1);
-			Assert.Equal(DetailResult.Inserted, Book(CustomerDao.Create().GetCustomer("000000001"), "0000001", day, new Time(11, 0), 0));
+			Reserve booked = BookFirstCustomer(day);
 			ReserveDao reserveDao = ReserveDao.Create();
-			Reserve booked = reserveDao.GetReserveDetailDto(reserveDao.GetDateReserveList(day)[0]);
 
 			// The reservation's arrival, as the reservation screen's 来店 opens it.
 			using (ComingShopForm form = new ComingShopForm(booked.Clone(), ReserveMode.Reserve, EntranceMode.OtherDetail))
@@ -186,11 +193,9 @@ namespace SalonFactory.Tests
 		[Fact]
 		public void EditsMadeBeforeCancellingAndRestoringABookingCanStillBeSaved()
 		{
-			StoreCustomerStaffAndMenus();
 			DateTime day = DateTime.Today.AddDays(2);
-			Assert.Equal(DetailResult.Inserted, Book(CustomerDao.Create().GetCustomer("000000001"), "0000001", day, new Time(11, 0), 0));
+			Reserve booked = BookFirstCustomer(day);
 			ReserveDao reserveDao = ReserveDao.Create();
-			Reserve booked = reserveDao.GetReserveDetailDto(reserveDao.GetDateReserveList(day)[0]);
 
 			using (ReserveDetailForm form = new ReserveDetailForm(DetailMode.Update, EntranceMode.MenuBar, booked))
 			{

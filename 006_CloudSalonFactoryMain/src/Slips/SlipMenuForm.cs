@@ -860,6 +860,13 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.totalDiscount.TargetPrice = this.GetSpreadPrice();
             this.ShowDiscountForm(this.totalDiscount);
 
+            this.ShowTotalDiscount();
+        }
+
+        /// <summary>
+        /// 値引と値引後の合計を表示する
+        /// </summary>
+        private void ShowTotalDiscount() {
             this.discountTotalLabel.Value = this.totalDiscount.Price;
             this.discountTotalLabel.Text = this.totalDiscount.GetPriceText(false);
             // The total shown is the base plus the Price of the total discount.
@@ -878,9 +885,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 
             // スプレッドの表示
             this.ShowSelectedMenuList(this.menuType);
-            this.discountTotalLabel.Value = this.totalDiscount.Price;
-            this.discountTotalLabel.Text = this.totalDiscount.GetPriceText(false);
-            this.totalPriceLabel.Value = this.totalDiscount.TargetPrice + this.totalDiscount.Price;
+            this.ShowTotalDiscount();
             // After restoring, the window is back to the caller's state, so confirming is turned
             // off again.
             this.valueChanged = false;
