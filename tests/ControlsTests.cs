@@ -112,7 +112,7 @@ namespace SalonFactory.Tests
 		{
 			MultiDateControl2 birth = new MultiDateControl2();
 			MultiDateKind kind = MultiDateKind.None;
-			((AbstractKindBase)kind).Kind = MultiDateKind.MONTH_DAY;
+            kind.Kind = MultiDateKind.MONTH_DAY;
 			birth.SetMultiValue(new MultiDate(kind, 0, 4, 15));
 
 			MultiDate value = birth.GetMultiValue();

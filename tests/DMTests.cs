@@ -229,7 +229,7 @@ namespace SalonFactory.Tests
 				System.Collections.Generic.IList<Customer> customers = ChooseByTheDefaultCondition();
 
 				bool closed = false;
-				using (MailSendForm form = new MailSendForm((DMMailSetting)null, customers))
+				using (MailSendForm form = new MailSendForm(null, customers))
 				// The confirm screen's send, then its "accepted" message; the send closes the confirm screen itself.
 				using (WhenOpen<MailSendConfirmForm>(confirm => confirm.BeginInvoke(new Action(() =>
 				{

@@ -362,7 +362,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 				string name = match.Groups[1].Value;
 				if (added.Add(name)) {
 					string value;
-					command.Parameters.AddWithValue("@" + name, values.TryGetValue(name, out value) && value != null ? (object)value : DBNull.Value);
+					command.Parameters.AddWithValue("@" + name, values.TryGetValue(name, out value) && value != null ? value : DBNull.Value);
 				}
 			}
 			return command;

@@ -89,7 +89,7 @@ namespace FarPoint.Win.Spread.CellType
         public override object Parse(string text)
         {
             object d = base.Parse(text);
-            return d == null ? null : (object)Convert.ToDecimal(d);
+            return d == null ? null : Convert.ToDecimal(d);
         }
     }
 

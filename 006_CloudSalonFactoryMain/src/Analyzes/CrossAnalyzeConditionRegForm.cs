@@ -374,7 +374,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
                     // Overwriting starts from the current conditions and takes only the name,
                     // remark, number and RowID from the existing entry. The saved analysis
                     // settings are therefore replaced, while its identity is kept.
-                    newCrossFavorite = (CrossFavorite)crossFavorite.Clone();
+                    newCrossFavorite = crossFavorite.Clone();
                     newCrossFavorite.FavoriteName = duplCrossFavorite.FavoriteName;
                     newCrossFavorite.FavoriteRemark = duplCrossFavorite.FavoriteRemark;
                     newCrossFavorite.FavoriteNumber = duplCrossFavorite.FavoriteNumber;
@@ -423,7 +423,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
             // Works on a clone so the setup passed to the constructor stays unchanged if the
             // insert fails or is abandoned. crossFavorite must not be null here, because Clone is
             // called on it.
-            CrossFavorite crossFavoriteParam = (CrossFavorite)crossFavorite.Clone();
+            CrossFavorite crossFavoriteParam = crossFavorite.Clone();
 
             // Only Save mode takes the name and remark from the text boxes. Otherwise the cloned
             // values are kept.

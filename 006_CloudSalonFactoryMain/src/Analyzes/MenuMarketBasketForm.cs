@@ -173,7 +173,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
             AnalyzeSettingDao dao = AnalyzeSettingDao.Create();
             // The cache is cloned so that changes made on this form never alter the shared cached
             // settings.
-            analyzeSetting = (dao.Cache == null) ? new AnalyzeSetting() : (AnalyzeSetting)dao.Cache.Clone();
+            analyzeSetting = (dao.Cache == null) ? new AnalyzeSetting() : dao.Cache.Clone();
 
             this.SuspendLayout();
             InitializeForm(Text);

@@ -52,7 +52,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
             empList.Insert(0, allEmp);
             EmpDao empDao = EmpDao.Create();
             foreach (Emp emp in empDao.GetActiveEmployeeList()) {
-                empList.Add((Emp)emp.Clone());
+                empList.Add(emp.Clone());
             }
             // This is checked only after the loop has run. On an error the staff list is never
             // bound.

@@ -82,7 +82,7 @@ namespace Cloud.SalonFactory.Main.Common
         public Image DisplayImage
         {
             // Built on every read, so changing IsLast later is picked up by the next read.
-            get { return ((Title)new FieldImage(GetHeadIcon(), name, isTitle)).Image; }
+            get { return new FieldImage(GetHeadIcon(), name, isTitle).Image; }
         }
 
         /// <summary>

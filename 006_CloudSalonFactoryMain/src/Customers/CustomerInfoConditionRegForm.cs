@@ -393,7 +393,7 @@ namespace Cloud.SalonFactory.Main.Customers
 
                     // This works on a clone, so the form's customerSearch stays untouched if the
                     // user declines or the insert fails.
-                    newCustomerSearch = customerSearch.Clone() as CustomerSearch;
+                    newCustomerSearch = customerSearch.Clone();
                     newCustomerSearch.ConditionName = duplCustomerSearch.ConditionName;
                     newCustomerSearch.ConditionRemark = duplCustomerSearch.ConditionRemark;
                     newCustomerSearch.ConditionNumber = duplCustomerSearch.ConditionNumber;
@@ -452,7 +452,7 @@ namespace Cloud.SalonFactory.Main.Customers
         /// <returns></returns>
         private CustomerSearch ReadCustomerInfoConditionForm()
         {
-            CustomerSearch newCustomerSearch = customerSearch.Clone() as CustomerSearch;
+            CustomerSearch newCustomerSearch = customerSearch.Clone();
             
             // In other modes the name and remark come over unchanged from the cloned search
             // conditions.

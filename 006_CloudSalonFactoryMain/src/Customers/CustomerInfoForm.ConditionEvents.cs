@@ -140,7 +140,7 @@ namespace Cloud.SalonFactory.Main.Customers
 		private void DMSendKindExControl_CheckedChanged(object sender, EventArgs e)
 		{
             DMSendKindExControl dmSendKindExControl = (DMSendKindExControl)sender;
-            DMSendKindEx kind = (DMSendKindEx) dmSendKindExControl.GetKind();
+            DMSendKindEx kind = dmSendKindExControl.GetKind();
             string controlName = dmSendKindExControl.Name;
             if (kind.IsNone()) RemoveCondition(controlName);
 			else this.AddCondition(controlName, kind);
@@ -148,7 +148,7 @@ namespace Cloud.SalonFactory.Main.Customers
 		private void ActiveKindExControl_CheckedChanged(object sender, EventArgs e)
 		{
             ActiveKindExControl activeKindExControl = (ActiveKindExControl)sender;
-            ActiveKindEx kind = (ActiveKindEx) activeKindExControl.GetKind();
+            ActiveKindEx kind = activeKindExControl.GetKind();
             string controlName = activeKindExControl.Name;
             if (kind.IsNone()) RemoveCondition(controlName);
 			else this.AddCondition(controlName, kind);
@@ -156,7 +156,7 @@ namespace Cloud.SalonFactory.Main.Customers
 		private void AttentionKindExControl_CheckedChanged(object sender, EventArgs e)
 		{
             AttentionKindExControl attentionKindExControl = (AttentionKindExControl)sender;
-            AttentionKindEx kind = (AttentionKindEx) attentionKindExControl.GetKind();
+            AttentionKindEx kind = attentionKindExControl.GetKind();
             string controlName = attentionKindExControl.Name;
             if (kind.IsNone()) RemoveCondition(controlName);
 			else this.AddCondition(controlName, kind);
@@ -164,7 +164,7 @@ namespace Cloud.SalonFactory.Main.Customers
 		private void CustomerRegKindExControl_CheckedChanged(object sender, EventArgs e)
 		{
             CustomerRegKindExControl customerRegKindExControl = (CustomerRegKindExControl)sender;
-            CustomerRegKindEx kind = (CustomerRegKindEx) customerRegKindExControl.GetKind();
+            CustomerRegKindEx kind = customerRegKindExControl.GetKind();
             string controlName = customerRegKindExControl.Name;
 			// Unlike the other kind handlers, there is no IsNone check here, so the row is always
 			// added or updated and never removed.

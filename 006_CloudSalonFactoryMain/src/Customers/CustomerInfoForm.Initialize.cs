@@ -553,7 +553,7 @@ namespace Cloud.SalonFactory.Main.Customers
                             Cell cell = customerSpread_Sheet.ColumnHeader.Cells[1, col];
                             // Each matching priority is appended to header row 1 followed by a
                             // comma. For example, sort entries 1 and 3 on one column build "1,3,".
-                            cell.Value += (string)(colCount + ",");
+                            cell.Value += colCount + ",";
 
                             ((HashtableList)objB[2])[key] = uc_Sort.SortKind;
                             ++colCount;

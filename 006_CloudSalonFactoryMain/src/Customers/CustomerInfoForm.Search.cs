@@ -528,7 +528,7 @@ namespace Cloud.SalonFactory.Main.Customers {
                 if (conditionsList.ContainsKey("TERM")) {
                     // Clone the term table so the saved criteria are kept apart from the table
                     // passed to the DAO.
-                    termCond = (conditionsList["TERM"] as HashtableList).Clone() as HashtableList;
+                    termCond = (conditionsList["TERM"] as HashtableList).Clone();
                     pastConditionsList.Add("TERM", termCond);
                 }
 

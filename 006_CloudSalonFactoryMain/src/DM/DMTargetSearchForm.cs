@@ -482,7 +482,7 @@ namespace Cloud.SalonFactory.Main.DM
             try
             {
                 // No mail setting is passed; the dialog receives only the customers.
-                MailSendForm msf = new MailSendForm((DMMailSetting)null, GetCustomerList());
+                MailSendForm msf = new MailSendForm(null, GetCustomerList());
                 msf.ShowDialog();
                 this.title1.IsAvailable = ResourceManager.Option.IsDMAvailable();
             }

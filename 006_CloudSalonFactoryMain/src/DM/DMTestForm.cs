@@ -35,7 +35,7 @@ namespace Cloud.SalonFactory.Main.DM
 
         private void button2_Click(object sender, EventArgs e)
         {
-            var form = new MailSendForm((DMMailSetting)null);
+            var form = new MailSendForm(null);
             form.ShowDialog();
         }
 

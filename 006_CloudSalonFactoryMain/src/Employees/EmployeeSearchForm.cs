@@ -516,7 +516,7 @@ namespace Cloud.SalonFactory.Main.Employees
 				if (mode != DetailMode.New)
 				{
 					//スタッフを取得
-					employee = (Employee)GetSelectedEmployee();
+					employee = GetSelectedEmployee();
 				}
 
 				//詳細画面を表示

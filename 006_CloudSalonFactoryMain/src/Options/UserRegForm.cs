@@ -45,7 +45,7 @@ namespace Cloud.SalonFactory.Main.Options
             // A null certificate kind means a first-time registration; any value means the
             // existing registration is being changed. The cast to object avoids a user-defined ==
             // on CertificateKind.
-            detailMode = ((object)this.certificateKind == null) ? DetailMode.NewOnce : DetailMode.Update;
+            detailMode = (this.certificateKind == null) ? DetailMode.NewOnce : DetailMode.Update;
 
             InitializeComponent();
 
@@ -235,7 +235,7 @@ namespace Cloud.SalonFactory.Main.Options
                 = applicantDao.UpdateCertificateKind(this.applicantAddress, this.certificateKind);
             // If this step fails, the new address is already stored and kept; a retry files yet
             // another history row.
-            if ((object)newCertificateKind == null)
+            if (newCertificateKind == null)
             {
                 SetPanel(PanelTypes.Error);
                 return;
@@ -254,7 +254,7 @@ namespace Cloud.SalonFactory.Main.Options
         private void SetUpdatedMessage()
         {
             // Without a certificate kind the designer's default message stays in place.
-            if ((object)certificateKind == null) return;
+            if (certificateKind == null) return;
 
             if (certificateKind.IsHoldRevise())
             {

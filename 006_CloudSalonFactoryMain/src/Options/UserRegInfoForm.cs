@@ -40,7 +40,7 @@ namespace Cloud.SalonFactory.Main.Options
 		public UserRegInfoForm(CertificateKind certificateKind)
 		{
 			this.certificateKind = certificateKind;
-			detailMode = ((object)certificateKind == null) ? DetailMode.NewOnce : DetailMode.Update;
+			detailMode = (certificateKind == null) ? DetailMode.NewOnce : DetailMode.Update;
 			InitializeComponent();
 			Initialize();
 		}

@@ -413,7 +413,7 @@ namespace Cloud.SalonFactory.Main.Slips
                 try
                 {
                     // DTO インスタンスの生成（元のデータを残すためにClone)
-                    targetDTO = (PrepareMoneyDto)prepareMoney.Clone();
+                    targetDTO = prepareMoney.Clone();
                     targetDTO.Name = templateNameTextBox.Text;
 
                     if (detailMode == DetailMode.New)

@@ -348,7 +348,7 @@ namespace Cloud.SalonFactory.Main.Slips
 			try
 			{
 				// 該当のデータがないときはメッセージを表示し処理を終了
-				IList<Slip> list = (IList<Slip>)slipDao.GetList(sqlFieldList, conditionsList, orderList, receiveFieldList, pageControl2.OffSet, pageControl2.DisplayCount);
+				IList<Slip> list = slipDao.GetList(sqlFieldList, conditionsList, orderList, receiveFieldList, pageControl2.OffSet, pageControl2.DisplayCount);
 				if (list == null)
 				{
 					if (!SearchError(slipDao))

@@ -116,7 +116,7 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls
                     }
                 }
 
-                spread_Sheet.Cells[rowIndex, columnIndex].Value = (Object)nRowTotal;
+                spread_Sheet.Cells[rowIndex, columnIndex].Value = nRowTotal;
             }
 
             // The total row is always added, even for an empty dictionary, showing zeros.
@@ -141,14 +141,14 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls
                 }
             }
 
-            spread_Sheet.Cells[rowIndex, 0].Value = (Object)"合計";
+            spread_Sheet.Cells[rowIndex, 0].Value = "合計";
             spread_Sheet.Cells[rowIndex, 0].BackColor = Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.BACK_COLOR_RED;
 
-            spread_Sheet.Cells[rowIndex, 1].Value = (Object)totalMale; // 男
-            spread_Sheet.Cells[rowIndex, 2].Value = (Object)totalFemale; // 女
-            spread_Sheet.Cells[rowIndex, 3].Value = (Object)totalUnknown; // 不明
+            spread_Sheet.Cells[rowIndex, 1].Value = totalMale; // 男
+            spread_Sheet.Cells[rowIndex, 2].Value = totalFemale; // 女
+            spread_Sheet.Cells[rowIndex, 3].Value = totalUnknown; // 不明
             // Example: totals of 3, 5 and 1 give 9 under 計.
-            spread_Sheet.Cells[rowIndex, 4].Value = (Object)(totalMale + totalFemale + totalUnknown); // 計
+            spread_Sheet.Cells[rowIndex, 4].Value = totalMale + totalFemale + totalUnknown; // 計
         }
     }
 }

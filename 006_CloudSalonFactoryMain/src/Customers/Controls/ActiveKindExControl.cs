@@ -50,7 +50,7 @@ namespace Cloud.SalonFactory.Main.Customers.Controls
 					button.CheckedChanged += delegate(object sender, EventArgs e)
 					{
 						RadioButton radio = (RadioButton)sender;
-						if ((object)radio != (object)this.pastRadio)
+						if (radio != this.pastRadio)
 						{
 							this.OnCheckedChanged(e);
 							this.pastRadio = radio;

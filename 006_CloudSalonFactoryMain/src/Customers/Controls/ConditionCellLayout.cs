@@ -15,13 +15,13 @@ namespace Cloud.SalonFactory.Main.Customers.Controls
       this.layoutList = new HashtableList();
       // Keys run 0 to 5 in insertion order, so each key is the column index.
       int key = 0;
-      this.layoutList.Add((object)key++, (object)new Layout(0.0f, false));
-      this.layoutList.Add((object)key++, (object)new Layout(0.0f, false));
-      this.layoutList.Add((object)key++, (object)new Layout(0.0f, false));
-      this.layoutList.Add((object)key++, (object)new Layout(90f, false));
+      this.layoutList.Add(key++, new Layout(0.0f, false));
+      this.layoutList.Add(key++, new Layout(0.0f, false));
+      this.layoutList.Add(key++, new Layout(0.0f, false));
+      this.layoutList.Add(key++, new Layout(90f, false));
       // Only this 120-wide column is marked true, the column the description says stretches.
-      this.layoutList.Add((object)key++, (object)new Layout(120f, true));
-      this.layoutList.Add((object)key++, (object)new Layout(30f, false));
+      this.layoutList.Add(key++, new Layout(120f, true));
+      this.layoutList.Add(key++, new Layout(30f, false));
       this.rowHeight = 30f;
       this.rowPad = false;
     }

@@ -14,11 +14,11 @@ namespace Cloud.SalonFactory.Main.Customers.Controls
       this.layoutList = new HashtableList();
       int key = 0;
       // First three columns are given zero width; only columns 3 and 4 have widths.
-      this.layoutList.Add((object)key++, (object)new Layout(0.0f, false));
-      this.layoutList.Add((object)key++, (object)new Layout(0.0f, false));
-      this.layoutList.Add((object)key++, (object)new Layout(0.0f, false));
-      this.layoutList.Add((object)key++, (object)new Layout(90f, false));
-      this.layoutList.Add((object)key++, (object)new Layout(120f, true));
+      this.layoutList.Add(key++, new Layout(0.0f, false));
+      this.layoutList.Add(key++, new Layout(0.0f, false));
+      this.layoutList.Add(key++, new Layout(0.0f, false));
+      this.layoutList.Add(key++, new Layout(90f, false));
+      this.layoutList.Add(key++, new Layout(120f, true));
       // Row height and no padding match ConditionCellLayout.
       this.rowHeight = 30f;
       this.rowPad = false;

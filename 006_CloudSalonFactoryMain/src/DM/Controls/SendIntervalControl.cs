@@ -33,7 +33,7 @@ namespace Cloud.SalonFactory.Main.DM.Controls
 		public void SetDMEmailKind(DMEmailKind kind)
 		{
 			// A null kind keeps the previous kind, label and unit.
-			if ((object)kind == null) return;
+			if (kind == null) return;
 			this.dmEmailKind = kind;
 			this.textLabel.Text = kind.IntervalText + "の";
 			this.intervalNumeric.UnitText = kind.IntervalUnitText;

@@ -11,10 +11,10 @@ namespace Cloud.SalonFactory.Main.Employees.Controls
       int num = 0;
       // Keys run 0, 1, 2 from the post-increment, so each layout's key is its column index; adding
       // columns out of order would shift them.
-      this.layoutList.Add((object) num++, (object) new CellLayoutBase.Layout(100f, false));
+      this.layoutList.Add(num++, new CellLayoutBase.Layout(100f, false));
       // Only this middle column passes true.
-      this.layoutList.Add((object) num++, (object) new CellLayoutBase.Layout(120f, true));
-      this.layoutList.Add((object) num++, (object) new CellLayoutBase.Layout(40f, false));
+      this.layoutList.Add(num++, new CellLayoutBase.Layout(120f, true));
+      this.layoutList.Add(num++, new CellLayoutBase.Layout(40f, false));
       this.rowHeight = 20f;
       this.rowPad = false;
     }

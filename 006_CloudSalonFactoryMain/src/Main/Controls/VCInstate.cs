@@ -37,7 +37,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
             this.slipButton = new VCCheckButton("退店済客の表示", 0, 12, 140);
             this.slipButton.Check = Cloud.SalonFactory.Client.Sys.ResourceManager.UserConfig.Main.IsInstateSlip;
             this.slipButton.RelativeX = -208;
-            this.slipButton.Click += (EventHandler)((sender, e) =>
+            this.slipButton.Click += (sender, e) =>
             {
                 // The check state is stored in the user config and read back when the panel is
                 // next built.
@@ -50,18 +50,18 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                 // before the repaint.
                 this.OnResize(EventArgs.Empty);
                 this.Invalidate();
-            });
+            };
             this.Add(this.slipButton);
             this.vScroll = new VCVScroll(0, T1, 1, 10, 1);
             this.vScroll.RelativeX = -40;
-            this.vScroll.ValueChanged += (EventHandler)((sender, e) => this.Invalidate());
+            this.vScroll.ValueChanged += (sender, e) => this.Invalidate();
             this.Add(this.vScroll);
         }
 
         protected override Bitmap GetBitmap()
         {
             Bitmap bitmap = base.GetBitmap();
-            using (Graphics g = MainResourceManager.GetGraphics((Image)bitmap))
+            using (Graphics g = MainResourceManager.GetGraphics(bitmap))
             {
                 this.left = L1;
                 // The width left after the 90 px of margins is split into 9 units, shared
@@ -87,12 +87,12 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                     // keeps each cell in line with its header column.
                     this.SetValue(g, slip.SlipKind.GetInstate(), width + 1);
                     this.SetValue(g, slip.InTime.ToString(), width + 2);
-                    this.SetValue(g, slip.Customer != null ? ((AbstractPersonBase)slip.Customer).Name.ToString() : string.Empty, width1 + 2);
+                    this.SetValue(g, slip.Customer != null ? slip.Customer.Name.ToString() : string.Empty, width1 + 2);
                     this.SetValue(g, slip.ReserveSymbols, width1 + 2);
                     this.SetValue(g, slip.EmployeeName.ToString(), width1 + 2);
                     this.SetRect(g, width);
                     if (slip.Customer != null && slip.Customer.AttentionKind.IsAttention())
-                        g.DrawImage((Image)Cloud.SalonFactory.Main.Properties.Resources.Main_InfIcon, new Rectangle(5 + this.left, this.top + 6 + -2, 15, 15), 0, 0, 15, 15, GraphicsUnit.Pixel);
+                        g.DrawImage(Resources.Main_InfIcon, new Rectangle(5 + this.left, this.top + 6 + -2, 15, 15), 0, 0, 15, 15, GraphicsUnit.Pixel);
                     this.top += H1;
                 }
             }
@@ -164,7 +164,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
             }
             // slipListIS holds every slip; slipListI keeps only those whose kind is "in".
             this.slipListIS = slips;
-            this.slipListI = (IList<Slip>)new List<Slip>();
+            this.slipListI = new List<Slip>();
             for (int index = 0; index < slips.Count; ++index)
             {
                 if (slips[index].SlipKind.IsIn())
@@ -177,7 +177,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
             this.OnResize(EventArgs.Empty);
             // Clearing the cached image forces the next paint to rebuild the bitmap from the new
             // list.
-            this.image = (Image)null;
+            this.image = null;
         }
 
         public override void OnDoubleClick(EventArgs e)

@@ -1124,7 +1124,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                     // Rows are read from rowInfos starting at the scroll offset. Consecutive rows
                     // with the same staff name are merged into one name box, whose height grows by
                     // H1 per row.
-                    text1 = ((AbstractPersonBase)rowInfos[vScroll.Value + i].Employee).Name.ToString();
+                    text1 = rowInfos[vScroll.Value + i].Employee.Name.ToString();
                     if (i == 0)
                     {
                         text2 = text1;
@@ -1615,7 +1615,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
                             Employee employee = eDao.GetEmployee(reserve.EmployeeCode);
 
-                            reserve.EmployeeName = employee == null ? new Name() : ((AbstractPersonBase)employee).Name;
+                            reserve.EmployeeName = employee == null ? new Name() : employee.Name;
                         }
 
                         // This is a reference comparison, so the start is always rewritten, since
@@ -1801,7 +1801,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
         /// </summary>
         private Name GetEmployeeName(int y)
         {
-            return ((AbstractPersonBase) rowInfos[vScroll.Value + (y - Y1) / 31].Employee).Name;
+            return rowInfos[vScroll.Value + (y - Y1) / 31].Employee.Name;
         }
 
         /// <summary>
@@ -1874,7 +1874,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
                     // The second test is a reference comparison, and newEndTime is always a new
                     // object. So every resize mouse-up sends an update, even when nothing moved.
-                    if (Time.Same(newStartTime, reserve.StartTime) == false || ((object)newEndTime != (object)reserve.EndTime48))
+                    if (Time.Same(newStartTime, reserve.StartTime) == false || (newEndTime != reserve.EndTime48))
                     {
                         if (Object.ReferenceEquals(newStartTime, reserve.StartTime) == false)
                         {

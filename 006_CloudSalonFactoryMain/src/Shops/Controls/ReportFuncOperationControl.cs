@@ -295,7 +295,7 @@ namespace Cloud.SalonFactory.Main.Shops.Controls
             var item = new ReportMailSetting.ReportMailDetail();
             // The detail takes a clone of the checkbox's kind rather than the instance held by the
             // checkbox. The result is cast because Clone is not typed as ReportFuncOperationKind.
-            item.ReportFuncOperationKind = (ReportFuncOperationKind) checkBox.GetReportFuncOperationKind().Clone();
+            item.ReportFuncOperationKind = checkBox.GetReportFuncOperationKind().Clone();
             // Numbers are 1-based and consecutive because they come from the list's count just
             // before the add. Unchecked boxes return early, so they use up no number.
             item.DetailNumber = list.Count + 1;

@@ -257,7 +257,7 @@ namespace Cloud.SalonFactory.Common.Data
                     result.Append("'>");
                     // Cell numbering restarts at 0 for each row so "No" indexes the header.
                     n = 0;
-                    array = (string[])strings;
+                    array = strings;
                     for (int i = 0; i < array.Length; i++)
                     {
                         result.Append("<Cl No='");

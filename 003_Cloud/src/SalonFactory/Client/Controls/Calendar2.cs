@@ -817,11 +817,11 @@ namespace Cloud.SalonFactory.Client.Controls
 						// In read-only mode a selected cell keeps the normal image and is tinted
 						// by the fill below.
 						if (check && !this.readOnly)
-							img = (Image)Properties.Resources.CalendarCellSC;
+							img = Properties.Resources.CalendarCellSC;
 						else if (this.focus != null && this.focus[0] == col && this.focus[1] == row)
-							img = (Image)Properties.Resources.CalendarCellSF;
+							img = Properties.Resources.CalendarCellSF;
 						else
-							img = (Image)Properties.Resources.CalendarCellSD;
+							img = Properties.Resources.CalendarCellSD;
 						g.DrawImage(img, r, 0, 0, r.Width, r.Height, GraphicsUnit.Pixel);
 						
 						if (check)
@@ -868,7 +868,7 @@ namespace Cloud.SalonFactory.Client.Controls
 					}
 					else if (!this.thisMonthOnly)
 					{
-						Image img = (Image)Properties.Resources.CalendarCellSD;
+						Image img = Properties.Resources.CalendarCellSD;
 						g.DrawImage(img, r, 0, 0, r.Width, r.Height, GraphicsUnit.Pixel);
 					}
 				}

@@ -305,7 +305,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			if ((bits & 2) != 0 && this.month.IsEmpty) bits -= 2;
 			if ((bits & 1) != 0 && this.day.IsEmpty) bits -= 1;
 			MultiDateKind kind = MultiDateKind.None;
-			((AbstractKindBase)kind).Kind = bits.ToString();
+            kind.Kind = bits.ToString();
 			return new MultiDate(kind,
 				(bits & 4) != 0 ? this.year.Value : 0,
 				(bits & 2) != 0 ? this.month.Value : 0,

@@ -79,7 +79,7 @@ namespace Cloud.SalonFactory.Client.Controls
                     day = this.day.Value;
                 }
                 MultiDateKind kind = MultiDateKind.None;
-                ((AbstractKindBase)kind).Kind = intKind.ToString();
+                kind.Kind = intKind.ToString();
                 return new MultiDate(kind, year, month, day);
             }
             set

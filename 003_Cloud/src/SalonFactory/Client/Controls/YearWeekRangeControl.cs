@@ -374,7 +374,7 @@ namespace Cloud.SalonFactory.Client.Controls {
         private void rangeKindComboBox_SelectedValueChanged(object sender, EventArgs e) {
             // Only the D kind uses week 2, so the second control is editable just then. This
             // assumes an item is selected.
-            this.yearWeekControl2.Enabled = (bool)this.rangeKindComboBox.SelectedValue.Equals("D");
+            this.yearWeekControl2.Enabled = this.rangeKindComboBox.SelectedValue.Equals("D");
             OnValueChanged(EventArgs.Empty);
         }
 

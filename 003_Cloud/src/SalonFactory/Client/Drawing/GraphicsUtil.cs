@@ -228,7 +228,7 @@ namespace Cloud.SalonFactory.Client.Drawing
 			{
 				if (g != null)
 				{
-					((IDisposable)g).Dispose();
+                    g.Dispose();
 				}
 			}
 

@@ -180,7 +180,7 @@ namespace Cloud.SalonFactory.Client.Types
 
       // Single-column form: surname and first name are split at the first full-width space, which
       // ToWide guarantees for a half-width space typed in the file.
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Name"].ImpDataType).Kind == "NAM_SP") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Name"].ImpDataType.Kind == "NAM_SP") {
         // Name
         string str = ToWide(StripQuote(GetFieldData("Name", 0).Trim()));
         CharCheck("Name", 0, str, "顧客名");
@@ -210,7 +210,7 @@ namespace Cloud.SalonFactory.Client.Types
 
     public Name GetKanaName()
     {
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["KanaName"].ImpDataType).Kind == "NAM_SP") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["KanaName"].ImpDataType.Kind == "NAM_SP") {
         // KanaName
         string str = ToKatakana(StripQuote(GetFieldData("KanaName", 0).Trim()));
         CharCheck("KanaName", 0, str, "顧客名カナ");
@@ -240,7 +240,7 @@ namespace Cloud.SalonFactory.Client.Types
 
       // A value containing both markers or neither (e.g. "男女" or "1,2") is ambiguous and becomes
       // Unknown with a warning.
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Sex"].ImpDataType).Kind == "SEX_CH") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Sex"].ImpDataType.Kind == "SEX_CH") {
         text = ToWide(StripQuote(GetFieldData("Sex", 0).Trim()));
         m = (text.Contains("男"));
         f = (text.Contains("女"));
@@ -266,7 +266,7 @@ namespace Cloud.SalonFactory.Client.Types
     {
       string text;
 
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Birthday"].ImpDataType).Kind == "DTE_AN") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Birthday"].ImpDataType.Kind == "DTE_AN") {
         text = ToNarrow(StripQuote(GetFieldData("Birthday", 0).Trim()));
         // CharCheck compares lengths, so for the split form the joined text with its added slashes
         // is not used for that check.
@@ -300,7 +300,7 @@ namespace Cloud.SalonFactory.Client.Types
 
     public string GetMemberCode()
     {
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["MemberCode"].ImpDataType).Kind == "CDE_NO") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["MemberCode"].ImpDataType.Kind == "CDE_NO") {
         // Cut to 9 characters before the duplicate check, so two codes that differ only after the
         // ninth character are compared by their shortened form.
         string memberCode = LengthCheck(ToMemberCodeChar(StripQuote(GetFieldData("MemberCode", 0).Trim())), 9, "会員コード");
@@ -339,7 +339,7 @@ namespace Cloud.SalonFactory.Client.Types
 
     public Address GetAddress()
     {
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Address"].ImpDataType).Kind == "ADD_EA") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Address"].ImpDataType.Kind == "ADD_EA") {
         Address address = new Address();
         address.Number = GetAddressNumber();
         // The postal code is read first because one prefecture mode looks it up from it.
@@ -380,7 +380,7 @@ namespace Cloud.SalonFactory.Client.Types
 
     public AddressNumber GetAddressNumber()
     {
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["AddressNumber"].ImpDataType).Kind == "ADN_HY") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["AddressNumber"].ImpDataType.Kind == "ADN_HY") {
         string num = ToNumberWithHyphen(StripQuote(GetFieldData("AddressNumber", 0).Trim()));
         CharCheck("AddressNumber", 0, num, "郵便番号");
 
@@ -407,7 +407,7 @@ namespace Cloud.SalonFactory.Client.Types
 
     public AddressKind GetAddressKind(AddressNumber addressNumber)
     {
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["AddressKind"].ImpDataType).Kind == "ADK_TE") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["AddressKind"].ImpDataType.Kind == "ADK_TE") {
         string text = StripQuote(GetFieldData("AddressKind", 0).Trim());
         AddressKind kind = AddressKind.ToKind(ToWide(text));
         if (kind == null) {
@@ -419,7 +419,7 @@ namespace Cloud.SalonFactory.Client.Types
         }
         return kind;
       }
-      else if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["AddressKind"].ImpDataType).Kind == "ADK_NU") {
+      else if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["AddressKind"].ImpDataType.Kind == "ADK_NU") {
         // Looked up by the concatenated postal code, so AddressList must be keyed the same way.
         string fullCode = addressNumber.ToString("");
         AddressKind kind;
@@ -446,7 +446,7 @@ namespace Cloud.SalonFactory.Client.Types
 
     public Tel GetTel()
     {
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Tel"].ImpDataType).Kind == "TEL_HY") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Tel"].ImpDataType.Kind == "TEL_HY") {
 
         string num = ToNumberWithHyphen(StripQuote(GetFieldData("Tel", 0).Trim()));
         CharCheck("Tel", 0, num, "電話番号");
@@ -478,7 +478,7 @@ namespace Cloud.SalonFactory.Client.Types
 
     public Tel GetCellular()
     {
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Cellular"].ImpDataType).Kind == "TEL_HY") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Cellular"].ImpDataType.Kind == "TEL_HY") {
 
         string num = ToNumberWithHyphen(StripQuote(GetFieldData("Cellular", 0).Trim()));
         CharCheck("Cellular", 0, num, "携帯番号");
@@ -510,7 +510,7 @@ namespace Cloud.SalonFactory.Client.Types
     public Mail GetMail()
     {
 
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Mail"].ImpDataType).Kind == "MAL_AT") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Mail"].ImpDataType.Kind == "MAL_AT") {
 
         string text = ToMailChar(StripQuote(GetFieldData("Mail", 0).Trim()));
         CharCheck("Mail", 0, text, "Ｅメール");
@@ -538,7 +538,7 @@ namespace Cloud.SalonFactory.Client.Types
 
     public string GetRemark()
     {
-      if (((AbstractKindBase)ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Remark"].ImpDataType).Kind == "TXT_NO") {
+      if (ResourceManager.ToolConfig.CustomerImp.ImpSettingList["Remark"].ImpDataType.Kind == "TXT_NO") {
         string remark = LengthCheck(ToWideWithReturn(StripQuote(GetFieldData("Remark", 0).Trim())), 1000, "注意事項");
         CharCheck("Remark", 0, remark, "注意事項");
         return remark;

@@ -371,7 +371,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 			this.AddParameter("?PaidHoliday", "0");
 			this.AddParameter("?PayKind", employee.PayKind);
 			this.AddParameter("?Pay", "0");
-			this.AddParameter("?AuthorizeFlag", (string)null);
+			this.AddParameter("?AuthorizeFlag", null);
 			this.AddParameter("?DesignateKind", employee.DesignateKind.Kind);
 			this.AddParameter("?ReservePossibleNumber", employee.ReservePossibleNumber.ToString());
 

@@ -719,7 +719,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
         public bool IsChecked()
         {
              CheckStatusKind status = GetLatestCheckStatusKind();
-             if ((object)status == null)
+             if (status == null)
              {
                  return false;
              }

@@ -308,7 +308,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 
                     // The cast to object makes this a reference null test that ignores any ==
                     // operator WorkReserveKind may define.
-                    if ((object)wrKind == null || dto.WRKind.Equals(wrKind))
+                    if (wrKind == null || dto.WRKind.Equals(wrKind))
                     {
                         // リスト追加
                         result[subKey].Add(dto);

@@ -154,7 +154,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             }
             subEmployeeCollection[subKey].Add(workPlanEmployee);
 
-            return (IDto)workPlanEmployee;
+            return workPlanEmployee;
         }
         public WorkPlan GetWorkPlan(string key)
         {

@@ -13,7 +13,7 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
 		/// <summary>
 		/// Starts with an empty, writable list so values can be added after construction.
 		/// </summary>
-		public ChartData(string label) : this(label, (IList<decimal>)new List<decimal>())
+		public ChartData(string label) : this(label, new List<decimal>())
 		{
 		}
 		public ChartData(string label, IList<decimal> values)

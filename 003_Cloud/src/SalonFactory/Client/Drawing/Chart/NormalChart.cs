@@ -329,7 +329,7 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
             PointF drawPoint = (isVer ? new PointF(point.X - size.Width - 3.0f, point.Y - size.Height / 2)
                 : new PointF(point.X - size.Width / 2, point.Y + 3.0f));
 
-            g.DrawString(text, font, (Brush)new SolidBrush(Color.Black), drawPoint);
+            g.DrawString(text, font, new SolidBrush(Color.Black), drawPoint);
 
         }
 
@@ -438,7 +438,7 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
                 //点描写
                 foreach (PointF point in linePoints)
                 {
-                    g.FillEllipse((Brush)new SolidBrush(color), new RectangleF(point.X - 4, point.Y - 4, 8, 8));
+                    g.FillEllipse(new SolidBrush(color), new RectangleF(point.X - 4, point.Y - 4, 8, 8));
 
                 }
                 //線描写
