@@ -31,12 +31,12 @@ namespace Cloud.Commons.Xml
 			{
 				return null;
 			}
-			XmlSerializer ntsr = new XmlSerializer(type);
+			XmlSerializer serializer = new XmlSerializer(type);
 			using(FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
 			{
 				// The XML root must match the given type or Deserialize throws an
 				// InvalidOperationException.
-				return ntsr.Deserialize(fs);
+				return serializer.Deserialize(fs);
 			}
 		}
 		public static void Save(string filePath, Type type, object target)
@@ -53,12 +53,12 @@ namespace Cloud.Commons.Xml
 			{
 				return;
 			}
-			XmlSerializer ntsr = new XmlSerializer(type);
+			XmlSerializer serializer = new XmlSerializer(type);
 			// FileMode.Create truncates any existing file, so a failed serialization leaves a
 			// partial file behind.
 			using(FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write))
 			{
-				ntsr.Serialize(fs, target);
+				serializer.Serialize(fs, target);
 			}
 		}
 	}
