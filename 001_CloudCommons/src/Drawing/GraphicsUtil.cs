@@ -91,11 +91,11 @@ namespace Cloud.Commons.Drawing
 			Bitmap bmp=null;
 			
 			//画面全体のデバイスコンテキストを取得する
-			IntPtr gHWND = User32.GetDC(IntPtr.Zero);
-			bmp = CreateBitmapFromHDC(gHWND, rect);
+			IntPtr screenHdc = User32.GetDC(IntPtr.Zero);
+			bmp = CreateBitmapFromHDC(screenHdc, rect);
 			// The screen DC is released only when the capture succeeds; an exception in the copy
 			// skips this call.
-			User32.ReleaseDC(IntPtr.Zero,gHWND);
+			User32.ReleaseDC(IntPtr.Zero,screenHdc);
 
 			return bmp;
 		}
