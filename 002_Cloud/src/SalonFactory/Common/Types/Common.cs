@@ -100,18 +100,18 @@ namespace Cloud.SalonFactory.Common.Types {
         /// padding ("9:05"). Minutes are always two digits.
         /// </summary>
         public string ToString(string format, bool hourZeroSuply) {
-            string d = hourZeroSuply ? "00" : "";
+            string hourFormat = hourZeroSuply ? "00" : "";
             if (format == "24:00") {
-                Time d3 = new Time(24, 0);
+                Time oneDay = new Time(24, 0);
                 // Works on a copy, because AddHour changes the instance it is called on.
-                Time d2 = this.Clone();
+                Time copy = this.Clone();
                 // Only one day is subtracted, so 49:00 prints as "25:00".
-                if (d2 >= d3) {
-                    d2 = d2.AddHour(-24);
+                if (copy >= oneDay) {
+                    copy = copy.AddHour(-24);
                 }
-                return d2.hour.ToString(d) + ":" + d2.minute.ToString("00");
+                return copy.hour.ToString(hourFormat) + ":" + copy.minute.ToString("00");
             }
-            return this.hour.ToString(d) + ":" + this.minute.ToString("00");
+            return this.hour.ToString(hourFormat) + ":" + this.minute.ToString("00");
         }
         public Time Clone() {
             return new Time(this.hour, this.minute);
