@@ -47,17 +47,16 @@ namespace Cloud.SalonFactory.Common.Types {
         /// Unknown kinds give an empty string.
         /// </summary>
         public string GetRangeKindConditionSql() {
-            string xx = this.Time1.ToString();
+            string time1Text = this.Time1.ToString();
             switch( this.RangeKind.Kind) {
                 case "B":
-                    return " <= '" + xx + "'";
+                    return " <= '" + time1Text + "'";
                 case "S":
-                    return " >= '" + xx + "'";
+                    return " >= '" + time1Text + "'";
                 case "D":
-                    string yy = Time2.ToString();
-                    return " BETWEEN '" + xx + "' AND '" + yy + "'";
+                    return " BETWEEN '" + time1Text + "' AND '" + Time2.ToString() + "'";
                 case "N":
-                    return " = '" + xx + "'";
+                    return " = '" + time1Text + "'";
             }
             return "";
         }
@@ -74,17 +73,16 @@ namespace Cloud.SalonFactory.Common.Types {
         /// in the SQL.
         /// </summary>
         public string ToString(string format) {
-            string xx = Time1.ToString(format);
+            string time1Text = Time1.ToString(format);
             switch( this.rangeKind.Kind) {
                 case "S":
-                    return xx + " ～ ";
+                    return time1Text + " ～ ";
                 case "B":
-                    return " ～ " + xx;
+                    return " ～ " + time1Text;
                 case "D":
-                    string yy = Time2.ToString(format);
-                    return xx + " ～ " + yy;
+                    return time1Text + " ～ " + Time2.ToString(format);
                 case "N":
-                    return xx;
+                    return time1Text;
             }
             return "";
         }
