@@ -20,8 +20,7 @@ namespace Cloud.SalonFactory.Common.Util
             DateTime reference = WeekUtil.GetYearStartDate(year, startMonth, weekStartDayKind, weekStartKind);
             DateTime referenceNext = WeekUtil.GetYearStartDate(year + 1, startMonth, weekStartDayKind, weekStartKind);
             // Integer division drops a leftover partial week, so a 366-day gap gives 52.
-            int weeksInYear = (referenceNext - reference).Days / 7;
-            return weeksInYear;
+            return (referenceNext - reference).Days / 7;
         }
 
         public static DateTime GetYearStartDate(int year, int startMonth, WeekStartDayKind weekStartDayKind, WeekStartKind weekStartKind)
