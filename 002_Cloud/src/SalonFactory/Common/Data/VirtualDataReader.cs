@@ -249,7 +249,6 @@ namespace Cloud.SalonFactory.Common.Data
                 result.Append("</Cli>");
 
                 int n1 = 0;
-                string[] array;
                 foreach (string[] strings in datasList)
                 {
                     result.Append("<Rec No='");
@@ -257,13 +256,12 @@ namespace Cloud.SalonFactory.Common.Data
                     result.Append("'>");
                     // Cell numbering restarts at 0 for each row so "No" indexes the header.
                     n = 0;
-                    array = strings;
-                    for (int i = 0; i < array.Length; i++)
+                    for (int i = 0; i < strings.Length; i++)
                     {
                         result.Append("<Cl No='");
                         result.Append(n++);
                         result.Append("' Va='");
-                        result.Append(SecurityElement.Escape(array[i]));
+                        result.Append(SecurityElement.Escape(strings[i]));
                         result.Append("' />");
                     }
                     result.Append("</Rec>");
