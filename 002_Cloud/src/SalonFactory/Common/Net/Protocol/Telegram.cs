@@ -353,7 +353,7 @@ namespace Cloud.SalonFactory.Common.Net.Protocol {
 			if (currentLength < HEADER_LENGTH) {
 				return false;
 			} else if (this.decodeKey == null) {
-				this.decodeKey = new byte[64];
+				this.decodeKey = new byte[HEADERLENGTH_KEY];
 				Array.Copy(base.Buffer, HEADER_ENCODE_LENGTH, this.decodeKey, 0, HEADER_ENCODE_LENGTH);
 				byte[] encodeBuffer = new byte[HEADER_ENCODE_LENGTH];
 				Array.Copy(base.Buffer, 0, encodeBuffer, 0, HEADER_ENCODE_LENGTH);
