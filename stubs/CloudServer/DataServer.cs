@@ -141,7 +141,7 @@ namespace Cloud.SalonFactory.Stubs.CloudServer {
 					if (shopCode == null) {
 						reply.Response = Telegram.RESPONSE_SESSION_ERROR;
 						response = new BinaryResponse();
-						response.Return = -1;
+						response.Return = Database.RETURN_ERROR;
 					} else {
 						reply.Response = Telegram.RESPONSE_OK;
 						reply.SessionId = sessionId;
