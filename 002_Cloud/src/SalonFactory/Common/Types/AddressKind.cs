@@ -182,16 +182,16 @@ namespace Cloud.SalonFactory.Common.Types
         /// </summary>
         public static IList<DictionaryEntry> GetFlagAddressKinds(AddressFlag addressFlag)
         {
-            IList<DictionaryEntry> allAddressKindsList = new List<DictionaryEntry>();
-            allAddressKindsList.Add(new DictionaryEntry(NO_SELECT, NAMES[0]));
+            IList<DictionaryEntry> flagAddressKindsList = new List<DictionaryEntry>();
+            flagAddressKindsList.Add(new DictionaryEntry(NO_SELECT, NAMES[0]));
             for (int i = 1; i < NAMES.Length; i++)
             {
                 if (addressFlag.IsInclude(i))
                 {
-                    allAddressKindsList.Add(new DictionaryEntry(i.ToString(NO_SELECT), NAMES[i]));
+                    flagAddressKindsList.Add(new DictionaryEntry(i.ToString(NO_SELECT), NAMES[i]));
                 }
             }
-            return allAddressKindsList;
+            return flagAddressKindsList;
         }
 
         /// <summary>
