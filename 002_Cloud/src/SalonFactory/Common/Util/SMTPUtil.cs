@@ -62,7 +62,7 @@ namespace Cloud.SalonFactory.Common.Util
             client.Connect(serverName, port);
 
             // 通信を行うオブジェクトを宣言
-            NetworkStream nsReader = client.GetStream();
+            NetworkStream stream = client.GetStream();
 
             // サーバーへの接続に失敗した場合は処理を抜ける
             if (!client.Connected)
@@ -85,9 +85,9 @@ namespace Cloud.SalonFactory.Common.Util
 
             // POP3認証処理
             // ユーザ送信
-            int bytesRead = nsReader.Read(response, 0, response.Length);
-            nsReader.Write(sUser, 0, sUser.Length);
-            bytesRead = nsReader.Read(response, 0, response.Length);    // pop3サーバーからの応答を受け取る
+            int bytesRead = stream.Read(response, 0, response.Length);
+            stream.Write(sUser, 0, sUser.Length);
+            bytesRead = stream.Read(response, 0, response.Length);    // pop3サーバーからの応答を受け取る
 
             // 受信結果を取得
             responseLine = string.Empty;
@@ -98,8 +98,8 @@ namespace Cloud.SalonFactory.Common.Util
                 return false;
 
             // パスワード送信
-            nsReader.Write(sPass, 0, sPass.Length);
-            bytesRead = nsReader.Read(response, 0, response.Length);    //応答
+            stream.Write(sPass, 0, sPass.Length);
+            bytesRead = stream.Read(response, 0, response.Length);    //応答
 
             // 受信結果を取得
             responseLine = string.Empty;
@@ -110,10 +110,10 @@ namespace Cloud.SalonFactory.Common.Util
                 return false;
 
             // QUIT送信
-            nsReader.Write(sQuit, 0, sQuit.Length);
+            stream.Write(sQuit, 0, sQuit.Length);
 
             // 接続を閉じる
-            nsReader.Close();
+            stream.Close();
 
             // 接続管理オブジェクトを開放
             client.Close();
