@@ -1387,53 +1387,53 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 					} else {
 						thisEmployeeAnalyzeTotal = nextEmployeeAnalyze;
 					}
-					int zc = 0;
+					int fieldRowOffset = 0;
 					//集計結果ヘッダ
 					foreach(string y in configKeyList) {
-						int xc = 0;
-						int zxc = 0;
+						int shownLevelRow = 0;
+						int levelIndex = 0;
 
 						foreach(string zValue in newAllCalsKeyList1.Values) {
 							// - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - 
 							// 項目編集
 							// - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - 
 							//スタッフ総額
-							if(showFlags[zxc]) {
+							if(showFlags[levelIndex]) {
 								// Column 0 holds the staff total on every row, so the later row
 								// sort keeps each block together.
-								this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+xc+zc,0].Value = thisEmployeeAnalyzeTotal.TotalPrice;
-								this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+xc+zc,1].Tag = new object[]{emp, thisEmployeeAnalyzeTotal.TotalPrice};
-								this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+xc+zc,1].Value = emp.Name.ToString()+"\r\n" + thisEmployeeAnalyzeTotal.TotalPrice.ToString("C");
-								this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+xc+zc,3].Value = ((Cloud.SalonFactory.Main.Common.Field)fieldList[y]).Name;
-								this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+xc+zc,4].Value = zValue;
-								if(xc>0) {
-									this.employeeAnalyzeSpread_Sheet1.Rows[yOffset+xc+zc].BackColor = Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.BACK_COLOR_GRAY;
+								this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+shownLevelRow+fieldRowOffset,0].Value = thisEmployeeAnalyzeTotal.TotalPrice;
+								this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+shownLevelRow+fieldRowOffset,1].Tag = new object[]{emp, thisEmployeeAnalyzeTotal.TotalPrice};
+								this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+shownLevelRow+fieldRowOffset,1].Value = emp.Name.ToString()+"\r\n" + thisEmployeeAnalyzeTotal.TotalPrice.ToString("C");
+								this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+shownLevelRow+fieldRowOffset,3].Value = ((Cloud.SalonFactory.Main.Common.Field)fieldList[y]).Name;
+								this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+shownLevelRow+fieldRowOffset,4].Value = zValue;
+								if(shownLevelRow>0) {
+									this.employeeAnalyzeSpread_Sheet1.Rows[yOffset+shownLevelRow+fieldRowOffset].BackColor = Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.BACK_COLOR_GRAY;
 								} else {
 									if(yOffset != 0) {
 										employeeAnalyzeSpread_Sheet1.Rows[yOffset].Border = new FarPoint.Win.ComplexBorder(null, new FarPoint.Win.ComplexBorderSide(FarPoint.Win.ComplexBorderSideStyle.ThinLine), null, null);
 									}
-									this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+xc+zc,0].RowSpan = showColCount*xCount;
-									this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+xc+zc,1].RowSpan = showColCount*xCount;
-									this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+xc+zc,2].RowSpan = showColCount*xCount;
-									this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+xc+zc,3].RowSpan = showColCount;
-									if(zc == 0) {
+									this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+shownLevelRow+fieldRowOffset,0].RowSpan = showColCount*xCount;
+									this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+shownLevelRow+fieldRowOffset,1].RowSpan = showColCount*xCount;
+									this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+shownLevelRow+fieldRowOffset,2].RowSpan = showColCount*xCount;
+									this.employeeAnalyzeSpread_Sheet1.Cells[yOffset+shownLevelRow+fieldRowOffset,3].RowSpan = showColCount;
+									if(fieldRowOffset == 0) {
 										// Picks the detail button image that fits the block
 										// height. Heights with no matching case get no button.
 										switch(showColCount*xCount) {
-											case 1: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+xc+zc, 2, "D2"); break;
-											case 2: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+xc+zc, 2, "D2"); break;
-											case 3: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+xc+zc, 2, "D3"); break;
-											case 4: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+xc+zc, 2, "D4"); break;
-											case 6: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+xc+zc, 2, "D6"); break;
-											case 9: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+xc+zc, 2, "D9"); break;
+											case 1: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+shownLevelRow+fieldRowOffset, 2, "D2"); break;
+											case 2: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+shownLevelRow+fieldRowOffset, 2, "D2"); break;
+											case 3: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+shownLevelRow+fieldRowOffset, 2, "D3"); break;
+											case 4: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+shownLevelRow+fieldRowOffset, 2, "D4"); break;
+											case 6: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+shownLevelRow+fieldRowOffset, 2, "D6"); break;
+											case 9: this.employeeAnalyzeSpreadCellButton.SetButton(yOffset+shownLevelRow+fieldRowOffset, 2, "D9"); break;
 										}
 									}
 								}
-								xc++;
+								shownLevelRow++;
 							}
-							zxc++;
+							levelIndex++;
 						}
-						zc+=showColCount;
+						fieldRowOffset+=showColCount;
 					}
 
 					//**********************************
@@ -1456,7 +1456,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 								// dCount counts the hidden comparison levels met so far, so the
 								// shown levels are packed into consecutive rows. For example, with
 								// the flags {true, false, true}, level 2 lands in row yOffset+1.
-								int yah = yOffset+dataIndex-dCount;
+								int levelRow = yOffset+dataIndex-dCount;
 								string thisKey = item.Key+CROSS+dayEntry.Key;
 								//日次データ
 								if((string)dayEntry.Key != SUM) {
@@ -1467,27 +1467,27 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 									// skipped, and its cell shows the empty result instead.
 									if(thisKey == aDateKey && dataIndex == aPastShowLevel) {
 										//日次構成一致
-										if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[yah,xOffset].Tag = aEmployeeAnalyze;
+										if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow,xOffset].Tag = aEmployeeAnalyze;
 										System.Console.WriteLine(thisKey+", "+aDateKey+". "+dataIndex+", "+aPastShowLevel+"＜―");
 										int j = 0;
-										int zj = 0;
+										int colOffset = 0;
 										//配置フィールドループ
 										foreach(string col in configKeyList) {
-											zj = 0;
+											colOffset = 0;
 											//フィールド生成
-											if(isShow) GetEmployeeAnalyzeValue(col, aEmployeeAnalyze, yah+j, xOffset+zj);
-											zj++;
+											if(isShow) GetEmployeeAnalyzeValue(col, aEmployeeAnalyze, levelRow+j, xOffset+colOffset);
+											colOffset++;
 											if(isTotalPercentShowKind) {
 												// The period total for the same level, found by
 												// position in totalEmployeeAnalyzeList. This assumes
 												// that list holds one entry per comparison level at
 												// the front.
-												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[yah+j,xOffset+zj].Value = GetTotalPercent(col, aEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
-												zj++;
+												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, aEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
+												colOffset++;
 											}
 											if(isPastPercentShowKind) {
-												if(isPrevShow) GetPastPercent(col, calcEmployeeAnalyze, aEmployeeAnalyze, yah-1+j, xOffset+zj);
-												zj++;
+												if(isPrevShow) GetPastPercent(col, calcEmployeeAnalyze, aEmployeeAnalyze, levelRow-1+j, xOffset+colOffset);
+												colOffset++;
 											}
 
 											j+=showColCount;
@@ -1511,20 +1511,20 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 										System.Console.WriteLine(thisKey+", "+aDateKey+". "+dataIndex+", "+aPastShowLevel);
 										//配置フィールドループ
 										int j = 0;
-										int zj = 0;
+										int colOffset = 0;
 										foreach(string col in configKeyList) {
-											zj = 0;
+											colOffset = 0;
 											//フィールド生成
-											if(isShow) GetEmployeeAnalyzeValue(col, nextEmployeeAnalyze, yah+j, xOffset+zj);
-											zj++;
+											if(isShow) GetEmployeeAnalyzeValue(col, nextEmployeeAnalyze, levelRow+j, xOffset+colOffset);
+											colOffset++;
 											if(isTotalPercentShowKind) {
-												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[yah+j,xOffset+zj].Value = GetTotalPercent(col, nextEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
-												zj++;
+												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, nextEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
+												colOffset++;
 											}
 
 											if(isPastPercentShowKind) {
-												if(isPrevShow) GetPastPercent(col, calcEmployeeAnalyze, nextEmployeeAnalyze, yah-1+j, xOffset+zj);
-												zj++;
+												if(isPrevShow) GetPastPercent(col, calcEmployeeAnalyze, nextEmployeeAnalyze, levelRow-1+j, xOffset+colOffset);
+												colOffset++;
 											}
 
 											j+=showColCount;
@@ -1539,24 +1539,24 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 									// list, walked by its own cursor indexT.
 									if(thisKey == tDateKey && dataIndex == tPastShowLevel) {
 										//日次構成一致
-										if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[yah,xOffset].Tag = tEmployeeAnalyze;
+										if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow,xOffset].Tag = tEmployeeAnalyze;
 										System.Console.WriteLine("T:"+thisKey+", "+tDateKey+". "+dataIndex+", "+tPastShowLevel+"＜―");
 
 										int j = 0;
-										int zj = 0;
+										int colOffset = 0;
 										//配置フィールドループ
 										foreach(string col in configKeyList) {
-											zj = 0;
+											colOffset = 0;
 											//フィールド生成
-											if(isShow) GetEmployeeAnalyzeValue(col, tEmployeeAnalyze, yah+j, xOffset+zj);
-											zj++;
+											if(isShow) GetEmployeeAnalyzeValue(col, tEmployeeAnalyze, levelRow+j, xOffset+colOffset);
+											colOffset++;
 											if(isTotalPercentShowKind) {
-												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[yah+j,xOffset+zj].Value = GetTotalPercent(col, tEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
-												zj++;
+												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, tEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
+												colOffset++;
 											}
 											if(isPastPercentShowKind) {
-												if(isPrevShow) GetPastPercent(col, calcEmployeeAnalyze, tEmployeeAnalyze, yah-1+j, xOffset+zj);
-												zj++;
+												if(isPrevShow) GetPastPercent(col, calcEmployeeAnalyze, tEmployeeAnalyze, levelRow-1+j, xOffset+colOffset);
+												colOffset++;
 											}
 											j+=showColCount;
 										}
@@ -1578,19 +1578,19 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 										System.Console.WriteLine("T:"+thisKey+", "+tDateKey+". "+dataIndex+", "+tPastShowLevel);
 										//配置フィールドループ
 										int j = 0;
-										int zj = 0;
+										int colOffset = 0;
 										foreach(string col in configKeyList) {
-											zj = 0;
+											colOffset = 0;
 											//フィールド生成
-											if(isShow) GetEmployeeAnalyzeValue(col, nextEmployeeAnalyze, yah+j, xOffset+zj);
-											zj++;
+											if(isShow) GetEmployeeAnalyzeValue(col, nextEmployeeAnalyze, levelRow+j, xOffset+colOffset);
+											colOffset++;
 											if(isTotalPercentShowKind) {
-												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[yah+j,xOffset+zj].Value = GetTotalPercent(col, nextEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
-												zj++;
+												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, nextEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
+												colOffset++;
 											}
 											if(isPastPercentShowKind) {
-												if(isPrevShow) GetPastPercent(col, calcEmployeeAnalyze, nextEmployeeAnalyze, yah-1+j, xOffset+zj);
-												zj++;
+												if(isPrevShow) GetPastPercent(col, calcEmployeeAnalyze, nextEmployeeAnalyze, levelRow-1+j, xOffset+colOffset);
+												colOffset++;
 											}
 
 											j+=showColCount;
@@ -1601,7 +1601,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 									}
 								}
 								//先頭縦罫線
-								if(yah == 0) {
+								if(levelRow == 0) {
 									if((string)dayEntry.Key == SUM && kind.Kind == kindList[0].Kind) {
 										this.employeeAnalyzeSpread_Sheet1.Columns[xOffset].Border = new FarPoint.Win.ComplexBorder(new FarPoint.Win.ComplexBorderSide(FarPoint.Win.ComplexBorderSideStyle.ThinLine, Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.FORE_COLOR_RED), null, null, null);
 									} else {
@@ -1634,7 +1634,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 					//ヨコ回し
 					int dayCount = days.Count;
 					int menuKindSetCount = kindList.Count;
-					int dostx = 5;
+					int groupCol = 5;
 					for(int dayIndex = 0; dayIndex < dayCount; dayIndex++) {
 						//メニュー区分ループ
 						for(int menuIndex = 0; menuIndex < menuKindSetCount; menuIndex++) {
@@ -1650,7 +1650,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 									// row 3, and the next staff is 6 rows further down.
 									int rankTarget = showIndex + showColCount * itemIndex;
 									for(int row = 0; row < rowCount; row++) {
-										string cellValue = (string)this.employeeAnalyzeSpread_Sheet1.Cells[rankTarget, dostx].Value;
+										string cellValue = (string)this.employeeAnalyzeSpread_Sheet1.Cells[rankTarget, groupCol].Value;
 										rankSortList.Add(new DictionaryEntry(rankTarget, cellValue));
 										rankTarget += showColCount * xCount;
 									}
@@ -1665,7 +1665,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 											// The rank column is the last of the uCount
 											// sub-columns, so it is only correct when the ranking
 											// column is added last in the header loop.
-											this.employeeAnalyzeSpread_Sheet1.Cells[(int)rankSortList[i].Key, dostx+(uCount-1)].Value = "―";
+											this.employeeAnalyzeSpread_Sheet1.Cells[(int)rankSortList[i].Key, groupCol+(uCount-1)].Value = "―";
 										} else {
 											decimal dec = Decimal.Parse((string)rankSortList[i].Value);
 											// Dense ranking: equal values share a rank and the
@@ -1678,17 +1678,17 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 											}
 											if(rank <= 3) {
 												//1～3位なら青字
-												this.employeeAnalyzeSpread_Sheet1.Cells[(int)rankSortList[i].Key, dostx+(uCount-1)].ForeColor = Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.FORE_COLOR_BLUE;
+												this.employeeAnalyzeSpread_Sheet1.Cells[(int)rankSortList[i].Key, groupCol+(uCount-1)].ForeColor = Cloud.SalonFactory.Common.Sys.SalonFactoryCommon.FORE_COLOR_BLUE;
 											}
-											this.employeeAnalyzeSpread_Sheet1.Cells[(int)rankSortList[i].Key, dostx+(uCount-1)].Value = rank.ToString();
+											this.employeeAnalyzeSpread_Sheet1.Cells[(int)rankSortList[i].Key, groupCol+(uCount-1)].Value = rank.ToString();
 										}
 									}
 								}
 							}
-							// dostx moves one column group per menu kind, matching xOffset +=
+							// groupCol moves one column group per menu kind, matching xOffset +=
 							// uCount in the fill loop. Both loops must keep days and kindList in
 							// the same order.
-							dostx += uCount;
+							groupCol += uCount;
 						}
 					}
 				}
