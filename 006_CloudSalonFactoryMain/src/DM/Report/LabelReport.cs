@@ -260,8 +260,8 @@ namespace Cloud.SalonFactory.Main.DM.Report
 
                 // The address is measured with its two name parts joined. If the pair is wider
                 // than the box, GetTextList2 is asked for the two-line layout.
-                var tst = customer.Address.Name2 + customer.Address.Name3;
-                var isTwoLineAddress = GraphicsUtil.GetStringSize(tst, GetFont(ResourceManager.LabelConfig.Label.ToAddressFontSize), GraphicsUnit.Inch).Width > this.addressTextBox.Width;
+                var joinedAddressName = customer.Address.Name2 + customer.Address.Name3;
+                var isTwoLineAddress = GraphicsUtil.GetStringSize(joinedAddressName, GetFont(ResourceManager.LabelConfig.Label.ToAddressFontSize), GraphicsUnit.Inch).Width > this.addressTextBox.Width;
 
                 var textList = customer.Address.GetTextList2(true, true, ResourceManager.LabelConfig.Label.PostCodeHeader, isTwoLineAddress);
 
