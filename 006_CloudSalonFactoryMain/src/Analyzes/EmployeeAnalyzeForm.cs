@@ -1047,12 +1047,10 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 					EmployeeDetailAnalyzeForm employeeDetailAnalyzeForm = new EmployeeDetailAnalyzeForm(employee, YMWDTKind.None, new Cloud.SalonFactory.Common.Types.MultiDateRange(), this.postMenuCollectionKindList, this.postMenuKindList);
 					employeeDetailAnalyzeForm.ShowDialog();
 				} else if(ymwdtKind.IsWeek()) {
-					Cloud.SalonFactory.Common.Types.YearWeekRange yearWeekRange = this.postYearWeekRange;
-					EmployeeDetailAnalyzeForm employeeDetailAnalyzeForm = new EmployeeDetailAnalyzeForm(employee, ymwdtKind, yearWeekRange, this.postMenuCollectionKindList, this.postMenuKindList);
+					EmployeeDetailAnalyzeForm employeeDetailAnalyzeForm = new EmployeeDetailAnalyzeForm(employee, ymwdtKind, this.postYearWeekRange, this.postMenuCollectionKindList, this.postMenuKindList);
 					employeeDetailAnalyzeForm.ShowDialog();
 				} else {
-					Cloud.SalonFactory.Common.Types.MultiDateRange multiDateRange = this.postMultiDateRange;
-					EmployeeDetailAnalyzeForm employeeDetailAnalyzeForm = new EmployeeDetailAnalyzeForm(employee, ymwdtKind, multiDateRange, this.postMenuCollectionKindList, this.postMenuKindList);
+					EmployeeDetailAnalyzeForm employeeDetailAnalyzeForm = new EmployeeDetailAnalyzeForm(employee, ymwdtKind, this.postMultiDateRange, this.postMenuCollectionKindList, this.postMenuKindList);
 					employeeDetailAnalyzeForm.ShowDialog();
 				}
 			} finally {
@@ -1953,11 +1951,9 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 			if(!this.termDateEnablePanel.Checked) return null;
 			Cloud.SalonFactory.Common.Types.YMWDTKind ymwdtKind = this.ymwdtCheckControl.GetKind();
 			if(ymwdtKind.Kind == "W") {
-				Cloud.SalonFactory.Common.Types.YearWeekRange yw = this.yearWeekRangeControl2.GetYearWeekRange();
-				return yw.CreateBetweenDateRange();
+				return this.yearWeekRangeControl2.GetYearWeekRange().CreateBetweenDateRange();
 			} else {
-				Cloud.SalonFactory.Common.Types.MultiDateRange md = this.dateYMDRangeControl2.GetMultiDateRange();
-				return md.CreateBetweenDateRange();
+				return this.dateYMDRangeControl2.GetMultiDateRange().CreateBetweenDateRange();
 			}
 		}
 

@@ -569,8 +569,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
 
             // The staff member is reloaded by code, replacing the object passed in, so the name
             // and entry date come from the full record.
-            Employee tempEmployee = employeeDao.GetFullEmployee(employee.EmployeeCode);
-			this.employee = tempEmployee;
+			this.employee = employeeDao.GetFullEmployee(employee.EmployeeCode);
 
 			// Week mode uses yearWeekRange, set only by the first constructor, while other kinds
 			// use multiDateRange from the second; calling the wrong one leaves the needed range

@@ -152,8 +152,7 @@ namespace Cloud.SalonFactory.Main.Analyzes.Controls {
             else if (this.yearRadio.Checked) {   //年間
                 // The end is the day before the next period's start. With month 4 and year 2020 it
                 // is 2021-03-31.
-                DateTime dt = new DateTime((int)this.year.Value + 1, this.analyzeSetting.YearStartMonth, 1);
-                return dt.AddDays(-1);
+                return new DateTime((int)this.year.Value + 1, this.analyzeSetting.YearStartMonth, 1).AddDays(-1);
             }
             else if (this.rangeRadio.Checked) {  //任意期間
                 return this.dateRange.Date2;
