@@ -394,8 +394,7 @@ namespace Cloud.SalonFactory.Main.DM {
 				sqlFilterList.Add( "DMH.EmployeeCode = '" + employeeComboBox.SelectedValue.ToString().Replace( "'", "''" ) + "' " );
 			}
 
-			IList<string>[] ret = { sqlFilterList, sqlAndFilterList };
-			return ret;
+			return new IList<string>[] { sqlFilterList, sqlAndFilterList };
 		}
 
 		private IList<string> GetOrderList() {

@@ -680,7 +680,7 @@ namespace Cloud.SalonFactory.Main.DM
         /// </summary>
         private PostCardConfig ReadFormValue()
         {
-            PostCardConfig config = new PostCardConfig {
+            return new PostCardConfig {
                 AddressDirection = this.directionVRadio.Checked ? "V" : "H",
                 AddressFont = this.addressFontComboBox.SelectedValue.ToString(),
                 FromAddressFontSize = this.fromAddressFontSize.GetFontSize(),
@@ -698,7 +698,6 @@ namespace Cloud.SalonFactory.Main.DM
                 LeftMargin = (float) this.leftMarginNumeric.Value,
                 TopMargin = (float) this.topMarginNumeric.Value
             };
-            return config;
         }
 
         /// <summary>

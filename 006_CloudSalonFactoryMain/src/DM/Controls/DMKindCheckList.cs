@@ -155,8 +155,7 @@ namespace Cloud.SalonFactory.Main.DM.Controls {
                     }
                 }
             }
-            string[] ret = new string[] { retVal[0].ToString(), retVal[1].ToString() };
-            return ret;
+            return new string[] { retVal[0].ToString(), retVal[1].ToString() };
         }
 
         /// <summary>

@@ -727,8 +727,7 @@ namespace Cloud.SalonFactory.Main.DM.Controls
 						float requredWidth;
 						if (!isVertical)
 						{
-								SizeF stringSize = g.MeasureString(text, font);
-								requredWidth = stringSize.Width;
+								requredWidth = g.MeasureString(text, font).Width;
 						}
 						else
 						{
@@ -751,8 +750,7 @@ namespace Cloud.SalonFactory.Main.DM.Controls
 										// In vertical mode the character box is measured again at
 										// each step, and the length is the character count times
 										// its height.
-										SizeF charSizeSize = this.GetReportCharSize(fontFamily, fontSize);
-										charSize = charSizeSize.Height;
+										charSize = this.GetReportCharSize(fontFamily, fontSize).Height;
 										checkWidth = charSize * text.Length;
 								}
 								else

@@ -201,9 +201,7 @@ namespace Cloud.SalonFactory.Main.DM.Report {
             // Postal-code digits always use the configured digit font; all other text uses the
             // family chosen in SetFontFamily.
             var family = isAddressNumber ? ResourceManager.PostCardConfig.AddressNumFont : this.fontFamily;
-            var font = new Font(family, size);
-
-            return font;
+            return new Font(family, size);
         }
         
         /// <summary>送り主住所番号枠位置セット</summary>
@@ -348,8 +346,7 @@ namespace Cloud.SalonFactory.Main.DM.Report {
                 {
                     fontSize -= 0.5F;
                     if(isVertical){
-                        SizeF size = GetReportCharSize(fontSize);
-                        charSize = size.Height;
+                        charSize = GetReportCharSize(fontSize).Height;
                         width = charSize * longestText.Length;
                     }
                     else
