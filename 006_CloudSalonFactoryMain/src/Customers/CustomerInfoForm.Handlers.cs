@@ -777,8 +777,7 @@ namespace Cloud.SalonFactory.Main.Customers {
             // The search frame moves up into the space of the hidden arrangement spread, with a 6
             // px gap. For example, a 100 px spread makes the frame 106 px taller, and showing it
             // again reverses both the move and the height change exactly.
-            bool ver2 = conditionArrangeSpread.Visible;
-            if(ver2) {
+            if(conditionArrangeSpread.Visible) {
                 conditionArrangeSpread.Visible = false;
                 seachFrame.Location = new System.Drawing.Point(seachFrame.Location.X, conditionArrangeSpread.Location.Y);
                 seachFrame.Height += conditionArrangeSpread.Height + 6;
