@@ -672,14 +672,14 @@ namespace Cloud.SalonFactory.Main.Customers
                     return whereInNumeric;
                 case "IN_MAIL":
                     String whereInMail = "";
-                    foreach (DictionaryEntry inFile in (IList)value)
+                    foreach (DictionaryEntry checkedItem in (IList)value)
                     {
                         // Each checked DM item key is an object array. Element 0 is the kind,
                         // where "E" means e-mail, and element 1 is the e-mail kind.
-                        object[] lsa = inFile.Key as object[];
-                        if (lsa[0].Equals("E"))
+                        object[] dmKinds = checkedItem.Key as object[];
+                        if (dmKinds[0].Equals("E"))
                         {
-                            whereInMail += "'" + lsa[1] + "', ";
+                            whereInMail += "'" + dmKinds[1] + "', ";
                         }
                     }
                     // The field and IN prefix are added only when at least one item was collected.
@@ -691,14 +691,14 @@ namespace Cloud.SalonFactory.Main.Customers
                     return whereInMail;
                 case "IN_PRINT":
                     String whereInPrint = "";
-                    foreach (DictionaryEntry inFile in (IList)value)
+                    foreach (DictionaryEntry checkedItem in (IList)value)
                     {
-                        object[] lsa = inFile.Key as object[];
+                        object[] dmKinds = checkedItem.Key as object[];
                         // Non-e-mail items are keyed as "kind-emailkind" to match
                         // CONCAT(DMH.DMKind, '-', DMH.DMEmailKind).
-                        if (!lsa[0].Equals("E"))
+                        if (!dmKinds[0].Equals("E"))
                         {
-                            whereInPrint += "'" + lsa[0] + "-" + lsa[1] + "', ";
+                            whereInPrint += "'" + dmKinds[0] + "-" + dmKinds[1] + "', ";
                         }
                     }
                     if (whereInPrint.Length >= 2)
