@@ -148,10 +148,10 @@ namespace Cloud.SalonFactory.Main.DM {
 			// Only configured names found in the field table get a spread column, so the spread
 			// index (count) can fall behind the position in allColNameList whenever a name is
 			// skipped.
-			foreach( string col__ in allColNameList ) {
-				if( flTable.ContainsKey( col__ ) ) {
+			foreach( string colName in allColNameList ) {
+				if( flTable.ContainsKey( colName ) ) {
 					spread_Sheet.ColumnCount += 1;
-					AddField( count, col__ );
+					AddField( count, colName );
 					count ++;
 				}
 			}
@@ -222,9 +222,9 @@ namespace Cloud.SalonFactory.Main.DM {
 			if( historyList == null || historyList.Count == 0 ) return;
 
 			// RowCount was just set to 0, so rows are always filled starting from index 0.
-			int colMemberHeaderIdx = spread_Sheet.RowCount;
+			int firstRow = spread_Sheet.RowCount;
 
-			int colIndex = colMemberHeaderIdx;
+			int rowIndex = firstRow;
 			IList<string> allColNameList = FieldForm.GetListedConfigCols( new DMHistoryFieldList() );
 
 			spread.SuspendLayout();
@@ -233,7 +233,7 @@ namespace Cloud.SalonFactory.Main.DM {
 
 				spread_Sheet.RowCount ++;
 
-				spread_Sheet.Rows[ colIndex ].Tag = slip;
+				spread_Sheet.Rows[ rowIndex ].Tag = slip;
 
 				// The loop runs one step past the configured columns (<= Count) so the final index
 				// lands on the edit button column that SetSpreadCols appends last.
@@ -242,7 +242,7 @@ namespace Cloud.SalonFactory.Main.DM {
 					object colValue = "";
 					if( j == allColNameList.Count ) {
 						// 編集
-						cellButton.SetButton( colIndex, j, "ED" );
+						cellButton.SetButton( rowIndex, j, "ED" );
 						continue;
 					}
 
@@ -279,13 +279,13 @@ namespace Cloud.SalonFactory.Main.DM {
 							}
 							break;
 					}
-					spread_Sheet.Cells[ colIndex, j ].Value = colValue;
+					spread_Sheet.Cells[ rowIndex, j ].Value = colValue;
 				}
 
-				colIndex++;
+				rowIndex++;
 			}
 			// The first row header cell is spread across every row added in this call.
-			spread_Sheet.RowHeader.Cells.Get( colMemberHeaderIdx, 0 ).RowSpan = colIndex - colMemberHeaderIdx;
+			spread_Sheet.RowHeader.Cells.Get( firstRow, 0 ).RowSpan = rowIndex - firstRow;
 
 			spread.ResumeLayout( true );
 		}
