@@ -721,7 +721,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                             // null. PastShowLevel must lie in 0..3 or the array index throws.
                             for (int i = resultList.Count - 1, j = 0; i >= 0 && j < 4; i--, j++) {
                                 CrossAnalyze crossAnalyze = resultList[i];
-                                if (crossAnalyze.GroupText == ("*" + CROSS + "*")) {
+                                if (crossAnalyze.GroupText == (SUM + CROSS + SUM)) {
                                     totalDataList[crossAnalyze.PastShowLevel] = crossAnalyze;
                                 }
                                 else {
@@ -823,7 +823,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                                         // A row key of "*" marks the total row. Only its first
                                         // visible level gets the red top border, and
                                         // totalResultRow remembers it for the corner cell below.
-                                        if ((string)rowEntry.Key == "*") {
+                                        if ((string)rowEntry.Key == SUM) {
                                             crossAnalyzeSpread_Sheet1.RowHeader.Cells[rowCount + rowNumber, 1].BackColor = SalonFactoryCommon.BACK_COLOR_RED;
 
                                             // 初めの一つ目の合計の時は、赤枠
@@ -922,7 +922,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                                             // It shows the sum of the columns collected so far on
                                             // this row. The accumulator is then cleared so the
                                             // next row starts from zero.
-                                            if ((string)colEntry.Key == "*" && prePastData[j] != null) {
+                                            if ((string)colEntry.Key == SUM && prePastData[j] != null) {
                                                 foreach (string item in colList) {
                                                     if (useFlag) {
                                                         crossAnalyzeSpread_Sheet1.Cells[useRow, colCount + columnNumber].Value = GetCrossAnalyzeValue(item, prePastData[j]);
@@ -972,7 +972,7 @@ namespace Cloud.SalonFactory.Main.Analyzes
                                         }
 
                                         // 合計の時は、赤
-                                        if (useRow == 0 && (string)colEntry.Key == "*") {
+                                        if (useRow == 0 && (string)colEntry.Key == SUM) {
                                             for (int u = 0; u < columnNumber; u++) {
                                                 crossAnalyzeSpread_Sheet1.ColumnHeader.Cells[1, colCount + u].BackColor = SalonFactoryCommon.BACK_COLOR_RED;
                                             }

@@ -1206,7 +1206,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 				Cloud.SalonFactory.Common.Types.HashtableList days = this.GetDays(ymwdtKind);
 				// "*" is the SUM key. The total column is always appended after the date columns,
 				// even when days is empty.
-				days.Add("*", "合計");
+				days.Add(SUM, "合計");
 
 				//集計表クリア
 				this.employeeAnalyzeSpread_Sheet1.ColumnHeader.Rows.Default.Height = 20f;

@@ -1323,11 +1323,11 @@ namespace Cloud.SalonFactory.Main.Analyzes
                             // that records without that attribute still have a place to land.
                             if (item.IsCustomer() && !item.IsSex())
                             {
-                                itemKinds.Add("?", "不明（非会員）");
+                                itemKinds.Add(NULL, "不明（非会員）");
                             }
                             else if (item.IsAgeRange())
                             {
-                                itemKinds.Add("?", "不明");
+                                itemKinds.Add(NULL, "不明");
                             }
 
                             // Spreadの行クリック時、或いはSpreadタブ移動時等でSpreadの再設定が可能となる
@@ -1565,11 +1565,11 @@ namespace Cloud.SalonFactory.Main.Analyzes
 
             if (item.IsCustomer() && !item.IsSex())
             {
-                itemKinds.Add("?", "不明（非会員）");
+                itemKinds.Add(NULL, "不明（非会員）");
             }
             else if (item.IsAgeRange())
             {
-                itemKinds.Add("?", "不明");
+                itemKinds.Add(NULL, "不明");
             }
 
             this.SetNewSpreadRows(sheet, itemKinds);
