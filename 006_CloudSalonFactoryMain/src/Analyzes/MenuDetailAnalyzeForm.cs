@@ -96,26 +96,26 @@ namespace Cloud.SalonFactory.Main.Analyzes
             }
             else
             {
-                DateYMDRangeControl yMDteYMDRangeControl = new DateYMDRangeControl();
-                yMDteYMDRangeControl.SetMultiDateRange(this.multiDateRange);
+                DateYMDRangeControl dateYMDRangeControl = new DateYMDRangeControl();
+                dateYMDRangeControl.SetMultiDateRange(this.multiDateRange);
                 switch (ymwdtKind.Kind)
                 {
                     case "Y":
-                        yMDteYMDRangeControl.Mode = DateMode.Year;
+                        dateYMDRangeControl.Mode = DateMode.Year;
                         break;
                     case "M":
-                        yMDteYMDRangeControl.Mode = DateMode.Month;
+                        dateYMDRangeControl.Mode = DateMode.Month;
                         break;
                     case "D":
-                        yMDteYMDRangeControl.Mode = DateMode.Day;
+                        dateYMDRangeControl.Mode = DateMode.Day;
                         break;
                     // "T" is displayed with the same day mode as "D".
                     case "T":
-                        yMDteYMDRangeControl.Mode = DateMode.Day;
+                        dateYMDRangeControl.Mode = DateMode.Day;
                         break;
                 }
                 this.termUnitLabel.Text = "集計単位 ： " + this.ymwdtKind.Name;
-                this.termLabel.Text = "集計期間 ： " + yMDteYMDRangeControl.GetText();
+                this.termLabel.Text = "集計期間 ： " + dateYMDRangeControl.GetText();
                 this.dateRange = multiDateRange.CreateBetweenDateRange();
             }
             // The group's short name comes from the common-name table, keyed by the menu kind and
