@@ -996,11 +996,11 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 {
                     // Only the spreads after the clicked one are refreshed, and they keep their
                     // rows unless they are week or day spreads.
-                    bool sheetDispose = this.Search(startNumber + 1, false);
+                    bool succeeded = this.Search(startNumber + 1, false);
 
                     // On failure the earlier text box or date value is restored, and the click is
                     // cancelled so that the selection does not move.
-                    if (!sheetDispose)
+                    if (!succeeded)
                     {
                         switch (startNumber)
                         {
@@ -2020,9 +2020,9 @@ namespace Cloud.SalonFactory.Main.Analyzes
             {
                 // On failure the previous mode is restored through its tag, with isCancel set so
                 // the restore itself does not search again.
-                bool sheetDispose = this.Search(this.initNumber, true);
+                bool succeeded = this.Search(this.initNumber, true);
 
-                if (!sheetDispose)
+                if (!succeeded)
                 {
                     this.isCancel = true;
                     this.dateAnalyzeComboBox.SelectedValue = this.dateAnalyzeComboBox.Tag;
@@ -2137,9 +2137,9 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 // 正常動作時かつ項目の選択なしの場合以外のとき
                 if (!this.isCancel)
                 {
-                    bool sheetDispose = this.Search(4, true);
+                    bool succeeded = this.Search(4, true);
                     // 検索に失敗した場合は選択を元に戻す
-                    if (!sheetDispose)
+                    if (!succeeded)
                     {
                         this.isCancel = true;
                         this.analyze4ComboBox.SelectedValue = this.analyze4ComboBox.Tag;
@@ -2197,9 +2197,9 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 // 正常動作時かつ項目の選択なしの場合以外のとき
                 if (!this.isCancel && !this.is4Changing)
                 {
-                    bool sheetDispose = this.Search(5, true);
+                    bool succeeded = this.Search(5, true);
                     // 検索に失敗した場合は選択を元に戻す
-                    if (!sheetDispose)
+                    if (!succeeded)
                     {
                         this.isCancel = true;
                         this.analyze5ComboBox.SelectedValue = this.analyze5ComboBox.Tag;
@@ -2234,9 +2234,9 @@ namespace Cloud.SalonFactory.Main.Analyzes
                 // 正常動作時かつ項目の選択なしの場合以外のとき
                 if (!this.isCancel && !this.is4Changing && !this.is5Changing)
                 {
-                    bool sheetDispose = this.Search(6, true);
+                    bool succeeded = this.Search(6, true);
                     // 検索に失敗した場合は選択を元に戻す
-                    if (!sheetDispose)
+                    if (!succeeded)
                     {
                         this.isCancel = true;
                         this.analyze6ComboBox.SelectedValue = this.analyze6ComboBox.Tag;
