@@ -1241,7 +1241,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
             int y;
             IList<VCReserveItem> ri;
-            int ccc;
+            int itemCount;
             VCReserveItem item;
             int beginMinute;
             int endMinute;
@@ -1252,8 +1252,8 @@ namespace Cloud.SalonFactory.Main.Main.Controls
             {
                 y = Y1 + i * 31;
                 ri = rowInfos[vScroll.Value + i].ReserveItems;
-                ccc = ri.Count;
-                for (int j = 0; j < ccc; j++)
+                itemCount = ri.Count;
+                for (int j = 0; j < itemCount; j++)
                 {
                     item = ri[j];
                     item.Y = y;
@@ -2113,23 +2113,23 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                 }
             }
 
-            int rrr;
-            int ccc;
+            int panelOrder;
+            int count;
             // On a holiday all tiles stay blank, so no booking can be created by drag and drop.
             if (this.isHoliday == false)
             {
-                ccc = dtoList.Count;
-                for (int i = 0; i < ccc; i++)
+                count = dtoList.Count;
+                for (int i = 0; i < count; i++)
                 {
                     reserveMenu = dtoList[i] as ReserveMenu;
-                    rrr = reserveMenu.PanelOrderNumber;
+                    panelOrder = reserveMenu.PanelOrderNumber;
                     // A menu gets a tile only if it has a symbol, a colour in 1..10, a panel order
                     // in 1..10 and a positive time. Panel order n goes to tools[n - 1]. If two
                     // menus share an order, the later one in the list wins.
                     if (reserveMenu.Symbol.Length > 0 && reserveMenu.PanelColorNumber >= 1 && reserveMenu.PanelColorNumber <= 10 
-                        && rrr >= 1 && rrr <= 10 && reserveMenu.EnforceMinute > 0)
+                        && panelOrder >= 1 && panelOrder <= 10 && reserveMenu.EnforceMinute > 0)
                     {
-                        tools[rrr - 1].SetMenu(reserveMenu);
+                        tools[panelOrder - 1].SetMenu(reserveMenu);
                     }
                 }
             }
@@ -2157,8 +2157,8 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
             // Old items are taken out of the child control list before new ones are made.
             // Otherwise stale bookings would stay hit-testable and drawn after a reload.
-            ccc = reserveItems.Count;
-            for (int i = 0; i < ccc; i++)
+            count = reserveItems.Count;
+            for (int i = 0; i < count; i++)
             {
                 controls.Remove(reserveItems[i]);
             }
@@ -2166,20 +2166,20 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
             rowInfos = new List<RowInfo>();
 
-            ccc = eList.Count;
+            count = eList.Count;
             Employee employee;
             RowInfo rowInfo;
             int cnt;
             Reserve currentReserve;
             IList<Reserve> rList;
-            int ccccc;
+            int rowItemCount;
             IList<VCReserveItem> riList = null;
             VCReserveItem item;
             IList<RowInfo> workRowInfos;
             int rcnt;
             int k;
             int j;
-            for (int i = 0; i < ccc; i++)
+            for (int i = 0; i < count; i++)
             {
                 rList = new List<Reserve>();
 
@@ -2206,11 +2206,11 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                             {
                                 riList = workRowInfos[k].ReserveItems;
 
-                                ccccc = riList.Count;
+                                rowItemCount = riList.Count;
                                 // An empty row (only possible for the staff member's first row)
                                 // skips the checks, so riList stays pointed at it and the booking
                                 // is added there.
-                                if (ccccc > 0)
+                                if (rowItemCount > 0)
                                 {
                                     // Rows for one staff member are filled in order: a booking
                                     // joins the first row whose last booking has already ended by
@@ -2218,7 +2218,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                                     // row, a new row for the same staff member is added. This
                                     // relies on the bookings arriving sorted by start time, since
                                     // only each row's last booking is compared.
-                                    if (currentReserve.StartTime >= riList[ccccc - 1].Reserve.EndTime)
+                                    if (currentReserve.StartTime >= riList[rowItemCount - 1].Reserve.EndTime)
                                     {
                                         break;
                                     }
