@@ -1250,7 +1250,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
             int width;
             for (int i = 0; i < rows; i++)
             {
-                y = Y1 + i * 31;
+                y = Y1 + i * H1;
                 ri = rowInfos[vScroll.Value + i].ReserveItems;
                 itemCount = ri.Count;
                 for (int j = 0; j < itemCount; j++)
@@ -1710,7 +1710,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
                     // The left bound starts after the 100 px staff-name column, so the offset in
                     // GetStartTime never moves the start earlier than the window start.
-                    if (mousePoint.X > X1 + 100 && mousePoint.X < X1 + 100 + timeWidth && mousePoint.Y > Y1 && mousePoint.Y < Y1 + rows * 31)
+                    if (mousePoint.X > X1 + 100 && mousePoint.X < X1 + 100 + timeWidth && mousePoint.Y > Y1 && mousePoint.Y < Y1 + rows * H1)
                     {
                         TopForm.Instance.BeginCommunication();
                         try
@@ -1793,7 +1793,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
         {
             // The row comes from the pixel Y using integer division by the 31 px row height plus
             // the scroll offset. A Y above Y1 truncates toward zero to row 0.
-            return rowInfos[vScroll.Value + (y - Y1) / 31].Employee.EmployeeCode;
+            return rowInfos[vScroll.Value + (y - Y1) / H1].Employee.EmployeeCode;
         }
 
         /// <summary>
@@ -1801,7 +1801,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
         /// </summary>
         private Name GetEmployeeName(int y)
         {
-            return rowInfos[vScroll.Value + (y - Y1) / 31].Employee.Name;
+            return rowInfos[vScroll.Value + (y - Y1) / H1].Employee.Name;
         }
 
         /// <summary>
