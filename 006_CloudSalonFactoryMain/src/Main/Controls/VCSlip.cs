@@ -51,14 +51,14 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                 int width2 = width1 * 2;
 
                 // Headers start after the label column, which has no header of its own.
-                left = 30 + width2;
+                left = L1 + width2;
                 this.SetHeader(g, "施術", width1);
                 this.SetHeader(g, "物販", width1);
                 this.SetHeader(g, "金額", width2);
                 // Row drawing starts one pixel below the header band.
                 top = T1 + H2 + 1;
 
-                left = 30;
+                left = L1;
                 for (int i = 0; i < 5; i++)
                 {
                     // Rows 1 and 3 hold last year's figures for the rows above them; they are
@@ -95,7 +95,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                         this.SetValue1(g, slips[i][3] + "　", width2);
                         top += 25;
                     }
-                    left = 30;
+                    left = L1;
                 }
                 TopForm.Instance.Format.Alignment = StringAlignment.Center;
             }
