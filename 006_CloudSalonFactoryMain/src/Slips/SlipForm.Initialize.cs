@@ -123,7 +123,6 @@ namespace Cloud.SalonFactory.Main.Slips {
             // menu items are shown and how the grids are filled.
             this.isUpdate = (mode == DetailMode.Update);
 
-            //Start #29402
             this.defaultMenu.AddItem(DefaultMenu.MenuType.Insert);
             this.defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.Insert, false);
             // List and Entry start disabled and only one of them is visible at a time: List for
@@ -137,7 +136,6 @@ namespace Cloud.SalonFactory.Main.Slips {
             // New is offered when editing a finished sale or an in-store slip, where a fresh sale
             // can be started from this screen.
             this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Clear, (this.isUpdate || slipMode == SlipMode.InStore));
-            //End
             //#27339 POint利用可能判定追加 
             bool usePoint = ResourceManager.Option.IsPointAvailable();
             this.pointOptionIconS1.IsAvailable = usePoint;
@@ -163,7 +161,6 @@ namespace Cloud.SalonFactory.Main.Slips {
                 // Only an update restores the calculation settings saved with the slip; an
                 // in-store new slip keeps the default CalculateSetting.
                 if (this.isUpdate) {
-                    //Start #29402
                     this.calculateSetting.GoodsDiscountKind = this.slip.GoodsDiscountKind.Clone();
                     this.calculateSetting.DiscountPoint = this.slip.DiscountPoint;
                     this.calculateSetting.PointDiscount = this.slip.PointDiscount;
@@ -198,7 +195,6 @@ namespace Cloud.SalonFactory.Main.Slips {
                                 menu.Charges = chargeList[detailNumber];
                         }
                     }
-                    //End #29402
                 }
                 // The column dictionaries must exist before SetControlValue and the grid design,
                 // which index columns through them.
@@ -254,7 +250,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 
             //新規登録なら
             if (mode == DetailMode.NewOnce) {
-                //#12101 デフォルトスタッフから値取得
+                //デフォルトスタッフから値取得
                 switch (ResourceManager.UserConfig.Slip.DefaultPosUserKind) {
                     case "U":
                         //ログイン者
@@ -304,9 +300,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.menuDetailSpread.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.menuDetailSpread.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] { this.menuDetailSpread_Sheet });
             this.menuDetailSpread.TabIndex = 23;
-            //Start #32065
             this.menuDetailSpread.CellClick += new CellClickEventHandler(menuDetailSpread_CellClick);
-            //End
             // 技術明細スプレッドを設計
             this.menuDetailSpread_Sheet.ColumnCount = 10;
             // Columns 1 to 9 are vertically centred, with column count fixed at ten just above.
@@ -341,24 +335,24 @@ namespace Cloud.SalonFactory.Main.Slips {
 
             // 分類
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.GroupName]).HorizontalAlignment = CellHorizontalAlignment.Left;
-            this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.GroupName]).Width = 40;//#20217設定パターン、見出し変更
+            this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.GroupName]).Width = 40;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.GroupName]).Locked = true;
-            spreadLayout.Add(count++, new CellLayoutBase.Layout(40, true));//#20217設定パターン、見出し変更
+            spreadLayout.Add(count++, new CellLayoutBase.Layout(40, true));
 
             // 技術
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.MenuName]).HorizontalAlignment = CellHorizontalAlignment.Left;
             // The menu name column is narrower when points are tracked per menu, leaving room for
             // the point column.
-            this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.MenuName]).Width = (this.calculateSetting.PointModeKind.IsMenu()) ? 62 : 85;//#20217設定パターン、見出し変更
+            this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.MenuName]).Width = (this.calculateSetting.PointModeKind.IsMenu()) ? 62 : 85;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.MenuName]).Locked = true;
-            spreadLayout.Add(count++, new CellLayoutBase.Layout(60, true));//#20217設定パターン、見出し変更
+            spreadLayout.Add(count++, new CellLayoutBase.Layout(60, true));
 
             // 単価
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.UnitPrice]).CellType = ccType;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.UnitPrice]).HorizontalAlignment = CellHorizontalAlignment.Right;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.UnitPrice]).Width = 60;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.UnitPrice]).Locked = true;
-            spreadLayout.Add(count++, new CellLayoutBase.Layout(60, false));//#20217設定パターン、見出し変更
+            spreadLayout.Add(count++, new CellLayoutBase.Layout(60, false));
 
             // 値引
             TextCellType txType1 = new TextCellType();
@@ -366,33 +360,32 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Discount]).HorizontalAlignment = CellHorizontalAlignment.Right;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Discount]).Width = 70;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Discount]).Locked = true;
-            spreadLayout.Add(count++, new CellLayoutBase.Layout(30, true));//#20217設定パターン、見出し変更
+            spreadLayout.Add(count++, new CellLayoutBase.Layout(30, true));
 
             // 金額
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Price]).CellType = ccType;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Price]).HorizontalAlignment = CellHorizontalAlignment.Right;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Price]).Width = 60;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Price]).Locked = true;
-            spreadLayout.Add(count++, new CellLayoutBase.Layout(60, false));//#20217設定パターン、見出し変更
+            spreadLayout.Add(count++, new CellLayoutBase.Layout(60, false));
 
             // P
             TextCellType txType2 = new TextCellType();
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Point]).CellType = txType2;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Point]).HorizontalAlignment = CellHorizontalAlignment.Right;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Point]).Locked = true;
-            //Start #27339 Point利用不可能で非表示の場合 Pの幅をなくす。
+            //Point利用不可能で非表示の場合 Pの幅をなくす。
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Point]).Width = (this.calculateSetting.PointModeKind.IsMenu()) ? 46 : 0;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Point]).Visible = this.calculateSetting.PointModeKind.IsMenu();
-            //End 
             spreadLayout.Add(count++, new CellLayoutBase.Layout(this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.Point]).Width, false));
 
             // 税区分
             TextCellType txType3 = new TextCellType();
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.TaxKind]).CellType = txType3;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.TaxKind]).HorizontalAlignment = CellHorizontalAlignment.Center;
-            this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.TaxKind]).Width = 50;//#20217設定パターン、見出し変更
+            this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.TaxKind]).Width = 50;
             this.menuDetailSpread_Sheet.Columns.Get(this.menuColDictionary[ColumnType.TaxKind]).Locked = true;
-            spreadLayout.Add(count++, new CellLayoutBase.Layout(50, false));//#20217設定パターン、見出し変更
+            spreadLayout.Add(count++, new CellLayoutBase.Layout(50, false));
 
             // メモ
             TextCellType txType4 = new TextCellType();
