@@ -13,7 +13,7 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
 	{
 		private const int WIDTH = 243;
 		private const int HEIGHT = 232;
-		private RegisterClickEventHandler bk;
+		private RegisterClickEventHandler registerClickHandler;
 		/// <summary>
 		/// Key currently highlighted, which is also the key reported on click; it stays None while
 		/// the pointer is over a gap, a disabled key or outside the pad.
@@ -24,11 +24,11 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
 		{
 			add
 			{
-				bk = (RegisterClickEventHandler)System.Delegate.Combine(bk, value);
+				registerClickHandler = (RegisterClickEventHandler)System.Delegate.Combine(registerClickHandler, value);
 			}
 			remove
 			{
-				bk = (RegisterClickEventHandler)System.Delegate.Remove(bk, value);
+				registerClickHandler = (RegisterClickEventHandler)System.Delegate.Remove(registerClickHandler, value);
 			}
 		}
 
@@ -335,9 +335,9 @@ namespace Cloud.SalonFactory.Main.Slips.Controls
 
 		protected void OnRegisterClick(RegisterClickEventArgs e)
 		{
-			if (this.bk != null)
+			if (this.registerClickHandler != null)
 			{
-				this.bk(this, e);
+				this.registerClickHandler(this, e);
 			}
 		}
 	}
