@@ -1177,8 +1177,7 @@ namespace Cloud.SalonFactory.Main.Slips {
 				reservationConditionList.Add("REC.PreEmployeeCode = '" + this.prepareEmployeeComboBox.SelectedValue.ToString().Replace("'", "''") + "' ");
 			}
 
-			IList<string>[] conditionsList = new List<string>[] { reservationConditionList, otherConditionList };
-			return conditionsList;
+			return new List<string>[] { reservationConditionList, otherConditionList };
 		}
 
 		private IList<string> GetOrderList() {

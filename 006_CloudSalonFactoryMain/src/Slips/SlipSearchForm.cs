@@ -738,8 +738,7 @@ namespace Cloud.SalonFactory.Main.Slips
 				beforeConditions.Add("SLC.EmployeeCode = '" + employeeComboBox.SelectedValue.ToString().Replace("'", "''") + "'");
 			}
 
-			IList<string>[] conditionsList = { beforeConditions, afterConditions };
-			return conditionsList;
+			return new IList<string>[] { beforeConditions, afterConditions };
 		}
 
 		/// <summary>
