@@ -155,12 +155,12 @@ namespace Cloud.SalonFactory.Main.Slips
                     {
                         if(item.ContentsKind.Kind == "SPI")
                         {
-                            string exe;
-                            exe = "receiptImage" + "\\" + Path.GetFileName(item.ContentsF1);
+                            string receiptImagePath;
+                            receiptImagePath = "receiptImage" + "\\" + Path.GetFileName(item.ContentsF1);
 
                             // A file with the same name already in the folder is reused as it is,
                             // and the source is not copied over it.
-                            if(File.Exists(exe))
+                            if(File.Exists(receiptImagePath))
                             {
                                 item.ContentsF1 = Path.GetFileName(item.ContentsF1);
                             }
@@ -168,7 +168,7 @@ namespace Cloud.SalonFactory.Main.Slips
                             {
                                 if(Directory.Exists("receiptImage"))
                                 {
-                                    if(!CreateFile(item.ContentsF1, exe))
+                                    if(!CreateFile(item.ContentsF1, receiptImagePath))
                                     {
                                         MessageForm.ShowWarning("画像を作成出来ませんでした");
                                         return;
@@ -181,7 +181,7 @@ namespace Cloud.SalonFactory.Main.Slips
                                     // relied on alone to prove it exists.
                                     if(Directory.Exists("receiptImage"))
                                     {
-                                        if(!CreateFile(item.ContentsF1, exe))
+                                        if(!CreateFile(item.ContentsF1, receiptImagePath))
                                         {
                                             MessageForm.ShowWarning("画像を作成出来ませんでした");
                                             return;
