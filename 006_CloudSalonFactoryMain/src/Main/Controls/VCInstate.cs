@@ -153,8 +153,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
         public void View(IList<Slip> slips, DateTime date)
         {
-            bool flag = DateTime.Today.Equals(date);
-            if (flag)
+            if (DateTime.Today.Equals(date))
             {
                 this.MiniTitleString = "本日の";
             }
