@@ -1676,8 +1676,7 @@ namespace Cloud.SalonFactory.Main.Main
                             int width = activeControl.Width + (x - e.X);
                             if (width >= activeControl.MinWidth)
                             {
-                                int newX = activeControl.X - (x - e.X);
-                                activeControl.X = newX;
+                                activeControl.X = activeControl.X - (x - e.X);
                                 activeControl.Width = width;
                             }
                             x = e.X;
@@ -1710,8 +1709,7 @@ namespace Cloud.SalonFactory.Main.Main
                             int height = activeControl.Height + (y - e.Y);
                             if (height >= activeControl.MinHeight)
                             {
-                                int newY = activeControl.Y - (y - e.Y);
-                                activeControl.Y = newY;
+                                activeControl.Y = activeControl.Y - (y - e.Y);
                                 activeControl.Height = height;
                             }
                             y = e.Y;

@@ -287,8 +287,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                             int tempWidth = activeControl.Width + (x - mousePoint.X);
                             if (tempWidth >= 15)
                             {
-                                int tempX = activeControl.X - (x - mousePoint.X);
-                                activeControl.X = tempX;
+                                activeControl.X = activeControl.X - (x - mousePoint.X);
 
                                 activeControl.Width = tempWidth;
                             }
