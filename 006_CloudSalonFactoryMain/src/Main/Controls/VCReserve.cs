@@ -1100,8 +1100,8 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                 }
                 int y;
                 Rectangle bRect = new Rectangle(X1, Y1, W1, H1);
-                string text1 = "";
-                string text2 = "";
+                string rowName = "";
+                string boxName = "";
                 for (int i = 0; i < rows; i++)
                 {
                     y = Y1 + i * H1;
@@ -1124,14 +1124,14 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                     // Rows are read from rowInfos starting at the scroll offset. Consecutive rows
                     // with the same staff name are merged into one name box, whose height grows by
                     // H1 per row.
-                    text1 = rowInfos[vScroll.Value + i].Employee.Name.ToString();
+                    rowName = rowInfos[vScroll.Value + i].Employee.Name.ToString();
                     if (i == 0)
                     {
-                        text2 = text1;
+                        boxName = rowName;
                     }
                     else
                     {
-                        if (text1 == text2)
+                        if (rowName == boxName)
                         {
                             bRect.Height += H1;
                         }
@@ -1148,8 +1148,8 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                             g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(25 + 10, bRect.Y + (bRect.Height - MIN_MINUTE), 80, MIN_MINUTE), 5, 16, 1, MIN_MINUTE, GraphicsUnit.Pixel);
                             g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + 100 - 10, bRect.Y + (bRect.Height - MIN_MINUTE), 10, MIN_MINUTE), 10, 16, 5, MIN_MINUTE, GraphicsUnit.Pixel);
 
-                            TopForm.Instance.DrawString(g, text2, bRect, 10);
-                            text2 = text1;
+                            TopForm.Instance.DrawString(g, boxName, bRect, 10);
+                            boxName = rowName;
                             bRect.Y = y;
                             bRect.Height = H1;
                         }
@@ -1157,7 +1157,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                 }
 
                 // The last name box is still open after the loop and is drawn here. This code
-                // assumes rows > 0; with no rows, text1 is empty and the box uses the default
+                // assumes rows > 0; with no rows, rowName is empty and the box uses the default
                 // height.
                 g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(bRect.X, bRect.Y, 10, MIN_MINUTE),
                     0, 0, 5, MIN_MINUTE, GraphicsUnit.Pixel);
@@ -1169,7 +1169,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                 g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(bRect.X, bRect.Y + (bRect.Height - MIN_MINUTE), 10, MIN_MINUTE), 0, 16, 5, MIN_MINUTE, GraphicsUnit.Pixel);
                 g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(25 + 10, bRect.Y + (bRect.Height - MIN_MINUTE), 80, MIN_MINUTE), 5, 16, 1, MIN_MINUTE, GraphicsUnit.Pixel);
                 g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + 100 - 10, bRect.Y + (bRect.Height - MIN_MINUTE), 10, MIN_MINUTE), 10, 16, 5, MIN_MINUTE, GraphicsUnit.Pixel);
-                TopForm.Instance.DrawString(g, text1, bRect, 10);
+                TopForm.Instance.DrawString(g, rowName, bRect, 10);
 
                 // Grid lines are drawn every 15 min. A full-hour line has a time label and starts
                 // 2 px higher.
