@@ -52,17 +52,17 @@ namespace Cloud.SalonFactory.Main.Slips
             {
                 case "Y":
                 case "M":
-                    SlipTotalFieldList sgrfl = new SlipTotalFieldList();
-                    sgrfl.InitializeFieldTableList();
-                    fieldTableList = sgrfl.FieldTableList;
-                    cols = sgrfl.GetConfigCols();
+                    SlipTotalFieldList slipTotalFieldList = new SlipTotalFieldList();
+                    slipTotalFieldList.InitializeFieldTableList();
+                    fieldTableList = slipTotalFieldList.FieldTableList;
+                    cols = slipTotalFieldList.GetConfigCols();
                     break;
 
                 case "E":
-                    SlipChargeTotalFieldList srgrfl = new SlipChargeTotalFieldList();
-                    srgrfl.InitializeFieldTableList();
-                    fieldTableList = srgrfl.FieldTableList;
-                    cols = srgrfl.GetConfigCols();
+                    SlipChargeTotalFieldList chargeTotalFieldList = new SlipChargeTotalFieldList();
+                    chargeTotalFieldList.InitializeFieldTableList();
+                    fieldTableList = chargeTotalFieldList.FieldTableList;
+                    cols = chargeTotalFieldList.GetConfigCols();
                     break;
             }
         }
