@@ -136,13 +136,12 @@ namespace Cloud.SalonFactory.Main.Slips {
             // New is offered when editing a finished sale or an in-store slip, where a fresh sale
             // can be started from this screen.
             this.defaultMenu.SetMenuVisible(DefaultMenu.MenuType.Clear, (this.isUpdate || slipMode == SlipMode.InStore));
-            //#27339 POint利用可能判定追加 
+            //POint利用可能判定追加
             bool usePoint = ResourceManager.Option.IsPointAvailable();
             this.pointOptionIconS1.IsAvailable = usePoint;
             this.pointOptionIconS2.IsAvailable = usePoint;
             this.pointOptionIconS3.IsAvailable = usePoint;
             this.pointOptionIconS4.IsAvailable = usePoint;
-            //End
 
             //更新モードなら
             if (isUpdate || (slipMode == SlipMode.InStore))
