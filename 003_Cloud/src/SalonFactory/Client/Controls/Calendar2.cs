@@ -70,14 +70,14 @@ namespace Cloud.SalonFactory.Client.Controls
 		[Description("日付がクリックされた時に発生します。")]
 		public new event DateClickEventHandler DateClick
 		{
-			add { ev += value; }
-			remove { ev -= value; }
+			add { dateClick += value; }
+			remove { dateClick -= value; }
 		}
 
 		public new event System.EventHandler ValueChanged
 		{
-			add { ew += value; }
-			remove { ew -= value; }
+			add { valueChanged += value; }
+			remove { valueChanged -= value; }
 		}
 
 		protected DateTime selectDate = DateTime.Today;
@@ -97,9 +97,9 @@ namespace Cloud.SalonFactory.Client.Controls
 				// unchanged.
 				this.selectDate = value;
 				Draw();
-				if (ew != null)
+				if (valueChanged != null)
 				{
-					ew(this, new System.EventArgs());
+					valueChanged(this, new System.EventArgs());
 				}
 			}
 		}
@@ -366,11 +366,11 @@ namespace Cloud.SalonFactory.Client.Controls
 				SetSelect(new DateTime(this.year, this.month, i), holidayFlag.IsHoliday(i));
 			}
 			Draw();
-			if (ew != null)
+			if (valueChanged != null)
 			{
 				if (isValuChanged)
 				{
-					ew(this, new System.EventArgs());
+					valueChanged(this, new System.EventArgs());
 				}
 			}
 		}
@@ -409,11 +409,11 @@ namespace Cloud.SalonFactory.Client.Controls
 				this.selected[i, weekNo] = value;
 			}
 			Draw();
-			if (ew != null)
+			if (valueChanged != null)
 			{
 				if (isValuChanged)
 				{
-					ew(this, new System.EventArgs());
+					valueChanged(this, new System.EventArgs());
 				}
 			}
 		}
@@ -434,11 +434,11 @@ namespace Cloud.SalonFactory.Client.Controls
 				selected[row, col] = value;
 			}
 			Draw();
-			if (ew != null)
+			if (valueChanged != null)
 			{
 				if (isValuChanged)
 				{
-					ew(this, new System.EventArgs());
+					valueChanged(this, new System.EventArgs());
 				}
 			}
 		}
@@ -518,8 +518,8 @@ namespace Cloud.SalonFactory.Client.Controls
 		private bool[,] selected = new bool[MAX_WEEK, 7];
 		private DateTime startDate;
 		private int[] focus = null;
-		private DateClickEventHandler ev = null;
-		private System.EventHandler ew = null;
+		private DateClickEventHandler dateClick = null;
+		private System.EventHandler valueChanged = null;
 
 		/// <summary>
 		/// Calendar クラスのインスタンスを初期化します。
@@ -617,9 +617,9 @@ namespace Cloud.SalonFactory.Client.Controls
 				SetDate(col,row);
 			}
 			Draw();
-			if (ew != null)
+			if (valueChanged != null)
 			{
-				ew(this, new System.EventArgs());
+				valueChanged(this, new System.EventArgs());
 			}
 		}
 
@@ -669,9 +669,9 @@ namespace Cloud.SalonFactory.Client.Controls
 
 		protected virtual void OnDateClick(DateClickEventArgs e)
 		{
-			if (this.ev != null)
+			if (this.dateClick != null)
 			{
-				this.ev(this, e);
+				this.dateClick(this, e);
 			}
 		}
 

@@ -24,8 +24,8 @@ namespace Cloud.SalonFactory.Client.Controls
         private CommonNameKind commonNameKind;
         private string code;
         private CommonNameDao dao = CommonNameDao.Create();
-        private EventHandler eg;
-        private EventHandler eh;
+        private EventHandler selectedValueChanged;
+        private EventHandler editFormClosed;
         private List<CommonName> dataList;
 
         /// <summary>
@@ -77,10 +77,10 @@ namespace Cloud.SalonFactory.Client.Controls
             // and Code sets the value to the empty string, so a selection normally has a value.
             this.code = this.comboBox.SelectedValue.ToString();
 
-            if(this.eg != null)
+            if(this.selectedValueChanged != null)
             {
                 // Listeners run after code is updated, so they can read Code inside the handler.
-                this.eg(this, EventArgs.Empty);
+                this.selectedValueChanged(this, EventArgs.Empty);
             }
         }
         
@@ -124,9 +124,9 @@ namespace Cloud.SalonFactory.Client.Controls
                 // over.
                 this.SetKind(this.commonNameKind);
 
-                if(eh != null)
+                if(editFormClosed != null)
                 {
-                    this.eh(this, EventArgs.Empty);
+                    this.editFormClosed(this, EventArgs.Empty);
                 }
             }
         }
@@ -333,11 +333,11 @@ namespace Cloud.SalonFactory.Client.Controls
         {
             add
             {
-                this.eg += value;
+                this.selectedValueChanged += value;
             }
             remove
             {
-                this.eg -= value;
+                this.selectedValueChanged -= value;
             }
         }
         
@@ -348,11 +348,11 @@ namespace Cloud.SalonFactory.Client.Controls
         {
             add
             {
-                this.eh += value;
+                this.editFormClosed += value;
             }
             remove
             {
-                this.eh -= value;
+                this.editFormClosed -= value;
             }
         }
     }

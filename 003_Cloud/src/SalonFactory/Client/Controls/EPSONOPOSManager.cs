@@ -62,18 +62,18 @@ namespace Cloud.SalonFactory.Client.Controls
         /// Backing delegate for StatusUpdated. The add and remove accessors are synchronized, and
         /// StatusUpdatedEvent is the only place that invokes it, after a null check.
         /// </summary>
-        private OPOSStatusUpdateEventHandler cg;
+        private OPOSStatusUpdateEventHandler statusUpdated;
         public override event OPOSStatusUpdateEventHandler StatusUpdated
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.cg += value;
+                this.statusUpdated += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.cg -= value;
+                this.statusUpdated -= value;
             }
         }
 
@@ -1527,7 +1527,7 @@ namespace Cloud.SalonFactory.Client.Controls
             // Nothing is built unless there is a subscriber. The result codes come from the
             // device's current OPOS state, so this must be called right after the OPOS call being
             // reported on.
-            if (this.cg != null)
+            if (this.statusUpdated != null)
             {
                 OPOSStatusUpdateEventArgs e = new OPOSStatusUpdateEventArgs();
                 e.Message = message;
@@ -1568,7 +1568,7 @@ namespace Cloud.SalonFactory.Client.Controls
                     default:
                         break;
                 }
-                this.cg(this, e);
+                this.statusUpdated(this, e);
             }
         }
         #endregion

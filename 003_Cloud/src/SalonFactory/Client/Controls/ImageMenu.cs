@@ -42,7 +42,7 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// <summary>
 		/// メニュークリックイベントハンドラー
 		/// </summary>
-		private MenuClickEventHandler eb;
+		private MenuClickEventHandler menuClick;
 		/// <summary>
 		/// アクティブなコントロール
 		/// </summary>
@@ -56,8 +56,8 @@ namespace Cloud.SalonFactory.Client.Controls
 		[Category("アクション")]
 		public event MenuClickEventHandler MenuClick
 		{
-			add { eb = (MenuClickEventHandler)Delegate.Combine(eb, value); }
-			remove { eb = (MenuClickEventHandler)Delegate.Remove(eb, value); }
+			add { menuClick = (MenuClickEventHandler)Delegate.Combine(menuClick, value); }
+			remove { menuClick = (MenuClickEventHandler)Delegate.Remove(menuClick, value); }
 		}
 		#endregion
 		/// <summary>
@@ -145,9 +145,9 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// <param name="e">MenuClickEventArgs</param>
 		protected virtual void OnMenuClick(MenuClickEventArgs e)
 		{
-			if (eb != null)
+			if (menuClick != null)
 			{
-				eb(this, e); // イベントの発生
+				menuClick(this, e); // イベントの発生
 			}
 		}
 
@@ -329,15 +329,15 @@ namespace Cloud.SalonFactory.Client.Controls
 			/// <summary>
 			/// クリックイベントハンドラ
 			/// </summary>
-			private MenuClickEventHandler eb;
+			private MenuClickEventHandler menuClick;
 
 			/// <summary>
 			/// クリックイベント
 			/// </summary>
 			public event MenuClickEventHandler MenuClick
 			{
-				add { eb = (MenuClickEventHandler)Delegate.Combine(eb, value); }
-				remove { eb = (MenuClickEventHandler)Delegate.Remove(eb, value); }
+				add { menuClick = (MenuClickEventHandler)Delegate.Combine(menuClick, value); }
+				remove { menuClick = (MenuClickEventHandler)Delegate.Remove(menuClick, value); }
 			}
 
 			/// <summary>
@@ -540,9 +540,9 @@ namespace Cloud.SalonFactory.Client.Controls
 			/// <param name="e">MenuClickEventArgs</param>
 			protected void OnMenuClick(MenuClickEventArgs e)
 			{
-				if (eb != null)
+				if (menuClick != null)
 				{
-					eb(this, e); // イベントの発生
+					menuClick(this, e); // イベントの発生
 				}
 			}
 

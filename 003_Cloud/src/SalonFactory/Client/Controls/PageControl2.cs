@@ -15,7 +15,7 @@ namespace Cloud.SalonFactory.Client.Controls
 
         //▼===============================2016/06/08 Add for No166==================================
 
-        private EventHandler es;
+        private EventHandler pageChanged;
         //▲===============================2016/06/08 Add for No166==================================
 
         private ButtonS downDownButton;
@@ -42,12 +42,12 @@ namespace Cloud.SalonFactory.Client.Controls
         [Category("アクション"), Description("ページまたは件数が変更された時に発生します。")]
         public event System.EventHandler PageChanged
         {
-            // Synchronized locks this instance for add and remove only. Raising the event reads es
+            // Synchronized locks this instance for add and remove only. Raising the event reads pageChanged
             // without that lock.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { es += value; }
+            add { pageChanged += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { es -= value; }
+            remove { pageChanged -= value; }
         }
 
         // 先頭・最終と押された時に1ページあたりに何部変化するか
@@ -292,10 +292,10 @@ namespace Cloud.SalonFactory.Client.Controls
             }
 
             //▼===============================2016/06/08 Add for No166==================================
-            if (es!=null)
+            if (pageChanged!=null)
             {
                 // Raised after selectedPage is updated, so handlers read the new page.
-                es(this, EventArgs.Empty);
+                pageChanged(this, EventArgs.Empty);
             }
             //▲===============================2016/06/08 Add for No166==================================
         }
@@ -323,10 +323,10 @@ namespace Cloud.SalonFactory.Client.Controls
             }
 
             //▼===============================2016/06/08 Add for No166==================================
-            if (es != null)
+            if (pageChanged != null)
             {
                 // Raised although SelectedPage is unchanged; only the visible range moved.
-                es(this, EventArgs.Empty);
+                pageChanged(this, EventArgs.Empty);
             }
             //▲===============================2016/06/08 Add for No166==================================
         }
@@ -349,9 +349,9 @@ namespace Cloud.SalonFactory.Client.Controls
             }
 
             //▼===============================2016/06/08 Add for No166==================================
-            if (es != null)
+            if (pageChanged != null)
             {
-                es(this, EventArgs.Empty);
+                pageChanged(this, EventArgs.Empty);
             }
             //▲===============================2016/06/08 Add for No166==================================
         }
@@ -374,9 +374,9 @@ namespace Cloud.SalonFactory.Client.Controls
             }
 
             //▼===============================2016/06/08 Add for No166==================================
-            if (es != null)
+            if (pageChanged != null)
             {
-                es(this, EventArgs.Empty);
+                pageChanged(this, EventArgs.Empty);
             }
             //▲===============================2016/06/08 Add for No166==================================
         }
@@ -404,9 +404,9 @@ namespace Cloud.SalonFactory.Client.Controls
             }
 
             //▼===============================2016/06/08 Add for No166==================================
-            if (es != null)
+            if (pageChanged != null)
             {
-                es(this, EventArgs.Empty);
+                pageChanged(this, EventArgs.Empty);
             }
             //▲===============================2016/06/08 Add for No166==================================
         }

@@ -15,7 +15,7 @@ namespace Cloud.SalonFactory.Client.Controls {
         private YearWeekBase yearWeekControl1;
         private YearWeekBase yearWeekControl2;
         private LabelEx label;
-        private EventHandler dp;
+        private EventHandler valueChanged;
 
         /// <summary>
         /// コンストラクタです
@@ -152,14 +152,14 @@ namespace Cloud.SalonFactory.Client.Controls {
         }
 
         /// <summary>
-        /// Listeners are kept in dp and raised only through OnValueChanged, so none of them are
+        /// Listeners are kept in valueChanged and raised only through OnValueChanged, so none of them are
         /// called while Clear has changing set.
         /// </summary>
         public event EventHandler ValueChanged {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { dp += value; }
+            add { valueChanged += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { dp -= value; }
+            remove { valueChanged -= value; }
         }
 
 
@@ -335,8 +335,8 @@ namespace Cloud.SalonFactory.Client.Controls {
             this.SetDateRange();
 
             if (!changing) {
-                if (dp != null) {
-                    dp(this, e);
+                if (valueChanged != null) {
+                    valueChanged(this, e);
                 }
             }
         }
