@@ -2275,41 +2275,41 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             StringBuilder conditions = new StringBuilder();
             while (reader.Read())
             {
-                Slip test = new Slip();
-                test.ChangeMoney = GetInteger(reader, "ChangeMoney");
-                test.CustomerKind.Kind = GetString(reader, "CustomerKind");
-                if (test.CustomerKind.Kind == "F")
+                Slip slip = new Slip();
+                slip.ChangeMoney = GetInteger(reader, "ChangeMoney");
+                slip.CustomerKind.Kind = GetString(reader, "CustomerKind");
+                if (slip.CustomerKind.Kind == "F")
                 {
-                    test.Customer.Name = new Name(GetString(reader, "FreeCustomerNameS"), GetString(reader, "FreeCustomerNameF"));
+                    slip.Customer.Name = new Name(GetString(reader, "FreeCustomerNameS"), GetString(reader, "FreeCustomerNameF"));
                 }
                 else
                 {
-                    test.Customer.Name = new Name(GetString(reader, "C_NameS"), GetString(reader, "C_NameF"));
+                    slip.Customer.Name = new Name(GetString(reader, "C_NameS"), GetString(reader, "C_NameF"));
                 }
-                test.Discount.Percent = GetInteger(reader, "DiscountPercent");
-                test.Discount.Price = GetInteger(reader, "DiscountPrice");
-                test.GoodsDiscount.Percent = GetInteger(reader, "GoodsDiscountPercent");
-                test.GoodsDiscount.Price = GetInteger(reader, "GoodsDiscountPrice");
-                test.InBusinessDate = GetDateTime(reader, "InBusinessDate");
-                test.InDate = GetDateTime(reader, "InDate");
-                test.MenuDiscount.Percent = GetInteger(reader, "MenuDiscountPercent");
-                test.MenuDiscount.Price = GetInteger(reader, "MenuDiscountPrice");
-                test.OutTime = GetTime(reader, "OutTime");
-                test.Point = GetInteger(reader, "Point");
-                test.PointDiscountPrice = GetInteger(reader, "PointDiscountPrice");
-                test.PointUse = GetInteger(reader, "PointUse");
-                test.Price = GetInteger(reader, "Price");
-                test.ReceiptMoney = GetInteger(reader, "ReceiptMoney");
-                test.SlipNumber = GetString(reader, "SlipNumber");
-                test.Tax = GetInteger(reader, "Tax");
-                test.PayCash = GetInteger(reader, "PayCash");
-                result.Add(test.SlipNumber, test);
+                slip.Discount.Percent = GetInteger(reader, "DiscountPercent");
+                slip.Discount.Price = GetInteger(reader, "DiscountPrice");
+                slip.GoodsDiscount.Percent = GetInteger(reader, "GoodsDiscountPercent");
+                slip.GoodsDiscount.Price = GetInteger(reader, "GoodsDiscountPrice");
+                slip.InBusinessDate = GetDateTime(reader, "InBusinessDate");
+                slip.InDate = GetDateTime(reader, "InDate");
+                slip.MenuDiscount.Percent = GetInteger(reader, "MenuDiscountPercent");
+                slip.MenuDiscount.Price = GetInteger(reader, "MenuDiscountPrice");
+                slip.OutTime = GetTime(reader, "OutTime");
+                slip.Point = GetInteger(reader, "Point");
+                slip.PointDiscountPrice = GetInteger(reader, "PointDiscountPrice");
+                slip.PointUse = GetInteger(reader, "PointUse");
+                slip.Price = GetInteger(reader, "Price");
+                slip.ReceiptMoney = GetInteger(reader, "ReceiptMoney");
+                slip.SlipNumber = GetString(reader, "SlipNumber");
+                slip.Tax = GetInteger(reader, "Tax");
+                slip.PayCash = GetInteger(reader, "PayCash");
+                result.Add(slip.SlipNumber, slip);
 
                 if (conditions.Length != 0)
                 {
                     conditions.Append(", ");
                 }
-                conditions.Append(QuoteLiteral(test.SlipNumber));
+                conditions.Append(QuoteLiteral(slip.SlipNumber));
             }
             reader.Close();
             if (conditions.Length == 0)
@@ -2326,12 +2326,12 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             }
             while (reader.Read())
             {
-                SlipCharge ok = new SlipCharge();
-                ok.ChargeKind.Kind = GetString(reader, "ChargeKind");
-                ok.SlipNumber = GetString(reader, "SlipNumber");
-                ok.EmployeeName.Surname = GetString(reader, "NameS");
-                ok.EmployeeName.Firstname = GetString(reader, "NameF");
-                result[ok.SlipNumber].NotMenuChargeList.Add(ok);
+                SlipCharge charge = new SlipCharge();
+                charge.ChargeKind.Kind = GetString(reader, "ChargeKind");
+                charge.SlipNumber = GetString(reader, "SlipNumber");
+                charge.EmployeeName.Surname = GetString(reader, "NameS");
+                charge.EmployeeName.Firstname = GetString(reader, "NameF");
+                result[charge.SlipNumber].NotMenuChargeList.Add(charge);
             }
             reader.Close();
 
@@ -2344,21 +2344,21 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             }
             while (reader.Read())
             {
-                SlipMenu ok = new SlipMenu();
-                ok.SlipNumber = GetString(reader, "SlipNumber");
-                ok.MenuCount = GetInteger(reader, "MenuCount");
-                ok.MenuKind.Kind = GetString(reader, "MenuKind");
-                ok.Price = GetInteger(reader, "Price");
-                ok.Discount.Price = GetInteger(reader, "DiscountPrice");
-                ok.MenuName = GetString(reader, "ShortName");
+                SlipMenu menu = new SlipMenu();
+                menu.SlipNumber = GetString(reader, "SlipNumber");
+                menu.MenuCount = GetInteger(reader, "MenuCount");
+                menu.MenuKind.Kind = GetString(reader, "MenuKind");
+                menu.Price = GetInteger(reader, "Price");
+                menu.Discount.Price = GetInteger(reader, "DiscountPrice");
+                menu.MenuName = GetString(reader, "ShortName");
 
-                if (ok.MenuKind.Kind == "GO")
+                if (menu.MenuKind.Kind == "GO")
                 {
-                    result[ok.SlipNumber].GoodsList.Add(ok);
+                    result[menu.SlipNumber].GoodsList.Add(menu);
                 }
                 else
                 {
-                    result[ok.SlipNumber].MenuList.Add(ok);
+                    result[menu.SlipNumber].MenuList.Add(menu);
                 }
             }
             reader.Close();
