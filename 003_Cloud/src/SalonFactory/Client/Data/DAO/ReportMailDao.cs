@@ -401,11 +401,11 @@ namespace Cloud.SalonFactory.Client.Data.DAO
                     // the new details are only inserted.
                     if (originSettingDictionary.ContainsKey("S"))
                     {
-                        foreach (ReportMailSetting tempTwo in originSettingDictionary["S"])
+                        foreach (ReportMailSetting originSetting in originSettingDictionary["S"])
                         {
-                            if (tempTwo.ConditionNumber == mailSetting.ConditionNumber)
+                            if (originSetting.ConditionNumber == mailSetting.ConditionNumber)
                             {
-                                detailNumber = tempTwo.Details.Count;
+                                detailNumber = originSetting.Details.Count;
                                 break;
                             }
                         }
