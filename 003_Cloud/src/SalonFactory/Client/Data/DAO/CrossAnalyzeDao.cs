@@ -70,7 +70,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             this.receiveFieldList.Add("GroupText");
             this.receiveFieldList.Add("PastShowLevel");
 
-            IList<CrossAnalyze> grossAnalyzeList = new List<CrossAnalyze>();
+            IList<CrossAnalyze> crossAnalyzeList = new List<CrossAnalyze>();
             
             this.InitializeParameter();
             StringBuilder fieldStr = new StringBuilder();
@@ -149,11 +149,11 @@ namespace Cloud.SalonFactory.Client.Data.DAO
 
             while (reader.Read())
             {
-                grossAnalyzeList.Add(GetCrossAnalyze(reader));
+                crossAnalyzeList.Add(GetCrossAnalyze(reader));
             }
             reader.Close();
 
-            return grossAnalyzeList;
+            return crossAnalyzeList;
         }
         #endregion
 
