@@ -534,9 +534,9 @@ namespace Cloud.SalonFactory.Client.Controls
         {
             // Every day of the displayed month is set from the flag, so days outside the flag's
             // group are deselected as well as days in it being selected.
-            int ye = DateTime.DaysInMonth(this.year, this.month);
+            int daysInMonth = DateTime.DaysInMonth(this.year, this.month);
 
-            for (int day = 1; day <= ye; day++)
+            for (int day = 1; day <= daysInMonth; day++)
             {
                 SetSelect(new DateTime(this.year, this.month, day), virtualHolidayFlag.IsVirtualHolidayGroup(day));
             }

@@ -26,13 +26,13 @@ namespace Cloud.SalonFactory.Client.Sys
 		/// </summary>
 		public static PostCardConfig Create(string file)
 		{
-			var uo = PostCardConfig.Load(file);
-			if (uo == null)
+			var config = PostCardConfig.Load(file);
+			if (config == null)
 			{
-				uo = new PostCardConfig();
-				PostCardConfig.Save(file, uo);
+				config = new PostCardConfig();
+				PostCardConfig.Save(file, config);
 			}
-			return uo;
+			return config;
 		}
 
 		/// <summary>

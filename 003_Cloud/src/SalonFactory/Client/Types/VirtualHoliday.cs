@@ -126,27 +126,27 @@ namespace Cloud.SalonFactory.Client.Types
 			// date covers mid-March through December 31.
 			VirtualHolidayFlag monthVH = null;
 			int befMonth = 0;
-			for (var ya = sdate; ya <= edate; ya = ya.AddDays(1))
+			for (var date = sdate; date <= edate; date = date.AddDays(1))
 			{
 				// The range stays within one year, so Month only increases. The previous month's
 				// flags are written back before the next month is fetched.
-				if (befMonth < ya.Month)
+				if (befMonth < date.Month)
 				{
 					SetMonthVirtualHolidayFlag(befMonth, monthVH);
 
-					monthVH = GetMonthVirtualHolidayFlag(ya.Month);
-					befMonth = ya.Month;
+					monthVH = GetMonthVirtualHolidayFlag(date.Month);
+					befMonth = date.Month;
 				}
-				if (shopPlan.IncludeTargetDay(ya))
+				if (shopPlan.IncludeTargetDay(date))
 				{
 					// && binds tighter than ||. The day is set when the plan is a holiday by both
 					// kind and reason, or when the day is not a holiday-priority day inside a
 					// virtual holiday group.
 					if (shopPlan.ShopPlanKind.IsHoliday() && shopPlan.ShopPlanReasonKind.IsHoliday()
-						|| !(shopPlan.HolidayPriorityKind.IsHolidayPriority() && monthVH.IsVirtualHolidayGroup(ya.Day)))
+						|| !(shopPlan.HolidayPriorityKind.IsHolidayPriority() && monthVH.IsVirtualHolidayGroup(date.Day)))
 					{
 						//営業日かつ臨時休日グループ＞臨時休日はスキップする
-						monthVH.PlanHolidayFlag.SetFlag(ya.Day, ph);
+						monthVH.PlanHolidayFlag.SetFlag(date.Day, ph);
 					}
 				}
 			}
