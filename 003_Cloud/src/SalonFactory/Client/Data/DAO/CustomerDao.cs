@@ -788,12 +788,12 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             // -1 marks "no row returned". Neither count then exceeds 0, and the result is an empty
             // list.
             int reserveCount = -1;
-            int losCount = -1;
+            int salesCount = -1;
 
             if (reader.Read())
             {
                 reserveCount = int.Parse(reader["RSV_COUNT"].ToString());
-                losCount = int.Parse(reader["SLP_COUNT"].ToString());
+                salesCount = int.Parse(reader["SLP_COUNT"].ToString());
             }
             reader.Close();
 
@@ -804,7 +804,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             {
                 resource.Add("予約情報（顧客）");
             }
-            if (losCount > 0)
+            if (salesCount > 0)
             {
                 resource.Add("売上情報（顧客）");
             }
