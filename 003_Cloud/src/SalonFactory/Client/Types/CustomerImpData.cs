@@ -574,14 +574,14 @@ namespace Cloud.SalonFactory.Client.Types
     /// </summary>
     private void CharCheck(string settingId, int index, string str, string name)
     {
-      string self = GetFieldData(settingId, index);
+      string rawText = GetFieldData(settingId, index);
       if (settingId != "Remark") {
         // Line breaks are stripped by the conversions of every field except Remark, so they are
         // removed here too or every multi-line cell would be warned about.
-        self = Regex.Replace(self, "[\r\n]", "");
+        rawText = Regex.Replace(rawText, "[\r\n]", "");
       }
-      if (self.Length > str.Length) {
-        SetWarningText("不正な文字が含まれています。（" + name + "＝" + self + "）");
+      if (rawText.Length > str.Length) {
+        SetWarningText("不正な文字が含まれています。（" + name + "＝" + rawText + "）");
       }
     }
 
