@@ -623,8 +623,7 @@ namespace Cloud.SalonFactory.Client.Controls
 		{
 			// Measures a run of 'a' as long as the line's character count in the given font. Since
 			// the font is monospaced, this gives the pixel width of one full receipt line.
-			int value = (int)GraphicsUtil.GetStringSize(TextUtil.GetRepeatCharText('a', ResourceManager.ReceiptConfig.Receipt.GetRecLineChars(receiptWSize)), GetFont(size)).Width;
-			return value;
+			return (int)GraphicsUtil.GetStringSize(TextUtil.GetRepeatCharText('a', ResourceManager.ReceiptConfig.Receipt.GetRecLineChars(receiptWSize)), GetFont(size)).Width;
 		}
 
 		/// <summary>

@@ -2203,8 +2203,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
             }
             else
             {
-                decimal[] TotalArray = new decimal[2];
-                return TotalArray;
+                return new decimal[2];
             }
         }
 

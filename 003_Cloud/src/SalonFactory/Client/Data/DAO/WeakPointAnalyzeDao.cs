@@ -27,8 +27,7 @@ namespace Cloud.SalonFactory.Client.Data.DAO
         // IDAOインターフェイスを実装
         public static WeakPointAnalyzeDao Create()
         {
-            WeakPointAnalyzeDao dao = new WeakPointAnalyzeDao();
-            return dao;
+            return new WeakPointAnalyzeDao();
         }
 
         // 弱点分析リスト取得

@@ -20,8 +20,7 @@ namespace Cloud.SalonFactory.Client.Drawing.Chart
 
 		public LinearGradientBrush GetBrush(Color start, Point p, Point p2)
 		{
-			LinearGradientBrush brush = new LinearGradientBrush(p, p2, start, Color.White);
-			return brush;
+			return new LinearGradientBrush(p, p2, start, Color.White);
 		}
 
 		private void ChartSample_SizeChanged(object sender, EventArgs e)
