@@ -68,13 +68,13 @@ namespace Cloud.SalonFactory.Client.Controls
 
             // 필요한 이미지는 3장
             // #2D에 상단, Center, 하단부
-            g.DrawImage(Client.Properties.Resources.CTab2D, new Rectangle(0, 0, 321, 40), 0, 0, 321, 40, GraphicsUnit.Pixel);
+            g.DrawImage(Client.Properties.Resources.CTab2D, new Rectangle(0, 0, WIDTH, 40), 0, 0, WIDTH, 40, GraphicsUnit.Pixel);
             // Stretches a single 1 px row taken from source y=40 to fill the middle, so any height
             // above 70 can be drawn. At a height of 100 the middle is 30 px tall.
-            g.DrawImage(Client.Properties.Resources.CTab2D, new Rectangle(0, 40, 321, this.Height - 70), 0, 40, 321, 1, GraphicsUnit.Pixel);
+            g.DrawImage(Client.Properties.Resources.CTab2D, new Rectangle(0, 40, WIDTH, this.Height - 70), 0, 40, WIDTH, 1, GraphicsUnit.Pixel);
             // The bottom 30 px slice comes from source y=176. It is drawn at x=1 with the same 321
             // px width, so it runs one pixel past the control's right edge.
-            g.DrawImage(Client.Properties.Resources.CTab2D, new Rectangle(1, (this.Height - 30), 321, 30), 0, 176, 321, 30, GraphicsUnit.Pixel);
+            g.DrawImage(Client.Properties.Resources.CTab2D, new Rectangle(1, (this.Height - 30), WIDTH, 30), 0, 176, WIDTH, 30, GraphicsUnit.Pixel);
 
             // 탭 이미지
             Rectangle rect = this.ClientRectangle;
