@@ -29,8 +29,8 @@ namespace Cloud.SalonFactory.Client.Controls
                 {
                     a = new TimeButton();
                     a.Text = ((i * 12) + j).ToString();
-                    a.Left = 30 + (i * 33);
-                    a.Top = 130 + (j * 20);
+                    a.Left = 30 + (i * TimeButton.WIDTH);
+                    a.Top = 130 + (j * TimeButton.HEIGHT);
                     a.Click += new EventHandler(hourButton_Click);
                     frame.Controls.Add(a);
                 }
@@ -42,10 +42,10 @@ namespace Cloud.SalonFactory.Client.Controls
             // size.
             for (m = 0; m < 2; m++)
             {
-                top = 130 + (m * 20 * 5) + (m * 5);
+                top = 130 + (m * TimeButton.HEIGHT * 5) + (m * 5);
                 for (n = 0; n < 3; n++)
                 {
-                    left = 120 + (n * 33 * 2) + (n * 5);
+                    left = 120 + (n * TimeButton.WIDTH * 2) + (n * 5);
                     for (i = 0; i < 2; i++)
                     {
                         // Minute value is m*30 + n*10 + i*5 + j, so the 60 buttons cover 0 to 59
@@ -67,8 +67,8 @@ namespace Cloud.SalonFactory.Client.Controls
                                 a.Enabled = false;
                             }
                             a.Text = (top2 + j).ToString();
-                            a.Left = left + (i * 33);
-                            a.Top = top + (j * 20);
+                            a.Left = left + (i * TimeButton.WIDTH);
+                            a.Top = top + (j * TimeButton.HEIGHT);
                             a.Click += new EventHandler(minuteButton_Click);
                             frame.Controls.Add(a);
                         }
