@@ -120,9 +120,9 @@ namespace Cloud.SalonFactory.Client.Controls
 			foreach (CheckBox c in this.checkBoxes)
 			{
 				c.Location = new Point(left, 0);
-				left += c.Width + 3;
+				left += c.Width + Offset.Offset03_03;
 			}
-			base.Size = new Size(left - 3, this.checkBoxes[0].Height);
+			base.Size = new Size(left - Offset.Offset03_03, this.checkBoxes[0].Height);
 		}
 
 		/// <summary>大きさはチェックボックスから決まります。</summary>

@@ -121,7 +121,7 @@ namespace Cloud.SalonFactory.Client.Controls
                     }
                 };
                 i++;
-                pos += button.Width + 3;
+                pos += button.Width + Offset.Offset03_03;
             }
             // Checked before any outside handler can be attached, so this default raises no
             // outside event but leaves pastRadio set to unknownRadio.
@@ -142,11 +142,11 @@ namespace Cloud.SalonFactory.Client.Controls
             foreach (var button in this.radios)
             {
                 button.Left = pos;
-                pos += button.Width + 3;
+                pos += button.Width + Offset.Offset03_03;
             }
             // The width leaves out the trailing 3-pixel gap: three buttons 40 wide give pos 129
             // and a width of 126.
-            base.Size = new Size(pos - 3, this.radios[0].Height);
+            base.Size = new Size(pos - Offset.Offset03_03, this.radios[0].Height);
         }
         #endregion
 

@@ -56,7 +56,7 @@ namespace Cloud.SalonFactory.Client.Controls
 				tab++;
 				// Each button is placed 3 pixels to the right of the previous one, using its
 				// current width.
-				left += r.Width + 3;
+				left += r.Width + Offset.Offset03_03;
 			}
 
 			// [指定なし]を初期値指定

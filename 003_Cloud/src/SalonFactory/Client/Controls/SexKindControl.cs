@@ -119,7 +119,7 @@ namespace Cloud.SalonFactory.Client.Controls
                 };
                 i++;
                 // OnLayout repeats this placement with the buttons' current widths.
-                pos += button.Width + 3;
+                pos += button.Width + Offset.Offset03_03;
             }
             this.Controls.AddRange(this.radios);
 
@@ -137,11 +137,11 @@ namespace Cloud.SalonFactory.Client.Controls
             foreach (var button in this.radios)
             {
                 button.Left = pos;
-                pos += button.Width + 3;
+                pos += button.Width + Offset.Offset03_03;
             }
             // The width leaves out the trailing 3-pixel gap: two buttons 40 wide give pos 86 and a
             // width of 83.
-            base.Size = new Size(pos - 3, this.radios[0].Height);
+            base.Size = new Size(pos - Offset.Offset03_03, this.radios[0].Height);
         }
         #endregion
 

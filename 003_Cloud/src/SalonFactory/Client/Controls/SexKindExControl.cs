@@ -40,7 +40,7 @@ namespace Cloud.SalonFactory.Client.Controls {
                 radio.TabIndex = index++;
                 // Each radio is placed 3 pixels after the previous one's width, so AutoSize must
                 // already have set the widths before this loop.
-                x += radio.Width + 3;
+                x += radio.Width + Offset.Offset03_03;
             }
 
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
