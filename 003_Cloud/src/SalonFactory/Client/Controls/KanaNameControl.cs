@@ -151,18 +151,18 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// 値が正当であるか調べます。
 		/// </summary>
 		/// <param name="kindName">種類名</param>
-		/// <param name="surnameText">姓を調べるかのフラグ</param>
-		/// <param name="firstnameText">名を調べるかのフラグ</param>
+		/// <param name="checkSurname">姓を調べるかのフラグ</param>
+		/// <param name="checkFirstname">名を調べるかのフラグ</param>
 		/// <returns>true:正当　false:正当でない</returns>
-		public override Boolean IsValueCorrect(String kindName, Boolean surnameText, Boolean firstnameText)
+		public override Boolean IsValueCorrect(String kindName, Boolean checkSurname, Boolean checkFirstname)
 		{
 			// Surname is checked before first name, and only the first empty field gets a tooltip.
-			if (surnameText && surnameTextBox.Text == "")
+			if (checkSurname && surnameTextBox.Text == "")
 			{
 				this.ShowToolTip(kindName + "名カナ（姓）", "入力", surnameTextBox);
 				return false;
 			}
-			if (firstnameText && firstnameTextBox.Text == "")
+			if (checkFirstname && firstnameTextBox.Text == "")
 			{
 				this.ShowToolTip(kindName + "名カナ（名）", "入力", firstnameTextBox);
 				return false;

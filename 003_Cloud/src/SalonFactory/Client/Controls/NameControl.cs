@@ -128,16 +128,16 @@ namespace Cloud.SalonFactory.Client.Controls
 		/// 必須の部分が入力されているかを調べ、未入力ならその欄にツールチップを出します。
 		/// </summary>
 		/// <param name="kindName">項目名（「顧客」など）</param>
-		/// <param name="surnameText">姓を必須とするか</param>
-		/// <param name="firstnameText">名を必須とするか</param>
-		public virtual bool IsValueCorrect(string kindName, bool surnameText, bool firstnameText)
+		/// <param name="checkSurname">姓を必須とするか</param>
+		/// <param name="checkFirstname">名を必須とするか</param>
+		public virtual bool IsValueCorrect(string kindName, bool checkSurname, bool checkFirstname)
 		{
-			if (surnameText && this.surnameTextBox.Text.Trim() == "")
+			if (checkSurname && this.surnameTextBox.Text.Trim() == "")
 			{
 				this.ShowToolTip(kindName + "名（姓）", "入力", this.surnameTextBox);
 				return false;
 			}
-			if (firstnameText && this.firstnameTextBox.Text.Trim() == "")
+			if (checkFirstname && this.firstnameTextBox.Text.Trim() == "")
 			{
 				this.ShowToolTip(kindName + "名（名）", "入力", this.firstnameTextBox);
 				return false;
