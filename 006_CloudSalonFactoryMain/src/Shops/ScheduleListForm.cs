@@ -878,9 +878,9 @@ namespace Cloud.SalonFactory.Main.Shops
 
             // The detail form is given a single-item list holding this day's cached schedules, the
             // same shape the bulk edit passes in.
-            ListBox hoge = new ListBox() { Items = { new ScheduleSelectDate(targetDate, timeSchedulesList[targetDate]) } };
+            ListBox targetDateListBox = new ListBox() { Items = { new ScheduleSelectDate(targetDate, timeSchedulesList[targetDate]) } };
 
-            ScheduleDetailForm form = new ScheduleDetailForm(hoge.Items, employeeList, timeScheduleLogic);
+            ScheduleDetailForm form = new ScheduleDetailForm(targetDateListBox.Items, employeeList, timeScheduleLogic);
             form.ShowDialog();
 
             if (form.Result != DetailResult.Cancel)
