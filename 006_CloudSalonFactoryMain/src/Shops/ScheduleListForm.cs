@@ -905,17 +905,17 @@ namespace Cloud.SalonFactory.Main.Shops
 
             for (int d = 0; d < selectDateListBox.Items.Count; d++)
             {
-                ScheduleSelectDate tmp = (ScheduleSelectDate)selectDateListBox.Items[d];
-                if (tmp.Date == bDate)
+                ScheduleSelectDate scheduleSelectDate = (ScheduleSelectDate)selectDateListBox.Items[d];
+                if (scheduleSelectDate.Date == bDate)
                 {
                     // The loop index is moved back after removing an item so the entry that slides
                     // into this position is still checked. The loop stops at the first later date
                     // because the list is sorted.
-                    selectDateListBox.Items.Remove(tmp);
+                    selectDateListBox.Items.Remove(scheduleSelectDate);
                     d--;
-                    reselectList.Add(tmp);
+                    reselectList.Add(scheduleSelectDate);
                 }
-                else if (tmp.Date > bDate)
+                else if (scheduleSelectDate.Date > bDate)
                 {
                     break;
                 }
@@ -1201,8 +1201,8 @@ namespace Cloud.SalonFactory.Main.Shops
         {
             for (int i = 0; i < selectDateListBox.Items.Count; i++)
             {
-                ScheduleSelectDate tmp = (ScheduleSelectDate)selectDateListBox.Items[i];
-                if (tmp.Date == date)
+                ScheduleSelectDate scheduleSelectDate = (ScheduleSelectDate)selectDateListBox.Items[i];
+                if (scheduleSelectDate.Date == date)
                 {
                     this.selectDateListBox.Items.RemoveAt(i);
                     return;
