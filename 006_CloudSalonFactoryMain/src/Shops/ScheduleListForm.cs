@@ -1338,10 +1338,10 @@ namespace Cloud.SalonFactory.Main.Shops
 
             IList<ITimeSchedule> timeSchedules = new List<ITimeSchedule>();
 
-            string now = (date.Day == 1) ? date.Month + " / " : "";
+            string monthPrefix = (date.Day == 1) ? date.Month + " / " : "";
             // weeks is indexed by DayOfWeek, which runs from Sunday at 0, so the array must begin
             // with Sunday.
-            scheduleListSpread_Sheet.RowHeader.Cells[row, 0].Value = now + date.Day + "(" + weeks[(int)date.DayOfWeek] + ") ";
+            scheduleListSpread_Sheet.RowHeader.Cells[row, 0].Value = monthPrefix + date.Day + "(" + weeks[(int)date.DayOfWeek] + ") ";
             scheduleListSpread_Sheet.RowHeader.Cells[row, 0].Tag = date;
 
             ShopSchedule2 shopSchedule = oneDaySchedule.ShopSchedule;
