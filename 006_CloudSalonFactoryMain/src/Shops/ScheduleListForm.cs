@@ -364,8 +364,7 @@ namespace Cloud.SalonFactory.Main.Shops
         /// <param name="e">イベントデータを格納しているクラス</param>
         private void searchButton_Click(object sender, EventArgs e)
         {
-            DateTime tmpStart = date.GetValue();
-            startDate = tmpStart;
+            startDate = date.GetValue();
             SetScheduleList();
             // The logic's caches are reset before Search so that the new range is fetched fresh.
             timeScheduleLogic.Initialize();
