@@ -107,10 +107,10 @@ namespace Cloud.SalonFactory.Main.Schedules.Controls {
         /// ラジオボタンチェック状態変更時処理（外れる側の通知は送らない）
         /// </summary>
         private void radio_CheckedChanged(object sender, EventArgs e) {
-            RadioButton eve = (RadioButton)sender;
-            if (eve != this.postRadio) {
+            RadioButton radio = (RadioButton)sender;
+            if (radio != this.postRadio) {
                 OnCheckedChanged(e);
-                this.postRadio = eve;
+                this.postRadio = radio;
             }
         }
 

@@ -126,13 +126,13 @@ namespace Cloud.SalonFactory.Main.Schedules.Controls {
             // Events from the radio already stored in postRadio are dropped, so that when a switch
             // unchecks the previously checked radio, listeners do not get a second CheckedChanged.
             // Only radios are subscribed here, so the cast holds.
-            RadioButton eve = (RadioButton)sender;
-            if (eve != this.postRadio) {
+            RadioButton radio = (RadioButton)sender;
+            if (radio != this.postRadio) {
                 // 予定種別反映
                 OnCheckedChanged(e);
 
                 // チェックされたラジオボタンを格納
-                this.postRadio = eve;
+                this.postRadio = radio;
             }
         }
 
