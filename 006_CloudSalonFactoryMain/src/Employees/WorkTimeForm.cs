@@ -118,16 +118,16 @@ namespace Cloud.SalonFactory.Main.Employees
                         }
                     }
                 }
-                WorkTime tmpUW = null;
+                WorkTime workTime = null;
                 // Stored entries for this week and kind are deleted first, then replaced with the
                 // table's ranges.
                 if (followBasic == true && cr.Contains(i) || followBasic == false && wtList != null )
                 {
-                    tmpUW = new WorkTime();
-                    tmpUW.EmployeeCode = employeeCode;
-                    tmpUW.WeekKind = weekKind;
-                    tmpUW.WRKind = kind;
-                    wtDeleteList.Add(tmpUW);
+                    workTime = new WorkTime();
+                    workTime.EmployeeCode = employeeCode;
+                    workTime.WeekKind = weekKind;
+                    workTime.WRKind = kind;
+                    wtDeleteList.Add(workTime);
                 }
 
                 // A row that follows the base gets no ranges of its own after its old entries are
@@ -137,13 +137,13 @@ namespace Cloud.SalonFactory.Main.Employees
                     IList<TimeRange> timeRanges = weekTimeTable.GetTimeRanges(i);
                     foreach (TimeRange timeRange in timeRanges)
                     {
-                        tmpUW = new WorkTime();
-                        tmpUW.EmployeeCode = employeeCode;
-                        tmpUW.WeekKind = weekKind;
-                        tmpUW.WRKind = kind;
-                        tmpUW.StartTime = timeRange.StartTime;
-                        tmpUW.EndTime = timeRange.EndTime;
-                        wtUpdateList.Add(tmpUW);
+                        workTime = new WorkTime();
+                        workTime.EmployeeCode = employeeCode;
+                        workTime.WeekKind = weekKind;
+                        workTime.WRKind = kind;
+                        workTime.StartTime = timeRange.StartTime;
+                        workTime.EndTime = timeRange.EndTime;
+                        wtUpdateList.Add(workTime);
                     }
                 }
             }
