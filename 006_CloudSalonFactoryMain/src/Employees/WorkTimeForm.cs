@@ -93,13 +93,13 @@ namespace Cloud.SalonFactory.Main.Employees
             {
                 // The first two rows are the base week rows; the other rows may follow them
                 // through FollowBase, indexed by row minus two.
-                bool followBasic = (i == 0) || (i == 1);
+                bool isBaseRow = (i == 0) || (i == 1);
                 WorkReserveKind kind = (i % 2 != 1) ? WorkReserveKind.Work : WorkReserveKind.Reserve;
                 // Example: row 5 is a reservation row for week kind "2".
                 WeekKind weekKind = new WeekKind("" + (i / 2));
                 IList<WorkTime> wtList = workTimeDao.GetSubList(employee, weekKind, kind);
 
-                if (followBasic == true)
+                if (isBaseRow == true)
                 {
                     if (!cr.Contains(i))
                     {
@@ -121,7 +121,7 @@ namespace Cloud.SalonFactory.Main.Employees
                 WorkTime workTime = null;
                 // Stored entries for this week and kind are deleted first, then replaced with the
                 // table's ranges.
-                if (followBasic == true && cr.Contains(i) || followBasic == false && wtList != null )
+                if (isBaseRow == true && cr.Contains(i) || isBaseRow == false && wtList != null )
                 {
                     workTime = new WorkTime();
                     workTime.EmployeeCode = employeeCode;
@@ -132,7 +132,7 @@ namespace Cloud.SalonFactory.Main.Employees
 
                 // A row that follows the base gets no ranges of its own after its old entries are
                 // deleted.
-                if (followBasic == true || followBase[i - 2] == false)
+                if (isBaseRow == true || followBase[i - 2] == false)
                 {
                     IList<TimeRange> timeRanges = weekTimeTable.GetTimeRanges(i);
                     foreach (TimeRange timeRange in timeRanges)
