@@ -174,8 +174,7 @@ namespace Cloud.SalonFactory.Main.Employees {
 			// list.
 			InitializeFieldTableList();
 			// デフォルトのリストは固定
-			HashtableList Result = new HashtableList();
-			return Result;
+			return new HashtableList();
 		}
 
 	}
