@@ -670,8 +670,7 @@ namespace Cloud.SalonFactory.Main.Employees
 			IList<String> fields = new List<String>();
 			IList<String> values = new List<String>();
 
-			IList<String>[] lists = { fields, values };
-			return lists;
+			return new IList<String>[] { fields, values };
 		}
 
 		/// <summary>
@@ -681,9 +680,7 @@ namespace Cloud.SalonFactory.Main.Employees
 		private IList<String> GetOrderList()
 		{
 			//SpreadのSortメソッドでソートがかかるので、ソート機能は使用しない
-			IList<String> orders = new List<String>();
-
-			return orders;
+			return new List<String>();
 		}
 
 		/// <summary>
