@@ -170,10 +170,10 @@ namespace Cloud.SalonFactory.Main.Shops.Controls {
             // TabClicked is raised on every click, including clicks outside the tabs or on the tab
             // already selected.
             if (e.X < 162) {
-                CommonNameKind form = GetCommonNameKind(e.Y);
-                if (form != null) {
-                    if (selected == null || selected.Kind != form.Kind) {
-                        selected = form;
+                CommonNameKind clickedKind = GetCommonNameKind(e.Y);
+                if (clickedKind != null) {
+                    if (selected == null || selected.Kind != clickedKind.Kind) {
+                        selected = clickedKind;
                         //選択されているイメージを再描画
                         DrawImage();
                     }
