@@ -267,11 +267,7 @@ namespace Cloud.SalonFactory.Main.Shops
         /// <param name="column"></param>
         private Color GetForeColor(int row, int column)
         {
-            Color element;
-
-            element = scheduleListSpread_Sheet.Cells[row, column].ForeColor;
-
-            return element;
+            return scheduleListSpread_Sheet.Cells[row, column].ForeColor;
         }
 
         /// <summary>
