@@ -546,15 +546,15 @@ namespace Cloud.SalonFactory.Main.Shops
 		{
 			// The dictionary key is the grid row index, and the row layout follows
 			// SetTimeTableRow.
-			IDictionary<int, IList<TimeRange>> timeRange = new Dictionary<int, IList<TimeRange>>();
+			IDictionary<int, IList<TimeRange>> timeRangesList = new Dictionary<int, IList<TimeRange>>();
 			for (int i = 0; i < timeTable.RowCount; i++)
 			{
-				timeRange.Add(i, timeTable.GetTimeRanges(i));
+				timeRangesList.Add(i, timeTable.GetTimeRanges(i));
 			}
 			this.BeginCommunication();
 			try
 			{
-				bool success = timeScheduleLogic.UpdatePlan(this.selectDateListBox.Items, this.employeeList, timeRange);
+				bool success = timeScheduleLogic.UpdatePlan(this.selectDateListBox.Items, this.employeeList, timeRangesList);
 				// If the save fails, the form stays open and valueChanged stays set, so the user
 				// can retry.
 				if (!success)
