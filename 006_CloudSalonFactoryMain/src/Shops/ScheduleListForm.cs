@@ -1303,10 +1303,10 @@ namespace Cloud.SalonFactory.Main.Shops
         {
             DateTime date = oneDaySchedule.BusinessDate;
 
-            // These flags are the reverse of their names: employeeMode is false while the employee
-            // radio button is checked.
-            bool employeeMode = (employeeRadioButton.Checked) ? false : true;
-            bool shopMode = (shopRadioButton.Checked) ? false : true;
+            // Shop cells are drawn enabled unless the employee radio button is checked, and staff
+            // cells unless the shop radio button is checked.
+            bool shopCellsEnabled = (employeeRadioButton.Checked) ? false : true;
+            bool employeeCellsEnabled = (shopRadioButton.Checked) ? false : true;
 
             int column = 0;
             // The first day of each month gets a thicker top border and a "month / " prefix in the
@@ -1344,13 +1344,13 @@ namespace Cloud.SalonFactory.Main.Shops
             scheduleListSpread_Sheet.Cells[row, column].Tag = shopSchedule;
             scheduleListSpread_Sheet.Cells[row, column].Value = shopSchedule.GetBusinessText();
             scheduleListSpread_Sheet.Cells[row, column].BackColor = GetDefaultBackColor(column);
-            scheduleListSpread_Sheet.Cells[row, column].ForeColor = shopSchedule.GetBusinessColor(employeeMode);
+            scheduleListSpread_Sheet.Cells[row, column].ForeColor = shopSchedule.GetBusinessColor(shopCellsEnabled);
             column++;
             
             scheduleListSpread_Sheet.Cells[row, column].Tag = shopSchedule;
             scheduleListSpread_Sheet.Cells[row, column].Value = shopSchedule.GetReserveText();
             scheduleListSpread_Sheet.Cells[row, column].BackColor = GetDefaultBackColor(column);
-            scheduleListSpread_Sheet.Cells[row, column].ForeColor = shopSchedule.GetReserveColor(employeeMode);
+            scheduleListSpread_Sheet.Cells[row, column].ForeColor = shopSchedule.GetReserveColor(shopCellsEnabled);
             column++;
 
             timeSchedules.Add(shopSchedule);
@@ -1364,13 +1364,13 @@ namespace Cloud.SalonFactory.Main.Shops
                 scheduleListSpread_Sheet.Cells[row, column].Tag = workSchedule;
                 scheduleListSpread_Sheet.Cells[row, column].Value = workSchedule.GetWorkText();
                 scheduleListSpread_Sheet.Cells[row, column].BackColor = GetDefaultBackColor(column);
-                scheduleListSpread_Sheet.Cells[row, column].ForeColor = workSchedule.GetWorkColor(shopMode);
+                scheduleListSpread_Sheet.Cells[row, column].ForeColor = workSchedule.GetWorkColor(employeeCellsEnabled);
                 column++;
 
                 scheduleListSpread_Sheet.Cells[row, column].Tag = workSchedule;
                 scheduleListSpread_Sheet.Cells[row, column].Value = workSchedule.GetReserveText();
                 scheduleListSpread_Sheet.Cells[row, column].BackColor = GetDefaultBackColor(column);
-                scheduleListSpread_Sheet.Cells[row, column].ForeColor = workSchedule.GetReserveColor(shopMode);
+                scheduleListSpread_Sheet.Cells[row, column].ForeColor = workSchedule.GetReserveColor(employeeCellsEnabled);
                 column++;
 
                 timeSchedules.Add(workSchedule);
