@@ -731,23 +731,22 @@ namespace Cloud.SalonFactory.Main.Schedules {
                         Holiday cloneMonthHoliday = monthHoliday.Clone();
 
                         HolidayFlag holidayFlag = null;
-                        int day = 0;
-                        // The variable named day actually holds the current month. Each time the
-                        // month advances, the previous month's flags are written back and the next
-                        // month's are loaded. This relies on the days arriving in ascending month
-                        // order.
+                        int month = 0;
+                        // Each time the month advances, the previous month's flags are written
+                        // back and the next month's are loaded. This relies on the days arriving
+                        // in ascending month order.
                         foreach (DateTime dateTime in deviceTargetDays) {
-                            if (day < dateTime.Month) {
-                                cloneMonthHoliday.SetMonthHolidayFlag(day, holidayFlag);
+                            if (month < dateTime.Month) {
+                                cloneMonthHoliday.SetMonthHolidayFlag(month, holidayFlag);
                                 // 月を更新
-                                day = dateTime.Month;
-                                holidayFlag = cloneMonthHoliday.GetMonthHolidayFlag(day);
+                                month = dateTime.Month;
+                                holidayFlag = cloneMonthHoliday.GetMonthHolidayFlag(month);
                             }
                             holidayFlag.ClearHoliday(dateTime.Day);
                         }
                         // The last month handled in the loop is written back here, because the
                         // loop writes a month only when the next one starts.
-                        cloneMonthHoliday.SetMonthHolidayFlag(day, holidayFlag);
+                        cloneMonthHoliday.SetMonthHolidayFlag(month, holidayFlag);
 
                         result.Add(cloneMonthHoliday);
                     }
