@@ -587,10 +587,10 @@ namespace Cloud.SalonFactory.Main.Shops
                     customEditMode = ScheduleHolidayForm.EditMode.Employee;
                 }
 
-                ScheduleHolidayForm form2 = new ScheduleHolidayForm(customEditMode, selectDateListBox.Items, timeScheduleLogic);
-                form2.ShowDialog();
+                ScheduleHolidayForm holidayForm = new ScheduleHolidayForm(customEditMode, selectDateListBox.Items, timeScheduleLogic);
+                holidayForm.ShowDialog();
 
-                if (form2.Result != DetailResult.Cancel)
+                if (holidayForm.Result != DetailResult.Cancel)
                 {
                     if (customEditMode == ScheduleHolidayForm.EditMode.Shop)
                     {
