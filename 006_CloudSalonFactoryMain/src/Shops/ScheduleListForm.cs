@@ -664,8 +664,8 @@ namespace Cloud.SalonFactory.Main.Shops
 
                     if (scheduleRadioButton.Checked)
                     {
-                        MenuItem menuItem1 = new MenuItem("-");
-                        scheduleListSpread.ContextMenu.MenuItems.Add(menuItem1);
+                        MenuItem separator = new MenuItem("-");
+                        scheduleListSpread.ContextMenu.MenuItems.Add(separator);
 
                         DateTime businessDate = workSchedule2.BusinessDate;
                         MenuItem menuItem = new MenuItem(businessDate.ToString("yyyy/MM/dd") + " のスケジュールを編集", Schedule_Edit);
@@ -703,8 +703,8 @@ namespace Cloud.SalonFactory.Main.Shops
                     //定休日では編集はできない
                     if (scheduleRadioButton.Checked && !shopSchedule2.HolidayChar.Equals('1'))
                     {
-                        MenuItem menuItem1 = new MenuItem("-");
-                        scheduleListSpread.ContextMenu.MenuItems.Add(menuItem1);
+                        MenuItem separator = new MenuItem("-");
+                        scheduleListSpread.ContextMenu.MenuItems.Add(separator);
 
                         MenuItem menuItem = new MenuItem(shopSchedule2.BusinessDate.ToString("yyyy/MM/dd") + " のスケジュールを編集", Schedule_Edit);
                         scheduleListSpread.ContextMenu.MenuItems.Add(menuItem);
