@@ -1315,13 +1315,13 @@ namespace Cloud.SalonFactory.Main.Shops
             {
                 FarPoint.Win.ComplexBorderSide bd1 = new FarPoint.Win.ComplexBorderSide(Color.LightGray, -1);
                 FarPoint.Win.ComplexBorderSide bd2 = new FarPoint.Win.ComplexBorderSide(Color.LightGray, 3);
-                FarPoint.Win.ComplexBorder next = new FarPoint.Win.ComplexBorder(bd1,
+                FarPoint.Win.ComplexBorder monthStartBorder = new FarPoint.Win.ComplexBorder(bd1,
                                                                              bd2,
                                                                              bd1,
                                                                              bd1);
 
-                scheduleListSpread_Sheet.RowHeader.Cells[row, 0].Border = next;
-                scheduleListSpread_Sheet.Rows[row].Border = next;
+                scheduleListSpread_Sheet.RowHeader.Cells[row, 0].Border = monthStartBorder;
+                scheduleListSpread_Sheet.Rows[row].Border = monthStartBorder;
                     
 
             }
