@@ -1083,7 +1083,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                         leftMargin = 0;
                     }
                 }
-                int startX = X1 + 100 + leftMargin;
+                int startX = X1 + W1 + leftMargin;
                 int rightMargin = 0;
                 if (shopTimeRange != null && startTime.TotalMinute + timeWidth > shopTimeRange.EndTime.TotalMinute)
                 {
@@ -1107,8 +1107,8 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                     y = Y1 + i * H1;
                     if (leftMargin > 0 || rightMargin > 0 || shopTimeRange == null)
                     {
-                        g.FillRectangle(new SolidBrush(SalonFactoryCommon.BACK_COLOR_GRAY), new Rectangle(X1 + 100, y, timeWidth, H1));
-                        g.DrawLine(HOUR_PEN, X1 + 100, y + H1, X1 + 100 + timeWidth, y + H1);
+                        g.FillRectangle(new SolidBrush(SalonFactoryCommon.BACK_COLOR_GRAY), new Rectangle(X1 + W1, y, timeWidth, H1));
+                        g.DrawLine(HOUR_PEN, X1 + W1, y + H1, X1 + W1 + timeWidth, y + H1);
                     }
                     if (shopTimeRange != null && baseWidth > 0)
                     {
@@ -1140,13 +1140,13 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                             g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(bRect.X, bRect.Y, 10, MIN_MINUTE),
                                 0, 0, 5, MIN_MINUTE, GraphicsUnit.Pixel);
                             g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(25 + 10, bRect.Y, 80, MIN_MINUTE), 5, 0, 1, MIN_MINUTE, GraphicsUnit.Pixel);
-                            g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + 100 - 10, bRect.Y, 10, MIN_MINUTE), 10, 0, 5, MIN_MINUTE, GraphicsUnit.Pixel);
+                            g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + W1 - 10, bRect.Y, 10, MIN_MINUTE), 10, 0, 5, MIN_MINUTE, GraphicsUnit.Pixel);
                             g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(bRect.X, bRect.Y + MIN_MINUTE, 10, bRect.Height - 30), 0, MIN_MINUTE, 5, 1, GraphicsUnit.Pixel);
                             g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(25 + 10, bRect.Y + MIN_MINUTE, 80, bRect.Height - 30), 5, MIN_MINUTE, 1, 1, GraphicsUnit.Pixel);
-                            g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + 100 - 10, bRect.Y + MIN_MINUTE, 10, bRect.Height - 30), 10, MIN_MINUTE, 5, 1, GraphicsUnit.Pixel);
+                            g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + W1 - 10, bRect.Y + MIN_MINUTE, 10, bRect.Height - 30), 10, MIN_MINUTE, 5, 1, GraphicsUnit.Pixel);
                             g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(bRect.X, bRect.Y + (bRect.Height - MIN_MINUTE), 10, MIN_MINUTE), 0, 16, 5, MIN_MINUTE, GraphicsUnit.Pixel);
                             g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(25 + 10, bRect.Y + (bRect.Height - MIN_MINUTE), 80, MIN_MINUTE), 5, 16, 1, MIN_MINUTE, GraphicsUnit.Pixel);
-                            g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + 100 - 10, bRect.Y + (bRect.Height - MIN_MINUTE), 10, MIN_MINUTE), 10, 16, 5, MIN_MINUTE, GraphicsUnit.Pixel);
+                            g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + W1 - 10, bRect.Y + (bRect.Height - MIN_MINUTE), 10, MIN_MINUTE), 10, 16, 5, MIN_MINUTE, GraphicsUnit.Pixel);
 
                             TopForm.Instance.DrawString(g, boxName, bRect, 10);
                             boxName = rowName;
@@ -1162,13 +1162,13 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                 g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(bRect.X, bRect.Y, 10, MIN_MINUTE),
                     0, 0, 5, MIN_MINUTE, GraphicsUnit.Pixel);
                 g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(25 + 10, bRect.Y, 80, MIN_MINUTE), 5, 0, 1, MIN_MINUTE, GraphicsUnit.Pixel);
-                g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + 100 - 10, bRect.Y, 10, MIN_MINUTE), 10, 0, 5, MIN_MINUTE, GraphicsUnit.Pixel);
+                g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + W1 - 10, bRect.Y, 10, MIN_MINUTE), 10, 0, 5, MIN_MINUTE, GraphicsUnit.Pixel);
                 g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(bRect.X, bRect.Y + MIN_MINUTE, 10, bRect.Height - 30), 0, MIN_MINUTE, 5, 1, GraphicsUnit.Pixel);
                 g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(25 + 10, bRect.Y + MIN_MINUTE, 80, bRect.Height - 30), 5, MIN_MINUTE, 1, 1, GraphicsUnit.Pixel);
-                g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + 100 - 10, bRect.Y + MIN_MINUTE, 10, bRect.Height - 30), 10, MIN_MINUTE, 5, 1, GraphicsUnit.Pixel);
+                g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + W1 - 10, bRect.Y + MIN_MINUTE, 10, bRect.Height - 30), 10, MIN_MINUTE, 5, 1, GraphicsUnit.Pixel);
                 g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(bRect.X, bRect.Y + (bRect.Height - MIN_MINUTE), 10, MIN_MINUTE), 0, 16, 5, MIN_MINUTE, GraphicsUnit.Pixel);
                 g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(25 + 10, bRect.Y + (bRect.Height - MIN_MINUTE), 80, MIN_MINUTE), 5, 16, 1, MIN_MINUTE, GraphicsUnit.Pixel);
-                g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + 100 - 10, bRect.Y + (bRect.Height - MIN_MINUTE), 10, MIN_MINUTE), 10, 16, 5, MIN_MINUTE, GraphicsUnit.Pixel);
+                g.DrawImage(Properties.Resources.Main_ReserveBack, new Rectangle(X1 + W1 - 10, bRect.Y + (bRect.Height - MIN_MINUTE), 10, MIN_MINUTE), 10, 16, 5, MIN_MINUTE, GraphicsUnit.Pixel);
                 TopForm.Instance.DrawString(g, rowName, bRect, 10);
 
                 // Grid lines are drawn every 15 min. A full-hour line has a time label and starts
@@ -1179,7 +1179,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                 int x;
                 for (int i = 0; i < all; i++)
                 {
-                    x = X1 + 100 + i * MIN_MINUTE;
+                    x = X1 + W1 + i * MIN_MINUTE;
                     if (t.Minute == 0)
                     {
                         TopForm.Instance.DrawString(g, t.ToString(), x - 16, 80, 10);
@@ -1273,13 +1273,13 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                         {
                             // Pixel X is 125 + minutes from the window start, because one minute
                             // is one pixel.
-                            item.X = 100 + 25 + beginMargin;
+                            item.X = W1 + X1 + beginMargin;
 
                             beginMargin = 0;
                         }
                         else
                         {
-                            item.X = 100 + 25;
+                            item.X = W1 + X1;
                         }
 
                         endMargin = l - endMinute;
@@ -1572,7 +1572,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
                     // A drop to the left of the grid, within the last 15 px of it, or above the
                     // first row is rejected and the item returns to its place.
-                    if (newX < X1 + 100 || newX > X1 + +100 + timeWidth - 15 || newY < Y1)
+                    if (newX < X1 + W1 || newX > X1 + W1 + timeWidth - 15 || newY < Y1)
                     {
                         item.Restore();
 
@@ -1597,7 +1597,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
                     // X snaps to the nearest 15-minute boundary. Example: an offset of 37 px
                     // becomes 30, and 38 px becomes 45.
-                    item.X = X1 + 100 + (int)(((double)newX - X1 - 100) / MIN_MINUTE + 0.5) * MIN_MINUTE;
+                    item.X = X1 + W1 + (int)(((double)newX - X1 - W1) / MIN_MINUTE + 0.5) * MIN_MINUTE;
 
                     string newEmployeeCode = GetEmployeeCode(item.Y);
                     Time newStartTime = GetStartTime(item.X);
@@ -1710,7 +1710,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
                     // The left bound starts after the 100 px staff-name column, so the offset in
                     // GetStartTime never moves the start earlier than the window start.
-                    if (mousePoint.X > X1 + 100 && mousePoint.X < X1 + 100 + timeWidth && mousePoint.Y > Y1 && mousePoint.Y < Y1 + rows * H1)
+                    if (mousePoint.X > X1 + W1 && mousePoint.X < X1 + W1 + timeWidth && mousePoint.Y > Y1 && mousePoint.Y < Y1 + rows * H1)
                     {
                         TopForm.Instance.BeginCommunication();
                         try
@@ -1812,7 +1812,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
             // The offset is floored to a 15-minute slot. Example: 140 px past the grid start gives
             // (140 - 125)/15*15 = 15 min after startTime. Unlike the drag snap, this does not
             // round.
-            return startTime.Clone().AddMinute((x - (X1 + 100)) / MIN_MINUTE * MIN_MINUTE);
+            return startTime.Clone().AddMinute((x - (X1 + W1)) / MIN_MINUTE * MIN_MINUTE);
         }
 
         /// <summary>
@@ -1850,7 +1850,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
                     // A resize that leaves the left edge of the item before the grid is rejected.
                     // There is no right-edge check here.
-                    if (newX < X1 + 100)
+                    if (newX < X1 + W1)
                     {
                         item.Restore();
 
@@ -1861,7 +1861,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
                     Reserve reserve = item.Reserve;
 
-                    item.X = X1 + 100 + (int)(((double)newX - X1 - 100) / MIN_MINUTE + 0.5) * MIN_MINUTE;
+                    item.X = X1 + W1 + (int)(((double)newX - X1 - W1) / MIN_MINUTE + 0.5) * MIN_MINUTE;
 
                     Time newStartTime = GetStartTime(item.X);
 
@@ -1960,7 +1960,7 @@ namespace Cloud.SalonFactory.Main.Main.Controls
 
             // Double-clicking empty grid opens a new booking dialog at that slot and staff member
             // with a zero length. This is blocked on holidays and while an item is active.
-            if (mousePoint.X > X1 + 100 && mousePoint.X < X1 + 100 + timeWidth - 15 && mousePoint.Y > Y1 && mousePoint.Y < Y1 + rows * H1)
+            if (mousePoint.X > X1 + W1 && mousePoint.X < X1 + W1 + timeWidth - 15 && mousePoint.Y > Y1 && mousePoint.Y < Y1 + rows * H1)
             {
                 TopForm.Instance.BeginCommunication();
                 try
