@@ -160,7 +160,7 @@ namespace Cloud.SalonFactory.Main.Slips {
             }
 
             // Edits go onto a clone, so the held entry stays as loaded until the update succeeds;
-            // only then does line 166 replace it.
+            // only then does the update below replace it.
             Register dto = this.GetRegister(register.Clone());
 
             BeginCommunication();
