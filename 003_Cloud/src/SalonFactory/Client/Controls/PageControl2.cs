@@ -13,10 +13,7 @@ namespace Cloud.SalonFactory.Client.Controls
     public class PageControl2 : AbstractControlBase
     {
 
-        //▼===============================2016/06/08 Add for No166==================================
-
         private EventHandler pageChanged;
-        //▲===============================2016/06/08 Add for No166==================================
 
         private ButtonS downDownButton;
         private ButtonS downButton;
@@ -291,13 +288,11 @@ namespace Cloud.SalonFactory.Client.Controls
                 }
             }
 
-            //▼===============================2016/06/08 Add for No166==================================
             if (pageChanged!=null)
             {
                 // Raised after selectedPage is updated, so handlers read the new page.
                 pageChanged(this, EventArgs.Empty);
             }
-            //▲===============================2016/06/08 Add for No166==================================
         }
 
         /// <summary>
@@ -322,13 +317,11 @@ namespace Cloud.SalonFactory.Client.Controls
                 nextNum++;
             }
 
-            //▼===============================2016/06/08 Add for No166==================================
             if (pageChanged != null)
             {
                 // Raised although SelectedPage is unchanged; only the visible range moved.
                 pageChanged(this, EventArgs.Empty);
             }
-            //▲===============================2016/06/08 Add for No166==================================
         }
 
         /// <summary>
@@ -348,12 +341,10 @@ namespace Cloud.SalonFactory.Client.Controls
                 item.ForeColor = item.Text == this.selectedPage.ToString() ? Color.Red : Color.Black;
             }
 
-            //▼===============================2016/06/08 Add for No166==================================
             if (pageChanged != null)
             {
                 pageChanged(this, EventArgs.Empty);
             }
-            //▲===============================2016/06/08 Add for No166==================================
         }
 
         /// <summary>
@@ -373,12 +364,10 @@ namespace Cloud.SalonFactory.Client.Controls
                 item.ForeColor = item.Text == this.selectedPage.ToString() ? Color.Red : Color.Black;
             }
 
-            //▼===============================2016/06/08 Add for No166==================================
             if (pageChanged != null)
             {
                 pageChanged(this, EventArgs.Empty);
             }
-            //▲===============================2016/06/08 Add for No166==================================
         }
 
         /// <summary>
@@ -403,12 +392,10 @@ namespace Cloud.SalonFactory.Client.Controls
                 num--;
             }
 
-            //▼===============================2016/06/08 Add for No166==================================
             if (pageChanged != null)
             {
                 pageChanged(this, EventArgs.Empty);
             }
-            //▲===============================2016/06/08 Add for No166==================================
         }
 
         /// <summary>
