@@ -1273,13 +1273,13 @@ namespace Cloud.SalonFactory.Main.Main.Controls
                         {
                             // Pixel X is 125 + minutes from the window start, because one minute
                             // is one pixel.
-                            item.X = W1 + X1 + beginMargin;
+                            item.X = X1 + W1 + beginMargin;
 
                             beginMargin = 0;
                         }
                         else
                         {
-                            item.X = W1 + X1;
+                            item.X = X1 + W1;
                         }
 
                         endMargin = l - endMinute;
