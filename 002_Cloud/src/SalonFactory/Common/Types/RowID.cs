@@ -5,7 +5,10 @@ namespace Cloud.SalonFactory.Common.Types {
 	public sealed class RowID {
 
 		/// <summary>新規</summary>
-		/// <remarks>現時刻tick数を行IDとする</remarks>
-		public static String New { get { return DateTime.Now.Ticks.ToString(); } }
+		/// <remarks>現時刻tick数を行IDとする（前回以下なら前回+1）</remarks>
+		public static String New { get { lock (sync) { lastTicks = Math.Max(DateTime.Now.Ticks, lastTicks + 1); return lastTicks.ToString(); } } }
+
+		private static readonly object sync = new object();
+		private static long lastTicks;
 	}
 }
