@@ -141,6 +141,20 @@ namespace SalonFactory.Tests
 			YearWeek seven = WeekUtil.GetYearWeek(new DateTime(2025, 1, 15), 1, WeekStartDayKind.Sunday, WeekStartKind.Seven);
 			Assert.Equal(new DateTime(2025, 1, 12), seven.StartDate);
 			Assert.Equal(2, seven.WeekNumber);
+			// 2025-01-02 comes before that week 1 (2025-01-05): it is in the last week of 2024.
+			YearWeek before = WeekUtil.GetYearWeek(new DateTime(2025, 1, 2), 1, WeekStartDayKind.Sunday, WeekStartKind.Seven);
+			Assert.Equal(2024, before.Year);
+			Assert.Equal(new DateTime(2024, 12, 29), before.StartDate);
+		}
+
+		[Fact]
+		public void NewRowIDsTakenOneAfterAnotherDiffer()
+		{
+			HashSet<string> rowIDs = new HashSet<string>();
+			for (int i = 0; i < 1000; i++)
+			{
+				Assert.True(rowIDs.Add(RowID.New));
+			}
 		}
 	}
 }

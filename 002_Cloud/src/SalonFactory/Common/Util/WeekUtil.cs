@@ -83,10 +83,15 @@ namespace Cloud.SalonFactory.Common.Util
                 return null;
             }
 
+            // Dates before week 1 belong to the last week of the previous year.
+            if (date < yearStartDate)
+            {
+                year--;
+                yearStartDate = WeekUtil.GetYearStartDate(year, startMonth, weekStartDayKind, weekStartKind);
+            }
+
             int week;
 
-            // Dates before the year start date give a zero or negative difference, so week can be
-            // 1 even for such dates.
             week = (date - yearStartDate).Days / 7 + 1;
             int addDays = (week - 1) * 7 - (date - yearStartDate).Days;
             // addDays moves the date back to the start of its week, so the third value is that

@@ -216,7 +216,7 @@ namespace Cloud.SalonFactory.Client.Data.DTO
 			YearWeek yearWeek = this.GetYearWeek(date);
 
 			// 年の開始日を取得するため年を算出する
-			int year = date.Year + differentYear;
+			int year = yearWeek.Year + differentYear;
 
 			// 曜日位置の調整する
 			int dayOfWeekIndex = (int)date.DayOfWeek;
