@@ -202,6 +202,42 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void ALineDiscountLeftUnconfirmedIsUndoneByARestoreAndNeverReachesTheCallersLine()
+		{
+			SlipMenu line = Line("M1", 5000, 1);
+			using (SlipMenuForm form = new SlipMenuForm(MenuType.Service, new CalculateSetting(), new Discount(), new List<SlipMenu> { line }, 0))
+			using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer())
+			{
+				form.Show();
+				// The line's discount dialog is given -300 and OK.
+				answer.Interval = 200;
+				answer.Tick += (sender, e) =>
+				{
+					foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms)
+					{
+						if (open is SlipDiscountForm)
+						{
+							answer.Stop();
+							Field<Numeric2>(open, "discountPrice").Value = -300;
+							Call(open, "okButton_Click", open, EventArgs.Empty);
+							return;
+						}
+					}
+				};
+				answer.Start();
+				Type column = typeof(SlipMenuForm).GetNestedType("ColumnType", BindingFlags.NonPublic);
+				int discountButton = (int)Field<System.Collections.IDictionary>(form, "columnDictionary")[Enum.Parse(column, "DiscountButton")];
+				Call(form, "selectedMenuSpread_CellClick", form, new FarPoint.Win.Spread.CellClickEventArgs(null, 0, discountButton, 0, 0, System.Windows.Forms.MouseButtons.Left, false, false));
+				FarPoint.Win.Spread.SheetView rows = Field<FarPoint.Win.Spread.SheetView>(form, "selectedMenuSpread_Sheet1");
+				Assert.Equal(-300m, ((SlipMenu)rows.Rows[0].Tag).Discount.Price);
+
+				Call(form, "reserveButton_Click", form, EventArgs.Empty);
+				Assert.Equal(0m, ((SlipMenu)rows.Rows[0].Tag).Discount.Price);
+				Assert.Equal(0m, line.Discount.Price);
+			}
+		}
+
+		[Fact]
 		public void ASlipRenumberedOnSaveKeepsItsLinesUnderTheNewNumber()
 		{
 			SlipDao dao = SlipDao.Create();

@@ -903,7 +903,10 @@ namespace Cloud.SalonFactory.Main.Slips {
             this.chargeSpread_Sheet.RowCount = 0;
             this.dataCount = 0;
             // スプレットへ値表示
-            foreach (SlipMenu menu in this.menuList) {
+            // The rows hold copies, so edits such as a line discount reach the caller's lines only
+            // through 決定, and a restore shows the lines as they were passed in.
+            foreach (SlipMenu line in this.menuList) {
+                SlipMenu menu = line.Clone();
                 this.AddSlipMenu(menu);
 
                 // 担当者の反映
