@@ -238,6 +238,16 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void TheFirstChangeOnANewCashInOutEntryEnablesItsClearButton()
+		{
+			using (RegisterInOutDetailForm form = new RegisterInOutDetailForm(DetailMode.New, RegisterInOutDetailForm.RegisterInOutMode.In))
+			{
+				Call(form, "control_ValueChanged", form, EventArgs.Empty);
+				Assert.True(Field<DefaultMenu>(form, "defaultMenu").GetMenuEnabled(DefaultMenu.MenuType.InputClear));
+			}
+		}
+
+		[Fact]
 		public void ASlipRenumberedOnSaveKeepsItsLinesUnderTheNewNumber()
 		{
 			SlipDao dao = SlipDao.Create();

@@ -184,7 +184,7 @@ namespace Cloud.SalonFactory.Main.Slips
             {
                 messageKindLabel.MessageTypeClear();
 
-                if (this.mode == DetailMode.New)
+                if (this.mode == DetailMode.Update)
                 {
                     defaultMenu.SetMenuEnabled(DefaultMenu.MenuType.New, true);
                 }
