@@ -1009,8 +1009,8 @@ namespace Cloud.SalonFactory.Main.Slips
         /// <param name="slipNumber">伝票番号</param>
         private void SetSlipMenu(string slipNumber)
         {
-            // Numbering continues from services into goods, starting at 1. The counter only goes
-            // up after a row whose Charges list is not null.
+            // Numbering continues from services into goods, starting at 1. Every detail row takes
+            // the next number, whether or not it has a Charges list.
             int detailNumber = 1;
             MenuType[] types = new MenuType[] { MenuType.Service, MenuType.Goods };
 
@@ -1038,8 +1038,8 @@ namespace Cloud.SalonFactory.Main.Slips
                             charge.SlipNumber = slipNumber;
                             charge.InDate = this.comingShopDate.GetValue();
                         }
-                        detailNumber++;
                     }
+                    detailNumber++;
                 }
             }
         }
