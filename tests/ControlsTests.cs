@@ -165,6 +165,19 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void HolidayCalendarClickSelectsTheDayDrawnUnderThePointer()
+		{
+			Calendar calendar = new Calendar();
+			calendar.Size = new System.Drawing.Size(250, 200);
+			calendar.SetYearMonth(2024, 6);   // June 1st is a Saturday, so row 0 ends on it
+			int title = 2 * ((int)calendar.Font.GetHeight() + 5);
+
+			// Cells are drawn 28 pixels apart and 15 high: row 4, column 6 is Saturday June 29.
+			MouseEvents(calendar, "OnMouseClick", 28 * 6 + 2, title + 15 * 4 + 2);
+			Assert.True(calendar.GetSelect(new DateTime(2024, 6, 29)));
+		}
+
+		[Fact]
 		public void WeekTableCopiesABaseBusinessEditToTheDaysWhoseBusinessHoursFollowIt()
 		{
 			WeekTimeTable table = new WeekTimeTable();

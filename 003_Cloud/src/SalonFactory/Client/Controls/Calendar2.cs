@@ -592,7 +592,8 @@ namespace Cloud.SalonFactory.Client.Controls
 			base.OnMouseClick(e);
 			this.Focus();
 			System.Drawing.Point p = e.Location;
-			int col = p.X / Calendar.DAY_WIDTH;
+			// Columns are found from the step used when drawing, one pixel less than the cell width.
+			int col = p.X / (Calendar.DAY_WIDTH - 1);
 			// The title band holds the year/month line and the weekday names. A click there
 			// toggles the whole weekday column, but only in multi-select mode.
 			if (p.Y < this.titleHeight)
@@ -611,9 +612,8 @@ namespace Cloud.SalonFactory.Client.Controls
 			}
 			else
 			{
-				// Row below the title band; clicks use the full cell size, not the overlapped step
-				// used when drawing.
-				int row = (p.Y - this.titleHeight) / Calendar.DAY_HEIGHT;
+				// Row below the title band, found from the same overlapped step used when drawing.
+				int row = (p.Y - this.titleHeight) / (Calendar.DAY_HEIGHT - 1);
 				SetDate(col,row);
 			}
 			Draw();
@@ -628,7 +628,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			if (readOnly) return;
 			base.OnMouseMove(e);
 			// Hovered cell as [column, row]; a pointer over the title band gives a negative row.
-			this.focus = new int[2] { e.X / Calendar.DAY_WIDTH, (e.Y - this.titleHeight) / Calendar.DAY_HEIGHT };
+			this.focus = new int[2] { e.X / (Calendar.DAY_WIDTH - 1), (e.Y - this.titleHeight) / (Calendar.DAY_HEIGHT - 1) };
 			Draw();
 		}
 
