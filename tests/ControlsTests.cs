@@ -175,6 +175,13 @@ namespace SalonFactory.Tests
 			// Cells are drawn 28 pixels apart and 15 high: row 4, column 6 is Saturday June 29.
 			MouseEvents(calendar, "OnMouseClick", 28 * 6 + 2, title + 15 * 4 + 2);
 			Assert.True(calendar.GetSelect(new DateTime(2024, 6, 29)));
+
+			// Right of the seventh column and below the sixth row no day is drawn: nothing changes.
+			int changed = 0;
+			calendar.ValueChanged += delegate { changed++; };
+			MouseEvents(calendar, "OnMouseClick", 28 * 7 + 2, title + 2);
+			MouseEvents(calendar, "OnMouseClick", 2, title + 15 * 10 + 2);
+			Assert.Equal(0, changed);
 		}
 
 		[Fact]

@@ -594,6 +594,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			System.Drawing.Point p = e.Location;
 			// Columns are found from the step used when drawing, one pixel less than the cell width.
 			int col = p.X / (Calendar.DAY_WIDTH - 1);
+			if (col > 6) return;
 			// The title band holds the year/month line and the weekday names. A click there
 			// toggles the whole weekday column, but only in multi-select mode.
 			if (p.Y < this.titleHeight)
@@ -614,6 +615,7 @@ namespace Cloud.SalonFactory.Client.Controls
 			{
 				// Row below the title band, found from the same overlapped step used when drawing.
 				int row = (p.Y - this.titleHeight) / (Calendar.DAY_HEIGHT - 1);
+				if (row >= this.rowCount) return;
 				SetDate(col,row);
 			}
 			Draw();
