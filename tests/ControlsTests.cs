@@ -185,6 +185,20 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void HolidayCalendarSelectsTheShownHolidaysPastOneOutsideTheGrid()
+		{
+			Calendar calendar = new Calendar();
+			calendar.SetYearMonth(2024, 6);
+			calendar.Holidays = new List<DateTime> { new DateTime(2024, 1, 1), new DateTime(2024, 6, 17) };
+			int changed = 0;
+			calendar.ValueChanged += delegate { changed++; };
+
+			calendar.SetHolidaySelect(true, true);
+			Assert.True(calendar.GetSelect(new DateTime(2024, 6, 17)));
+			Assert.Equal(1, changed);
+		}
+
+		[Fact]
 		public void WeekTableCopiesABaseBusinessEditToTheDaysWhoseBusinessHoursFollowIt()
 		{
 			WeekTimeTable table = new WeekTimeTable();

@@ -427,9 +427,9 @@ namespace Cloud.SalonFactory.Client.Controls
 			for (int i = 0; i < holidays.Count; i++)
 			{
 				int no = GetPoint(holidays[i]);
-				if (no < 0) return;
+				if (no < 0) continue;
 				int row = no / 7;
-				if (row > rowCount) return;
+				if (row > rowCount) continue;
 				int col = no % 7;
 				selected[row, col] = value;
 			}
