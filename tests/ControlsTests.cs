@@ -199,6 +199,22 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void MultiDateFormListsTheDaysAndSelectsTheDateDay()
+		{
+			MultiDateKind kind = MultiDateKind.None;
+			kind.Kind = MultiDateKind.YEAR_MONTH_DAY;
+			MultiDateForm2 form = new MultiDateForm2(new MultiDate(kind, 2024, 6, 15));
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			Selecter days = (Selecter)typeof(MultiDateForm2).GetField("daySelecter", flags).GetValue(form);
+			Assert.Equal(31, days.Items.Count);
+			Assert.Equal("15日", days.SelectedValue);
+
+			// The list follows a day typed into the date box, as the year and month lists do.
+			((DateYMD)typeof(MultiDateForm2).GetField("dateYMD", flags).GetValue(form)).SetValue(new DateTime(2024, 6, 20));
+			Assert.Equal("20日", days.SelectedValue);
+		}
+
+		[Fact]
 		public void WeekTableCopiesABaseBusinessEditToTheDaysWhoseBusinessHoursFollowIt()
 		{
 			WeekTimeTable table = new WeekTimeTable();

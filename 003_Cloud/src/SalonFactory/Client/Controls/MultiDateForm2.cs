@@ -368,8 +368,8 @@ namespace Cloud.SalonFactory.Client.Controls
 			int year;
 			int month;
 			int day;
-			// A null date falls back to today for placing the year list and picking the month,
-			// while dateYMD still gets the date as given.
+			// A null date falls back to today for placing the year list and picking the month and
+			// day, while dateYMD still gets the date as given.
 			if (defaultdate.IsNullDate())
 			{
 				year = DateTime.Today.Year;
@@ -403,9 +403,22 @@ namespace Cloud.SalonFactory.Client.Controls
 				}
 			}
 
+			// 日設定
+			daySelecter.Items.Clear();
+			// Items are 1日 to 31日, so the selected index is the day minus one.
+			for (int i = 0; i < 31; i++)
+			{
+				daySelecter.Items.Add((1 + i).ToString() + "日");
+				if (1 + i == day)
+				{
+					daySelecter.SelectIndex = i;
+				}
+			}
+
 			SetDateMode();
 
 			monthSelecter.Draw();
+			daySelecter.Draw();
 
 			init = false;
 		}
@@ -602,6 +615,10 @@ namespace Cloud.SalonFactory.Client.Controls
 			}
 
 			// 日
+			if (this.daySelecter.SelectIndex != d.Day - 1)
+			{
+				this.daySelecter.SelectIndex = d.Day - 1;
+			}
 			if (dateYMD.GetValue() != d)
 			{
 				dateYMD.SetValue(d);
