@@ -348,6 +348,24 @@ namespace SalonFactory.Tests
 		}
 
 		[Fact]
+		public void AReadStartedWhileAReplyIsAwaitedDoesNotSwapTheReplies()
+		{
+			LogIn();
+			Assert.Equal(1, HolidayDao.Create().Update(new Holiday("2031")));
+			string rowId = ShopDao.Create().GetShop().RowID;
+			// The wait for the shop's reply pumps messages, so a queued UI call reads the holidays.
+			using (System.Windows.Forms.Control control = new System.Windows.Forms.Control())
+			{
+				control.CreateControl();
+				control.BeginInvoke((Action)delegate { HolidayDao.Create().GetHoliday(2031, false); });
+
+				Shop shop = ShopDao.Create().GetShop();
+
+				Assert.Equal(rowId, shop.RowID);
+			}
+		}
+
+		[Fact]
 		public void WrongPasswordIsRefused()
 		{
 			CommunicationController controller = ResourceManager.CommunicationController;

@@ -336,6 +336,14 @@ namespace Cloud.SalonFactory.Client.Net
 					return null;
 				}
 			}
+			// The wait below pumps messages (DoEvents), so a UI handler can start another send on
+			// this same thread while a reply is awaited. The lock would let it in, and the two
+			// requests would share the reply flag and the Protocol object, so it is refused.
+			if (System.Threading.Monitor.IsEntered(this.socketController))
+			{
+				telegram.Dispose();
+				return null;
+			}
 			// Sends are serialized because the reply is read from the shared Protocol object.
 			lock (this.socketController)
 			{
