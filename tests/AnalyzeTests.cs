@@ -276,6 +276,21 @@ namespace SalonFactory.Tests
 			}
 		}
 
+		[Fact]
+		public void ACrossFavouriteLoadedOnTheCrossAnalysisScreenBringsItsOwnFields()
+		{
+			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
+			ResourceManager.CurrentUser = new User();
+			using (CrossAnalyzeForm form = new CrossAnalyzeForm())
+			{
+				// A favourite saved with new customers and reservations as its fields ("NC,RE").
+				CrossFavorite favorite = form.GetCrossFavorite();
+				favorite.FieldList = "NC,RE";
+				form.SetCrossFavorite(favorite);
+			}
+			Assert.Equal(new List<string> { "NCCount", "RECount" }, ResourceManager.UserConfig.CrossSlipAnalyze.Cols);
+		}
+
 		private static AnalyzeRange Range(AnalyzeRangeKind kind, NRangeKind rangeKind, decimal start, decimal end)
 		{
 			AnalyzeRange range = new AnalyzeRange();

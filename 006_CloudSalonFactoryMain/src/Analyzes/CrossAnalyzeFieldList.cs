@@ -129,34 +129,34 @@ namespace Cloud.SalonFactory.Main.Analyzes
 			switch( code )
 			{
 			case "SL":
-				object entrySL = this.fieldTableList.GetItem( "TPrice" );
+				object entrySL = this.fieldTableList.GetValue( "TPrice" );
 				return entrySL as Field;
 			case "CN":
-				object entryCN = this.fieldTableList.GetItem( "CNCount" );
+				object entryCN = this.fieldTableList.GetValue( "CNCount" );
 				return entryCN as Field;
 			case "NC":
-				object entryNC = this.fieldTableList.GetItem( "NCCount" );
+				object entryNC = this.fieldTableList.GetValue( "NCCount" );
 				return entryNC as Field;
 			case "NV":
-				object entryNV = this.fieldTableList.GetItem( "NVCount" );
+				object entryNV = this.fieldTableList.GetValue( "NVCount" );
 				return entryNV as Field;
 			case "SV":
-				object entrySV = this.fieldTableList.GetItem( "SVCount" );
+				object entrySV = this.fieldTableList.GetValue( "SVCount" );
 				return entrySV as Field;
 			case "RV":
-				object entryRV = this.fieldTableList.GetItem( "RVCount" );
+				object entryRV = this.fieldTableList.GetValue( "RVCount" );
 				return entryRV as Field;
 			case "NF":
-				object entryNF = this.fieldTableList.GetItem( "NFCount" );
+				object entryNF = this.fieldTableList.GetValue( "NFCount" );
 				return entryNF as Field;
 			case "FV":
-				object entryFV = this.fieldTableList.GetItem( "FVCount" );
+				object entryFV = this.fieldTableList.GetValue( "FVCount" );
 				return entryFV as Field;
 			case "RE":
-				object entryRE = this.fieldTableList.GetItem( "RECount" );
+				object entryRE = this.fieldTableList.GetValue( "RECount" );
 				return entryRE as Field;
 			case "RC":
-				object entryRC = this.fieldTableList.GetItem( "RCCount" );
+				object entryRC = this.fieldTableList.GetValue( "RCCount" );
 				return entryRC as Field;
 			default:
 				return null;
