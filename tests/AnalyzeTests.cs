@@ -215,11 +215,10 @@ namespace SalonFactory.Tests
 			((CheckBox)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Checked = isChecked;
 		}
 
-		[Fact]
-		public void TheStaffAnalysisScreenTotalsEachStaffsMainChargeMenus()
+		/// <summary>Two staff with their slips, logged in with the analysis option taken in this test's own database only.</summary>
+		private void StoreTwoStaffsSlips()
 		{
 			Assert.True(new LoginForm().Login(SHOP, PASSWORD));
-			// The analysis option is taken in this test's own database only.
 			TestServer.PayOption(server, SHOP, "ANA");
 			// The operator chosen after login.
 			ResourceManager.CurrentUser = new User();
@@ -238,18 +237,42 @@ namespace SalonFactory.Tests
 			StoreStaffSlip(day, "0000001", MenuKind.Cut, 4000);
 			StoreStaffSlip(day, "0000001", MenuKind.Goods, 1500);
 			StoreStaffSlip(day.AddDays(-3), "0000002", MenuKind.Cut, 6000);
+		}
 
+		/// <summary>The staff list is shared by the program's screens: the next tests start without these staff.</summary>
+		private void DeleteStaffs()
+		{
+			using (SqliteCommand command = server.Database.Connection.CreateCommand())
+			{
+				command.CommandText = "DELETE FROM Employee";
+				command.ExecuteNonQuery();
+			}
+			EmployeeDao.Create().Initialize();
+		}
+
+		/// <summary>Runs the staff analysis over the whole data (the period panel starts off) for all menus and goods, with the given boxes ticked.</summary>
+		private static SheetView SearchStaffAnalysis(EmployeeAnalyzeForm form, params string[] checkBoxes)
+		{
+			SetPrivate(form, "allMenuCheckBox", true);
+			SetPrivate(form, "goodsMenuCheckBox", true);
+			foreach (string checkBox in checkBoxes)
+			{
+				SetPrivate(form, checkBox, true);
+			}
+			typeof(EmployeeAnalyzeForm).GetMethod("searchButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+			return (SheetView)typeof(EmployeeAnalyzeForm).GetField("employeeAnalyzeSpread_Sheet1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		[Fact]
+		public void TheStaffAnalysisScreenTotalsEachStaffsMainChargeMenus()
+		{
+			StoreTwoStaffsSlips();
 			try
 			{
 				using (EmployeeAnalyzeForm form = new EmployeeAnalyzeForm())
 				{
-					// The whole data (the period panel starts off), takings and count, all menus.
-					SetPrivate(form, "totalPriceCheckBox", true);
-					SetPrivate(form, "totalCountCheckBox", true);
-					SetPrivate(form, "allMenuCheckBox", true);
-					SetPrivate(form, "goodsMenuCheckBox", true);
-					typeof(EmployeeAnalyzeForm).GetMethod("searchButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-					SheetView sheet = (SheetView)typeof(EmployeeAnalyzeForm).GetField("employeeAnalyzeSpread_Sheet1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+					// Takings and count.
+					SheetView sheet = SearchStaffAnalysis(form, "totalPriceCheckBox", "totalCountCheckBox");
 
 					// Per staff two rows (takings, count); after the five fixed columns, the all-menu
 					// and the goods columns of the whole term.
@@ -266,13 +289,32 @@ namespace SalonFactory.Tests
 			}
 			finally
 			{
-				// The staff list is shared by the program's screens: the next tests start without these staff.
-				using (SqliteCommand command = server.Database.Connection.CreateCommand())
+				DeleteStaffs();
+			}
+		}
+
+		[Fact]
+		public void TheStaffAnalysisSharesAreTakenOfEachStaffsOwnWholePeriod()
+		{
+			StoreTwoStaffsSlips();
+			try
+			{
+				using (EmployeeAnalyzeForm form = new EmployeeAnalyzeForm())
 				{
-					command.CommandText = "DELETE FROM Employee";
-					command.ExecuteNonQuery();
+					// Takings with their share: per kind a takings and a share column.
+					SheetView sheet = SearchStaffAnalysis(form, "totalPriceCheckBox", "totalPercentShowKindCheckBox");
+
+					int first = "0000001".Equals(((Employee)((object[])sheet.Cells[0, 1].Tag)[0]).EmployeeCode) ? 0 : 1;
+					// Over the whole data each figure is all of its own staff's and kind's period.
+					Assert.Equal("1500", sheet.Cells[first, 7].Value);
+					Assert.Equal("100%", sheet.Cells[first, 8].Value);
+					Assert.Equal("6000", sheet.Cells[1 - first, 5].Value);
+					Assert.Equal("100%", sheet.Cells[1 - first, 6].Value);
 				}
-				EmployeeDao.Create().Initialize();
+			}
+			finally
+			{
+				DeleteStaffs();
 			}
 		}
 

@@ -1243,6 +1243,12 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 					tPastShowLevel = tEmployeeAnalyze.PastShowLevel;
 					indexT++;
 				}
+				// The share base of each cell: the whole-period result of the same staff, kind and
+				// level, keyed as staff x kind x level.
+				Cloud.SalonFactory.Common.Types.HashtableList totalEmployeeAnalyzeBases = new Cloud.SalonFactory.Common.Types.HashtableList();
+				foreach(Cloud.SalonFactory.Client.Data.DTO.EmployeeAnalyze total in totalEmployeeAnalyzeList) {
+					totalEmployeeAnalyzeBases[total.EmployeeCode+CROSS+total.MenuTotalKind+CROSS+total.PastShowLevel] = total;
+				}
 				//集計項目種別
 				System.Collections.Generic.IList<Cloud.SalonFactory.Common.Types.AbstractKindBase> kindList = new System.Collections.Generic.List<Cloud.SalonFactory.Common.Types.AbstractKindBase>();
 				// Column order: the full and service totals first, then each service kind, then
@@ -1455,6 +1461,8 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 								// shown levels are packed into consecutive rows. For example, with
 								// the flags {true, false, true}, level 2 lands in row yOffset+1.
 								int levelRow = yOffset+dataIndex-dCount;
+								// A missing whole-period result gives no base, and the share shows "-%".
+								Cloud.SalonFactory.Client.Data.DTO.EmployeeAnalyze totalEmployeeAnalyze = totalEmployeeAnalyzeBases[item.Key+CROSS+kind.Kind+CROSS+dataIndex] as Cloud.SalonFactory.Client.Data.DTO.EmployeeAnalyze;
 								string thisKey = item.Key+CROSS+dayEntry.Key;
 								//日次データ
 								if((string)dayEntry.Key != SUM) {
@@ -1476,11 +1484,8 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 											if(isShow) GetEmployeeAnalyzeValue(col, aEmployeeAnalyze, levelRow+j, xOffset+colOffset);
 											colOffset++;
 											if(isTotalPercentShowKind) {
-												// The period total for the same level, found by
-												// position in totalEmployeeAnalyzeList. This assumes
-												// that list holds one entry per comparison level at
-												// the front.
-												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, aEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
+												// The period total of the same staff, kind and level.
+												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, aEmployeeAnalyze, totalEmployeeAnalyze);
 												colOffset++;
 											}
 											if(isPastPercentShowKind) {
@@ -1516,7 +1521,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 											if(isShow) GetEmployeeAnalyzeValue(col, nextEmployeeAnalyze, levelRow+j, xOffset+colOffset);
 											colOffset++;
 											if(isTotalPercentShowKind) {
-												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, nextEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
+												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, nextEmployeeAnalyze, totalEmployeeAnalyze);
 												colOffset++;
 											}
 
@@ -1549,7 +1554,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 											if(isShow) GetEmployeeAnalyzeValue(col, tEmployeeAnalyze, levelRow+j, xOffset+colOffset);
 											colOffset++;
 											if(isTotalPercentShowKind) {
-												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, tEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
+												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, tEmployeeAnalyze, totalEmployeeAnalyze);
 												colOffset++;
 											}
 											if(isPastPercentShowKind) {
@@ -1583,7 +1588,7 @@ namespace Cloud.SalonFactory.Main.Analyzes {
 											if(isShow) GetEmployeeAnalyzeValue(col, nextEmployeeAnalyze, levelRow+j, xOffset+colOffset);
 											colOffset++;
 											if(isTotalPercentShowKind) {
-												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, nextEmployeeAnalyze, totalEmployeeAnalyzeList[dataIndex]);
+												if(isShow) this.employeeAnalyzeSpread_Sheet1.Cells[levelRow+j,xOffset+colOffset].Value = GetTotalPercent(col, nextEmployeeAnalyze, totalEmployeeAnalyze);
 												colOffset++;
 											}
 											if(isPastPercentShowKind) {
