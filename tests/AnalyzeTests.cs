@@ -150,6 +150,9 @@ namespace SalonFactory.Tests
 			Assert.Equal(2030, compare.Year);
 			Assert.Equal(DayOfWeek.Wednesday, compare.DayOfWeek);
 			Assert.Equal(setting.GetYearWeek(day).WeekNumber, setting.GetYearWeek(compare).WeekNumber);
+			// With years starting in April, 2031/02/12 is in the year 2030 and compares with 2030/02.
+			setting.YearStartMonth = 4;
+			Assert.Equal(new DateTime(2030, 2, 13), setting.GetCompareDate(new DateTime(2031, 2, 12), -1));
 		}
 
 		[Fact]
