@@ -390,6 +390,25 @@ namespace SalonFactory.Tests
 			Assert.Equal("来店あり", read.Details[1].Remark);
 			Assert.Equal(1, dao.GetCountDictionary(read)[ReplyKind.ComingShop.Kind]);
 		}
+
+		[Fact]
+		public void SavingHistoryDetailColumnsLeavesTheStaffSearchColumns()
+		{
+			System.Collections.Generic.List<string> staffCols = ResourceManager.UserConfig.EmployeeSearch.Cols;
+			ResourceManager.UserConfig.EmployeeSearch.Cols = new System.Collections.Generic.List<string> { "Code", "Name" };
+			try
+			{
+				DMHistoryDetailFieldList fields = new DMHistoryDetailFieldList(false);
+				fields.InitializeFieldTableList();
+				fields.SetConfigCols(new[] { (Cloud.SalonFactory.Main.Common.Field)fields.FieldTableList["CName"] });
+
+				Assert.Equal(new[] { "Code", "Name" }, ResourceManager.UserConfig.EmployeeSearch.Cols);
+			}
+			finally
+			{
+				ResourceManager.UserConfig.EmployeeSearch.Cols = staffCols;
+			}
+		}
 			[Fact]
 		public void LabelPreviewLaysTheAddresseesOutFromTheChosenStartLabel()
 		{

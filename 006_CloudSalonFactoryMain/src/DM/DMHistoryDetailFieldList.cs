@@ -105,12 +105,10 @@ namespace Cloud.SalonFactory.Main.DM
         public void SetConfigCols(Field[] fields)
         {
             this.InitializeFieldTableList();
-            // Selected keys are written into the EmployeeSearch column setting, not a DM-specific
-            // one; fields with keys not registered above are dropped.
-            IList<string> cols = ResourceManager.UserConfig.EmployeeSearch.Cols;
-            // The list is cleared in place, so the previous column selection is lost even if no
-            // fields match.
-            cols.Clear();
+            // The user config has no DM history detail setting, and the detail export takes the
+            // fixed columns of GetConfigCols, so the selection is not kept; other screens' column
+            // settings are left alone. Fields with keys not registered above are dropped.
+            IList<string> cols = new List<string>();
             foreach (Field field in fields)
             {
                 if (this.FieldTableList.ContainsKey(field.Key))
