@@ -287,8 +287,8 @@ namespace Cloud.SalonFactory.Client.Data.DTO
         /// <returns>１単価</returns>
         public decimal GetAfterTaxUnitPrice(decimal tariff, RoundKind roundKind)
         {
-            // For tax-excluded lines, the line total MenuPrice (not UnitPrice) is grossed up by
-            // the tax rate and then rounded. For example, 1000 at 8 gives 1000 * 108 / 100 = 1080
+            // For tax-excluded lines, MenuPrice (the menu's unit price before tax, not UnitPrice)
+            // is grossed up by the tax rate and then rounded. For example, 1000 at 8 gives 1000 * 108 / 100 = 1080
             // before rounding.
             if (taxKind.Kind == TaxKind.Out.Kind)
             {
